@@ -123,7 +123,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
         /// </summary>
         private void Next()
         {
-            if (_results == null)
+            if (_results == null || _results.Count == 0)
             {
                 return;
             }
