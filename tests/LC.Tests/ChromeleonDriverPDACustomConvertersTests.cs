@@ -358,4 +358,37 @@ public class ChromeleonDriverPDACustomConvertersTests
         // resources without descriptions give an empty list
         Assert.Empty(resolver.CreateKeyValues(new PdaModule(""), new List<IPropertyValue> { new PropertyValue<int>("Step", 1) }, new DefaultKeyValueUpdator()));
     }
+
+    class PdaDescriptions : PdaModule, IUCResourceDescriptions
+    {
+        public readonly Dictionary<string, Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification> Keys =
+            new Dictionary<string, Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification>();
+        public PdaDescriptions() : base("") { }
+        public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification GetResourceDescription(string id) { return Keys.ContainsKey(id) ? Keys[id] : null; }
+        public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string[] ids) { return ids.Select(GetResourceDescription).ToArray(); }
+        public Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentification[] GetResourceDescriptions(string category) { return Keys.Values.ToArray(); }
+    }
+
+    [Fact]
+    public void KeyValuesSkipAChannelEntryTheModuleDoesNotHoldAndKeepTheOthers()
+    {
+        var rw = Calvetix.UniversalControl.KeyValueIdentificationInterfaces.eKeyIdentificationAccessModeTypes.ReadWrite;
+        var resources = new PdaDescriptions();
+        var wavelength = Calvetix.LCDriver.DataHelper.UCPropertyDescription.CreateDoubleMinmax("Wavelength", "Wavelength", "nm", 0, 1, 190, 800, 254, rw);
+        var defaults = Calvetix.LCDriver.DataHelper.UCProperties.CreateCollection();
+        defaults.Add(((Calvetix.UniversalControl.KeyValueIdentificationInterfaces.IUCKeyIdentificationDefault)wavelength).CreateDefaultValue());
+        resources.Keys["WavelengthSetting2D_Ch1"] = Calvetix.LCDriver.DataHelper.UCPropertyDescription.CreateCollection("WavelengthSetting2D_Ch1", "Ch1",
+            new[] { wavelength }, defaults, rw);
+
+        var keyValues = new PDAIDResolverKeyValue("PDA").CreateKeyValues(resources, new List<IPropertyValue>
+        {
+            new PropertyValue<double>("WavelengthSetting2D_Ch1.Bandwidth", 4.0),
+            new PropertyValue<double>("WavelengthSetting2D_Ch1", 4.0),
+            new PropertyValue<double>("WavelengthSetting2D_Ch1.Wavelength", 280.0),
+        }, new DefaultKeyValueUpdator());
+
+        var converted = Assert.Single(keyValues);
+        Assert.Equal("WavelengthSetting2D_Ch1.Wavelength", converted.ID);
+        Assert.Equal(280.0, ((IUCKeyValueDouble)converted).Value);
+    }
 }
