@@ -32,8 +32,8 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
 
     /// <summary>
     /// Returns early, leaving the flags from any earlier call, when no system controller symbol is
-    /// found. Only RALoop and RALoopCh2 channels are tracked, each starting as checked. The symbol
-    /// list is not cleared, so a second call with the same channels throws on the duplicate key.
+    /// found. Only RALoop and RALoopCh2 channels are tracked, each starting as checked. Flags and
+    /// symbols are reset on each call.
     /// </summary>
     public void Initialize(IEditorComponent editorComponent, ISymbol deviceSymbol)
     {
@@ -47,6 +47,7 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
       List<ISymbol> allCh = repo.GetAllChannelDevice(sysconSymbol);
 
       _channelFlagList.Clear();
+      _symbolList.Clear();
 
       foreach (ISymbol oneCh in allCh)
       {
