@@ -88,11 +88,11 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
         }
 
         /// <summary>
-        /// Assumes a device symbol was given, since the device symbol is null otherwise.
+        /// Without a device symbol no command is found and false is returned.
         /// </summary>
         public bool TyrGetInjectCommandSymbol(out ISymbol injectCommandSymbol)
         {
-            injectCommandSymbol = _deviceSymbol.Child("Inject");
+            injectCommandSymbol = (_deviceSymbol != null) ? _deviceSymbol.Child("Inject") : null;
             return (injectCommandSymbol != null);
         }
 
