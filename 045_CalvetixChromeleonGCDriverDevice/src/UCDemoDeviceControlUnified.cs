@@ -95,7 +95,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         {
             var configSettings = _deviceSettings.CBMConfiguration;
             // With no configuration the method returns null, and CreateProcessResource,
-            // DownloadMethodSettings and SetContorlDeviceRuntime then use that null interface.
+            // DownloadMethodSettings and SetContorlDeviceRuntime then leave the process interface out.
             if (string.IsNullOrEmpty(configSettings))
             {
                 _logger.LogMessage(EAuditLevel.Error, Resources.Message.ERROR_InvalidDDKConfig);
@@ -484,14 +484,20 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
 
             // The factory sees the method before the process interface applies it. Downloading a
             // method also resets the manual-run flag, so StartRun must come after the download.
-            this._ucDemoResponseFactory.SetDownloadMethod(
-                this._processIF,
-                methodXml,
-                this._deviceNumber
-                );
+            if (this._processIF != null)
+            {
+                this._ucDemoResponseFactory.SetDownloadMethod(
+                    this._processIF,
+                    methodXml,
+                    this._deviceNumber
+                    );
+            }
             this._isManualRun = false;
 
-            this._processIF.SetMethodSettings(methodXml);
+            if (this._processIF != null)
+            {
+                this._processIF.SetMethodSettings(methodXml);
+            }
         }
 
         private void UpdateTraceRunInfo()
