@@ -183,6 +183,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         private IUCResources CreateProcessResource()
         {
             IUCResources res;
+            if (_processIF == null) return null;
             (_processIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out res);
             return res;
         }
