@@ -130,7 +130,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
         /// <summary>
         /// Returns null and logs an error when no configuration is set. CreateProcessResource and
-        /// DownloadMethodSettings then dereference the null process interface.
+        /// DownloadMethodSettings then leave the process interface out.
         /// </summary>
         private IUCProcessIFMethod CreateProcessIF()
         {
@@ -158,6 +158,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         private IUCResources CreateProcessResource()
         {
             IUCResources resourceProgramSettings;
+            if (_processIF == null) return null;
             (_processIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out resourceProgramSettings);
             return resourceProgramSettings;
         }
