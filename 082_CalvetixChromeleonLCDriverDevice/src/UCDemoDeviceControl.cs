@@ -487,10 +487,16 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // The demo factory sees the method before it is applied to the process interface.
             // Downloading a method clears the manual-run flag, so a later automated run returns
             // engine data.
-            _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, 0);
+            if (_processIF != null)
+            {
+                _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, 0);
+            }
 
             _isManualRun = false;
-            _processIF.SetMethodSettings(methodXml);
+            if (_processIF != null)
+            {
+                _processIF.SetMethodSettings(methodXml);
+            }
         }
         /// <summary>
         /// Rebuilds the run info maps from the signal list, with one entry per Chromatogram or Aux trace
