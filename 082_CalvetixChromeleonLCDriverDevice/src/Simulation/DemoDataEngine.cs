@@ -560,11 +560,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
         /// <returns></returns>
         private bool SetSpectrumQueue(double elapsed)
         {
-            if (_spectrumTraceRunInfo == null)
+            if (_spectrumTraceRunInfo == null || !_spectrumTraceRunInfo.Acquire)
             {
-                // A missing spectrum setup counts as overrun, so it does not keep the run alive.
-                // Note that the Acquire flag is not checked here, so a spectrum is queued whenever
-                // the info is set.
+                // A missing or not acquired spectrum setup counts as overrun, so it does not keep
+                // the run alive.
                 return true;
             }
 
