@@ -588,6 +588,22 @@ public class ChromeleonGCDriverDriverEngineTests : IDisposable
             new[] { next(50, CMSystemCheckState.WaitForCanceled), next(0, CMSystemCheckState.WaitForCanceled), next(100, CMSystemCheckState.WaitForCanceled), next(0, CMSystemCheckState.WaitForReport) });
     }
 
+    // A run abort from Chromeleon reaches the modules also when no system check is set (after a
+    // disconnect).
+    [Fact]
+    public void DriverActionOnEvent_AbortRunWithoutSystemCheckAbortsTheRun()
+    {
+        Detector[] m;
+        var host = new Host();
+        var engine = new Engine(Controls(Package(), out m, Module(JACK0, "<Config />")), host);
+        var samples = new SampleEngine(engine, host, 5, true, _logger);
+        var actions = new DriverActionOnEvent(engine, host, samples, new Sequence(engine, _logger), null, engine.State, host);
+
+        actions.AbortRun();
+
+        Assert.Contains("AbortRun", m[0].Seen);
+    }
+
     // Stopping after the current sample ends the sequence as aborted and stops the run only where
     // the sequence has nothing it would overlap into; a clock stop aborts only an online (manual)
     // run, and both clear the manual acquisition.
