@@ -633,10 +633,12 @@ public class ChromeleonGCDriverDeviceControlTests : IDisposable
         Assert.True(master.Connect());
         Assert.True(other.Connect());
         Assert.Equal(DDKConnectionState.Connecting, master.ConnectionState);
-        Assert.Equal(DDKConnectionState.Offline, other.ConnectionState);
+        Assert.Equal(DDKConnectionState.Connecting, other.ConnectionState);
         Assert.Single(unified.Calls, "InitializeDevice");
 
         unified.Raise(2, EDeviceConnectionStates.eOnline);
+        Assert.Equal(DDKConnectionState.Online, other.ConnectionState);
+        Assert.True(other.IsReadyForRun());
         Assert.Equal(DDKConnectionState.Connecting, master.ConnectionState);
         Assert.False(master.IsReadyForRun());
         unified.Raise(1, EDeviceConnectionStates.eOnline);
