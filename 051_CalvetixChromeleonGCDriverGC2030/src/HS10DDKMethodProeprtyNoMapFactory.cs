@@ -57,10 +57,10 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver
       UCResourceValue valueGetter = new UCResourceValue( configResource );
       CMPropertyCreator creator = new CMPropertyCreator( _logicalDeviceID, _uid, typeFactory, propertyHelpGetter, configResource );
 
-      // The four batch symbols exist only when Key is false and Value is true. Any other pair,
+      // The four batch symbols exist only when Key is true and Value is true. Any other pair,
       // including a failed lookup, leaves the list empty.
       KeyValuePair<Boolean, Boolean> isOverLapInferface = valueGetter.GetPrimitiveValue<Boolean>( "EnableOverlapInjection" );
-      if( !isOverLapInferface.Key && isOverLapInferface.Value )
+      if( isOverLapInferface.Key && isOverLapInferface.Value )
       {
         // Each call pairs the DDK name (first) with the resource ID (second). Renaming either one
         // changes what the DDK exposes or what the method reads.
