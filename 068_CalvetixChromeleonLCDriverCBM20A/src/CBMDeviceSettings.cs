@@ -52,7 +52,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
         /// <summary>
         /// Throws if a required child element or the "Device Name" parameter is missing, and
         /// int.Parse throws on a non-numeric DeviceOrder. Missing Signals gives an empty list and a
-        /// missing Rack gives a null rack. The Enabled value is read but not passed on.
+        /// missing Rack gives a null rack. The Enabled value read is passed on.
         /// </summary>
         protected override bool OnTryCreateChanged(XElement device, out IDeviceSettings created, Dictionary<string, string> compatibleModuleID)
         {
@@ -89,6 +89,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             // must set them before each call.
             var newDevice = new CBMDeviceSettings(name, id, unit, model, config, signals, rack, deviceOrder,_pumpInstalled,_isFirstPump);
                 newDevice.DeviceOrder = deviceOrder;
+                newDevice.Enabled = enabled;
             created = newDevice;
             return true;
         }
