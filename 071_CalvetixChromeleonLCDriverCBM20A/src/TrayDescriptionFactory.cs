@@ -154,7 +154,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             if (properties.Exists(m => m.Name == "RackOrder"))
             {
                 // サンプリング方向取得
-                rackOrder = (properties.First(x => x.Name == "RackOrder").Symbol as IIntProperty).Value.Value;
+                rackOrder = (properties.First(x => x.Name == "RackOrder").Symbol as IIntProperty).Value.GetValueOrDefault();
             }
             // RackOrder 0 (or no RackOrder property) means vertical order. Any other value is
             // horizontal. The slot-to-rack mapping changes with it: vertical pairs slots per rack
@@ -362,7 +362,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             if (properties.Exists(m => m.Name == "RackOrder"))
             {
                 // サンプリング方向取得
-                rackOrder = (properties.First(x => x.Name == "RackOrder").Symbol as IIntProperty).Value.Value;
+                rackOrder = (properties.First(x => x.Name == "RackOrder").Symbol as IIntProperty).Value.GetValueOrDefault();
             }
             // Each of the four stacks owns three consecutive tray numbers (1-3 A, 4-6 B, 7-9 C,
             // 10-12 D). The Changer branch of GetSingleTrayDescription places them three to a

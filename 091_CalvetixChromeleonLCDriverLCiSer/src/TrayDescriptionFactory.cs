@@ -87,7 +87,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             // With no RackOrder property the layout falls back to column major.
             if (properties.Exists(x => x.Name == "RackOrder"))
             {
-                rackOrder = (properties.First(x => x.Name == "RackOrder").Symbol as Dionex.Chromeleon.Symbols.IIntProperty).Value.Value;
+                rackOrder = (properties.First(x => x.Name == "RackOrder").Symbol as Dionex.Chromeleon.Symbols.IIntProperty).Value.GetValueOrDefault();
             }
 
             StringBuilder builder = new StringBuilder();
@@ -113,11 +113,17 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         }
 
         /// <summary>
-        /// Throws if no property has the given name; returns empty for a code absent from the map.
+        /// Throws if no property has the given name; returns empty for a code that has no value yet
+        /// or is absent from the map.
         /// </summary>
         private string GetTrayType(string cbmName, List<ICMProperty> properties)
         {
-            RackCode code = (RackCode)(properties.First(x => x.Name == cbmName).Symbol as Dionex.Chromeleon.Symbols.IIntProperty).Value.Value;
+            int? codeValue = (properties.First(x => x.Name == cbmName).Symbol as Dionex.Chromeleon.Symbols.IIntProperty).Value;
+            if (!codeValue.HasValue)
+            {
+                return string.Empty;
+            }
+            RackCode code = (RackCode)codeValue.Value;
 
             TrayType type;
 
