@@ -12,6 +12,17 @@ namespace Calvetix.ChromeleonGCDriver.HS20.PGMEditor {
     [DriverID( "Calvetix.HS20" )]
     public class HS20PGMEditorPlugIn : IInitEditorPlugIn {
         /// <summary>
+        /// Declared before the editor plug-in so the resolver is hooked before it is built.
+        /// </summary>
+        private readonly bool _resolverHooked = HookAssemblyResolver();
+
+        private static bool HookAssemblyResolver() {
+            // EDコンバートプロジェクトでReference Topへの参照を設定していると、参照違いの例外が発生してしまうため AssemblyResolverを利用して回避する。
+            AppDomain.CurrentDomain.AssemblyResolve += DefaultAssemblyResolver.ResolveEventHandler;
+            return true;
+        }
+
+        /// <summary>
         /// The driver ID passed here must match the DriverID attribute on this class. If they
         /// differ, the editor and the pages are keyed to different drivers.
         /// </summary>
@@ -29,8 +40,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.PGMEditor {
         /// instances add it again.
         /// </summary>
         public HS20PGMEditorPlugIn() {
-            // EDコンバートプロジェクトでReference Topへの参照を設定していると、参照違いの例外が発生してしまうため AssemblyResolverを利用して回避する。
-            AppDomain.CurrentDomain.AssemblyResolve += DefaultAssemblyResolver.ResolveEventHandler;
+            // The resolver is hooked by the _resolverHooked field initializer.
         }
 
         /// <summary>
