@@ -19,12 +19,22 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
     public class CBM20ADriverPlugIn : IDriver, IDriverSendReceive, IPortProvidingDriver
     {
         /// <summary>
-        /// Field initializers run before this body, so the inner plug-in is built before the
-        /// assembly resolver is hooked; the resolver only helps with loads that happen afterwards.
+        /// The assembly resolver is hooked by the _resolverHooked field initializer, which runs
+        /// before the inner plug-in is built.
         /// </summary>
         public CBM20ADriverPlugIn()
         {
+        }
+
+        /// <summary>
+        /// Declared before the inner plug-in so the resolver is hooked before it is built.
+        /// </summary>
+        private readonly bool _resolverHooked = HookAssemblyResolver();
+
+        private static bool HookAssemblyResolver()
+        {
             System.AppDomain.CurrentDomain.AssemblyResolve += new System.ResolveEventHandler(DefaultAssemblyResolver.ResolveEventHandler);
+            return true;
         }
 
         /// <summary>
