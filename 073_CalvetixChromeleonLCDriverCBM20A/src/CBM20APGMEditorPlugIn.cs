@@ -12,8 +12,24 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
     public class CBM20APGMEditorPlugIn : IInitEditorPlugIn
     {
         /// <summary>
-        /// Built when the field initializes, before the constructor registers the assembly
-        /// resolver. So every type named here must load without that resolver.
+        /// Declared before the editor plug-in so the resolver is hooked before it is built.
+        /// </summary>
+        private readonly bool _resolverHooked = HookAssemblyResolver();
+
+        private static bool HookAssemblyResolver()
+        {
+            // Assembly Resolveイベントハンドラを登録
+            System.AppDomain.CurrentDomain.AssemblyResolve +=
+                new System.ResolveEventHandler
+                (
+                    Infrastructure.DefaultAssemblyResolver.ResolveEventHandler
+                );
+            return true;
+        }
+
+        /// <summary>
+        /// Built when the field initializes, after the _resolverHooked field initializer has
+        /// registered the assembly resolver.
         /// </summary>
         private CMMethodUI.PGMEditorPlugIn _pgmEditoPlugIn
             = new CMMethodUI.PGMEditorPlugIn(
@@ -39,13 +55,6 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.PGMEditor
         /// </summary>
         public CBM20APGMEditorPlugIn()
         {           
-            // Assembly Resolveイベントハンドラを登録
-            System.AppDomain.CurrentDomain.AssemblyResolve +=
-                new System.ResolveEventHandler
-                (
-                    Infrastructure.DefaultAssemblyResolver.ResolveEventHandler
-                );
-
         }
 
         /// <summary>
