@@ -47,6 +47,17 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                                                                         };
 
         /// <summary>
+        /// Declared before the driver plug-in so the resolver is hooked before it is built.
+        /// </summary>
+        private readonly bool _resolverHooked = HookAssemblyResolver();
+
+        private static bool HookAssemblyResolver()
+        {
+            AppDomain.CurrentDomain.AssemblyResolve += DefaultAssemblyResolver.ResolveEventHandler;
+            return true;
+        }
+
+        /// <summary>
         /// One DriverPlugIn holds every factory, and every IDriver and IDriverSendReceive member of
         /// this class simply forwards to it. The property map files and the "iSeries" prefix must
         /// match the names given to PropertyFactory and DefaultCMControlSendService.
@@ -75,9 +86,9 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         /// </summary>
         public LCiDriverPlugIn()
         {
-            // Each new instance adds this handler again, so creating several plug-ins registers it
-            // several times on the same AppDomain.
-            AppDomain.CurrentDomain.AssemblyResolve += DefaultAssemblyResolver.ResolveEventHandler;
+            // The resolver is hooked by the _resolverHooked field initializer; each new instance
+            // adds the handler again, so creating several plug-ins registers it several times on
+            // the same AppDomain.
         }
 
         #region IDriver member
