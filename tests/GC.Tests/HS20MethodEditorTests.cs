@@ -293,6 +293,19 @@ public class HS20MethodEditorTests : IDisposable
     }
 
     [Fact]
+    public void AWaitUnderItsFullDDKIDIsLeftOutWhenThisSamplerInjects()
+    {
+        var ignore = new HS20MethodStoreIgnoreList();
+        DeviceInformation sampler = Information(HS20(_key));
+        var wait = new PropertyValue<string>("SAMPLER1.@Time.Wait", true, 0, "Ready");
+        var inject = new PropertyValue<int>("SAMPLER1.@Time.Inject", true, 0, 1);
+
+        // The collection hands over the value's own ID, unit and time part included.
+        Assert.False(ignore.IsToBeStored(sampler, true, wait.ID, new List<IPropertyValueInternal> { inject, wait }));
+        Assert.True(ignore.IsToBeStored(sampler, true, wait.ID, new List<IPropertyValueInternal> { wait }));
+    }
+
+    [Fact]
     public void EveryModuleSortsAsTheAutosamplerAndOnlyTheSamplerHasAnIcon()
     {
         var order = new HS20ModuleIDtoOrder();
