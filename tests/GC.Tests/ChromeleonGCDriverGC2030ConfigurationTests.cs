@@ -434,6 +434,22 @@ public class ChromeleonGCDriverGC2030ConfigurationTests : IDisposable
         Assert.False(config.IsDefault);
     }
 
+    // Reading the stored name table again replaces what the table holds.
+    [Fact]
+    public void NameTableReadTwice_HoldsEachEntryOnce_AndTheNamesOfTheLastRead()
+    {
+        var table = new LogicalIDNameTable();
+        table.Add("GC", "Inj1", "Inlet_1");
+        var saved = new XElement("Config", table.ToXElement());
+        saved.Element(table.XML_ROOT_ID).Element("LIDName").Element("Name").Value = "Front";
+
+        table.UpdateByElement(saved);
+        table.UpdateByElement(saved);
+
+        Assert.Single(table.ToXElement().Elements("LIDName"));
+        Assert.Equal("Front", table.GetName("Inj1"));
+    }
+
     // Default names number the installed units of a kind in a fixed order; other IDs keep their own.
     [Fact]
     public void DefaultDeviceNames_NumberInstalledUnitsInTheirFixedOrder()
