@@ -78,7 +78,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             }
 
             var rinSetting = RinseSolutionSettings.Parse((uc as Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueString).Value);
-            if (rinSetting.Count < _portOrder)
+            if (rinSetting.Count <= _portOrder)
             {
                 return;
             }
