@@ -174,6 +174,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             mobphSetting.ForEach(x => x.CapacityD = -1);
 
             // The pump order is 1-based.
+            if (mobphSetting.Count < _pumpOrder)
+            {
+                return;
+            }
             var curMobphSetting = mobphSetting[_pumpOrder - 1];
             // Ports 1 to 4 map to bottles A to D. Any other port leaves every capacity at -1 and
             // still writes the settings.
