@@ -140,6 +140,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             _MobileConfigSet.ForEach(x => x.CapacityC = -1); 
             _MobileConfigSet.ForEach(x => x.CapacityD = -1);
 
+            if (_MobileConfigSet.Count < this._pumpOrder) return;
+
              //アラームLVを"0"以上の時のみ更新する　動作仕様参照
             _MobileConfigSet[this._pumpOrder - 1].AlarmLevel = _checkValue == 0 ? 0 : pPropValue;
 
