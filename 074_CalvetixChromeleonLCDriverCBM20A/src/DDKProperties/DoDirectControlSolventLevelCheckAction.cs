@@ -133,8 +133,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
             _MobileConfigSet.ForEach(x => x.CapacityC = -1);
             _MobileConfigSet.ForEach(x => x.CapacityD = -1);
 
-            // Pump order is 1-based (1 to 4), so order 1 maps to index 0; unlike the rinse actions
-            // there is no count check, and a short list throws here.
+            // Pump order is 1-based (1 to 4), so order 1 maps to index 0; a list without this pump
+            // changes nothing, as in the rinse actions.
+            if (_MobileConfigSet.Count < this._pumpOrder) return;
             var pPumpConfig = _MobileConfigSet[this._pumpOrder - 1];
 
             //アラームレベルの現在値が0以外の場合は保管
