@@ -798,14 +798,14 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
         #region Data Acquisition
 
         /// <summary>
-        /// Assumes every channel has an AcquisitionInfos entry under its name, since First() throws
-        /// otherwise. Only channels with acquisition switched on must be able to update.
+        /// Channels without an AcquisitionInfos entry are skipped. Only channels with acquisition
+        /// switched on must be able to update.
         /// </summary>
         public bool CanUpdateChannelData(SystemMethodInfo systemMethodInfo)
         {
             var channelDevices = _channelDevices
-                .Where(ch => systemMethodInfo.DeviceMethodInfos[_deviceOrder].AcquisitionInfos
-                    .First(info => info.Key == ch.Name).Value.AcquisitionFlag).ToArray();
+                .Where(ch => systemMethodInfo.DeviceMethodInfos[_deviceOrder].AcquisitionInfos.ContainsKey(ch.Name)
+                    && systemMethodInfo.DeviceMethodInfos[_deviceOrder].AcquisitionInfos[ch.Name].AcquisitionFlag).ToArray();
             if (channelDevices.All(ch => ch.CanUpdateData) == false)
             {
                 return false;
