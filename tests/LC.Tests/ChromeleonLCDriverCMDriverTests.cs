@@ -389,6 +389,20 @@ public class ChromeleonLCDriverCMDriverTests : IDisposable
     }
 
     [Fact]
+    public void ACanCreateQueryLeavesTheInstrumentFreeForItsDriver()
+    {
+        var query = new DriverPlugIn(new Configuration(_key, true, new Device("SYSCON", 1)),
+            Factory(), new DefaultCMControlSendService(_key), "Calvetix.T075" + Guid.NewGuid().ToString("N"));
+        string answer;
+        query.OnSendReceive(new DDKHost(_instrument), Calvetix.ChromeleonLCDriver.DataHelper.SendReceiveCommand.CreateCanCreateCommand(_instrument).GetCommandXml(), out answer);
+        Assert.Equal("True", answer);
+
+        var host = new DDKHost(_instrument);
+        Driver(host, true);
+        Assert.Single(host.Devices);
+    }
+
+    [Fact]
     public void PreflightConvertsTheProgramIntoTheModulesMethod()
     {
         var host = new DDKHost(_instrument);
