@@ -240,6 +240,16 @@ public class ChromeleonLCDriverCBM20APropertyTests : IDisposable
     }
 
     [Fact]
+    public void SubcontrollerValvesNotReadFromTheConfigurationAreLeftOut()
+    {
+        var factory = new CustomPropertyFactorySubcon("CBM20A", new DefaultPropertyUpdator());
+        factory.Initialize(null, null, new Device("SUBCONB", 3), null, new DriverLogger("T074", "T074"));
+        Assert.Empty(factory.CreateCustomConfigProperties(null));
+
+        Assert.Empty(factory.CreateCustomMethodProperties(new MethodProcess()));
+    }
+
+    [Fact]
     public void ASetIsConfirmedOnlyWhenTheModuleAnswersEveryValueOK()
     {
         var logger = new DriverLogger("T074", "T074");
