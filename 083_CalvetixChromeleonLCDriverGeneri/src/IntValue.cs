@@ -94,8 +94,22 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
                 return false;
             }
 
-            // Throws FormatException or OverflowException on text that is not a 32-bit integer.
-            var value = XmlConvert.ToInt32(element.Value);
+            // Text that is not a 32-bit integer gives an unchanged copy together with false.
+            int value;
+            try
+            {
+                value = XmlConvert.ToInt32(element.Value);
+            }
+            catch (FormatException)
+            {
+                result = new IntValue(_id, _value);
+                return false;
+            }
+            catch (OverflowException)
+            {
+                result = new IntValue(_id, _value);
+                return false;
+            }
 
             result = new IntValue(_id, value);
             return true;
