@@ -115,9 +115,18 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
                 return false;
             }
 
-            // Throws FormatException on text that is not an XML double; the text is not read in
-            // the current culture.
-            var value = XmlConvert.ToDouble(element.Value);
+            // Text that is not an XML double gives an unchanged copy together with false; the text
+            // is not read in the current culture.
+            double value;
+            try
+            {
+                value = XmlConvert.ToDouble(element.Value);
+            }
+            catch (FormatException)
+            {
+                result = new DoubleValue(_id, _value, _decimalPlaces);
+                return false;
+            }
             // The digit count is preserved so the display format survives the round trip.
             result = new DoubleValue(_id, value, _decimalPlaces);
             return true;

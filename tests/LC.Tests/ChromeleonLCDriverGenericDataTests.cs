@@ -410,7 +410,7 @@ public class ChromeleonLCDriverGenericDataTests
         IValueAbstruct result;
         Assert.False(new IntValue("Curve", 3).TryCreateChanged(new XElement("Flow", 5), out result));
         Assert.Equal(3, ((IValueInt)result).GetValue());
-        Assert.Throws<FormatException>(() => new DoubleValue("Flow", 1).TryCreateChanged(new XElement("Flow", "1,5"), out result));
+        Assert.False(new DoubleValue("Flow", 1).TryCreateChanged(new XElement("Flow", "1,5"), out result));
         Assert.False(new BoolValue("Purge", true).TryCreateChanged(new XElement("Purge", "On"), out result));
         Assert.True(((IValueBool)result).GetValue());
         Assert.True(new BoolValue("Purge", false).TryCreateChanged(new XElement("Purge", "1"), out result));
