@@ -286,9 +286,13 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
             var unitNumberList = configurationUpdatable.GetUnitOrderList(autoConfigIDs);
 
             int unitNumber = 1;
+            int entryIndex = 0;
             foreach (var setting in deviceAutoConfigSettingsList)
             {
-                IDeviceSettings newDeviceSettings = setting.CreateDeviceSettings(packageKey, unitNumber, unitNumberList[unitNumber - 1], configurationUpdatable.DeviceName, deviceSettingsFactory);
+                // The order list holds one value per auto-config ID, so it is read at the entry's
+                // position, independent of the unit number.
+                IDeviceSettings newDeviceSettings = setting.CreateDeviceSettings(packageKey, unitNumber, unitNumberList[entryIndex], configurationUpdatable.DeviceName, deviceSettingsFactory);
+                entryIndex++;
                 if (newDeviceSettings == null)
                 {
                     // Returning here leaves both the auto-config lists and the device settings
@@ -299,8 +303,7 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
                 IDeviceSettingsCombined combinedDeviceSettings = newDeviceSettings as IDeviceSettingsCombined;
                 // A combined setting takes one unit number per sub-device. For example, a first
                 // setting with three sub-devices uses units 1 to 3, and the next setting starts at
-                // 4. unitNumberList is read at unitNumber - 1, so it must cover every unit used
-                // before the last setting.
+                // 4.
                 unitNumber += combinedDeviceSettings != null ? combinedDeviceSettings.GetSubDeviceSettings().Count() : 1; 
 
                 deviceAutoConfigSettingDictionary.Add(setting, newDeviceSettings);
