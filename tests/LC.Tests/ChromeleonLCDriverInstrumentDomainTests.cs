@@ -263,6 +263,16 @@ public class ChromeleonLCDriverInstrumentDomainTests : IDisposable
         Assert.Equal(new[] { "UV", "SYS" }, written.Element("DeviceList").Elements("Device").Select(d => (string)d.Element("ModuleID")));
     }
 
+    // The controller found first: each entry takes its own unit order, whatever units the controller's sub devices use.
+    [Fact]
+    public void AutoConfigurationWithTheControllerFirstCreatesEveryDevice()
+    {
+        var config = NewConfig();
+        new AutoConfiguration(new[] { "AC_SYS", "AC_UV" }, new[] { SysConfig(true, true), "<Config><Model>SPD-20A</Model></Config>" }).UpdateConfigData(config);
+
+        Assert.Equal(new[] { "SYS", "UV" }, config.DeviceSettingsList.Select(d => d.ModuleID));
+    }
+
     [Fact]
     public void SequenceProcessInfoFollowsTheModulesModes()
     {
