@@ -273,6 +273,16 @@ public class ChromeleonLCDriverInstrumentDomainTests : IDisposable
         Assert.Equal(new[] { "SYS", "UV" }, config.DeviceSettingsList.Select(d => d.ModuleID));
     }
 
+    // A device the user disabled is read back disabled.
+    [Fact]
+    public void ADisabledDeviceStaysDisabledWhenTheConfigurationIsRead()
+    {
+        XElement uv = Device("UV_1", "UV", 1, "<Config><Model>SPD-20A</Model></Config>");
+        uv.Element("Enabled").Value = "false";
+
+        Assert.False(Parse(SystemXml(uv)).DeviceSettingsList[0].Enabled);
+    }
+
     [Fact]
     public void SequenceProcessInfoFollowsTheModulesModes()
     {
