@@ -38,6 +38,7 @@ namespace Calvetix.GCDriver.GC2030HSS
 
             combobox.DataSource = defaultmoduleList;
             combobox.DisplayMember = "Value";//KeyValuePair型'Value'は文字列
+            combobox.ValueMember = "Key";
             
             // Runs before the ValueChanged handler is attached, so selecting the initial item does
             // not write back into the view model.
