@@ -64,7 +64,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
             if (keyIdentification is IUCKeyIdentificationInt)
             {
                 int number;
-                if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any, CultureInfo.InvariantCulture, out number))
+                if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number))
                 {
                     return null;
                 }
@@ -128,7 +128,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
             if (command == "Integrated_Oven_Command_Valve_Position")
             {
                 int number;
-                if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any, CultureInfo.InvariantCulture, out number))
+                if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number))
                 {
                     return null;
                 }
@@ -171,7 +171,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
             if (command == "Integrated_Pump_Command_DegassingUnit")
             {
                 int number;
-                if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any, CultureInfo.InvariantCulture, out number))
+                if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out number))
                 {
                     return null;
                 }
