@@ -72,7 +72,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
 
                     int confInt;
                     // Argment　parse　to　int
-                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any, CultureInfo.InvariantCulture, out confInt))
+                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out confInt))
                     {
                         // A command argument that is not an integer yields no property at all, so
                         // that command is dropped rather than sent with a default value.
