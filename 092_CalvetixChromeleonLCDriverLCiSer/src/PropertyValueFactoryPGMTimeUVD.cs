@@ -68,7 +68,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
 
                     int confInt;
                     // Argment　parse　to　int
-                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any, CultureInfo.InvariantCulture, out confInt))
+                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out confInt))
                     {
                         // An argument that does not parse as an integer returns null, so the
                         // command is left out.
@@ -96,7 +96,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
                 case Waste:
                     int confInt2;
                     // Argment　parse　to　int
-                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any, CultureInfo.InvariantCulture, out confInt2))
+                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out confInt2))
                     {
                         return null;
                     }
