@@ -77,7 +77,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
 
                     int confInt;
                     // Argment　parse　to　int
-                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any, CultureInfo.InvariantCulture, out confInt))
+                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out confInt))
                     {
                         // An argument that does not parse as an integer makes Create return null,
                         // and no Purge property is produced.
