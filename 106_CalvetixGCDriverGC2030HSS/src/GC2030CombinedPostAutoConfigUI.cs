@@ -158,6 +158,7 @@ namespace Calvetix.GCDriver.GC2030HSS
 
             this._cmbModel.DataSource = ds;
             this._cmbModel.DisplayMember = "Value";
+            this._cmbModel.ValueMember = "Key";
             // Selecting the first entry raises ValueChanged, which pushes that model into the view
             // model and sets the Edit button's visibility; this is why the view model is created
             // before the list is bound.
