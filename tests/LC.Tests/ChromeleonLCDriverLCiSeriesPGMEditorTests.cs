@@ -337,12 +337,14 @@ public class ChromeleonLCDriverLCiSeriesPGMEditorTests : IDisposable
     // Each time program line is read by the factory of its command family: commands without an
     // argument give 1, the family's special commands parse their own argument, every other command
     // is read by the type its key (the command without the family prefix) has in the module's
-    // method resources, with the invariant culture; lines that can't be read are left out.
+    // method resources, with the invariant culture (a decimal comma is not read as a group
+    // separator); lines that can't be read are left out.
     [Theory]
     [InlineData("Integrated_Oven_Command_Off", "", "@UCTime.Integrated_Oven_Command_Off@1.5=1")]
     [InlineData("Integrated_Oven_Command_Valve_Position", "2", "@UCTime.Integrated_Oven_Command_Valve_Position@1.5=2")]
     [InlineData("Integrated_Oven_Command_Temperature", "45.5", "@UCTime.Integrated_Oven_Command_Temperature@1.5=45.5")]
     [InlineData("Integrated_Oven_Command_Temperature", "warm", "")]
+    [InlineData("Integrated_Oven_Command_Temperature", "45,5", "")]
     [InlineData("Integrated_Oven_Command_Unknown", "1", "")]
     [InlineData("Integrated_Oven_Command", "1", "")]
     [InlineData("Integrated_Pump_Command_SolenoidValve", "A1", "@UCTime.Integrated_Pump_Command_SolenoidValve@1.5=A1")]
@@ -356,6 +358,7 @@ public class ChromeleonLCDriverLCiSeriesPGMEditorTests : IDisposable
     [InlineData("Integrated_UVD_Command_Lamp", "2", "@UCTime.Integrated_UVD_Command_Lamp@1.5=2")]
     [InlineData("Integrated_UVD_Command_Waste", "x", "")]
     [InlineData("RID_DetB_Command_ThresholdLevel", "1.25", "@UCTime.RID_DetB_Command_ThresholdLevel@1.5=1.25")]
+    [InlineData("RID_DetB_Command_ThresholdLevel", "1,25", "")]
     [InlineData("RID_DetB_Command_Balance", "", "@UCTime.RID_DetB_Command_Balance@1.5=1")]
     [InlineData("FLD_DetB_Command_Zero", "", "@UCTime.FLD_DetB_Command_Zero@1.5=1")]
     [InlineData("Integrated_Autosampler_Command_Inject", "", "@UCTime.Integrated_Autosampler_Command_Inject@1.5=1")]
