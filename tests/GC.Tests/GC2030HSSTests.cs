@@ -150,6 +150,54 @@ public class GC2030HSSTests
         }
     }
 
+    // Choosing the custom model opens its settings for editing; a relay chosen on the edit form
+    // reaches the demo GC the screen writes.
+    [Fact]
+    public void TheRelayChosenOnTheCustomDemoGCsEditFormIsWrittenIntoItsConfiguration()
+    {
+        var gc = new GCZConfigData();
+        gc.CommunicationSettings.Demo.UpdateByBoolValue(true);
+        var found = AutoConfig(Device("GC", true, gc.GetXmlValue()));
+        using (var form = new Form())
+        {
+            var ui = new GC2030CombinedPostAutoConfigUI();
+            form.Controls.Add(ui);
+            form.Show();
+            ui.SetDeviceInformation(new[] { IDDefinitions.COMBINED_AUTOCONFIG_ID }, new[] { found });
+            var model = All(ui).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single(c => c.Name == "_cmbModel");
+            model.SelectedIndex = model.Items.Count - 1; // Custom, the last model
+            var edit = All(ui).OfType<Infragistics.Win.Misc.UltraButton>().Single(c => c.Name == "_btEdit");
+            Assert.True(edit.Visible, "edit.Visible");
+
+            System.Exception error = null;
+            var timer = new Timer { Interval = 50 };
+            timer.Tick += delegate
+            {
+                var dialog = Application.OpenForms.OfType<CustomDemoForm>().FirstOrDefault(f => f.Visible);
+                if (dialog == null) return;
+                timer.Stop();
+                try
+                {
+                    // the relays in their enum order: None, AB, AC
+                    All(dialog).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single(c => c.Name == "_cmbRelays").SelectedIndex = 1;
+                    All(dialog).OfType<Infragistics.Win.Misc.UltraButton>().Single(c => c.Name == "_btOK").PerformClick();
+                }
+                catch (System.Exception ex) { error = ex; }
+                if (dialog.Visible) dialog.DialogResult = DialogResult.Abort;
+            };
+            timer.Start();
+            edit.PerformClick();
+            timer.Dispose();
+            Assert.Null(error);
+
+            string[] ids, xmls;
+            ui.GetDeviceInformation(out ids, out xmls);
+            var written = new GCZConfigData();
+            written.UpdateByXML(XElement.Parse(xmls.Single()).Element("GC").Element("AutoConfigXML").Value);
+            Assert.True(written.GCConfig.Relays.EnablePRGAB.GetBoolValue(), "EnablePRGAB");
+        }
+    }
+
     [Fact]
     public void AutoConfigScreenLetsOneSamplerBeChosenAtATime()
     {
