@@ -36,7 +36,7 @@ namespace Calvetix.GCInfrastructureServices
         public int GetDecimalPlaces(double value)
         {
             // Cultureは固定で計算を行う
-            string result = value.ToString(CultureInfo.InvariantCulture);
+            string result = value.ToString("0.############################", CultureInfo.InvariantCulture);
 
             // 末尾から順に0を取り除いていき、
             // 小数点以下が0になるまで末尾の0をカットする
@@ -44,8 +44,8 @@ namespace Calvetix.GCInfrastructureServices
 
             // インデックスを取得
             int pointIndex = trimedResult.IndexOf('.');
-            // No point means a whole number, e.g. 100 is written "100". Values written in exponent
-            // form, such as 1E-07, also have no point and count as 0.
+            // No point means a whole number, e.g. 100 is written "100". Small values such as 1E-07
+            // are written in full ("0.0000001"), so they count their places too.
             if(pointIndex < 0)
             {
                 return 0;
