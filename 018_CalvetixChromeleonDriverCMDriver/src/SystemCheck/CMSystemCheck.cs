@@ -363,7 +363,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 			XmlSerializer serializer = new XmlSerializer(typeof(SystemCheckReport));
 			// CanDeserialize only checks the root element; an error inside the document is caught
 			// at Deserialize below.
-			if (!serializer.CanDeserialize(xr))
+			if (string.IsNullOrEmpty(cbmReport) || !serializer.CanDeserialize(xr))
 			{
 				_logger.LogMessage(EAuditLevel.Message, "Failed to deserialize SystemCheckReport.");
 				_logger.LogMessage(EAuditLevel.Error, "SystemCheckReport is not correct.");
