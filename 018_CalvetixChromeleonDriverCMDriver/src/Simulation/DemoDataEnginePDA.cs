@@ -341,7 +341,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.Simulation
             double[] dataArray;
             var reachedLastData = true;
             
-            if (_spectrumTraceRunInfo != null)
+            if (_spectrumTraceRunInfo != null && _spectrumTraceRunInfo.Acquire)
             {
                 var from = _spectrumTraceRunInfo.FromWavelength;
                 var to = _spectrumTraceRunInfo.ToWavelength;
