@@ -183,6 +183,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         private IUCResources CreateProcessResource()
         {
             IUCResources res;
+            if (_processIF == null) return null;
             (_processIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out res);
             return res;
         }
@@ -486,10 +487,16 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // The demo factory sees the method before it is applied to the process interface.
             // Downloading a method clears the manual-run flag, so a later automated run returns
             // engine data.
-            _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, 0);
+            if (_processIF != null)
+            {
+                _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, 0);
+            }
 
             _isManualRun = false;
-            _processIF.SetMethodSettings(methodXml);
+            if (_processIF != null)
+            {
+                _processIF.SetMethodSettings(methodXml);
+            }
         }
         /// <summary>
         /// Rebuilds the run info maps from the signal list, with one entry per Chromatogram or Aux trace
@@ -899,7 +906,6 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             }
 
             //case: XmlResponse return null every time, Exception is not return, always return drug info.
-            deviceControl.DoRequestResponse(xmlRequest, out xmlResponse);
 
             // The final response always comes from the demo factory, built from the request and
             // the device's answer.

@@ -130,7 +130,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
 
         /// <summary>
         /// Returns null and logs an error when no configuration is set. CreateProcessResource and
-        /// DownloadMethodSettings then dereference the null process interface.
+        /// DownloadMethodSettings then leave the process interface out.
         /// </summary>
         private IUCProcessIFMethod CreateProcessIF()
         {
@@ -158,6 +158,7 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
         private IUCResources CreateProcessResource()
         {
             IUCResources resourceProgramSettings;
+            if (_processIF == null) return null;
             (_processIF as IUCResourcesProvider).GetResourceInterface(UCResourceIdentifier.Method.ToStringExt(), out resourceProgramSettings);
             return resourceProgramSettings;
         }
@@ -484,10 +485,16 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             _logger.Trace("Download Method Settings, DeviceNumber : " + _deviceNumber.ToString());
             // The factory sees the method before the process interface takes it. A download always
             // marks the run as not manual until StartRun sets it again.
-            _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, _deviceNumber);
+            if (_processIF != null)
+            {
+                _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, _deviceNumber);
+            }
             _isManualRun = false;
 
-            _processIF.SetMethodSettings(methodXml);
+            if (_processIF != null)
+            {
+                _processIF.SetMethodSettings(methodXml);
+            }
         }
 
         /// <summary>

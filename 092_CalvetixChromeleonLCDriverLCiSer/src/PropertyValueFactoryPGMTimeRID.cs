@@ -72,7 +72,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
 
                     int confInt;
                     // Argment　parse　to　int
-                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any, CultureInfo.InvariantCulture, out confInt))
+                    if (!int.TryParse(timeProgramData.CommandArg.GetStringValue(), NumberStyles.Any & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out confInt))
                     {
                         // A command argument that is not an integer yields no property at all, so
                         // that command is dropped rather than sent with a default value.
@@ -91,9 +91,9 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.PGMEditor
                     double confDouble;
                     // Argment　parse　to　double
                     if (!double.TryParse(timeProgramData.CommandArg.GetStringValue(),
-                        NumberStyles.Any, CultureInfo.InvariantCulture, out confDouble))
+                        NumberStyles.Float, CultureInfo.InvariantCulture, out confDouble))
                     {
-                        // NumberStyles.Any with the invariant culture accepts "1.5" and "1e2", but
+                        // NumberStyles.Float with the invariant culture accepts "1.5" and "1e2", but
                         // it rejects "1,5" as a decimal value, and the command is then dropped.
                         return null;
                     }

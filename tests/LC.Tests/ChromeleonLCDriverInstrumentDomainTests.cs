@@ -263,6 +263,26 @@ public class ChromeleonLCDriverInstrumentDomainTests : IDisposable
         Assert.Equal(new[] { "UV", "SYS" }, written.Element("DeviceList").Elements("Device").Select(d => (string)d.Element("ModuleID")));
     }
 
+    // The controller found first: each entry takes its own unit order, whatever units the controller's sub devices use.
+    [Fact]
+    public void AutoConfigurationWithTheControllerFirstCreatesEveryDevice()
+    {
+        var config = NewConfig();
+        new AutoConfiguration(new[] { "AC_SYS", "AC_UV" }, new[] { SysConfig(true, true), "<Config><Model>SPD-20A</Model></Config>" }).UpdateConfigData(config);
+
+        Assert.Equal(new[] { "SYS", "UV" }, config.DeviceSettingsList.Select(d => d.ModuleID));
+    }
+
+    // A device the user disabled is read back disabled.
+    [Fact]
+    public void ADisabledDeviceStaysDisabledWhenTheConfigurationIsRead()
+    {
+        XElement uv = Device("UV_1", "UV", 1, "<Config><Model>SPD-20A</Model></Config>");
+        uv.Element("Enabled").Value = "false";
+
+        Assert.False(Parse(SystemXml(uv)).DeviceSettingsList[0].Enabled);
+    }
+
     [Fact]
     public void SequenceProcessInfoFollowsTheModulesModes()
     {
