@@ -144,13 +144,15 @@ namespace Calvetix.ChromeleonGCDriver.Infrastructure
         }
 
         /// <summary>
-        /// Top-level modules are not searched: only combined modules and then their sub modules.
+        /// Combined modules are searched first, then top-level modules and then sub modules.
         /// </summary>
         public static String AutoConfigIDFromModuleID(PackageDefinition package, String moduleID)
         {
             if (null == package.CombinedModuleCategory)
             {
-                return null;
+                var plainModule = FindModule(package, moduleID);
+
+                return (null == plainModule) ? null : plainModule.AutoConfigID;
             }
 
             var secondLevelCount = package.CombinedModuleCategory.Count(x => x.ID == moduleID);
@@ -162,18 +164,9 @@ namespace Calvetix.ChromeleonGCDriver.Infrastructure
                 return cmt.AutoConfigID;
             }
 
-            var thirdLevelCount = package.CombinedModuleCategory.SelectMany(x => x.SubModuleCategory)
-                                          .Count(x => x.ID == moduleID);
+            var module = FindModule(package, moduleID);
 
-            if (0 < thirdLevelCount)
-            {
-                var module = package.CombinedModuleCategory.SelectMany(x => x.SubModuleCategory)
-                                    .First(x => x.ID == moduleID);
-
-                return module.AutoConfigID;
-            }
-
-            return null;
+            return (null == module) ? null : module.AutoConfigID;
 
 
         }

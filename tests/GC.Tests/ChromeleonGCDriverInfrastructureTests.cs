@@ -232,9 +232,8 @@ public class ChromeleonGCDriverInfrastructureTests : IDisposable
         Assert.Equal("Combined", PackageDefinisionHelper.ToModuleIDFromAutoConfigID(key, "AC_Combined"));
         Assert.Null(PackageDefinisionHelper.ToModuleIDFromAutoConfigID(key, "AC_None"));
 
-        // Only combined modules and their sub modules carry an auto config ID for this lookup.
         Assert.Equal("AC_Sub", PackageDefinisionHelper.AutoConfigIDFromModuleID(package, "Sub"));
-        Assert.Null(PackageDefinisionHelper.AutoConfigIDFromModuleID(package, "GC"));
+        Assert.Equal("AC_GC", PackageDefinisionHelper.AutoConfigIDFromModuleID(package, "GC"));
 
         Assert.Equal("Role_Sub", PackageDefinisionHelper.ConvertToRoleID(key, "Sub"));
         Assert.Null(PackageDefinisionHelper.ConvertToRoleID(key, "NoModule"));
