@@ -137,8 +137,8 @@ namespace Calvetix.ChromeleonLCDriver.Infrastructure
         }
 
         /// <summary>
-        /// Unlike the other lookups, this checks the combined module IDs before their sub-modules,
-        /// and never looks at plain modules.
+        /// Unlike the other lookups, this checks the combined module IDs before the plain modules
+        /// and their sub-modules.
         /// </summary>
         public static string AutoConfigIDFromModuleID(IPackageDefinition package, string moduleID)
         {
@@ -154,10 +154,10 @@ namespace Calvetix.ChromeleonLCDriver.Infrastructure
             }
             else
             {
-                count = package.CombinedModuleCategory.SelectMany(x => x.SubModuleCategory).Count(x => x.ID == moduleID);
-                if (0 < count)
+                IModuleCategory module = FindModule(package, moduleID);
+                if (module != null)
                 {
-                    return package.CombinedModuleCategory.SelectMany(x => x.SubModuleCategory).First(x => x.ID == moduleID).AutoConfigID;
+                    return module.AutoConfigID;
                 }
             }
 

@@ -251,9 +251,8 @@ public class ChromeleonLCDriverInfrastructureTests : IDisposable
         Assert.Equal("OVEN", PackageDefinisionHelper.ToModuleIDFromAutoConfigID(key, "AC_OVEN"));
         Assert.Equal("LC", PackageDefinisionHelper.ToModuleIDFromAutoConfigID(key, "AC_LC"));
 
-        // Only combined modules and their sub modules carry an auto config ID for this lookup.
         Assert.Equal("AC_OVEN", PackageDefinisionHelper.AutoConfigIDFromModuleID(package, "OVEN"));
-        Assert.Null(PackageDefinisionHelper.AutoConfigIDFromModuleID(package, "PUMP"));
+        Assert.Equal("AC_PUMP", PackageDefinisionHelper.AutoConfigIDFromModuleID(package, "PUMP"));
 
         Assert.Equal("OVEN_ROLE", PackageDefinisionHelper.ConvertToRoleID(key, "OVEN"));
         Assert.Null(PackageDefinisionHelper.ConvertToRoleID(key, "NoModule"));
