@@ -470,6 +470,15 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
                     _logger.Trace(string.Format("SampleList.RemoveRange(startIndx = {0}, count = {1}", startIndx, _sampleList.Count - startIndx));
                     _sampleList.RemoveRange(startIndx, _sampleList.Count - startIndx);
                 }
+                if (0 < startIndx)
+                {
+                    // The kept entry's link to a removed sample is cleared; SetNextInjections
+                    // links it again when it can overlap with the first new sample.
+                    foreach (var injector in _sampleList[startIndx - 1].InjectionInfo.Injectors)
+                    {
+                        injector.NextInjection = null;
+                    }
+                }
                 _sampleList.AddRange(newSampleList);
                 this.SetNextInjections(_sampleList.GetRange(linkIndx, _sampleList.Count - linkIndx));
                 _logger.Trace("new sample list has added.");
