@@ -289,7 +289,7 @@ public class LCDriverCBM20ACbmNetTests
 
                 Assert.Equal(EnumAutoPurgeStatus.Done, connection.AutoPurge.Status.LineStatus[0]);
                 Assert.Equal(100, connection.AutoPurge.Status.LineProgress[0]);
-                Assert.False(connection.KeyLock);
+                Assert.True(WaitFor(() => !connection.KeyLock));                  // released just after Done
                 Assert.True(WaitFor(() => { lock (codes) return codes.Contains(CbmError.ERRORCODE_AUTOPURGE_FINISHED); }));
                 Assert.Equal(CbmError.ERRORCODE_AUTOPURGE_STARTED, codes[0]);
             }
