@@ -217,12 +217,15 @@ namespace Calvetix.GCDriver.GC2030Method
         }
 
         /// <summary>
-        /// Reads the oven settings back into this method. Unlike SendBy, it does not check for a
-        /// missing oven object.
+        /// Reads the oven settings back into this method. Like SendBy, it does nothing when the
+        /// instrument exposes no column oven.
         /// </summary>
         internal void UpdateBy(CBMObjZ gczCtrl)
         {
             IGCZInstrumentColumnOven ovenCtrl = gczCtrl.GetIGCColumnOven();
+            if (ovenCtrl == null)
+                return;
+
             DoubleFloatConverter doubleFloat = new DoubleFloatConverter();
 
             if (Temp.IsAvailable())
