@@ -61,10 +61,12 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <returns></returns>
         public IIDData CreateChanged(IValueAbstruct newValue)
         {
-            // The copy keeps the current minimum and column entries but starts from the default of
-            // 25 before the new value is applied.
-            OvenTemp newData = new OvenTemp(GetID(), GetUnitString(), GetMin(), this._useCRGID, this._columnTempDataList);
+            // The copy keeps the current default, minimum, column entries and availability and
+            // read-only state, then the new value is applied.
+            OvenTemp newData = new OvenTemp(GetID(), GetUnitString(), ((IValueDouble)GetDefault()).GetValue(), GetMin(), this._useCRGID, this._columnTempDataList);
             newData.Update(newValue);
+            newData.SetAvailable(IsAvailable());
+            newData.SetReadonly(IsReadonly());
             return newData;
         }
 
