@@ -118,8 +118,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         private void CreateUsingHeaters()
         {
-            // Clearing first lets Initialize run again without Add throwing on ports left from an
-            // earlier pass.
+            // Clearing first lets Initialize run again without ports left from an earlier pass.
             _dictUsingHeaterPort.Clear();
 
             foreach (IIDData data in _gcModules.GCHeaters)
@@ -133,9 +132,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     if (heaterConfig.IsUsing() &&
                         heaterConfig.Purpose.GetEnumValue() == HeaterUseType.AddHeater)
                     {
-                        // Dictionary.Add throws ArgumentException on a duplicate key, so two
-                        // sources naming the same port stop initialization.
-                        _dictUsingHeaterPort.Add(heaterConfig.Port.GetEnumValue(), true);
+                        _dictUsingHeaterPort[heaterConfig.Port.GetEnumValue()] = true;
                     }
                 }
             }
@@ -145,9 +142,9 @@ namespace Calvetix.GCDriver.GC2030Method
                 // Injectors not assigned to a line are skipped even when they have a heater.
                 if (config.LineNo.GetEnumValue() != ELineNo.NotInLine && config.Heater.IsAvailable())
                 {
-                    // Same duplicate rule: a port already added by a heater with purpose ON, or by
-                    // another injector, makes this throw.
-                    _dictUsingHeaterPort.Add(config.Heater.Port.GetEnumValue(), true);
+                    // A port already added by a heater with purpose ON, or by another injector,
+                    // simply stays marked as used.
+                    _dictUsingHeaterPort[config.Heater.Port.GetEnumValue()] = true;
                 }
             }
 
@@ -159,11 +156,11 @@ namespace Calvetix.GCDriver.GC2030Method
                     // type of None adds nothing.
                     if (config.Heater.UnitType.GetEnumValue() != HeaterType.None)
                     {
-                        _dictUsingHeaterPort.Add(config.Heater.Port.GetEnumValue(), true);
+                        _dictUsingHeaterPort[config.Heater.Port.GetEnumValue()] = true;
                     }
                     if (config.PreHeater.UnitType.GetEnumValue() != HeaterType.None)
                     {
-                        _dictUsingHeaterPort.Add(config.PreHeater.Port.GetEnumValue(), true);
+                        _dictUsingHeaterPort[config.PreHeater.Port.GetEnumValue()] = true;
                     }
                 }
             }
