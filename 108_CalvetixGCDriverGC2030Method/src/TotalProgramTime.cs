@@ -146,8 +146,8 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public virtual IIDData CreateChanged(IValueAbstruct newValue)
         {
-            // The copy is built without the condition and flow control mode.
-            return new TotalProgramTime(_id, _displayName, _available, _collectionData, _timeDataID, _valueDataID, _rateDataID);
+            // The copy keeps the condition and flow control mode.
+            return new TotalProgramTime(_id, _displayName, _available, _collectionData, _timeDataID, _valueDataID, _rateDataID, _condition, _flowCtrlMode, _enableValue);
         }
 
         public string GetID()
