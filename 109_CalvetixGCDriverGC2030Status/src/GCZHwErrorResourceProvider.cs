@@ -145,9 +145,10 @@ namespace Calvetix.GCDriver.GC2030Status
                     out deviceName,
                     out mesage);
 
-                // Only the Message level counts as a warning here, so a Warning level returns
-                // false even though GetLogErrorCodes logs it as a warning.
-                if (errorInformation.Level == GC2030HwErr.eErrorLevel.Message)
+                // Both the Message and Warning levels count as a warning here, matching how
+                // GetLogErrorCodes logs them.
+                if (errorInformation.Level == GC2030HwErr.eErrorLevel.Message
+                    || errorInformation.Level == GC2030HwErr.eErrorLevel.Warning)
                 {
                     return true;
                 }
