@@ -24,9 +24,9 @@ namespace Calvetix.GCDriver.GC2030Status
 
         public string ToInternal(string externalID)
         {
-            // The check requires more than ten characters and "Status" starting at index 4, so the
+            // The check requires at least ten characters and "Status" starting at index 4, so the
             // first four characters are the unit name, such as "Inj1" in "Inj1Status...".
-            if (10 < externalID.Length && externalID.StartsWith("Inj") && externalID.Substring(4).StartsWith("Status"))
+            if (10 <= externalID.Length && externalID.StartsWith("Inj") && externalID.Substring(4).StartsWith("Status"))
             {
                 string injNoStr = externalID.Substring(0, 4);
                 try
@@ -54,7 +54,7 @@ namespace Calvetix.GCDriver.GC2030Status
                 }
             }
 
-            if (10 < externalID.Length && externalID.StartsWith("AFT") && externalID.Substring(4).StartsWith("Status"))
+            if (10 <= externalID.Length && externalID.StartsWith("AFT") && externalID.Substring(4).StartsWith("Status"))
             {
                 string aftNoStr = externalID.Substring(0, 4);
 
@@ -77,7 +77,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
             // AOC units are not resolved by enum parsing: AOC1 is the first non-AOC20dSlave unit
             // assigned to a line, and AOC2 is the AOC20dSlave unit.
-            if (10 < externalID.Length && externalID.StartsWith("AOC") && externalID.Substring(4).StartsWith("Status"))  //AOC1 or AOC2
+            if (10 <= externalID.Length && externalID.StartsWith("AOC") && externalID.Substring(4).StartsWith("Status"))  //AOC1 or AOC2
             {
                 string aocNoStr = externalID.Substring(0, 4);
                 // When the prefix is neither AOC1 nor AOC2 this stays 0, producing "AOC0" plus the
@@ -111,7 +111,7 @@ namespace Calvetix.GCDriver.GC2030Status
 
         public string ToExternal(string internalID)
         {
-            // Unlike ToInternal, exactly ten characters are accepted, so a bare root ID such as
+            // As in ToInternal, exactly ten characters are accepted, so a bare root ID such as
             // "AOC1Status" converts as well.
             if (10 <= internalID.Length && internalID.StartsWith("Inj") && internalID.Substring(4).StartsWith("Status"))
             {
