@@ -228,6 +228,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             var treeDataViewModel = viewModel as IViewModelStructCustomData<ConfigTreeData>;
             _configViewModel = treeDataViewModel != null ? treeDataViewModel.GetOriginalViewModel() : viewModel;
             _treeData = treeDataViewModel != null ? treeDataViewModel.GetCustomData() : null;
+            if (_treeData == null)
+            {
+                return;
+            }
             if (_extensionCollection.Count() > 0)
             {
                 _treeData.CopyExtension(_extensionCollection);
@@ -909,10 +913,13 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                 viewModelOnSetAction.AddAction(extension.GetID().ToString(), new SetUnitAction(extension));
             }
 
-            this._treeData.CreateAvailableAutoInjectorModuleData();
-            this._treeData.CreateUseModuleData();
+            if (this._treeData != null)
+            {
+                this._treeData.CreateAvailableAutoInjectorModuleData();
+                this._treeData.CreateUseModuleData();
 
-            this.UpdateUI();
+                this.UpdateUI();
+            }
 
         }
 
@@ -933,10 +940,13 @@ namespace Calvetix.GCDriver.GC2030UI.Config
                 }
             }
 
-            this._treeData.CreateAvailableAutoInjectorModuleData();
-            this._treeData.CreateUseModuleData();
+            if (this._treeData != null)
+            {
+                this._treeData.CreateAvailableAutoInjectorModuleData();
+                this._treeData.CreateUseModuleData();
 
-            this.UpdateUI();
+                this.UpdateUI();
+            }
 
         }
 
