@@ -30,6 +30,11 @@ namespace Calvetix.GCDriver.GC2030UI.Config
         private readonly string _inj2NameID;
 
         /// <summary>
+        /// True once the layout has been shortened for the hidden Inj2 row.
+        /// </summary>
+        private bool _inj2RowCollapsed;
+
+        /// <summary>
         /// CONSTRUCTOR
         /// </summary>
         /// <param name="viewModel"></param>
@@ -97,8 +102,9 @@ namespace Calvetix.GCDriver.GC2030UI.Config
             }
 
             //Inj2 CRG SystemCheckの表示
-            if (_intHeaterInj2.Visible == false)
+            if (_intHeaterInj2.Visible == false && !_inj2RowCollapsed)
             {
+                _inj2RowCollapsed = true;
                 // Once the Inj2 row is hidden, the group box is shortened by that row's height and
                 // the button is moved up by the same amount, so no empty gap remains.
                 int adjCrt = this._intHeaterInj2.Size.Height;
