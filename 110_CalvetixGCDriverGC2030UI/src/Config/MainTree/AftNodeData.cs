@@ -29,10 +29,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		}
 
 		/// <summary>
-		/// Static and assigned only in Create. Every AFT node's ShowProperty and line methods use
-		/// the last argument passed to Create.
+		/// Assigned only in Create. This node's ShowProperty and line methods use the argument
+		/// passed to Create for this node.
 		/// </summary>
-		private static ConfigTreeArgument _argInfo;
+		private ConfigTreeArgument _argInfo;
 
 		private AftNodeData(
 			ConfigTreeArgument argInfo,
@@ -56,8 +56,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			ConfigTreeArgument argInfo,
 			AFTNo port)
 		{
-			_argInfo = argInfo;
-
 			IViewModelString cfgName = ConfigTreeNodeDataBase.Service.Find(
 				    argInfo.ConfigData.Modules.GCAFTs.GetModuleConfig(port).Name.GetID(),
 				    argInfo.ConfigViewModel) as IViewModelString;
@@ -71,6 +69,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			string text = cfgName.Value;
 
 			var data = new AftNodeData(argInfo, key, text, true, NODENUMBER);
+			data._argInfo = argInfo;
 			// Assigning Port recomputes NodeNumber from the base value passed above.
 			data.Port = port;
 			return data;
