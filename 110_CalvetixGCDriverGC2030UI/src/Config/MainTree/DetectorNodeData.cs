@@ -53,8 +53,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         /// <returns></returns>
         public static DetectorNodeData Create(ConfigTreeArgument argInfo, DetNo port)
         {
-            // The argument is stored in a static field, so every detector node uses the argument
-            // of the most recent Create call, not its own.
+            // The argument is stored in a static field for use during creation; each node keeps
+            // its own argument through the base class.
             _argInfo = argInfo;
 
             StringData detTypeData = _argInfo.ConfigData.Modules.GCDets.GetModuleConfig(port).Name;
@@ -87,20 +87,20 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             DetUIContents detUiContents = new DetUIContents(this.Port);
             // The snapshot is taken before the dialog edits the view model so that Cancel can
             // restore every change made in it.
-            _argInfo.ConfigViewModel.TakeSnapShot();
-            detUiContents.UpdateUI(_argInfo.ConfigViewModel);
+            this.ArgInfo.ConfigViewModel.TakeSnapShot();
+            detUiContents.UpdateUI(this.ArgInfo.ConfigViewModel);
             using (GC2030DlgUI configDlg = new GC2030DlgUI(detUiContents))
             {
                 System.Windows.Forms.DialogResult dr = configDlg.ShowDialog();
                 if (dr == System.Windows.Forms.DialogResult.Cancel)
                 {
-                    _argInfo.ConfigViewModel.ResetToSnapShot();
+                    this.ArgInfo.ConfigViewModel.ResetToSnapShot();
                 }
                 else if (dr == System.Windows.Forms.DialogResult.OK)
                 {
                     // OK reports an update only when the view model is dirty, so confirming
                     // without changes returns false.
-                    updateFlag = _argInfo.ConfigViewModel.IsDirty;
+                    updateFlag = this.ArgInfo.ConfigViewModel.IsDirty;
                 }
             }
             return updateFlag;
@@ -189,7 +189,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         /// <param name="lineNo">add line member</param>
         public void AddLineData(int lineNo)
         {
-            ViewModelEnum lineNoViewModel = ConfigTreeNodeDataBase.Service.Find(_argInfo.ConfigData.Modules.GCDets.GetModuleConfig(_port).LineNo.GetID(), _argInfo.ConfigViewModel) as ViewModelEnum;
+            ViewModelEnum lineNoViewModel = ConfigTreeNodeDataBase.Service.Find(this.ArgInfo.ConfigData.Modules.GCDets.GetModuleConfig(_port).LineNo.GetID(), this.ArgInfo.ConfigViewModel) as ViewModelEnum;
             if (null != lineNoViewModel)
             {
                 // The line number is stored as the name of the matching ELineNo member, so the
@@ -203,7 +203,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         /// </summary>
         public void RemoveLineData()
         {
-            ViewModelEnum lineNoViewModel = ConfigTreeNodeDataBase.Service.Find(_argInfo.ConfigData.Modules.GCDets.GetModuleConfig(_port).LineNo.GetID(), _argInfo.ConfigViewModel) as ViewModelEnum;
+            ViewModelEnum lineNoViewModel = ConfigTreeNodeDataBase.Service.Find(this.ArgInfo.ConfigData.Modules.GCDets.GetModuleConfig(_port).LineNo.GetID(), this.ArgInfo.ConfigViewModel) as ViewModelEnum;
             if (null != lineNoViewModel)
             {
                 // Detaching writes the name of ELineNo value 0 rather than clearing the value.
@@ -216,7 +216,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         /// </summary>
         public void SetNodeText()
         {
-            IViewModelString nameViewModel = ConfigTreeNodeDataBase.Service.Find(_argInfo.ConfigData.Modules.GCDets.GetModuleConfig(_port).Name.GetID(), _argInfo.ConfigViewModel) as IViewModelString;
+            IViewModelString nameViewModel = ConfigTreeNodeDataBase.Service.Find(this.ArgInfo.ConfigData.Modules.GCDets.GetModuleConfig(_port).Name.GetID(), this.ArgInfo.ConfigViewModel) as IViewModelString;
             if (null != nameViewModel)
             {
                 // The node text is left unchanged when no name view model is found.
