@@ -30,10 +30,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		}
 
 		/// <summary>
-		/// Static, so it holds the argument of the most recently created injection port node. The
+		/// Holds the argument this injection port node was created with. The
 		/// instance members below read this rather than ArgInfo.
 		/// </summary>
-		private static ConfigTreeArgument _argInfo;
+		private ConfigTreeArgument _argInfo;
 
 		private InjectionPortNodeData(
 			ConfigTreeArgument argInfo,
@@ -59,7 +59,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			ConfigTreeArgument argInfo,
 			InjNo port)
 		{
-			_argInfo = argInfo;
 
 			string key = ConfigTreeNodeKeyCreator.GetChildNodeKey(port);
 			string text = String.Empty;
