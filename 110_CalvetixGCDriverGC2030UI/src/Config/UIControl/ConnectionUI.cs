@@ -165,7 +165,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.UIControl
 
         private void valueBinding_BindingComplete(object sender, BindingCompleteEventArgs e)
         {
-            if (this._serialNoViewModel != null)
+            if (this._serialNoViewModel != null && e.Binding.Control == this._cmbSerialNo)
             {
                 // enableのときだけ判定すると、ReadOnlyになる直前で、buggyになる
                 // 対策として、上の値がErrorであればErrorのままにしておく
@@ -187,7 +187,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.UIControl
                 this._errorProvider.SetError(e.Binding.Control, message);
             }
 
-            if (this._ipAddressViewModel != null)
+            if (this._ipAddressViewModel != null && e.Binding.Control == this._mskTextIPAddress)
             {
                 // enableのときだけ判定すると、ReadOnlyになる直前で、buggyになる
                 // 対策として、上の値がErrorであればErrorのままにしておく
@@ -320,7 +320,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.UIControl
             this._radioButton.ItemOrigin = new System.Drawing.Point(0, 5);
             valueListItem1.DataValue = "USB";
             valueListItem1.DisplayText = "USB:";
-            valueListItem2.DataValue = "IP address:";
+            valueListItem2.DataValue = "TCPIP";
             valueListItem2.DisplayText = "IP address:";
             this._radioButton.Items.AddRange(new Infragistics.Win.ValueListItem[] {
             valueListItem1,
