@@ -99,7 +99,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             ultraGridColumn1.CellAppearance = appearance2;
             ultraGridColumn1.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.RowSelect;
             ultraGridColumn1.Header.VisiblePosition = 0;
-            ultraGridColumn1.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.TimeZone;
+            ultraGridColumn1.Style = Infragistics.Win.UltraWinGrid.ColumnStyle.Default;
             ultraGridColumn1.Width = 38;
             resources.ApplyResources(appearance3, "appearance3");
             ultraGridColumn2.CellAppearance = appearance3;
