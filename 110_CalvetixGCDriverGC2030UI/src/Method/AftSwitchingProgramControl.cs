@@ -126,6 +126,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 this._btnEdit.Enabled = false;
                 return;
             }
+            this._btnAdd.Enabled = true;
 
             // 選択しているのは単選択かつ検出器
             if (_gridSwitchingPrg.Selected.Rows.Count == 1)
