@@ -169,7 +169,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 }
                 // Row index counts section 0, so the section's start is stored time index-1 and
                 // its end is stored time index.
-                if (index - 1 < newStartList.Count())
+                if (index - 1 >= 0 && index - 1 < newStartList.Count())
                 {
                     newStartList[index - 1] = newStartTime;
                 }
