@@ -289,9 +289,11 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             _comboBox.DataSource = rangeTable;
             _comboBox.ValueMember = "Key";
             _comboBox.DisplayMember = "Value";
-            // This always forces a fixed list, overriding the editable style that Initialize picks
-            // for IViewModelCanSelectInputString.
-            _comboBox.DropDownStyle = DropDownStyle.DropDownList;
+            // This keeps the editable style that Initialize picks for IViewModelCanSelectInputString
+            // and uses a fixed list otherwise.
+            _comboBox.DropDownStyle = (_viewModel is IViewModelCanSelectInputString)
+                ? DropDownStyle.DropDown
+                : DropDownStyle.DropDownList;
 
             // The binding is rebuilt after the source changes. Only bindings made here raise
             // DropDownValueChangedEventHandler; the one from Initialize does not.
