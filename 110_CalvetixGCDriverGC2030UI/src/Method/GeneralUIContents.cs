@@ -1517,7 +1517,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             resources.ApplyResources(this._bchkAutoFlameOff, "_bchkAutoFlameOff");
             this._bchkAutoFlameOff.Name = "_bchkAutoFlameOff";
             this._bchkAutoFlameOff.OverrideDisplayString = Calvetix.GCDriver.GC2030UI.Method.MethodUIResources.ECategory_Common;
-            this._bchkAutoFlameOff.ReadOnly = true;
+            this._bchkAutoFlameOff.ReadOnly = false;
             this._bchkAutoFlameOff.UseOverrideDisplayString = false;
             // 
             // _bchkAutoFlameOn
