@@ -80,6 +80,8 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
                     _dataTable.Rows.Add(new object[] { string.Empty, string.Empty });
                 }
             }
+
+            this.SetReadOnly();
         }
 
         /// <summary>
