@@ -244,7 +244,10 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 
 			var service = new ViewModelFindService();
             _elementListViewModel = service.Find(_elementsId, vmStruct) as IViewModelCollection;
-			_elementListViewModel.SetUpdatableUI(this);
+			if (_elementListViewModel != null)
+			{
+				_elementListViewModel.SetUpdatableUI(this);
+			}
 		    var totalTimeVM = service.Find(_totalTimeId, vmStruct) as IViewModelDouble;
 
             // When either view model is missing, the grid is not initialized and IsAvailable stays
@@ -308,6 +311,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
             // The row 0 Rate cell is never editable. SetReadOnly skips it so that toggling
             // ReadOnly cannot unlock it.
             _ultraGridProgram.Rows[0].Cells[COLNAME_RATE].Activation = Activation.NoEdit;
+            SetReadOnly();
 
             UpdateDisplay();
 		}
