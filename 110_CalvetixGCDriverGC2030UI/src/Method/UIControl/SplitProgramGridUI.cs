@@ -477,6 +477,9 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
                     _dataTable.Rows.Add(i + 1, 0, 0);
                 }
             }
+
+            // Rebuilt rows start with default activation, so the read-only state is applied again.
+            this.SetReadOnly();
         }
 
         /// <summary>
