@@ -424,7 +424,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 			// リストの要素の数を確認
 			if (_elementViewModel.Count() <= rowNo)
 				for (int ii = _elementViewModel.Count(); ii <= rowNo; ii++)
-					_elementViewModel.InsertNewAt(rowNo);		// 足りない分の空要素を追加
+					_elementViewModel.InsertNewAt(ii);		// 足りない分の空要素を追加
 
 			// 対象のデータ行を取得
 			IValueStruct valueStruct = _elementViewModel.GetViewElement(rowNo) as IValueStruct;
@@ -911,7 +911,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 						row.Cells[COLNAME_EVENT].Value = command;
 						IMetaDataPossibleString mdList = _metaDataList[METAINDEX_DEVICE] as IMetaDataPossibleString;
 						ValueListItem item = _deviceValueList.FindByDataValue(device);
-						IValue val = mdList.GetInternalValue(item.ToString());
+						IValue val = (item != null) ? mdList.GetInternalValue(item.ToString()) : null;
 						// ValueListにないコマンドはnullが返ってくる
 						if (val != null)
 							row.Cells[COLNAME_EVENT].ValueList = GetEventValueList(val.GetDisplayString());
@@ -971,7 +971,8 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 						{
 							// For a failed Value, the cell is rewritten from the model element of
 							// that row. This lets a value the model replaced appear in the grid.
-							IValueAbstruct valueVa = this._elementViewModel.GetViewElement(memberResults.Row);
+							IValueStruct rowStruct = this._elementViewModel.GetViewElement(memberResults.Row) as IValueStruct;
+							IValueAbstruct valueVa = (rowStruct != null) ? rowStruct.GetMember(_valueId) : null;
 							IValueDouble valueD = valueVa as IValueDouble;
 							if (valueD == null)
 							{
