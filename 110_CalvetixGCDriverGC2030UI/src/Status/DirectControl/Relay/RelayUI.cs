@@ -150,7 +150,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.DirectControl.Relay
             // cursor while dragging.
             Point currentMouseLocation = new Point((e.X - this._startMouseLocation.X), e.Y - this._startMouseLocation.Y);
             Point screenMouseLocation = this.PointToScreen(currentMouseLocation);
-            this.Location = screenMouseLocation;
+            this.Location = (this.Parent != null) ? this.Parent.PointToClient(screenMouseLocation) : screenMouseLocation;
         }
 
         /// <summary>
