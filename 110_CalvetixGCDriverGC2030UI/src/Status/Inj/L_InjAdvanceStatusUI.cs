@@ -101,6 +101,10 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
     /// <param name="commandViewModel">An enative view model to send command.</param>
     public override void UpdateUI(IViewModelStruct viewModel, List<IDirectControlViewModel> commandViewModel)
     {
+      // Controls that an earlier update took out of the columns go back first, so that the base
+      // update and the search below reach them again.
+      this._displayControlList.Where(n => n.Parent == null).ToList()
+          .ForEach(n => this._leftContentsPanel.ClientArea.Controls.Add(n));
       base.UpdateUI(viewModel, commandViewModel);
       // Only controls found as IndicateControlParameterUI or IndicateControlParameterWithBtn and
       // reporting valid are shown; matching is by control Name, so names must stay unique.
