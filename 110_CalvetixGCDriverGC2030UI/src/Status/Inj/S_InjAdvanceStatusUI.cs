@@ -502,6 +502,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.Inj
             this._displayControlList.AddRange(rightControl);
 
             var injtype = new InvisibleEnumView<Inj_ID>(configViewModel, injRefConfig.UnitType.GetID());
+            this._injType = injtype.Value;
             // For FID_COLLET the full list is discarded and only reference gas, column flow and
             // temperature are kept, so the other six indicators are left out of the display list.
             if (injtype.Value == Inj_ID.DINJ)
