@@ -48,7 +48,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
         /// </summary>
         public SystemOnEnabledViewModel(IViewModelBool systemOnViewModel, IViewModelString systemStatusViewModel)
         {
-            // No initial calculation is done here, so Value stays false until one of the two
+            // The initial value is calculated here, and recalculated whenever one of the two
             // sources raises PropertyChanged.
             _systemOnViewModel = systemOnViewModel;
             if (_systemOnViewModel != null)
@@ -60,6 +60,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
             {
                 _systemStatusViewModel.PropertyChanged +=new PropertyChangedEventHandler(_systemStatusViewModel_PropertyChanged);
             }
+            UpdateValue();
             
         }
 
@@ -72,8 +73,8 @@ namespace Calvetix.GCDriver.GC2030UI.Status
         {
             lock (this)
             {
-                // With either source missing, Value keeps its last value. Since the constructor
-                // does not call UpdateValue, that value is false.
+                // With either source missing, Value keeps its last value. Since a source is never
+                // supplied later, that value is false.
                 if (_systemOnViewModel == null || _systemStatusViewModel == null)
                 {
                     return;
