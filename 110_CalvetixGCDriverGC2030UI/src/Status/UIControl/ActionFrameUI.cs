@@ -14,8 +14,12 @@ namespace Calvetix.GCDriver.GC2030UI.Status.UIControl
         public bool SetUIFactory(IDirectControlUIFactory directControlUIfactory)
         {
             _directControlUIfactory = directControlUIfactory;
-            // Clearing this means the factory is always asked for a new panel here.
-            _directControlUI = null;
+            // A panel that is still alive is kept; otherwise the factory is asked for a new one.
+            var existingControl = _directControlUI as System.Windows.Forms.Control;
+            if (existingControl == null || existingControl.IsDisposed)
+            {
+                _directControlUI = null;
+            }
 
             bool result = SetupDirectControlUI();
 
