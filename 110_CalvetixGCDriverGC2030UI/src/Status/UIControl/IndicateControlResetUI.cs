@@ -79,6 +79,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status.UIControl
                 this.Hide();
                 return;
             }
+            this.Show();
             // A property holds only one binding and adding a second throws, so the old Enabled
             // binding goes first.
             if (_btCommand.DataBindings["Enabled"] != null)
