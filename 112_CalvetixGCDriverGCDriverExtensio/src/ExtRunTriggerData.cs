@@ -70,12 +70,6 @@ namespace Calvetix.GCDriver.GCDriverExtension {
 		/// Remove entry which have specified id.
 		/// </summary>
 		public void RemoveEntry(string id) {
-			// This check runs outside the lock; Remove on a missing key just returns false, so a
-			// race here is harmless.
-			if(!_idDataTable.ContainsKey(id)) {
-				return;
-			}
-
 			// Get SyncRoot of _idDataTable, use SyncRoot in lock.
 			ICollection collection = _idDataTable as ICollection;
 			if(collection == null) {
