@@ -231,11 +231,27 @@ namespace Calvetix.GCDriver.GCDriverExtension
             List<XElement> moduleInfoElements = new List<XElement>();
             _moduleInfoList.ForEach(delegate(ExtSysCheckReportUnifiedModuleInfo one) { moduleInfoElements.Add(one.CreateMetaDataAdded(false)); });
 
-            // Create writes only the module list, not the unit tables, so parsing its output fails
-            // the unit checks and gives invalid info.
+            // Create writes the unit tables and the module list, so the XML constructor can read its output.
             XElement ModuleInfoCollectionElement = new XElement(XML_ID_MONITOR_LIST, moduleInfoElements.Cast<Object>().ToArray());
 
-            return new XElement(XML_ID, ModuleInfoCollectionElement);
+            return new XElement(XML_ID,
+                CreateUnitTable(XML_ID_PRESSURE_UNIT_LONG, _pressureUnitLong),
+                CreateUnitTable(XML_ID_PRESSURE_UNIT_SHORT, _pressureUnitShort),
+                CreateUnitTable(XML_ID_PRESSURE_UNIT_CALIBABLE, _pressureUnitCoefficients),
+                ModuleInfoCollectionElement);
+        }
+
+        private static XElement CreateUnitTable<T>(string name, Dictionary<EExtPressureUnit, T> table)
+        {
+            XElement element = new XElement(name);
+            if (table == null) { return element; }
+
+            T value;
+            if (table.TryGetValue(EExtPressureUnit.Kpa, out value)) { element.Add(new XElement(XML_ID_PRESSURE_UNIT_KPA, Convert.ToString(value))); }
+            if (table.TryGetValue(EExtPressureUnit.Bar, out value)) { element.Add(new XElement(XML_ID_PRESSURE_UNIT_BAR, Convert.ToString(value))); }
+            if (table.TryGetValue(EExtPressureUnit.Psi, out value)) { element.Add(new XElement(XML_ID_PRESSURE_UNIT_PSI, Convert.ToString(value))); }
+
+            return element;
         }
 
         /// <summary>
