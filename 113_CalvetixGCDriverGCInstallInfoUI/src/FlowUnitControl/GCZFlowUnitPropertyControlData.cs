@@ -83,9 +83,9 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
                 //モジュール表示=INVALIDの場合
                 if (this._data.FlowUnitType == FlowUnitType.None)
                 {
-                    // This writes straight to the data, so ROMVersion validation and notification
-                    // do not run. It also runs when the type was already INVALID.
-                    this._data.ROMVersion = string.Empty;
+                    // This goes through ROMVersion, so any earlier ROM error is cleared and HasError
+                    // is announced. It also runs when the type was already INVALID.
+                    this.ROMVersion = string.Empty;
                 }
                 if (change)
                 {
