@@ -55,6 +55,12 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
         /// </summary>
         private bool _hasError = false;
 
+        /// <summary>ヒーターポートの重複があるかどうか</summary>
+        private bool _hasHeaterPortDuplicate = false;
+
+        /// <summary>ヒーター2ポートの重複があるかどうか</summary>
+        private bool _hasHeater2PortDuplicate = false;
+
         /// <summary>
         /// 設定情報入力が正しいかどうか
         /// </summary>
@@ -84,7 +90,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
             {
                 // The check is redone over every entry on each HeaterPort change, not only on the
                 // entry that raised the event.
-                this._hasError = false;
+                this._hasError = this._hasHeater2PortDuplicate;
 
                 // ヒーターポートが重複しているかチェック
                 Dictionary<HeaterPort, string> dictHeaterPort = new Dictionary<HeaterPort, string>();
@@ -112,6 +118,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
                     }
                 }
 
+                this._hasHeaterPortDuplicate = duplicatedFlag;
+
                 // Every entry's duplicate flag is cleared only when the whole list has no
                 // duplicate outlet.
                 if (!duplicatedFlag)
@@ -127,7 +135,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
             {
                 // This is the same check as for HeaterPort, run separately for the second heater
                 // outlet. A HeaterPort value is never compared with a Heater2Port value.
-                this._hasError = false;
+                this._hasError = this._hasHeaterPortDuplicate;
 
                 // ヒーター2ポートが重複しているかチェック
                 Dictionary<HeaterPort, string> dictHeaterPort = new Dictionary<HeaterPort, string>();
@@ -151,6 +159,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.InjectionPortControl
                         }
                     }
                 }
+
+                this._hasHeater2PortDuplicate = duplicatedFlag;
 
                 if (!duplicatedFlag)
                 {
