@@ -104,9 +104,19 @@ namespace Calvetix.GCDriver.GCLogging
                     configuration.AddTarget(T.Name, T);
                 }
 
+                // 規則がまだないロガー名に合う規則だけを追加する
+                bool binMissing = !IsRulesExsited(configuration, _loggerName);
+                bool statusMissing = !IsRulesExsited(configuration, StatusLoggerName);
+                bool methodMissing = !IsRulesExsited(configuration, MethodLoggerName);
+                bool configMissing = !IsRulesExsited(configuration, ConfigLoggerName);
+
                 foreach (LoggingRule R in configuration1.LoggingRules)
                 {
-                    configuration.LoggingRules.Add(R);
+                    if ((binMissing && R.NameMatches(_loggerName)) || (statusMissing && R.NameMatches(StatusLoggerName))
+                        || (methodMissing && R.NameMatches(MethodLoggerName)) || (configMissing && R.NameMatches(ConfigLoggerName)))
+                    {
+                        configuration.LoggingRules.Add(R);
+                    }
                 }
 
                 LogManager.ReconfigExistingLoggers();
@@ -156,8 +166,7 @@ namespace Calvetix.GCDriver.GCLogging
             // ロギング規則に不足があるなら、ファイルから読み込むことで補う
             if (!binFlag || !statusFlag || !methodFlag || !configFlag)
             {
-                // The whole file is merged, so rules for names that already matched get added a
-                // second time.
+                // Only the file's rules for names that still lack a rule are merged.
                 ConfigureFromXML(config, _settingsFileName);
             }
         }
