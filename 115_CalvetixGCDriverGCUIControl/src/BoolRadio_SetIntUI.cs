@@ -10,7 +10,7 @@ namespace Calvetix.GCDriver.GCUIControl
         public BoolRadio_SetIntUI()
         {
             InitializeComponent();
-            // Also sets Enabled to true.
+            // Also enables the group box.
             ReadOnly = false;
         }
 
@@ -166,9 +166,9 @@ namespace Calvetix.GCDriver.GCUIControl
             set
             {
                 _isReadOnly = value;
-                // Enabled follows ReadOnly, but Enabled is also bound in Initialize, so whichever
-                // value is pushed last wins.
-                Enabled = !value;
+                // The group box follows ReadOnly while the control's own Enabled follows the
+                // Enabled binding, so both must allow editing.
+                _grouplabel.Enabled = !value;
             }
         }
         public void UpdateViewModel(IViewModel viewModel)
