@@ -79,6 +79,8 @@ namespace Calvetix.GCDriver.GCUIControl
         public string GetCurrentValue()
         {
             var current = _comboBox.Value;
+            if (current == null)
+                return null;
             if (current is string)
                 return (string)current;
             // Reached when the range table's keys are not strings. The key comes back through
