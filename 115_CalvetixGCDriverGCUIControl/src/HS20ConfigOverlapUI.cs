@@ -262,7 +262,8 @@ namespace Calvetix.GCDriver.GCUIControl
         private void _SetButton_Click(object sender, EventArgs e)
         {
             // The sender is this control and the event args are null, so handlers must not read e.
-            this.SettingClick(this, null);
+            SettingClickEventHandler handler = this.SettingClick;
+            if (handler != null) handler(this, null);
         }
 
         public delegate void RadioValueChangedToTrue(object sender, EventArgs e);
@@ -277,7 +278,8 @@ namespace Calvetix.GCDriver.GCUIControl
             // Only a change to true raises RadioTrue. Switching to false raises nothing.
             if ((bool)this._radioButton.Value)
             {
-                this.RadioTrue(this, null);
+                RadioValueChangedToTrue handler = this.RadioTrue;
+                if (handler != null) handler(this, null);
             }
         }
     }
