@@ -31,6 +31,12 @@ namespace Calvetix.GCDriver.GCUIControl
 
             // Setup Data Binding for View Model
             DataBindings.Clear();
+            if (_viewModel == null)
+            {
+                _ipAddress.DataBindings.Clear();
+                _id = null;
+                return;
+            }
             DataBindings.Add("ReadOnly", _viewModel, "Readonly");
             DataBindings.Add("Enabled", _viewModel, "Enabled");
 
