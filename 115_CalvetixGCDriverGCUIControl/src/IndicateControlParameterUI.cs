@@ -322,7 +322,12 @@ namespace Calvetix.GCDriver.GCUIControl
 
             if (vm == null)
             {
-                this.IsEnabled = true;
+                if (this.DataBindings["IsEnabled"] != null)
+                {
+                    this.DataBindings.Remove(this.DataBindings["IsEnabled"]);
+                }
+                this._commandViewModel = null;
+                this.IsEnabled = false;
                 return;
             }
 
