@@ -344,6 +344,10 @@ namespace Calvetix.GCDriver.GCUIControl
             _lbMonitor.Size = GetSize(_originalStatusSize, sizeMode);
             _btCommand.Size = GetSize(_originalButtonSize, sizeMode);
 
+            _lbName.Appearance.FontData.SizeInPoints = GetFontSize(_originalNameFontSize, sizeMode);
+            _lbMonitor.Appearance.FontData.SizeInPoints = GetFontSize(_originalStatusFontSize, sizeMode);
+            _btCommand.Appearance.FontData.SizeInPoints = GetFontSize(_originalButtonFontSize, sizeMode);
+
             // Centres the row vertically, then lays out name, value and button left to right, so
             // sizes must be set before positions. At the original 370x20 with 20-high parts, Top
             // is 0.
