@@ -52,6 +52,9 @@ namespace Calvetix.GCDriver.GCUIControl {
                 _comboBox.DisplayMember = "Value";
                 _comboBox.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             }
+            else {
+                _comboBox.DataSource = null;
+            }
 
             this.DataBindings.Clear();
             this.DataBindings.Add("ReadOnly", _viewModel, "Readonly");
