@@ -55,6 +55,11 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
         {
             // Data controls are added before command controls, so data is listed first in the flow
             // panel.
+            List<Control> oldControls = new List<Control>();
+            foreach (Control old in _flowLayoutPanel.Controls)
+            {
+                oldControls.Add(old);
+            }
             _flowLayoutPanel.Controls.Clear();
 
             foreach (IIDDataUI one in _dataUIs)
@@ -69,6 +74,14 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
                 UserControl c = one as UserControl;
 
                 _flowLayoutPanel.Controls.Add(c);
+            }
+
+            foreach (Control old in oldControls)
+            {
+                if (old.Parent == null)
+                {
+                    old.Dispose();
+                }
             }
         }
 
