@@ -65,7 +65,7 @@ namespace Calvetix.GCDriver.HS10
         /// <param name="e"></param>
         protected override void OnValidating(CancelEventArgs e)
         {
-            if (_viewModel.InErrorState)
+            if (_viewModel != null && _viewModel.InErrorState)
             {
                 // Cancelling keeps focus here, so the panel cannot be left while a field is in
                 // error.
