@@ -108,6 +108,7 @@ namespace Calvetix.GCDriver.HS10
                 // UpdateReadonly.
                 _forceReadOnly = !StatusData.IsConnected();
             }
+            UpdateReadonly();
         }
 
         public void UpdateConfig(string xmlConfigSettings)
