@@ -94,6 +94,11 @@ namespace Calvetix.GCDriver.HS10
 
         public void UpdateDisplay()
         {
+            if (_monitorViewModel == null)
+            {
+                return;
+            }
+
             _lbMonitor.Text = _monitorViewModel.VialNoDisplay;
         }
 
