@@ -80,11 +80,24 @@ namespace Calvetix.GCDriver.HS10CtrlNET
 						foreach (ushort lineNumber in this._watchBatchLineNumber)
 						{
 							object serializedLog = null;
-							this._hs10Ctrl.GetSamplingLog(lineNumber, out serializedLog);
+							HS10SamplingLog samplingLog;
 
-							// Assumes the returned object is a byte array; any other type throws
-							// and ends the loop.
-							HS10SamplingLog samplingLog = HS10SamplingLog.FromBytes((byte[])serializedLog);
+							// A line whose log cannot be read or is not a byte array is skipped
+							// and polled again on the next pass.
+							try
+							{
+								this._hs10Ctrl.GetSamplingLog(lineNumber, out serializedLog);
+								byte[] serializedBytes = serializedLog as byte[];
+								if (serializedBytes == null)
+								{
+									continue;
+								}
+								samplingLog = HS10SamplingLog.FromBytes(serializedBytes);
+							}
+							catch (System.Exception)
+							{
+								continue;
+							}
 							if (samplingLog.GCTriggered)
 							{
 								if (this.SamplingLogInjected != null)
