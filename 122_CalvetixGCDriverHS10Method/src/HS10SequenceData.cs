@@ -58,6 +58,11 @@ namespace Calvetix.GCDriver.HS10Method
         /// </summary>
         public bool IsAllInjectLocationForThis()
         {
+            if (_sequence == null)
+            {
+                return true;
+            }
+
             foreach (IUCSequenceEntry entry in _sequence.SequenceEntries)
             {
                 foreach (IUCInjectorType type in entry.InjectionInfo.Injectors)
@@ -88,6 +93,11 @@ namespace Calvetix.GCDriver.HS10Method
         {
             bool isFirstTime = true;
             bool firstTimeAvairability = false;
+            if (_sequence == null)
+            {
+                return true;
+            }
+
             foreach (IUCSequenceEntry entry in _sequence.SequenceEntries)
             {
                 foreach (IUCInjectorType type in entry.InjectionInfo.Injectors)
