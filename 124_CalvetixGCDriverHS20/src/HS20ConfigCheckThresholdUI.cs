@@ -346,6 +346,8 @@ namespace Calvetix.GCDriver.HS20
             // Resetting to null first makes a list that is already bound load again. The new list
             // replaces the designer's two items.
             this._ultraOptionSetType.DataSource = null;
+            this._ultraOptionSetType.DisplayMember = "Value";
+            this._ultraOptionSetType.ValueMember = "Key";
             this._ultraOptionSetType.DataSource = rangeTable;
         }
 
