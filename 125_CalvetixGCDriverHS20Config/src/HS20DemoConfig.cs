@@ -77,7 +77,7 @@ namespace Calvetix.GCDriver.HS20Config
             // The barcode item is writable only when the optional settings enable the reader,
             // because that flag is passed as available.
             EnabledBarcode = new ConfigBoolData("EnabledBarcode", ConfigResource.EnabledBarcode, false,
-                                     hs20Config.EnableBarcodeReader, true, (InstPropertyID)1114124,
+                                     hs20Config.EnableBarcodeReader, false, (InstPropertyID)1114124,
                                      ConfigResource.BoolInstalled, ConfigResource.BoolNotInstalled);
 
             // Only the display label changes with the simulation setting; the stored value is
