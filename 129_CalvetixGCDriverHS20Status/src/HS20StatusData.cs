@@ -335,8 +335,8 @@ namespace Calvetix.GCDriver.HS20Status
 
 
         /// <summary>
-        /// Builds the configuration-only value into a fresh object, but the changed copy is made
-        /// from the current ConfigData, not from that fresh object.
+        /// Builds the configuration-only value into a fresh object, and the changed copy is made
+        /// from that fresh object.
         /// </summary>
         public override IIDData CreateChanged(IValueAbstruct value)
         {
@@ -345,9 +345,10 @@ namespace Calvetix.GCDriver.HS20Status
 
             // NOTE: HS20ConfigData は、IIDDataStructが定義されていないので、IValueStructを取得して、直接Updateする
             var newData = new HS20ConfigData(true, true, true, this.ConfigData.IsGCAssociation);
+            newData.Update(this.ConfigData.GetValue());
             newData.Update(configValue);
 
-            return this.CreateChangedWithParams(value, this.ConfigData);
+            return this.CreateChangedWithParams(value, newData);
         }
 
         /// <summary>
