@@ -95,7 +95,7 @@ namespace Calvetix.GCDriver.HS20Status
                                                1,
                                                true,
                                                true);
-            // The allowed range is Int32.MinValue to 0, while IsValid and CreateSummary need a
+            // The allowed range is Int32.MinValue to Int32.MaxValue, while IsValid and CreateSummary need a
             // value above 0 to count as valid. The isVial flag decides whether this field is
             // available.
             this.VialNo = new IntData(this.GetID() + VIAL_NO_APPEND_ID,
@@ -103,7 +103,7 @@ namespace Calvetix.GCDriver.HS20Status
                                       0,
                                       String.Empty,
                                       Int32.MinValue,
-                                      0,
+                                      Int32.MaxValue,
                                       1,
                                       isVial,
                                       true);
