@@ -172,6 +172,10 @@ namespace Calvetix.GCDriver.Unit
             PressureUnitConverter converter = _metaData.CreateConverter(EPressureUnit.Kpa, unitValue);
 
             IValueDouble tempValue = GetDisplayValueNoRounded(candidateRelatedValues, internalValue);
+            if (tempValue == null)
+            {
+                return tempValue;
+            }
 
             // 丸め(以下)
             double rounded = System.Math.Round(tempValue.GetValue(), converter.GetDecimalPlaces(), System.MidpointRounding.AwayFromZero);
