@@ -41,7 +41,7 @@ namespace Calvetix.GCGenericData
         { }
 
         /// <summary>
-        /// The visibility flag is not passed to the copy, which starts visible again.
+        /// The visibility flag is passed to the copy.
         /// </summary>
         public override IIDData CreateChanged(IValueAbstruct value)
         {
@@ -51,6 +51,7 @@ namespace Calvetix.GCGenericData
                             this.GetDefaultStringValue(),
                             this.IsAvailable(), this.IsReadonly(),
                             this.GetStringValue());
+            result.UpdateVisible(this.IsVisible());
             result.Update(value);
             return result;
         }
