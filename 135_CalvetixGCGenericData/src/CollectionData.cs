@@ -198,9 +198,9 @@ namespace Calvetix.GCGenericData
                 }
             }
 
-            // The copy uses the constructor without a validator, so the result checks with a
-            // NullCollectionDataValidator and not this instance's validator.
-            return new CollectionData<T>(_id, _displayName, _defaultElement, _available, _isReadonly, createdMetaDataList.ToArray());
+            // The copy is given this instance's validator, so the result checks with the same
+            // collection-level rules.
+            return new CollectionData<T>(_id, _displayName, _defaultElement, _available, _isReadonly, _validator, createdMetaDataList.ToArray());
         }
 
         /// <summary>
@@ -268,6 +268,7 @@ namespace Calvetix.GCGenericData
                     // エレメントの単一バリデーション結果。成功なら次の要素へ
                     if (eachResult.GetResult())
                     {
+                        rowNumber++;
                         continue;
                     }
                     else
@@ -301,8 +302,8 @@ namespace Calvetix.GCGenericData
                     }
                 }
 
-                // The row count only grows for composite rows; simple rows that pass skip this
-                // through continue, so mixed lists can shift the numbering.
+                // The row count grows here for composite rows; simple rows that pass count
+                // themselves before continue, so numbering follows the row position.
                 rowNumber++;
             }
 
