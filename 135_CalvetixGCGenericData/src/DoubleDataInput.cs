@@ -194,14 +194,17 @@ namespace Calvetix.GCGenericData
             // A value that is not a double gives an unchanged copy that keeps the current value.
             if (doubleValue == null)
             {
-                // CreateChanged always uses the explicit-max constructor, so a copy made from a
-                // hidden-max instance keeps float.MaxValue but shows the max again.
-                return new DoubleDataInput(_id, _displayName, _defaultValue, _unit, _minValue, _maxValue, _increment, _available, _isReadonly, _value.Value);
+                // CreateChanged always uses the explicit-max constructor, then carries over the
+                // hide flag so a hidden-max instance keeps the max hidden.
+                DoubleDataInput unchanged = new DoubleDataInput(_id, _displayName, _defaultValue, _unit, _minValue, _maxValue, _increment, _available, _isReadonly, _value.Value);
+                unchanged._hideMaxValue = _hideMaxValue;
+                return unchanged;
             }
 
             double value = doubleValue.GetValue();
 
-            IIDData createdData = new DoubleDataInput(_id, _displayName, _defaultValue, _unit, _minValue, _maxValue, _increment, _available, _isReadonly, value);
+            DoubleDataInput createdData = new DoubleDataInput(_id, _displayName, _defaultValue, _unit, _minValue, _maxValue, _increment, _available, _isReadonly, value);
+            createdData._hideMaxValue = _hideMaxValue;
 
             return createdData;
         }
