@@ -48,7 +48,7 @@ namespace Calvetix.GCGenericData
             if (_possibleDoubleList.Count() <= 1)
             {
                 var beinf = new DecimalPlacesService();
-                this._increment = beinf.GetDecimalPlaces(_maxValue);
+                this._increment = Math.Pow(10, -beinf.GetDecimalPlaces(_maxValue));
                 return;
             }
 
