@@ -43,13 +43,13 @@ namespace Calvetix.GCGenericData
 		public override IIDData CreateChanged(IValueAbstruct value)
 		{
 			IValueDouble idouble = value as IValueDouble;
-			// Copies are built through the base getters; the visibility flag is not passed to the
-			// copy, so every copy starts visible again.
-			if (idouble == null) return new DoubleDataVisible(this.GetID(), this.GetDisplayName(), this.GetDefaultDoubleValue(), this.GetUnitString(), this.GetMin(), this.GetMax(), this.GetIncrement(), this.IsAvailable(), this.IsReadonly());
+			// Copies are built through the base getters; the visibility flag is carried over to the
+			// copy.
+			if (idouble == null) return new DoubleDataVisible(this.GetID(), this.GetDisplayName(), this.GetDefaultDoubleValue(), this.GetUnitString(), this.GetMin(), this.GetMax(), this.GetIncrement(), this.IsAvailable(), this.IsReadonly()) { _isVisible = this._isVisible };
 
 			// Increment is passed again, so the copy's decimal places are derived the same way as
 			// in the original.
-			return new DoubleDataVisible(this.GetID(), this.GetDisplayName(), this.GetDefaultDoubleValue(), this.GetUnitString(), this.GetMin(), this.GetMax(), this.GetIncrement(), this.IsAvailable(), this.IsReadonly(), idouble.GetValue());
+			return new DoubleDataVisible(this.GetID(), this.GetDisplayName(), this.GetDefaultDoubleValue(), this.GetUnitString(), this.GetMin(), this.GetMax(), this.GetIncrement(), this.IsAvailable(), this.IsReadonly(), idouble.GetValue()) { _isVisible = this._isVisible };
 		}
 
 
