@@ -416,7 +416,7 @@ namespace Calvetix.GCGenericData
     public class EnumDataSimpleVisible<EnumType> : EnumDataSimple<EnumType>, IMetaDataVisible where EnumType : struct
     {
         /// <summary>
-        /// Visibility is not passed on to copies; every new instance starts visible.
+        /// Visibility is passed on to copies made by CreateChanged; other new instances start visible.
         /// </summary>
         private bool _isVisible = true;
 
@@ -448,6 +448,7 @@ namespace Calvetix.GCGenericData
                 this.GetDefaultValue(), this.Range,
                 this.IsAvailable(), this.IsReadonly(), this.GetEnumValue());
             enumDataSimpleVisible.Update(value);
+            enumDataSimpleVisible.UpdateVisible(_isVisible);
             return enumDataSimpleVisible;
         }
 
