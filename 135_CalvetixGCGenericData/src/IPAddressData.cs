@@ -100,9 +100,8 @@ namespace Calvetix.GCGenericData
 			// copy.
 			if (vstring == null) return null;
 
-			// The copy is built with the constructor that has no condition, so it gets an
-			// always-on condition in place of this item's.
-			IPAddressData changed = new IPAddressData(this._id, this._displayName, this._defaultValue, this._available, this._isReadonly, vstring.GetValue());
+			// The copy is built with this item's condition.
+			IPAddressData changed = new IPAddressData(this._id, this._displayName, this._defaultValue, this._available, this._isReadonly, vstring.GetValue(), this._condition);
 
 			return changed;
 		}
