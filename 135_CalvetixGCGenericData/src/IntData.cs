@@ -189,15 +189,9 @@ namespace Calvetix.GCGenericData
 
         private IValidationResult ValidateValue(int intvalue)
         {
-            // The check below is strict, so widening each limit by one increment admits min and
-            // max themselves; the long cast stops the widening overflowing near int.MinValue.
-            var minValue = ((long)_minValue - _increment) <= int.MinValue ? _minValue : (_minValue - _increment);
-            // Same widening on the upper side, e.g. max 100, increment 1 gives an exclusive bound
-            // of 101, so 100 passes and 101 fails.
-            var maxValue = (int.MaxValue) <= ((long)_maxValue + _increment) ? _maxValue : (_maxValue + _increment);
-            // Only the range is checked here; a value off the increment grid, such as 5 with min 0
-            // and step 2, still passes.
-            bool isValid = (minValue < intvalue) && (intvalue < maxValue);
+            // Min and max themselves pass. Only the range is checked here; a value off the
+            // increment grid, such as 5 with min 0 and step 2, still passes.
+            bool isValid = (_minValue <= intvalue) && (intvalue <= _maxValue);
             if (isValid == false)
             {
                 // 範囲外の場合
