@@ -76,20 +76,27 @@ namespace Calvetix.GCGenericReport {
 			// Empty lines are dropped.
 			var lines = _value.Split(new string[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
 
+			var shiftJis = Encoding.Default;
 			var stringList = new List<string>();
 			foreach (var line in lines) {
-				var count = line.Length / totalLength;
-				// This is ceiling division. For example, 25 characters at width 10 make chunks of
-				// 10, 10 and 5.
-				if (0 < line.Length % totalLength) { count++; }
-
-				for(var idx = 0; idx < count; idx++) {
-					var mod = line.Length - totalLength * idx;
-					var stringLength = totalLength < mod ? totalLength : mod;
-					var newLine = line.Substring(totalLength * idx, stringLength);
-
-					stringList.Add(newLine);
+				// Chunks are filled up to the byte width. For example, 25 single-byte characters
+				// at width 10 make chunks of 10, 10 and 5.
+				var chunk = new StringBuilder();
+				var chunkBytes = 0;
+				for(var idx = 0; idx < line.Length; idx++) {
+					var charLength = char.IsSurrogatePair(line, idx) ? 2 : 1;
+					var oneChar = line.Substring(idx, charLength);
+					var charBytes = shiftJis.GetByteCount(oneChar);
+					if (0 < chunkBytes && totalLength < chunkBytes + charBytes) {
+						stringList.Add(chunk.ToString());
+						chunk.Length = 0;
+						chunkBytes = 0;
+					}
+					chunk.Append(oneChar);
+					chunkBytes += charBytes;
+					idx += charLength - 1;
 				}
+				if (0 < chunk.Length) { stringList.Add(chunk.ToString()); }
 			}
 
 			var wrappedBuilder = new StringBuilder();
