@@ -90,8 +90,15 @@ namespace Calvetix.GCGenericReport {
             int spaceItemCount = nameUnitPairString.Count() - 1;
             // Integer division drops the remainder, so the last item may end short of the right
             // edge. For example, 60 columns minus 47 used gives 13 spare over 2 gaps, 6 each, and
-            // 1 column is left unused. When the items are longer than the line, this goes
-            // negative.
+            // 1 column is left unused. When the items leave less than one column per gap, each
+            // item is reported on its own line instead.
+            if (emptyLength < spaceItemCount) {
+                StringBuilder lines = new StringBuilder();
+                foreach (ReportStringValue element in reportElement) {
+                    lines.Append(GetOneItemReportLine(element));
+                }
+                return lines.ToString();
+            }
             int spaceLength = emptyLength / spaceItemCount;
             string reportString = GetContentString(nameUnitPairString, spaceLength);
 
