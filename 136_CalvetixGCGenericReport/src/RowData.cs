@@ -138,9 +138,9 @@ namespace Calvetix.GCGenericReport
         /// <returns>Parameter data at this column ID.</returns>
         public ParameterData GetParameterData(int columnID)
         {
-            // Only the upper bound is checked. This needs at least one added parameter, and a
+            // Only the upper bound is checked. A row with no parameters returns null, and a
             // negative ID is not checked.
-            if (_parameterDataCollection.Count() - 1 < columnID)
+            if (_parameterDataCollection == null || _parameterDataCollection.Count() - 1 < columnID)
             {
                 return null;
             }
