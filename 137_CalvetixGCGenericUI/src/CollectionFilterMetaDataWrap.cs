@@ -77,13 +77,13 @@ namespace Calvetix.GCGenericUI
         /// <summary>
         /// Strips selector columns from a display row, keeping only the columns whose map entry is
         /// null. A display row must hold exactly as many items as the map has keys, or the lookup
-        /// throws. Non-struct values, or a non-struct entry default, pass through unchanged.
+        /// throws. Non-struct values pass through unchanged; a non-struct entry gets its one item.
         /// </summary>
         IValueAbstruct GetOriginalElementValue(IValueAbstruct value)
         {
             IValueStruct one = value as IValueStruct;
             IValueStruct original = _collectionMetaData.GetEntryMetaData().GetDefault() as IValueStruct;
-            if (one == null || original == null)
+            if (one == null)
             {
                 return value;
             }
@@ -102,8 +102,8 @@ namespace Calvetix.GCGenericUI
             }
 
             // The stripped items are rebuilt on the entry default so the row keeps the stored
-            // struct's identity.
-            return original.CreateChanged(items.ToArray());
+            // struct's identity; a plain entry is the one item left.
+            return original != null ? original.CreateChanged(items.ToArray()) : items.First();
         }
 
         /// <summary>
@@ -197,7 +197,6 @@ namespace Calvetix.GCGenericUI
                 if(fil == null){
                     return null;
                 }
-                return elements.First().GetDefault();
             }
 
             List<IValueAbstruct> defaultLines = new List<IValueAbstruct>();
@@ -274,9 +273,9 @@ namespace Calvetix.GCGenericUI
         {
             IIDMetaData entry = _collectionMetaData.GetEntryMetaData();
 
-            // A map with one key, or with no null entries, is returned as the plain entry with no
+            // A map with one key, or with no filter entries, is returned as the plain entry with no
             // selector columns.
-            if (_indexFilterMetaDataTable.Count() == 1 || _indexFilterMetaDataTable.Where(one => one.Value == null).Count() == 0)
+            if (_indexFilterMetaDataTable.Count() == 1 || _indexFilterMetaDataTable.Where(one => one.Value != null).Count() == 0)
             {
                 //StructじゃないからFilterなし
                 return entry;
@@ -342,15 +341,22 @@ namespace Calvetix.GCGenericUI
             }
 
             IValueStruct currentValue = originalLine as IValueStruct;
+            List<IValueAbstruct> items = new List<IValueAbstruct>();
             if (currentValue == null)
             {
-                return defaultValue;
+                // A plain entry is the one stored item of its row.
+                if (_collectionMetaData.GetEntryMetaData() is IIDMetaDataStruct)
+                {
+                    return defaultValue;
+                }
+                items.Add(originalLine);
             }
-
-            List<IValueAbstruct> items = new List<IValueAbstruct>();
-            foreach (IValueAbstruct item in currentValue)
+            else
             {
-                items.Add(item);
+                foreach (IValueAbstruct item in currentValue)
+                {
+                    items.Add(item);
+                }
             }
 
             List<IValueAbstruct> buildList = new List<IValueAbstruct>();
