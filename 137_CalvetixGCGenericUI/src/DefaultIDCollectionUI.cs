@@ -424,6 +424,9 @@ namespace Calvetix.GCGenericUI {
             IValue currentValue = currentRow as IValue;
             if (currentValue != null) {
                 var valueChanged = CreateChanged(currentValue, rowValue);
+                if (valueChanged == null) {
+                    return;
+                }
                 _viewModel.SetViewValue(e.RowIndex, valueChanged);
                 _viewModel.ValidateCollection();
                 return;
@@ -442,6 +445,9 @@ namespace Calvetix.GCGenericUI {
                 }
 
                 IValue newType = CreateChanged(currentTypeOfRow, rowValue);
+                if (newType == null) {
+                    return;
+                }
                 var valueChanged = currentStruct.CreateChanged(new IValueAbstruct[] { newType });
                 _viewModel.SetViewValue(e.RowIndex, valueChanged);
                 _viewModel.ValidateCollection();
