@@ -23,7 +23,13 @@ namespace Calvetix.GCGenericUI
         {
             var uis = _factory.Create(viewModel);
             _dataUIs.Clear();
+            var oldControls = new Control[_flowLayoutPanel.Controls.Count];
+            _flowLayoutPanel.Controls.CopyTo(oldControls, 0);
             _flowLayoutPanel.Controls.Clear();
+            foreach (var oldControl in oldControls)
+            {
+                oldControl.Dispose();
+            }
             System.Windows.Forms.UserControl subControl;
             foreach (var ui in uis)
             {
