@@ -70,6 +70,7 @@ namespace Calvetix.GCGenericUI
             {
                 valueList.Add(entryMeta.GetDefault());
                 _currentValue = _currentValue.CreateChanged(valueList);
+                FireDirtyFlagEvent();
                 return;
             }
 
