@@ -58,6 +58,7 @@ namespace Calvetix.GCGenericUI
             {
                 newList.Add(_wrappedMetaData.GetDefaultLine());
                 _currentValue = _currentValue.CreateChanged(newList);
+                FireDirtyFlagEvent();
                 return;
             }
             newList.Insert(rowIndex, _wrappedMetaData.GetDefaultLine());
