@@ -149,7 +149,7 @@ namespace Calvetix.GCGenericUI
                 _displayValue = newValue;
                 // The new value is stored before the validate trigger and the change notification,
                 // so handlers read it. _inError is updated only afterwards.
-                _triggerAction.FireValidateAction(_displayValue);
+                _triggerAction.FireValidateAction(GetInternalValue());
                 NotifyPropertyChanged("Value");
                 _inError = !string.IsNullOrEmpty(_errorMessage);
                 if (IsDirty && _receiver != null)
@@ -171,7 +171,7 @@ namespace Calvetix.GCGenericUI
         {
             _errorMessage = ValidateAndGetErrorMessage(newValue);
             _displayValue = newValue;
-            _triggerAction.FireValidateAction(_displayValue);
+            _triggerAction.FireValidateAction(GetInternalValue());
             NotifyPropertyChanged("Value");
             _inError = !string.IsNullOrEmpty(_errorMessage);
             if (IsDirty && _receiver != null) {
@@ -384,7 +384,7 @@ namespace Calvetix.GCGenericUI
 
         public void InjectDependency(IViewModel viewModel)
         {
-            _triggerAction.AddDependency(viewModel, _displayValue);
+            _triggerAction.AddDependency(viewModel, GetInternalValue());
         }
 
         /// <summary>
