@@ -150,7 +150,7 @@ namespace Calvetix.GCGenericUI
         }
         /// <summary>
         /// Data for another ID is ignored. Only the number is taken from the source, through the
-        /// Value setter, so an existing value is required.
+        /// Value setter; when no value exists yet, the source value is taken as the starting value.
         /// </summary>
         public void Update(IIDData srcData)
         {
@@ -159,6 +159,10 @@ namespace Calvetix.GCGenericUI
             IValueDouble doubleValue = GetDisplayValue(srcData);
             if (doubleValue != null)
             {
+                if (_displayValue == null)
+                {
+                    _displayValue = doubleValue;
+                }
                 Value = doubleValue.GetValue();
             }
             NotifyPropertyChanged("Value");
