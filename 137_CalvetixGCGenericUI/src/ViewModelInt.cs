@@ -38,7 +38,7 @@ namespace Calvetix.GCGenericUI
             _idMetaData = idDataValue;
             _dependentAction = new DependentAction(idDataValue);
             _value = idDataValue.GetValue() as IValueInt;
-            _oldValue = _value.CreateChanged(_value.GetValue());
+            _oldValue = _value != null ? _value.CreateChanged(_value.GetValue()) : null;
             _inError = false;
             _displayName = _idMetaData.GetDisplayName();
         }
