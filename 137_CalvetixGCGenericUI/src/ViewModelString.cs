@@ -390,7 +390,8 @@ namespace Calvetix.GCGenericUI
         /// </summary>
         public void ResetToSnapShot()
         {
-            this.Value = _snapshot.GetValue();
+            var metaData = _idMetaData as IMetaDataDisplayValue;
+            this.Value = metaData == null ? _snapshot.GetValue() : metaData.GetDisplayValue(_snapshot);
         }
     }
 }
