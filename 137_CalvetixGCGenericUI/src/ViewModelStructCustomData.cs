@@ -56,11 +56,11 @@ namespace Calvetix.GCGenericUI
             get
             {
                 // The visibility check is run against the wrapped struct. Structs without
-                // visibility metadata count as visible.
+                // visibility metadata report their own visibility.
                 var vf = this._rootViewModelStruct as IMetaDataVisible;
 
                 if (vf == null)
-                    return true;
+                    return this._rootViewModelStruct.Visible;
                 else
                     return vf.IsVisible();
             }
