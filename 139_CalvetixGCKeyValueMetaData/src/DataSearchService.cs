@@ -125,7 +125,8 @@ namespace Calvetix.GCKeyValueMetaData
                     FindAllAvailable(structData).ForEach((one) => foundDataList.Add(one));
                     continue;
                 }
-                foundDataList.Add(child);
+                if (child.IsAvailable())
+                    foundDataList.Add(child);
             }
             return foundDataList;
         }

@@ -79,7 +79,7 @@ public class GCKeyValueMetaDataTests
         Assert.Same(later, search.FindAvailable(page, "T"));
         Assert.Null(search.FindAvailable(page, "U"));
         Assert.NotNull(search.Find(page, "U"));
-        Assert.Equal(new[] { "T", "Off" }, search.FindAllAvailable(page).Select(d => d.GetID()));
+        Assert.Equal(new[] { "T" }, search.FindAllAvailable(page).Select(d => d.GetID()));
         Assert.Equal(new[] { "T", "U", "T", "Off" }, search.FindAll(page).Select(d => d.GetID()));
         Assert.Empty(search.FindAllAvailable(new Page("Root", false, later)));
     }
