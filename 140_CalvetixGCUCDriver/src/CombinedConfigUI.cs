@@ -59,7 +59,13 @@ namespace Calvetix.GCUCDriver
             Logger.LogFunctionEnter(ELogLevel.Trace);
 
             ICombinedConfigData combinedConfigData = _ui.Create();
-            xmlConfigSettings = combinedConfigData.GetXml();
+            if (combinedConfigData == null)
+            {
+                Logger.LogMessage(ELogLevel.Warn, "failed to create the new data from this UI.");
+                xmlConfigSettings = null;
+            }
+            else
+                xmlConfigSettings = combinedConfigData.GetXml();
 
             Logger.LogFunctionExit(ELogLevel.Trace);
         }
