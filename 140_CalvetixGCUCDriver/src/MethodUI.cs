@@ -300,8 +300,8 @@ namespace Calvetix.GCUCDriver
                     var old = _method.GetConfig();
                     var oldValue = old.GetValue() as Calvetix.GCKeyValueMetaData.IValueXelementCreator;
 
-                    Calvetix.GCKeyValueMetaData.IValueAbstruct value;
-                    var ret = oldValue.TryCreateChanged(
+                    Calvetix.GCKeyValueMetaData.IValueAbstruct value = null;
+                    var ret = oldValue != null && oldValue.TryCreateChanged(
                         System.Xml.Linq.XElement.Parse(xmlConfigSettings, System.Xml.Linq.LoadOptions.PreserveWhitespace),
                         out value);
 
