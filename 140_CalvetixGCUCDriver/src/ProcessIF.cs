@@ -731,7 +731,7 @@ namespace Calvetix.GCUCDriver
                 if (_methodData == null)
                 {
                     Logger.LogMessage(ELogLevel.Error, "Method was not set.");
-                    resolvedMethod = _methodData.GetDefaultXmlValue();
+                    GetDefaultMethodSettings(out resolvedMethod);
                     return;
                 }
 
