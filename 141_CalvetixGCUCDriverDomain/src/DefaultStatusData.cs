@@ -77,9 +77,12 @@ namespace Calvetix.GCUCDriverDomain {
                 return;
             }
 
-            // The converted config value is applied to the whole root struct, not to the config
-            // member alone.
-            _rootData.Update(x);
+            // The converted config value replaces the config member within the root struct.
+            var rootValue = _rootData.GetValue() as IValueStruct;
+            if (rootValue == null) {
+                return;
+            }
+            _rootData.Update(rootValue.CreateChanged(x));
         }
 
         /// <summary>
