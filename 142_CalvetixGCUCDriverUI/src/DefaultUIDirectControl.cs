@@ -47,7 +47,22 @@ namespace Calvetix.GCUCDriverUI
         {
             // Rebuilds the panel from scratch on every update, so controls from an earlier
             // UpdateUI call are no longer shown.
+            List<Control> oldControls = new List<Control>();
+            foreach (Control one in this._flowLayoutPanel.Controls)
+            {
+                oldControls.Add(one);
+            }
+
             this._flowLayoutPanel.Controls.Clear();
+
+            // Controls that are not reused by the new lists are released.
+            foreach (Control one in oldControls)
+            {
+                if (!this._dataUIs.Contains(one as IIDDataUI) && !this._commandUIs.Contains(one as IUICommand))
+                {
+                    one.Dispose();
+                }
+            }
 
             // Data controls are added before command controls, so in the flow layout the commands
             // always appear after the data.
