@@ -114,6 +114,7 @@ namespace Calvetix.GCDriver.NCBMNET
                     // stored.
                     _iDevice.Close();
                     _iDevice = null;
+                    _maxPacket = 0;
                 }
 
                 _iDevice = iDeviceNET;
@@ -147,15 +148,14 @@ namespace Calvetix.GCDriver.NCBMNET
             {
                 try
                 {
-                    // If the device Open throws, the error code is returned, but _maxPacket is
-                    // still read and may be set. In that case IsOpened can report true after a
-                    // failed open.
+                    // If the device Open throws, the error code is returned and _maxPacket is
+                    // left at 0, so IsOpened reports false after a failed open.
                     _iDevice.Open(settings);
                     ret = CRError.OK;
                 }
                 catch (Exception ex)
                 {
-                    ret = ResultIDeviceToCRError(ex);
+                    return ResultIDeviceToCRError(ex);
                 }
 
                 _maxPacket = _iDevice.MaxPacketSize;
