@@ -150,9 +150,12 @@ namespace Calvetix.TalleDex.DALTENIX
 
             // Reads the last stored point; if Retrieve empties the list first, the flag keeps its
             // previous value.
-            int count2 = _data.Count - 1;
-            if (0 <= count2)
-                _currentlyInAnalysis = _data[count2].InAnalysis;
+            lock (_data)
+            {
+                int count2 = _data.Count - 1;
+                if (0 <= count2)
+                    _currentlyInAnalysis = _data[count2].InAnalysis;
+            }
         }
 
         // retrieve collected data
