@@ -183,8 +183,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataAcq
         }
 
         /// <summary>
-        /// Every row is added as the same list, so ret holds dataNum references to one list of
-        /// dataNum × statusLogParameterNum values.
+        /// Each time point is added as its own row of statusLogParameterNum values.
         /// </summary>
         public List<List<float>> GetData( int statusLogParameterNum, int dataNum )
         {
@@ -192,22 +191,23 @@ namespace Calvetix.TalleDex.DALTENIX.DataAcq
             List<float> values = new List<float>();
             if ( _reader == null )
             {
-                // Without a file, a single row of dataNum × statusLogParameterNum zeros is
-                // returned.
+                // Without a file, each row holds statusLogParameterNum zeros.
                 for ( int i = 0 ; i < dataNum ; i++ )
                 {
+                    values = new List<float>();
                     for ( int j = 0 ; j < statusLogParameterNum ; j++ )
                     {
                         values.Add( 0 );
                     }
+                    ret.Add( values );
                 }
-                ret.Add( values );
                 return ret;
             }
 
             char[] delimiter = new char[] { ',' };
             for ( int timePoint = 0 ; timePoint < dataNum ; timePoint++ )
             {
+                values = new List<float>();
                 string str = string.Empty;
                 try
                 {
