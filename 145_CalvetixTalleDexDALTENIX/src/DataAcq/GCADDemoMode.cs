@@ -313,9 +313,9 @@ namespace Calvetix.TalleDex.DALTENIX.DataAcq
             {
                 _currentMonitDataCalledCount++;
                 // Monitor rows are emitted once every statusLogBaseRate / dataAcqInterval calls.
-                // For example, 5000 / 1000 gives one row every 5th call. If the quotient is 0, the
-                // counter passes it and no row is ever produced.
-                _monitDataCountPerCalled = _statusLogBaseRate / _dataAcqInterval;
+                // For example, 5000 / 1000 gives one row every 5th call. If the quotient is 0, a
+                // row is produced on every call.
+                _monitDataCountPerCalled = Math.Max(1, _statusLogBaseRate / _dataAcqInterval);
                 int offset = 0;
                 if (_monitDataCountPerCalled == _currentMonitDataCalledCount)
                 {
