@@ -1117,6 +1117,9 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
             adjustedGeneral.PressureMaxKPa = instGeneral.PressureMaxKPa;
             // ガス流量計算タイプ
             adjustedGeneral.GasFlowCalcType = instGeneral.GasFlowCalcType;
+            // He社内規格圧ポート
+            adjustedGeneral.HePort1 = instGeneral.HePort1;
+            adjustedGeneral.HePort2 = instGeneral.HePort2;
 
             // LineInfoの不整合
             if (this.IsInvalidLineInfo() != 0)
