@@ -118,8 +118,8 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 		{
 			// コピー
 			_gcType			= new GCZDeviceConfig(src._gcType);
-			// Nested config objects and _hePort / _flowControllerType get new instances; the other
-			// fields are assigned directly.
+			// Nested config objects and _hePort / _crgCoolantTime / _flowControllerType get new
+			// instances; the other fields are assigned directly.
 			_crg			= src._crg;
 			_relay			= src._relay;
 			_relayOut1		= src._relayOut1;
@@ -151,7 +151,7 @@ namespace Calvetix.TalleDex.DALTENIX.DataClass
 			_flowRomVersion6	= src._flowRomVersion6;
 			// A cloned array, so later HePort1/HePort2 writes on this copy do not reach src.
 			_hePort				= (short[])src._hePort.Clone();
-			_crgCoolantTime		= src._crgCoolantTime;
+			_crgCoolantTime		= (float[])src._crgCoolantTime.Clone();
 			_useDAFC			= src._useDAFC;
 			_useMS				= src._useMS;
 			_ecdMaxTemp			= src._ecdMaxTemp;
