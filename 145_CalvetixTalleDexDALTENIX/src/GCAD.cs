@@ -204,9 +204,8 @@ namespace Calvetix.TalleDex.DALTENIX
 
             _dataAcqSettings = dataAcqSettings;
 
-            // Only starts a thread when none exists; if a finished thread is still referenced
-            // here, no new thread is started.
-            if (_dataAcqThread == null) {
+            // Starts a thread when none exists or the referenced one has already finished.
+            if (_dataAcqThread == null || !_dataAcqThread.IsAlive) {
                 this._dataAcqThread = new Thread(DataAcqProcedure);
                 _dataAcqThread.Start();
             }
@@ -380,6 +379,10 @@ namespace Calvetix.TalleDex.DALTENIX
                                 // error event fires after the loop exits.
                                 break;
                             }
+                        }
+
+                        if (dataAcqError) {
+                            break;
                         }
 
                         if (acqStatusLog) {
@@ -637,9 +640,8 @@ namespace Calvetix.TalleDex.DALTENIX
         /// rates, and starts it again with a copy of the current settings.
         /// </summary>
         public void SetBunchingRates(Dictionary<EChromDataChannel, int> dictBunchingRates, bool autoRestart) {
-            // Without autoRestart and before any Start, rates are applied directly; with
-            // autoRestart and no prior Start, the settings access below throws.
-            if (!autoRestart && _dataAcqSettings == null) {
+            // Before any Start, rates are applied directly, with or without autoRestart.
+            if (_dataAcqSettings == null) {
                 SetBunchingRates(dictBunchingRates);
                 return;
             }
@@ -656,10 +658,9 @@ namespace Calvetix.TalleDex.DALTENIX
                 if (_dictChromDataHolder[entry.Key].BunchingCount != entry.Value) {
                     if (dictNeedUpdate[entry.Key]) {
                         needRestart = true;
+                        // Scanning stops at the first changed channel that is acquired.
+                        break;
                     }
-                    // Only the first changed channel is examined; a later changed channel that is
-                    // acquired does not trigger a restart if an earlier one is not acquired.
-                    break;
                 }
             }
 
