@@ -1264,7 +1264,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
             using (System.IO.MemoryStream memStr = new System.IO.MemoryStream())
             {
                 bf.Serialize(memStr, allList);
-                allBytes = memStr.GetBuffer();
+                allBytes = memStr.ToArray();
             }
 
             byte[] result = new byte[4 + allBytes.Length];
