@@ -718,9 +718,9 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
 						NCBMPerformanceRecorder recorder = new NCBMPerformanceRecorder(string.Format("GCParam.Download() Write <fileName:{0}> <length:{1}>", fileName, writeData.Length));
 						recorder.Start();
 
-						// The CRError returned by Write is not checked, so a failed write still
-						// leads to the queue being cleared.
-						crComm.Write(fileName, writeData, (uint)writeData.Length, out writeSize);
+						// A failed write throws before the queue is cleared, so the queued changes
+						// are kept.
+						CRError crError = crComm.Write(fileName, writeData, (uint)writeData.Length, out writeSize);
 
 						recorder.Log("write finished.");
 
@@ -728,6 +728,11 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common
 
 						// Output log
 						NCBMLogger.Logger.LogMessage(ELogLevel.Info, recorder.ToString());
+
+						if(crError != CRError.OK)
+						{
+							throw new System.InvalidOperationException(crError.ToString());
+						}
 					}
 				}
 			}
