@@ -1211,13 +1211,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                     new System.EventHandler(GCInst_WarningStartTimeInfiniteOnStart);
                 try
                 {
-                    // If the driver's close throws, the exception propagates before _gcInst is
-                    // cleared. The handlers are already removed, so a retry of ClosePort closes
-                    // the same driver again with no events forwarded in between.
+                    // If the driver's close throws, _gcInst is cleared before the exception
+                    // propagates, so the next OpenPort builds a new driver with fresh handlers.
                     _gcInst.ClosePort();
                 }
                 catch (Exception exp)
                 {
+                    _gcInst = null;
                     throw exp;
                 }
                 // Clearing the reference makes most members throw InvalidOperationException or
