@@ -301,6 +301,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
                 else if (this._param.HasValueForDownload(cmd))
                 {
                     ushort org = this._param.GetValueForDownload<ushort>(cmd);
+                    org &= unchecked((ushort)~0x02);
                     ushort comp = (ushort)(org | flag);
                     v = (float)comp;
                 }
@@ -1684,6 +1685,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             else if (this._param.HasValueForDownload(cmd))
             {
                 ushort org = this._param.GetValueForDownload<ushort>(cmd);
+                org &= unchecked((ushort)~0x0002);
                 ushort comp = (ushort)(org | flag);
                 v = comp;
             }
