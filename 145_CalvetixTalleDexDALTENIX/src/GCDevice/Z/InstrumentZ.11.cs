@@ -280,14 +280,13 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 
             //【char5・char4・char3・char2・char1・char0】の順となるように並び替える。
             byte[] macAddr = new byte[6];
-            // Only the three low bytes of MACL are copied, and its top byte is dropped; the
-            // following copy then writes three bytes from MACH starting at index 3.
-            Buffer.BlockCopy(macLow, 0, macAddr, 0, 3);  // MACアドレスの[Char 2][Char 1][Char 0]を、macAddr配列の後方３つに格納
-            Buffer.BlockCopy(macHigh, 0, macAddr, 3, 3);  // MACアドレスの[Char 5][Char 4]を、macAddr配列の前方３つに格納
+            // All four bytes of MACL are copied; the following copy then writes the two low bytes
+            // from MACH starting at index 4.
+            Buffer.BlockCopy(macLow, 0, macAddr, 0, 4);  // MACアドレスの[Char 3][Char 2][Char 1][Char 0]を、macAddr配列の後方４つに格納
+            Buffer.BlockCopy(macHigh, 0, macAddr, 4, 2);  // MACアドレスの[Char 5][Char 4]を、macAddr配列の前方２つに格納
 
             // Reversing turns least-significant-first into most-significant-first. Example: MACH
-            // 0x0000AABB and MACL 0xCCDDEEFF give "AA-BB-DD-EE-FF-00"; byte 0xCC is lost and the
-            // last byte comes from MACH's zero high bits.
+            // 0x0000AABB and MACL 0xCCDDEEFF give "AA-BB-CC-DD-EE-FF".
             List<byte> bList = new List<byte>(macAddr);
             bList.Reverse();
             macAddr = bList.ToArray();
