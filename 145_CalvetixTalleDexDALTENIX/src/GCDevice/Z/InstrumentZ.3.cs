@@ -137,8 +137,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 				foreach (var unit in aocunitids)
 				{
 					// Only these AOC20 unit types create an entry; AOC20FID goes to AOC_B1 and the
-					// rest to AOC_A1, so if both lines name non-FID units the second Add on AOC_A1
-					// throws.
+					// rest to AOC_A1; when both lines map to the same port only the first line's
+					// unit is kept.
 					if (unit == Unit_ID.AOC20i ||
 						unit == Unit_ID.AOC20is ||
 						unit == Unit_ID.AOC20dMaster ||
@@ -158,7 +158,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 							aocPort = AOCNo.AOC1;
 						}
 
-						if (unitConfig != null)
+						if (unitConfig != null && !_dictGCAOC.ContainsKey(aocPort))
 						{
 							aocUnit = new GCAOC(_gcMonit, _gcParam, _gcCommand, aocPort, unitConfig);
 							_dictGCAOC.Add(aocPort, aocUnit);
