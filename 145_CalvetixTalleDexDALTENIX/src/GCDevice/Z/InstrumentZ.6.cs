@@ -164,7 +164,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             foreach (string ftc in FilterTimeConst)
             {
                 ushort commandID = CommandParameterIDProvider.CommandToID(ftc, ECommandType.GetSet);// 時定数
-                FilterTimeConstVal.Add(file0File.GetValue<CutOffFreq>(commandID));
+                FilterTimeConstVal.Add(confgFile.GetValue<CutOffFreq>(commandID));
             }
 
             // FPDフィルタ
@@ -173,8 +173,8 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
             {
                 // FPD　フィルタ
                 ushort commandID = CommandParameterIDProvider.CommandToID(fpdfilter, ECommandType.GetSet);
-                // The FPD filter, time constant, base width and ECD frequency each come from a
-                // different file: confg, file0, file0 and dset.
+                // The FPD filter, time constant, base width and ECD frequency come from these
+                // files: confg, confg, file0 and dset.
                 short commandVal = confgFile.GetValue<short>(commandID);
 
                 // 干渉フィルタ enumConvert
