@@ -290,7 +290,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                     if (!this.UpdateSystemCheckResult())
                     {
                         // Failed to UpdateSystemCheckResult()
-                        this._checking = false;
+                        needNextDiag = false;
                         this._diagStatus = SystemCheckStatus.Abort;
                         NCBMLogger.Logger.LogMessage(ELogLevel.Warn, "SystemCheck.StatusMonitorThreadProc - Aborted (Failed to UpdateSystemCheckResult()");
                     }
