@@ -313,9 +313,13 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                 {
                     using (System.IO.Compression.GZipStream streamInZip = new System.IO.Compression.GZipStream(streamInMem, System.IO.Compression.CompressionMode.Decompress, true))
                     {
-                        sizeRead = streamInZip.Read(bytesGzip, 0, bytesGzip.Length);
+                        MemoryStream streamDecompressed = new MemoryStream();
+                        while ((sizeRead = streamInZip.Read(bytesGzip, 0, bytesGzip.Length)) > 0)
+                        {
+                            streamDecompressed.Write(bytesGzip, 0, sizeRead);
+                        }
                         streamInZip.Close();
-                        using (MemoryStream streamInMem2 = new MemoryStream(bytesGzip, 0, sizeRead))
+                        using (MemoryStream streamInMem2 = new MemoryStream(streamDecompressed.ToArray()))
                         {
                             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f2 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
                             object objRet = f2.Deserialize(streamInMem2);
@@ -445,6 +449,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             _gcRomVersion = string.Empty;
             _gcSerialNo = string.Empty;
             _totalResult = ESystemCheckTotalResult.NoResult;
+            _isValid = true;
 
             //読込時のデータサイズを初期化
             _readFileSize = 0;
@@ -453,6 +458,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             if (bytes.Length < MinimumByteSize)
             {
                 _isValid = false;
+                return false;
             }
 
             // ByteからDateTime型へ変換
