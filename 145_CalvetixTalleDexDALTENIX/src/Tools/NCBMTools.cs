@@ -261,11 +261,13 @@ namespace Calvetix.TalleDex.DALTENIX.Tools
         /// <returns>corresponding heater port flg</returns>
         public static HeaterPortFlgs HeaterPortToHeaterPortFlgs(HeaterPort heaterPort)
         {
-            // Oven has no case here, so it maps to None, although the reverse conversion does map
-            // HeaterPortFlgs.Oven.
+            // Any port with no case below maps to None.
             Def.HeaterPortFlgs heaterPortFlags = Def.HeaterPortFlgs.None;
             switch (heaterPort)
             {
+                case Calvetix.TalleDex.GC2Def.HeaterPort.Oven:
+                    heaterPortFlags = Def.HeaterPortFlgs.Oven;
+                    break;
                 case Calvetix.TalleDex.GC2Def.HeaterPort.INJ1:
                     heaterPortFlags = Def.HeaterPortFlgs.INJ1;
                     break;
