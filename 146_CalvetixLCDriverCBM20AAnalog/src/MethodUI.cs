@@ -540,7 +540,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             }
 
             // オプションでデータアクイジション終了時刻が有効の場合は、終了時刻の設定も取得する
-            if (OptionalSettings.Settings.DetectorAcqEndTimeEnabled)
+            if (OptionalSettings.Settings.DetectorAcqEndTimeEnabled && OptionalSettings.Settings.MethodStopTimeEnabled)
             {
                 _data.DataAcquisition = _ultraCheckDataAcquisition.Checked;
                 if (_data.DataAcquisition)
@@ -561,7 +561,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             }
             else
             {
-                // Without the end-time option, the on/off setting comes from the single check box;
+                // When either option is off, the on/off setting comes from the single check box;
                 // the stop-time fields stay untouched.
                 _data.DataAcquisition = _ultraCheckNoEndTimeAcqOn.Checked;
             }
