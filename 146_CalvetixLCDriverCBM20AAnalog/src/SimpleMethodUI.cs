@@ -96,7 +96,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             {
                 _configData = (ConfigData)serializer.Deserialize(ms);
             }
-            catch (XmlException xe)
+            catch (InvalidOperationException xe)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 throw ExceptionHelper.CreateArgumentException("error configuration XML", xe, true);
@@ -118,7 +118,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             {
                 _data = (MethodData)serializer.Deserialize(ms);
             }
-            catch (XmlException xe)
+            catch (InvalidOperationException xe)
             {
                 NotifyLogEntry(InvalidMethodLogMessageLocalized, InvalidMethodLogMessageEn);
                 throw ExceptionHelper.CreateArgumentException(InvalidMethodLogMessageLocalized, xe, true);
