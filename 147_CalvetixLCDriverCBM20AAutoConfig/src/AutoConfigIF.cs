@@ -393,6 +393,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
         private void GetInfoFromDevice()
         {
             int ret;
+            // A PDA found by an earlier scan is not reported again, also when an LC2030 answers.
+            _isInstalledPDA = false;
 
             //装置に接続する
             WSAProtNET device = new WSAProtNET();
