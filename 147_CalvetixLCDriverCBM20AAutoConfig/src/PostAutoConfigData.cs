@@ -120,6 +120,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             _deviceID = new string[deviceID.Length];
             _autoConfigSettings = new string[autoConfigSettings.Length];
             _deviceSettings = new AutoConfigData[autoConfigSettings.Length];
+            _pumps = new CbmConfigData[0];
+            _pumpConnectionInfo = null;
 
             _deviceID.Initialize();
             _autoConfigSettings.Initialize();
@@ -163,8 +165,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
 
             // Setup available setting values pump mode
             int pumpSettingNumber = pumpSettings.Count;
-            // With no pump settings _pumps is not reassigned, so it keeps the value from any
-            // earlier call or stays null.
+            // With no pump settings _pumps is not reassigned, so it stays the empty array set
+            // above.
             if (pumpSettingNumber > 0)
             {
                 _pumps = pumpSettings.ToArray();
