@@ -105,7 +105,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             else
             {
                 _virtualLCModulesConfigurationModel.ReadOnly = false;
-                _virtualPDAConfigurationModel.Supported = true;
+                _virtualPDAConfigurationModel.Supported = (_virtualAutoConfigModelInfoFactory.CreateSupportedModules((int)ModuleType.PDAD).Count != 0);
             }
         }
 
@@ -376,9 +376,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                 ModuleInformation info = new ModuleInformation();
 
                 info.ModuleID = (int)ModuleType.ANALOG;
-                // AD2 takes port 1 when AD1 is also used. Otherwise it moves down to port 0. For
-                // example, AD2 alone gives a single ANALOG entry with PortNo 0.
-                info.PortNo = _virtualSysconConfigurationModel.SysconSettings.UseAD1 ? 1 : 0;
+                // AD2 always takes analog port 1, whether or not AD1 is also used.
+                info.PortNo = 1;
 
                 moduleInfos.Add(info);
             }
