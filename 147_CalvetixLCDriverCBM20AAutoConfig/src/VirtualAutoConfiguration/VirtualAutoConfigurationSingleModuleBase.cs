@@ -192,9 +192,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
 
             string model = modelType.Text;
 
-            // This throws when DetailList has no SerialNo entry. The LC modules model guards
-            // against that case, but this one does not.
-            string serialNo = _moduleInformation.DetailList.FirstOrDefault(item => item.ID == "SerialNo").GetValueText();
+            // Without a SerialNo entry the serial number is empty, as in the LC modules model.
+            string serialNo = _moduleInformation.DetailList.FirstOrDefault(item => item.ID == "SerialNo")?.GetValueText() ?? string.Empty;
 
             ModuleUIData retData = new ModuleUIData(string.Empty,
                                                     model,
