@@ -259,9 +259,25 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
                     return;
                 }
 
-                // This replaces the components without resetting _occupiedModulesNumber, so a new
-                // ModuleID has no count key and the next add or read of it throws.
+                // This replaces the components without resetting the existing counts. A new
+                // ModuleID gets a count key starting at 0.
                 _initialComponents = value;
+
+                if (_occupiedModulesNumber == null)
+                {
+                    _occupiedModulesNumber = new Dictionary<int, int>();
+                }
+
+                if (value != null)
+                {
+                    foreach (Component component in value)
+                    {
+                        if (!_occupiedModulesNumber.ContainsKey(component.ModuleID))
+                        {
+                            _occupiedModulesNumber.Add(component.ModuleID, 0);
+                        }
+                    }
+                }
             }
             get
             {
