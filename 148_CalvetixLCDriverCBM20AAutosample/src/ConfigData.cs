@@ -255,8 +255,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 			{
 				this.ConnectionInfo = (ConnectionInfo)obj.ConnectionInfo.Clone();
 			}
-			// ModelShortName, DemoMode and RinsePumpOption are not copied and keep their type
-			// defaults in the clone.
+			this.DemoMode = obj.DemoMode;
+			this.ModelShortName = obj.ModelShortName;
+			this.RinsePumpOption = obj.RinsePumpOption;
 			this.Model = obj.Model;
 			this.ModelName = obj.ModelName;
 			this.SerialNumber = obj.SerialNumber;
