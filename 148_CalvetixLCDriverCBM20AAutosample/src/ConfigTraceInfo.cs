@@ -87,9 +87,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 
                     CreateTraceInfo_SIL30ACMP();
                     break;
-                // Unlisted models get no traces, because the counts are not reset here; they keep
-                // whatever the previous configuration set while the arrays are already cleared.
+                // Unlisted models get no traces; the counts are reset to zero to match the
+                // cleared arrays.
                 default:
+                    _numAuxTraces = SAMPLER_AUX_TRACES;
+                    _numMonitorTraces = SAMPLER_MONITOR_TRACES;
                     break;
             }
         }
