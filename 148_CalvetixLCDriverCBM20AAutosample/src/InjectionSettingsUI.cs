@@ -666,6 +666,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     totalAspirationVolume,
                     this.NeedleLoopVolume);
                 this.SetErrorProvider(_ultraNumericTotalAspirationVolume, message);
+                ret = false;
             }
             else
             {
