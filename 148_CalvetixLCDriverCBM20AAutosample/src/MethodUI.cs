@@ -299,7 +299,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// </summary>
         private void CopyNeedleStrokeData(NeedleStrokeStackData currentData, NeedleStrokeStackData defaultData)
         {
-            if (!CheckNeedleStrokeData(currentData) && CheckNeedleStrokeData(defaultData))
+            if (currentData != null && !CheckNeedleStrokeData(currentData) && CheckNeedleStrokeData(defaultData))
             {
                 if (currentData.NeedleStrokeData == null)
                 {
