@@ -299,6 +299,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                             rckDef.MEMO = rackInfoData.NeedleStrokeData[i].Comment;
                             mpRacks.Add(rckDef);
                         }
+                        if (this._control.CbmConnection == null)
+                            return UCResourceResult.Unavailable;
                         // All seven racks are sent in one call; a refusal from the connection is
                         // reported as access denied.
                         if(!this._control.CbmConnection.SetRckInf(mpRacks))
