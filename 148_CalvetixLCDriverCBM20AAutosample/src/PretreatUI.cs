@@ -36,6 +36,10 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// </summary>
         private PretreatData.EnumPretreatMode _currentMode;
         /// <summary>
+        /// 読み込んだプレトリートメント設定モード
+        /// </summary>
+        private PretreatData.EnumPretreatMode _loadedMode;
+        /// <summary>
         /// ラックチェンジャー有無
         /// </summary>
         private bool _useRackChanger;
@@ -96,6 +100,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // The mode list is rebuilt before Value is set so the stored mode can match an item.
             // Repeated calls do not stack duplicates because the list is cleared first.
             CreateComboMode();
+            _loadedMode = data.Mode;
 
             // Setting Value raises ValueChanged, which runs the mode checks and may raise
             // DirtyEvent during a load.
@@ -121,9 +126,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             PretreatmentDilutionData dilutionData = null;
             Calvetix.LCDriver.CommonData.PretreatmentReagentData reagentData = null;
 
-            // This requires a selected item and fails on an empty combo. All three child data sets
-            // are collected whatever the mode.
-            data.Mode = (PretreatData.EnumPretreatMode)_ultraComboPretreat.SelectedItem.DataValue;
+            // With no selected item (a loaded mode the combo does not offer) the loaded mode is
+            // kept. All three child data sets are collected whatever the mode.
+            data.Mode = _ultraComboPretreat.SelectedItem != null ? (PretreatData.EnumPretreatMode)_ultraComboPretreat.SelectedItem.DataValue : _loadedMode;
             _programUI.GetData(out programData);
             _dilutionUI.GetData(out dilutionData);
             _reagentUI.GetData(out reagentData);
