@@ -301,6 +301,9 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     if (!this.ValidateMobilePhaseSettings(settings))
                         return UCResourceResult.InvalidValue;
 
+                    if (this._control.CbmConnection == null)
+                        return UCResourceResult.Unavailable;
+
                     // A false return from the device write is reported as AccessDenied rather than
                     // InvalidValue.
                     if (!this.SetMobilePhaseSettings(settings))
