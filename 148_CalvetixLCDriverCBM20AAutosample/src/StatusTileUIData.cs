@@ -375,6 +375,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 case nameof(StatusTileData.CoolerOn):
                     this.CoolerOn = data.CoolerOn;
                     base.NotifyPropertyChanged("CoolerOn");
+                    this.CoolerTemperature = data.IsOfflineStatus ? string.Empty : FormatCoolerTemperature(data.SamplerType, data.CoolerOn, data.CoolerTemperature);
+                    base.NotifyPropertyChanged("CoolerTemperature");
                     break;
                 case nameof(StatusTileData.RackL_CoolerOn):
                     this.RackL_CoolerOn = data.RackL_CoolerOn;
@@ -395,8 +397,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     break;
                 // This case matches the literal parameter ID "CoolerTemperature" instead of
                 // nameof, so it only fires if the data object raises that exact name. It reads
-                // SamplerType and CoolerOn as they stand at that moment, so the text is not
-                // refreshed when only those two change.
+                // SamplerType and CoolerOn as they stand at that moment. The CoolerOn case also
+                // rebuilds the text, but a change to SamplerType alone does not refresh it.
                 case ParamID_CoolerTemperature:
                     this.CoolerTemperature = data.IsOfflineStatus ? string.Empty : FormatCoolerTemperature(data.SamplerType, data.CoolerOn, data.CoolerTemperature);
                     base.NotifyPropertyChanged("CoolerTemperature");
