@@ -350,7 +350,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
                 _u[i] = ((double)_y[i + 1] - _y[i]) / ((double)_x[i + 1] - _x[i])
                         - ((_y[i] - _y[i - 1]) / ((double)_x[i] - _x[i - 1]));
-                _u[i] = (6.0 * _u[i] / ((double)_x[i + 1] - _x[i - 1]) - _sig[i - 1] * _u[i - 1]) / w;
+                _u[i] = (6.0 * _u[i] / ((double)_x[i + 1] - _x[i - 1]) - _sig[i] * _u[i - 1]) / w;
             }
 
             if (ypn > 0.99e30)
@@ -368,7 +368,7 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
             // back substitution step 
 
-            for (int i = _data - 2; i > 0; i--)
+            for (int i = _data - 2; i >= 0; i--)
             {
                 _y2[i] = _y2[i + 1] * _y2[i] + _u[i];
             }
