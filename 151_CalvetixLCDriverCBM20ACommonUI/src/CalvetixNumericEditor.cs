@@ -338,6 +338,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
         {
             if (_value == null)
             {
+                this.Text = string.Empty;
                 return;
             }
 
@@ -411,7 +412,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
                     Decimal decimalValue = 0;
                     if (Decimal.TryParse(
                             this.Text
-                            , NumberStyles.AllowDecimalPoint
+                            , NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign
                             , null
                             , out decimalValue)
                        )
