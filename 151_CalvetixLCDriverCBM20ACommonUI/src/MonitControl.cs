@@ -68,6 +68,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
 			this.ultraLabelParam.Size = new Size(88, 33);
 			this.ultraLabelParam.TabIndex = 1;
 			this.ultraLabelParam.Text = "0";
+			this.ultraLabelParam.Click += new EventHandler(this.OnChildClick);
 			this.AutoScaleMode = AutoScaleMode.None;
 			this.BackColor = Color.FromArgb(222, 224, 227);
 			this.Controls.Add(this.ultraLabelParam);
