@@ -213,16 +213,17 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
 
                 case "ClearErrorCommand":
 
-                    // ClearErrorCommand and CloseErrorInformationCommand are replaced without
-                    // raising a change notification, so a binding that already read the old
-                    // command keeps it.
+                    // ClearErrorCommand and CloseErrorInformationCommand raise a change
+                    // notification when replaced, so bindings pick up the new command.
                     this.ClearErrorCommand = sendData.ClearErrorCommand;
+                    NotifyPropertyChanged("ClearErrorCommand");
 
                     break;
 
                 case "CloseErrorInformationCommand":
 
                     this.CloseErrorInformationCommand = sendData.CloseErrorInformationCommand;
+                    NotifyPropertyChanged("CloseErrorInformationCommand");
 
                     break;
             }
