@@ -122,9 +122,11 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI.UIData
 		/// </summary>
 		public StatusIndicatorUIData()
 		{
-            // Nothing is copied from the source at construction, so the display stays empty and
-            // the indicator keeps its default value until the source raises its first change.
+            // The current system status and analysis time are copied from the source at
+            // construction; later changes arrive through the listener.
             PropertyChangedEventListenerManager.AddListener(new PropertyChangedEventListener(_data, PropertyChangedHandler));
+            this.UpdateSystemStatus(_data.SystemStatus);
+            this.UpdateAnalysisTime(_data.RetentionTime, _data.StopTime);
 		}
         
 		#endregion
