@@ -187,9 +187,10 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         /// <param name="obj">コピー対象のConfigData</param>
         protected ConfigData(ConfigData obj)
         {
-            // The copy does not carry DemoMode, ExternalDetectorMode or ModelShortName, so those
-            // keep their default values (false, false, null) in the clone.
+            // The copy carries DemoMode, ExternalDetectorMode and ModelShortName as well.
             Version = obj.Version;
+            DemoMode = obj.DemoMode;
+            ExternalDetectorMode = obj.ExternalDetectorMode;
             Type = obj.Type;
             // A null ConnectionInfo stays null in the copy instead of being replaced with a new
             // object.
@@ -199,6 +200,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             }
             Model = obj.Model;
             ModelName = obj.ModelName;
+            ModelShortName = obj.ModelShortName;
             ModulePort = obj.ModulePort;
             SerialNumber = obj.SerialNumber;
             ROMVersion = obj.ROMVersion;
