@@ -533,28 +533,28 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             // 
             // _ultraComboRecorderRange1
             // 
-            this._ultraComboRecorderRange1.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this._ultraComboRecorderRange1.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             resources.ApplyResources(this._ultraComboRecorderRange1, "_ultraComboRecorderRange1");
             this._ultraComboRecorderRange1.Name = "_ultraComboRecorderRange1";
             this._ultraComboRecorderRange1.ValueChanged += new System.EventHandler(Combo_ValueChanged);
             // 
             // _ultraComboOutputSignal1
             // 
-            this._ultraComboOutputSignal1.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this._ultraComboOutputSignal1.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             resources.ApplyResources(this._ultraComboOutputSignal1, "_ultraComboOutputSignal1");
             this._ultraComboOutputSignal1.Name = "_ultraComboOutputSignal1";
             this._ultraComboOutputSignal1.ValueChanged += new System.EventHandler(Combo_ValueChanged);
             // 
             // _ultraComboRecorderRange2
             // 
-            this._ultraComboRecorderRange2.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this._ultraComboRecorderRange2.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             resources.ApplyResources(this._ultraComboRecorderRange2, "_ultraComboRecorderRange2");
             this._ultraComboRecorderRange2.Name = "_ultraComboRecorderRange2";
             this._ultraComboRecorderRange2.ValueChanged += new System.EventHandler(Combo_ValueChanged);
             // 
             // _ultraComboOutputSignal2
             // 
-            this._ultraComboOutputSignal2.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this._ultraComboOutputSignal2.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             resources.ApplyResources(this._ultraComboOutputSignal2, "_ultraComboOutputSignal2");
             this._ultraComboOutputSignal2.Name = "_ultraComboOutputSignal2";
             this._ultraComboOutputSignal2.ValueChanged += new System.EventHandler(Combo_ValueChanged);
