@@ -690,7 +690,10 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         private void OptionSetSampling_ValueChanged(object sender, EventArgs e)
         {
             FireDirtyEvent();
-            UpdateSamplingCombos();
+            if (!this._isReadOnly)
+            {
+                UpdateSamplingCombos();
+            }
         }
 
         /// <summary>
