@@ -40,6 +40,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         private bool _isReadOnly;
 
         private List<IUCExpectedTraceInfo> _traceInfoList = null;
+        private List<int> _traceNumberList = null;
 
         private IUCResources _systemControllerResources;  // System resources
 
@@ -244,6 +245,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             configTraceInfo.NotifyConfigChange();
             int numberOfExpectedTraces = configTraceInfo.NumExpectedTraces;
             _traceInfoList = new List<IUCExpectedTraceInfo>();
+            _traceNumberList = new List<int>();
             // Trace numbers passed to GetExpectedTraceInfo are 1-based. A number with no data
             // throws ArgumentException and is skipped. Later entries then move down, so list
             // position + 1 can differ from the number asked for. For example, if number 2 is
@@ -253,6 +255,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
                 try
                 {
                     _traceInfoList.Add(configTraceInfo.GetExpectedTraceInfo(num + 1));
+                    _traceNumberList.Add(num + 1);
                 }
                 catch (ArgumentException)
                 {
@@ -831,7 +834,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 
             // データ取得
 
-            if (OptionalSettings.Settings.DetectorAcqEndTimeEnabled)
+            if (OptionalSettings.Settings.DetectorAcqEndTimeEnabled && OptionalSettings.Settings.MethodStopTimeEnabled)
             {
                 this._data.DataAcquisition = this._ultraCheckDataAcquisition.Checked;
                 // With acquisition off, the stop-time flag and stop time keep their previous
@@ -857,8 +860,8 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             }
             else
             {
-                // Without the end-time option, only the on/off state is taken from the stand-alone
-                // checkbox. The stop-time fields are not touched.
+                // Without the end-time or method stop time option, only the on/off state is taken
+                // from the stand-alone checkbox. The stop-time fields are not touched.
                 this._data.DataAcquisition = this._ultraCheckNoEndTimeAcqOn.Checked;
             }
 
@@ -1248,8 +1251,8 @@ namespace Calvetix.LCDriver.CBM20A.FLD
                     continue;
                 }
 
-                // The trace number sent to listeners is the list position + 1.
-                FireUpdateExpectedTrace(traceNumber, curTime, curData);
+                // The trace number sent to listeners is the number the entry was built for.
+                FireUpdateExpectedTrace(this._traceNumberList[traceNumber - 1], curTime, curData);
             }
 
         }
