@@ -128,7 +128,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD.Report
                     // Emission is reported as 0 only when zero-order is on and the wavelength mode
                     // value is 1; in other modes the real emission wavelength is shown even with
                     // zero-order on.
-                    if (zeroOrderMode != null && zeroOrderModeID != null && zeroOrderMode.Value && wavelengthMode.Value == 1)
+                    if (zeroOrderMode != null && zeroOrderModeID != null && zeroOrderMode.Value && wavelengthMode != null && wavelengthMode.Value == 1)
                     {
                         emWavelengthParameter.Value = "0";
                     }
