@@ -71,7 +71,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			{
 				_configData = (ConfigData)serializer.Deserialize(memoryStream);
 			}
-			catch (System.Xml.XmlException exp)
+			catch (System.InvalidOperationException exp)
 			{
 				// Malformed XML is logged and then rethrown as an ArgumentException, so
 				// _configData keeps its previous value.
@@ -102,7 +102,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			{
 				_data = (MethodData)serializer.Deserialize(memoryStream);
 			}
-			catch (System.Xml.XmlException exp)
+			catch (System.InvalidOperationException exp)
 			{
 				this.NotifyLogEntry(InvalidMethodLogMessageLocalized, InvalidMethodLogMessageEn);
 				throw ExceptionHelper.CreateArgumentException(InvalidMethodLogMessageLocalized, exp, true);
