@@ -507,7 +507,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
                 this._signal4 = this.FormatSignal(data.Signal4);
 
                 this._cellTemp = this.FormatCellTemp(data.CellTemperature_Actual);
-                this._cellTempCtrl = data.CellTemperature.ToString("F0");
+                this._cellTempCtrl = this.FormatCellTempCtrl(data.UseTemperatureControl, data.CellTemperature);
                 this._cellTempOn = data.UseTemperatureControl;
 
 
