@@ -73,11 +73,13 @@ namespace Calvetix.LCDriver.CBM20A.FLD
                 else
                     _chromTraceRunInfo[index].Acquire = false;
 
-                // Unlike the check above, these lines read _methodData without a null test, so a
-                // method must be present by this point.
-                _chromTraceRunInfo[index].SampleFreq = CommonData.SamplingRate.GetFrequency(_methodData.SamplingRate);
+                // Sampling frequency and trace name come from the method, so they are set only
+                // when a method is present.
+                if (_methodData != null)
+                    _chromTraceRunInfo[index].SampleFreq = CommonData.SamplingRate.GetFrequency(_methodData.SamplingRate);
                 _chromTraceRunInfo[index].YAxisMult = this.GetScaleFactor();
-                _chromTraceRunInfo[index].TraceName = FormatTraceName(index);
+                if (_methodData != null)
+                    _chromTraceRunInfo[index].TraceName = FormatTraceName(index);
             }
         }
 
@@ -234,7 +236,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             {
                 // The method's own acquisition stop time, when enabled, takes precedence over the
                 // shared stop time for chromatogram traces only.
-                if (_methodData.UseAcquisitionStopTime)
+                if ((_methodData != null) && _methodData.UseAcquisitionStopTime)
                 {
                     // Stop times are in minutes and run time in seconds. Example: 15 min becomes
                     // 900 s.
