@@ -296,6 +296,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             // Version is copied from the source rather than reset to VERSION, so a clone keeps the
             // version of the data it came from.
             Version = obj.Version;
+            DemoMode = obj.DemoMode;
             Type = obj.Type;
 
             if (obj.ConnectionInfo != null)
@@ -307,6 +308,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 
             Model = obj.Model;
             ModelName = obj.ModelName;
+            ModelShortName = obj.ModelShortName;
             ModulePort = obj.ModulePort;
             SerialNumber = obj.SerialNumber;
             ROMVersion = obj.ROMVersion;
