@@ -1002,7 +1002,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 			// 
 			// _ultraComboValveR
 			// 
-			this._ultraComboValveR.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+			this._ultraComboValveR.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 			resources.ApplyResources(this._ultraComboValveR, "_ultraComboValveR");
 			this._ultraComboValveR.Name = "_ultraComboValveR";
 			this._ultraComboValveR.ValueChanged += new System.EventHandler(this._ultraComboValveR_ValueChanged);
@@ -1010,7 +1010,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 			// 
 			// _ultraComboValveL
 			// 
-			this._ultraComboValveL.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+			this._ultraComboValveL.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 			resources.ApplyResources(this._ultraComboValveL, "_ultraComboValveL");
 			this._ultraComboValveL.Name = "_ultraComboValveL";
 			this._ultraComboValveL.ValueChanged += new System.EventHandler(this._ultraComboValveL_ValueChanged);
