@@ -1122,6 +1122,10 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             {
                 return;
             }
+            catch (NullReferenceException)
+            {
+                return;
+            }
 
             TimeProgramUI.TimeProramUIData timeProgram = null;
             this._timeProgramUI.GetData(out timeProgram, false);
