@@ -99,6 +99,10 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         public string GetValveModelName(string valveIDString)
         {
             var resource = NamedValues.ResourceManager;
+            if (_configData == null)
+            {
+                return string.Empty;
+            }
 
             // Only "L" and "R" are recognized, matched case-sensitively; any other id returns an
             // empty string.
@@ -122,8 +126,8 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         /// <returns>CTO30ASの場合はTrue、それ以外はFalseを返します。</returns>
         public bool IsCTO30AS()
         {
-            // Unlike the report getters, this one has no null check on the configuration.
-            return _configData.Model == EnumOvenType.CTO30AS;
+            // A null configuration yields false instead of an exception.
+            return _configData != null && _configData.Model == EnumOvenType.CTO30AS;
         }
     }
 }
