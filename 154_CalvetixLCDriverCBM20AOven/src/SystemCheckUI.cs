@@ -73,6 +73,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             // 流路切替バルブ・回転数
             _ultraNumericRotaryValveL.Value = _data.RotaryValveL_Rotations;
             _ultraNumericRotaryValveR.Value = _data.RotaryValveR_Rotations;
+            _isDirty = false;
 
             // With no valve fitted, the field is disabled and ValidateData skips it, but its value
             // is still written back by UpdateValue.
@@ -239,7 +240,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         /// <param name="e"></param>
         private void Numeric_ValueChanged(object sender, EventArgs e)
         {
-            // This class only ever sets _isDirty to true and never clears it.
+            // SetData clears _isDirty after loading; any later value change sets it to true.
             _isDirty = true;
         }
 
