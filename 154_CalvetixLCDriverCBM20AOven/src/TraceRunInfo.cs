@@ -35,9 +35,10 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 _monitorTraceDataInfo = null;
             }
 
-            // The rebuilt aux traces start with RunTime 0 until the next method or stop-time
-            // change calls UpdateRunTime.
+            // The rebuilt aux traces take their RunTime from the current stop time through
+            // UpdateRunTime.
             CreateTraceRunInfo();
+            UpdateRunTime();
         }
 
         /// <summary>
