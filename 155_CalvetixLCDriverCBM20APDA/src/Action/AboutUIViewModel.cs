@@ -60,10 +60,10 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
 				return Properties.Resources.CellFunctionString_None;
 			}
 
-			// Convert.ToString(value, 2) writes the most significant set bit first, so index i
-			// counts from the highest set bit, not from bit 0. Example: 5 gives "101", so names
+			// Convert.ToString(value, 2) writes the most significant set bit first, so the bits
+			// are reversed and index i counts from bit 0. Example: 5 gives "101", so names
 			// are added for indexes 0 and 2 and index 1 is skipped.
-			List<bool> functionBits = Convert.ToString(cellFunction, 2).Select(bitString => bitString == '1').ToList();
+			List<bool> functionBits = Convert.ToString(cellFunction, 2).Select(bitString => bitString == '1').Reverse().ToList();
 			StringBuilder functionBuilder = new StringBuilder();
 			for (int i = 0; i < functionBits.Count(); i++)
 			{
