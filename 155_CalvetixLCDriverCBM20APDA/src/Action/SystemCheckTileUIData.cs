@@ -127,6 +127,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Action
 
                 this._isShowingInformationUI = value;
                 base.NotifyPropertyChanged("IsShowingInformationUI");
+                base.NotifyPropertyChanged("MenuButtonCommand");
+                base.NotifyPropertyChanged("MenuButtonTooltip");
             }
         }
         private void ShowInformationUI() 
