@@ -442,7 +442,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.CalvetixPDAStatusTileUI
                     actionItemData.CloseSettingUIEvent -= HideSettingUI;
                 }
             }
-            disposableAction = _systemCheckUI as IActionTileUIData;
+            disposableAction = _actionSystemCheck as IActionTileUIData;
             if (disposableAction != null)
             {
                 disposableAction.RequestToShowHelp -= this.RequestToShowHelp;
