@@ -223,6 +223,12 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				return;
 			}
 
+			// The popup needs the procedure's model, so nothing opens before one is set.
+			if(this._procedureRef == null)
+			{
+				return;
+			}
+
 			DataAcquitisionSettingPopupUI dataAcquitisionSettingPopupUI = new DataAcquitisionSettingPopupUI();
 
 			dataAcquitisionSettingPopupUI.SetConfiguration(this._procedureRef.Model, this.ChannelType);
