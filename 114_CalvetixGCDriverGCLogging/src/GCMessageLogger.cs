@@ -94,8 +94,7 @@ namespace Calvetix.GCDriver.GCLogging
                 return;
             }
 
-            // The settings file is read only when no rule matches this logger name, so rules
-            // already present are never duplicated from the file.
+            // The settings file is read only when no rule matches this logger name.
             bool bFlag = IsRulesExsited(config, loggerName);
 
             if (!bFlag)
@@ -126,9 +125,14 @@ namespace Calvetix.GCDriver.GCLogging
                     configuration.AddTarget(T.Name, T);
                 }
 
+                // Only the file's rules for this logger are merged, so rules the file holds for
+                // other loggers that already have them are not added a second time.
                 foreach (LoggingRule R in configuration1.LoggingRules)
                 {
-                    configuration.LoggingRules.Add(R);
+                    if (R.NameMatches(_logger.Name))
+                    {
+                        configuration.LoggingRules.Add(R);
+                    }
                 }
 
                 // Without this refresh, loggers created earlier would keep their old level
