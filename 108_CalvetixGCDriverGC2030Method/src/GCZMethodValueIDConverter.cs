@@ -34,9 +34,9 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public string ToInternal(string externalID)
         {
-            // The length test guarantees Substring(4) is valid and that there is text after the
-            // prefix.
-            if (10 < externalID.Length && externalID.StartsWith("Inj") && externalID.Substring(4).StartsWith("Method"))
+            // The length test guarantees Substring(4) is valid; a bare root ID such as
+            // "Inj2Method" converts as well, as in ToExternal.
+            if (10 <= externalID.Length && externalID.StartsWith("Inj") && externalID.Substring(4).StartsWith("Method"))
             {
                 string injNord = externalID.Substring(0, 4);
                 try
@@ -62,7 +62,7 @@ namespace Calvetix.GCDriver.GC2030Method
                     return externalID;
                 }
             }
-            else if (10 < externalID.Length && externalID.StartsWith("AFT") && externalID.Substring(4).StartsWith("Method"))
+            else if (10 <= externalID.Length && externalID.StartsWith("AFT") && externalID.Substring(4).StartsWith("Method"))
             {
                 string portNord = externalID.Substring(0, 4);
                 try
@@ -84,7 +84,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 }
             }
 
-            else if (10 < externalID.Length && externalID.StartsWith("AOC") && externalID.Substring(4).StartsWith("Method"))
+            else if (10 <= externalID.Length && externalID.StartsWith("AOC") && externalID.Substring(4).StartsWith("Method"))
             {
                 string aocType = externalID.Substring(0, 4);
                 // If the type is neither AOC1 nor AOC2, lineno stays 0, so the result is "AOC0"
@@ -124,8 +124,8 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public string ToExternal(string internalID)
         {
-            // Here the bound is 10 <= rather than 10 <, because Substring(0, 10) needs exactly ten
-            // characters; an ID that matches no method is returned unchanged.
+            // Substring(0, 10) needs at least ten characters; an ID that matches no method is
+            // returned unchanged.
             if (10 <= internalID.Length && internalID.StartsWith("Inj") && internalID.Substring(4).StartsWith("Method"))
             {
                 string rootID = internalID.Substring(0, 10);
