@@ -368,6 +368,24 @@ public class GCInstallInfoUITests
     }
 
     [Fact]
+    public void AWrongRomVersionNoLongerCountsOnceItsUnitIsRemoved()
+    {
+        using (var form = Open(CreateData()))
+        {
+            Visit(form, FlowTab);
+            var unit = All(form).OfType<GCZFlowUnitPropertyControl>().First();
+            var flowPage = Page(form, "GCZFlowUnitControl");
+            Func<bool> hasError = () => (bool)flowPage.GetType().GetProperty("HasError").GetValue(flowPage);
+
+            Named<UltraTextEditor>(unit, "_ultraTextEditorROMversion").Text = "1.x";
+            Assert.True(hasError());
+            // INVALID empties the ROM version, and with it goes its error.
+            Named<UltraComboEditor>(unit, "_ultraComboEditorFlowUnitType").Value = FlowUnitType.None;
+            Assert.False(hasError());
+        }
+    }
+
+    [Fact]
     public void ADualCarrierUnitMakesTheNextInjectionPortASubPortWithoutHeaters()
     {
         var data = CreateData();
