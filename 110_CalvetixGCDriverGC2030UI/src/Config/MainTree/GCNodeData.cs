@@ -21,10 +21,9 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		private List<IExtensionConfig> _extensionCollection = new List<IExtensionConfig>();
 
 		/// <summary>
-		/// Static and set only in Create, not in the constructor. ShowProperty uses the argument of
-		/// the last GC node created.
+		/// Set in the constructor. ShowProperty uses the argument this GC node was created with.
 		/// </summary>
-		private static ConfigTreeArgument _argInfo;
+		private ConfigTreeArgument _argInfo;
 
         private GCNodeData(
 			ConfigTreeArgument argInfo,
@@ -35,6 +34,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			List<IExtensionConfig> extensionCollection)
 			: base(argInfo, key, text, movable, number)
 		{
+			_argInfo = argInfo;
 			this.NodeType = ConfigTreeNodeType.GC;
 			// Overrides the number argument, so this node's order is always 0.
 			this.NodeNumber = NODENUMBER;
@@ -55,8 +55,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			EGCZModel deviceId,
 			List<IExtensionConfig> extensionCollection)
 		{
-			_argInfo = argInfo;
-
 			string key = ConfigTreeNodeKeyCreator.GetChildNodeKey(deviceId);
 			// Text comes from a resource keyed by the model's enum name, so unlike the other nodes
 			// Create never returns null here.
