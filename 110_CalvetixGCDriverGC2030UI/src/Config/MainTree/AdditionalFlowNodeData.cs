@@ -54,7 +54,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             this.Port = 0;
             this.NodeType = ConfigTreeNodeType.AdditionalFlow;
             this.NodeNumber= NODENUMBER;
-            // The static argument is shared by all flow nodes, and each construction replaces it.
+            // Each flow node keeps the argument it was created with.
             _argInfo = argInfo;
         }
 
@@ -62,7 +62,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 
         #region メンバ変数
 
-        private static ConfigTreeArgument _argInfo;
+        private ConfigTreeArgument _argInfo;
 
         #endregion
 
@@ -76,10 +76,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         /// <returns></returns>
         public static AdditionalFlowNodeData Create(ConfigTreeArgument argInfo, FlowPort_General port)
         {
-            // Set before the checks below, so even a call that returns null replaces the shared
-            // argument.
-            _argInfo = argInfo;
-
             APCModuleConfig apcConfig =
                 argInfo.ConfigData.Modules.GCAPCs.GetAPCConfigList().FirstOrDefault(n => n.Port.GetEnumValue() == port);
 
@@ -91,7 +87,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             }
 
             IViewModelString viewModelString
-                = ConfigTreeNodeDataBase.Service.Find(apcConfig.Name.GetID(), _argInfo.ConfigViewModel) as IViewModelString;
+                = ConfigTreeNodeDataBase.Service.Find(apcConfig.Name.GetID(), argInfo.ConfigViewModel) as IViewModelString;
 
             // Ports whose name field is missing, disabled or hidden are left out of the tree.
             if (viewModelString == null || !viewModelString.Enabled || !viewModelString.Visible)
