@@ -51,6 +51,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         {
             this._deviceId = default(EAOCType);
             this.NodeType = ConfigTreeNodeType.Autosampler;
+            _argInfo = argInfo;
         }
 
         #endregion
@@ -58,10 +59,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         #region メンバ変数
 
         /// <summary>
-        /// Static, so every autosampler node shares the argument of the most recent Create call;
-        /// ShowProperty and the line methods use that shared value, not the instance's ArgInfo.
+        /// The argument this autosampler node was created with; ShowProperty and the line methods
+        /// use it.
         /// </summary>
-        private static ConfigTreeArgument _argInfo;
+        private ConfigTreeArgument _argInfo;
 
         #endregion
 
@@ -76,9 +77,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         /// <returns></returns>
         public static AutosamplerNodeData Create(ConfigTreeArgument argInfo, EAOCType deviceId)
         {
-            // Overwrites the shared argument for all existing autosampler nodes.
-            _argInfo = argInfo;
-
             string childNodeKey = ConfigTreeNodeKeyCreator.GetChildNodeKey(deviceId);
             string nodeText = argInfo.Resource.GetString(deviceId.ToString());
 
