@@ -12,9 +12,9 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
     {
         private HeaterPort _port;
         /// <summary>
-        /// This field is static, so it holds the argument from the most recent Create call. Every
-        /// instance shares it, including in ShowProperty, AddLineData, RemoveLineData and
-        /// SetNodeText.
+        /// This field is static, so it holds the argument from the most recent Create call; Create
+        /// and GetHeaterModuleConfig read it. ShowProperty, AddLineData, RemoveLineData and
+        /// SetNodeText use each node's own ArgInfo.
         /// </summary>
         private static ConfigTreeArgument _argInfo;
 
@@ -171,8 +171,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             AddHeaterUIContents content = new AddHeaterUIContents(this.Port);
             // The snapshot is taken before the dialog opens, so Cancel can roll back every edit
             // made in it.
-            _argInfo.ConfigViewModel.TakeSnapShot();
-            content.UpdateUI(_argInfo.ConfigViewModel);
+            this.ArgInfo.ConfigViewModel.TakeSnapShot();
+            content.UpdateUI(this.ArgInfo.ConfigViewModel);
 
             // ダイアログを生成
             using (GC2030DlgUI dialog = new GC2030DlgUI(content))
@@ -182,12 +182,12 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
                 // ダイアログのキャンセルの場合はスナップショット状態へ戻す
                 if (result == DialogResult.Cancel)
                 {
-                    _argInfo.ConfigViewModel.ResetToSnapShot();
+                    this.ArgInfo.ConfigViewModel.ResetToSnapShot();
                 }
                 else if (result == DialogResult.OK)
                 {
                     // Only OK reports a change, and only if the view model is dirty.
-                    isModified = _argInfo.ConfigViewModel.IsDirty;
+                    isModified = this.ArgInfo.ConfigViewModel.IsDirty;
                 }
             }
 
@@ -265,7 +265,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         {
             var model = GetHeaterModuleConfig(_port);
 
-            var workViewModel = Service.Find(model.Use.GetID(), _argInfo.ConfigViewModel);
+            var workViewModel = Service.Find(model.Use.GetID(), this.ArgInfo.ConfigViewModel);
             var vmb = workViewModel as ViewModelBool;
             if (vmb != null)
             {
@@ -282,7 +282,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         {
             var model = GetHeaterModuleConfig(_port);
 
-            var workViewModel = Service.Find(model.Use.GetID(), _argInfo.ConfigViewModel);
+            var workViewModel = Service.Find(model.Use.GetID(), this.ArgInfo.ConfigViewModel);
             var vmb = workViewModel as ViewModelBool;
             if (vmb != null)
             {
@@ -302,7 +302,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             var heaterModuleConfig = GetHeaterModuleConfig(this.Port);
 
             // モジュール名称の取得
-            var name = Service.Find(heaterModuleConfig.Name.GetID(), _argInfo.ConfigViewModel) as IViewModelString;
+            var name = Service.Find(heaterModuleConfig.Name.GetID(), this.ArgInfo.ConfigViewModel) as IViewModelString;
             if (name != null)
             {
                 this.NodeText = name.Value;
