@@ -927,6 +927,9 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 				}
 
 			}
+			// Rebuilt rows start editable, so the read-only state is applied again.
+			if (_isReadOnly)
+				SetReadOnly();
 			_isInitGrid = true;
 		}
 
