@@ -39,6 +39,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 			{
 				_systemStatusViewModel.PropertyChanged += new PropertyChangedEventHandler(_systemStatusViewModel_PropertyChanged);
 			}
+			UpdateValue();
 		}
 
 		#endregion
