@@ -168,6 +168,30 @@ public class GC2030UITests
         }
     }
 
+    [Fact]
+    public void TwoOpenConfigurationsEachEditTheirOwnData()
+    {
+        using (var form = new Form())
+        {
+            var first = new GC2030ConfigUI();
+            first.SetConfigData(ConfigWithInjector("FrontInlet"));
+            var second = new GC2030ConfigUI();
+            second.SetConfigData(ConfigWithInjector("RearInlet"));
+            form.Controls.Add(first);
+            form.Controls.Add(second);
+            form.Show();
+            Application.DoEvents();
+
+            var used = All<UltraTree>(first).Single(t => t.Name == "_ultraTreeUseModules");
+            used.ActiveNode = Nodes(used).Single(n => n.Text == "FrontInlet");
+            Click(All<Button>(first).Single(b => b.Name == "_ultraButtonRemove"));
+            Application.DoEvents();
+
+            Assert.Equal(ELineNo.NotInLine, first.GetConfigData().Modules.GCInjs.Inj1.LineNo.GetEnumValue());
+            Assert.Equal(ELineNo.Line1, second.GetConfigData().Modules.GCInjs.Inj1.LineNo.GetEnumValue());
+        }
+    }
+
     // ---- rules the jobs rest on ----
 
     [Fact]
