@@ -157,6 +157,7 @@ public class GC2030UITests
             Application.DoEvents();
 
             Assert.Contains(All<Control>(ui), c => c.Name == "_lbMonitor" && c.Text == "123.4");
+            Assert.True(All<Button>(SystemButton(ui, "SystemOff")).Single().Enabled);
 
             var power = All<Calvetix.GCDriver.GC2030UI.Status.UIControl.SoftSWCommandButton>(ui).Single();
             var button = All<Button>(power).Single();
@@ -165,6 +166,30 @@ public class GC2030UITests
 
             Assert.Single(sent);
             Assert.Contains("PowerOn", sent[0]);
+        }
+    }
+
+    private static Control SystemButton(Control ui, string command)
+    {
+        return All<Calvetix.GCDriver.GC2030UI.Status.UIControl.StatusControlledCMDButton>(ui).Single(b => b.ID_CMD_Set == command);
+    }
+
+    [Fact]
+    public void StatusOfAGCThatIsOffOffersSystemOn()
+    {
+        var status = new GCZStatusData(ConfigWithInjector("FrontInlet"));
+        status.SystemStatus.SystemOn.UpdateByBoolValue(false);
+        status.SystemStatus.SystemStatus.UpdateByEnum(EGCUCStatus.Power_Off);
+        using (var form = new Form())
+        {
+            var ui = new GC2030StatusUI();
+            ui.SetSystemCheckUIFactory(new SystemCheckFactory());
+            ui.SetDeviceStatus(status.GetXmlValue());
+            form.Controls.Add(ui);
+            form.Show();
+            Application.DoEvents();
+
+            Assert.True(All<Button>(SystemButton(ui, "SystemOn")).Single().Enabled);
         }
     }
 
