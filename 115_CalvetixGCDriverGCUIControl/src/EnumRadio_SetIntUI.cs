@@ -14,7 +14,7 @@ namespace Calvetix.GCDriver.GCUIControl
         public EnumRadio_SetIntUI()
         {
             InitializeComponent();
-            // Goes through the setter so the control also starts enabled.
+            // Goes through the setter so the group box also starts enabled.
             ReadOnly = false;
         }
         public EnumRadio_SetIntUI(IViewModelString viewModel)
@@ -47,7 +47,7 @@ namespace Calvetix.GCDriver.GCUIControl
             }
 
             this.DataBindings.Clear();
-            // The ReadOnly setter also writes Enabled, so both bindings drive Enabled.
+            // The ReadOnly setter drives the group box and the Enabled binding the control itself.
             this.DataBindings.Add("ReadOnly", _viewModel, "Readonly");
             this.DataBindings.Add("Enabled", _viewModel, "Enabled");
 
@@ -84,7 +84,7 @@ namespace Calvetix.GCDriver.GCUIControl
             set
             {
                 _isReadOnly = value;
-               this.Enabled = !value;
+               this._grouplabel.Enabled = !value;
             }
             get
             {
