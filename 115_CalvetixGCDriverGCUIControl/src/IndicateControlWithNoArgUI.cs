@@ -151,6 +151,9 @@ namespace Calvetix.GCDriver.GCUIControl
             this._lbName.Size = GetSize(this._originalNameSize, sizeMode);
             this._lbMonitor.Size = GetSize(this._originalStatusSize, sizeMode);
             this._btCommand.Size = GetSize(this._originalButtonSize, sizeMode);
+            this._lbName.Appearance.FontData.SizeInPoints = GetFontSize(this._originalNameFontSize, sizeMode);
+            this._lbMonitor.Appearance.FontData.SizeInPoints = GetFontSize(this._originalStatusFontSize, sizeMode);
+            this._btCommand.Appearance.FontData.SizeInPoints = GetFontSize(this._originalButtonFontSize, sizeMode);
 
             // The controls are vertically centred and placed left to right with no gaps: name,
             // status, button. At original sizes all are 20 high in a 20-high control, so Top is 0.
