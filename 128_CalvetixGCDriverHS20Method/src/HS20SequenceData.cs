@@ -59,6 +59,7 @@ namespace Calvetix.GCDriver.HS20Method
         /// </summary>
         public bool IsAllInjectLocationForThis()
         {
+            if (_sequence == null) return true;
             foreach (IUCSequenceEntry entry in _sequence.SequenceEntries)
             {
                 foreach (IUCInjectorType injector in entry.InjectionInfo.Injectors)
@@ -85,6 +86,7 @@ namespace Calvetix.GCDriver.HS20Method
         {
             bool first = true;
             bool isThis = false;
+            if (_sequence == null) return true;
             foreach (IUCSequenceEntry entry in _sequence.SequenceEntries)
             {
                 foreach (IUCInjectorType injector in entry.InjectionInfo.Injectors)
