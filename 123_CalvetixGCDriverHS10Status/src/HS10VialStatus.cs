@@ -105,7 +105,7 @@ namespace Calvetix.GCDriver.HS10Status
                                                 0,
                                                 string.Empty,
                                                 int.MinValue,       //Min
-                                                0,                  //Max
+                                                int.MaxValue,       //Max
                                                 1,                  //Step
                                                 isVial,             //表示可能か
                                                 true                //未接続状態を表示するか
@@ -142,7 +142,7 @@ namespace Calvetix.GCDriver.HS10Status
             }
             // Each field is copied from the batch action status.
             HasVial.UpdateByBoolValue(status.HasVial);
-            // Comes from VialNumber, even though the declared Max for VialNo is 0.
+            // Comes from VialNumber.
             VialNo.UpdateByIntValue(status.VialNumber);
             // The action phase is interpreted as a ModeID.
             ActionPhase.Update(status.ActionPhase);
