@@ -173,6 +173,10 @@ namespace Calvetix.GCDriver.Unit
 
             //単位変換
             var converted = this.GetDisplayValueNoRounded(candidateRelatedValues, internalValue);
+            if (converted == null)
+            {
+                return converted;
+            }
 
             //表示小数点以下桁数に丸め
             var roundedValue = Math.Round(converted.GetValue(), converter.GetDecimalPlaces(), MidpointRounding.AwayFromZero);
