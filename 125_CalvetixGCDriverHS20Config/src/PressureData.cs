@@ -243,9 +243,12 @@ namespace Calvetix.GCDriver.HS20Config
 
 			PressureUnitConverter converter = new PressureUnitConverter(EPressureUnit.Kpa, pressureUnit);
 
-			// The result of GetDisplayValueNoRounded is used without a null check, so a null
-			// internalValue throws here.
+			// A null internalValue is passed back as null.
 			IValueDouble value = GetDisplayValueNoRounded(candidateRelatedValues, internalValue);
+			if (value == null)
+			{
+				return value;
+			}
 
 			// Rounding uses the display unit's decimal places with halves going away from zero,
 			// for example 1.25 at one place becomes 1.3 rather than the banker's 1.2.
