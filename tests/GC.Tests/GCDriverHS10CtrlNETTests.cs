@@ -265,6 +265,38 @@ public class GCDriverHS10CtrlNETTests : IDisposable
     }
 
     [Fact]
+    public void ASamplingLogThatCannotBeReadIsReadAgainAtTheNextPass()
+    {
+        var log = new byte[74];
+        Put(log, 0, (ushort)3);
+        log[2] = 7;                              // vial number
+        Put(log, 38, (ushort)1);                 // injected
+        int reads = 0;
+        _device.Replies[Cmd.DownloadBatch] = r => Answer(Cmd.DownloadBatch);
+        _device.Replies[Cmd.StartBatch] = r => Event(BatchStarted, 0).Concat(Event(SamplingLogCreated, r.ReadUInt16()))
+            .Concat(Answer(Cmd.StartBatch)).ToArray();
+        _device.Replies[Cmd.GetSamplingLog] = r => Interlocked.Increment(ref reads) == 1
+            ? Refuse(Cmd.GetSamplingLog, unchecked((int)0x80004005)) : Answer(Cmd.GetSamplingLog, log);
+        var events = new BlockingCollection<string>();
+        HS10Ctrl ctrl = Connected();
+        try
+        {
+            ctrl.SamplingLogInjected += (s, e) => events.Add("injected vial " + e.SamplingLog.VialNumber);
+            var table = new HS10BatchTable();
+            table.AddRowData(new HS10BatchRowData { VialNo = 7, MethodID = 1 });
+
+            Assert.True(ctrl.DownloadBatch(table));
+            ctrl.StartBatch(3);
+
+            Assert.Equal("injected vial 7", Wait(events));
+        }
+        finally
+        {
+            ctrl.Dispose();
+        }
+    }
+
+    [Fact]
     public void SystemCheckIsStartedAndItsProgressAndResultComeBack()
     {
         _device.Replies[Cmd.StartSystemCheck] = r => Answer(Cmd.StartSystemCheck);
