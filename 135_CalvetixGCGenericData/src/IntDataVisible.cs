@@ -5,7 +5,7 @@ namespace Calvetix.GCGenericData
     public class IntDataVisible : IntData, IMetaDataVisible
     {
         /// <summary>
-        /// Visibility always starts true on construction and is changed only by UpdateVisible.
+        /// Visibility starts true on construction; UpdateVisible changes it and copies keep it.
         /// </summary>
         private bool _isVisible = true;
         public IntDataVisible(string id, string displayName, int defaultValue, string unit, int min, int max, int increment, bool available, bool isReadonly)
@@ -24,11 +24,11 @@ namespace Calvetix.GCGenericData
               IValueInt valueInt = newValue as IValueInt;
               if (valueInt == null)
               {
-                  // Visibility is not passed to the copy, so it resets to visible.
-                  return new IntDataVisible(GetID(), GetDisplayName(), GetDefaultIntValue(), GetUnitString(), GetMin(), GetMax(), GetIncrement(), IsAvailable(), IsReadonly(), GetIntValue());
+                  // Visibility is passed to the copy.
+                  return new IntDataVisible(GetID(), GetDisplayName(), GetDefaultIntValue(), GetUnitString(), GetMin(), GetMax(), GetIncrement(), IsAvailable(), IsReadonly(), GetIntValue()) { _isVisible = _isVisible };
               }
               int value = valueInt.GetValue();
-              return new IntDataVisible(GetID(), GetDisplayName(), GetDefaultIntValue(), GetUnitString(), GetMin(), GetMax(),GetIncrement(), IsAvailable(), IsReadonly(), value);
+              return new IntDataVisible(GetID(), GetDisplayName(), GetDefaultIntValue(), GetUnitString(), GetMin(), GetMax(),GetIncrement(), IsAvailable(), IsReadonly(), value) { _isVisible = _isVisible };
         }
 
         public bool IsVisible()
