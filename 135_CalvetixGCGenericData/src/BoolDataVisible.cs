@@ -36,12 +36,12 @@ namespace Calvetix.GCGenericData
             IValueBool MyValue = value as IValueBool;
             if (MyValue == null)
             {
-                // Visibility is not passed on; every copy starts visible again.
-                return new BoolDataVisible(this.GetID(), this.GetDisplayName(), this.GetDefaultBoolValue(), this.IsAvailable(), this.IsReadonly(), this.GetTrueDisplayValue(), this.GetFalseDisplayValue(), this.GetBoolValue());
+                // Visibility is passed on to the copy.
+                return new BoolDataVisible(this.GetID(), this.GetDisplayName(), this.GetDefaultBoolValue(), this.IsAvailable(), this.IsReadonly(), this.GetTrueDisplayValue(), this.GetFalseDisplayValue(), this.GetBoolValue()) { _isVisible = this._isVisible };
             }
             else
             {
-                return new BoolDataVisible(this.GetID(), this.GetDisplayName(), this.GetDefaultBoolValue(), this.IsAvailable(), this.IsReadonly(), this.GetTrueDisplayValue(), this.GetFalseDisplayValue(), MyValue.GetValue());
+                return new BoolDataVisible(this.GetID(), this.GetDisplayName(), this.GetDefaultBoolValue(), this.IsAvailable(), this.IsReadonly(), this.GetTrueDisplayValue(), this.GetFalseDisplayValue(), MyValue.GetValue()) { _isVisible = this._isVisible };
             }
         }
         public bool IsVisible()
