@@ -101,6 +101,7 @@ namespace Calvetix.GCGenericData {
           }
 
           //結果が正しい場合は問題ないのでループに戻る
+          rowIndex++;
           continue;
         }
 
@@ -112,8 +113,7 @@ namespace Calvetix.GCGenericData {
           message = listValidationResult.GetMessage();
         }
         foreach (GCKeyValueMetaData.IValidationResultElement oneResultElement in listValidationResult.GetMemberResults()) {
-          // Row indexes count only entries that returned list results, so skipped non-list rows do
-          // not advance it.
+          // Row indexes count every entry, so a passing non-list row advances it too.
           membersResults.Add(oneResultElement.CreateRowChanged(rowIndex));
         }
 
