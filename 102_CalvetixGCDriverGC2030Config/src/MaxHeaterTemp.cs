@@ -44,6 +44,7 @@ namespace Calvetix.GCDriver.GC2030Config
             // before the new value is applied.
             var newOne = new MaxHeaterTemp(GetID(), GetDisplayName(), GetDefaultDoubleValue(), GetUnitString(), GetMin(), GetMax(), GetIncrement(), IsAvailable(), IsReadonly());
             newOne.SetModuleTempID(_moduleTempID);
+            newOne.UpdateVisible(_isVisible);
             newOne.Update(newValue);
             return newOne;
         }
