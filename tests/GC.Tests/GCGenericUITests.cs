@@ -398,6 +398,19 @@ public class GCGenericUITests
     }
 
     [Fact]
+    public void ARowAddedAtTheEndOfATableFlagsTheFormDirty()
+    {
+        var table = new ViewModelCollection(Program(Row(0, 50)));
+        var counter = new DirtyCounter();
+        table.SetDirtyFlagReciever(counter);
+
+        table.InsertNewAt(1);
+
+        Assert.Equal(2, table.Count());
+        Assert.Equal(1, counter.Count);
+    }
+
+    [Fact]
     public void TheTableControlShowsTheRowsAndMarksTheCellOfAWrongEdit()
     {
         var table = new ViewModelCollection(Program(Row(0, 50), Row(5, 100)));
