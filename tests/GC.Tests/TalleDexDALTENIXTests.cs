@@ -193,13 +193,13 @@ public class TalleDexDALTENIXTests
         }
     }
 
-    // An IDeviceNET whose Open fails with the given exception.
+    // An IDeviceNET whose Open fails with the given exception (with none, it opens).
     private sealed class FailingDevice : IDeviceNET
     {
         private readonly Exception _error;
         public FailingDevice(Exception error) { _error = error; }
         public uint MaxPacketSize { get { return 0; } }
-        public void Open(IDeviceSettings settings) { throw _error; }
+        public void Open(IDeviceSettings settings) { if (_error != null) throw _error; }
         public void Close() { }
         public void Write(byte[] data, uint length, out uint written) { written = 0; }
         public void Read(ref byte[] data, out uint actual) { actual = 0; }
@@ -433,6 +433,17 @@ public class TalleDexDALTENIXTests
         Assert.Equal(CRError.CBM_E_TIMEOUT, new CDeviceNET("DALTENIXa").Open(new FailingDevice(timeout), new GCZDeviceSettings()));
         Assert.Equal(CRError.CBM_E_PROT_NOT_LINKED, new CDeviceNET("DALTENIXb").Open(new FailingDevice(abort), new GCZDeviceSettings()));
         Assert.Equal(CRError.E_ABORT, new CDeviceNET("DALTENIXc").Open(new FailingDevice(new InvalidOperationException()), new GCZDeviceSettings()));
+    }
+
+    [Fact]
+    public void Device_OpensAgainAfterAFailedOrAnEarlierOpen()
+    {
+        CDeviceNET device = new CDeviceNET("DALTENIX" + Guid.NewGuid().ToString("N"));
+        Assert.Equal(CRError.E_ABORT, device.Open(new FailingDevice(new InvalidOperationException()), new GCZDeviceSettings()));
+        Assert.False(device.IsOpened());
+        Assert.Equal(CRError.OK, device.Open(new FailingDevice(null), new GCZDeviceSettings()));
+        Assert.Equal(CRError.OK, device.Open(new FailingDevice(null), new GCZDeviceSettings()));
+        Assert.True(device.IsOpened());
     }
 
     [Fact]
