@@ -10,6 +10,7 @@ using Calvetix.GCDriver;
 using Calvetix.GCDriver.NCBMNET;
 using Calvetix.TalleDex.DALTENIX;
 using Calvetix.TalleDex.DALTENIX.Command_ParameterID;
+using Calvetix.TalleDex.DALTENIX.DataAcq;
 using Calvetix.TalleDex.DALTENIX.DataClass;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Z;
 using Calvetix.TalleDex.DALTENIX.Tools;
@@ -601,6 +602,59 @@ public class TalleDexDALTENIXTests
             Assert.All(points, p => Assert.Equal(40, p.Interval));
             Assert.All(points, p => Assert.False(p.InAnalysis));
             Assert.Equal(40, points[2].RT - points[1].RT);
+        }
+    }
+
+    // An ICRComm whose chromatogram reads fail while Fail is set; the status log reads no data.
+    private sealed class ChromReadFails : ICRComm
+    {
+        public volatile bool Fail = true;
+        public CRError Get<T>(string code, out T value) { value = default(T); return CRError.OK; }
+        public CRError Monit<T>(string code, out T value) { value = default(T); return CRError.OK; }
+        public CRError Set<T>(string code, T value) { return CRError.OK; }
+        public CRError Exec(string code) { return CRError.OK; }
+        public CommandValueType GetVarType(string code) { return CommandValueType.Normal; }
+        public CRError Read(string filename, out byte[] data) { data = null; return CRError.OK; }
+        public CRError Write(string filename, byte[] buffer, uint writeSize, out uint written) { written = writeSize; return CRError.OK; }
+
+        public CRError Read(string filename, ref byte[] buffer, uint maxReadSize, out uint actual)
+        {
+            actual = 0;
+            if (filename == "GBUFS")
+            {
+                return CRError.OK;
+            }
+            if (Fail)
+            {
+                return CRError.E_ABORT;
+            }
+            Record(-40, 1.0).CopyTo(buffer, 0);
+            actual = 12;
+            return CRError.OK;
+        }
+    }
+
+    [Fact]
+    public void Acquisition_EndsOnAReadErrorAndRunsAgainOnTheNextStart()
+    {
+        ChromReadFails comm = new ChromReadFails();
+        GCAD ad = new GCAD("DALTENIXAD", comm, false);
+        ManualResetEvent failed = new ManualResetEvent(false);
+        ManualResetEvent acquired = new ManualResetEvent(false);
+        ad.DataAcqErrorOccurred += (sender, e) => failed.Set();
+        ad.DataAcquired += (sender, e) => { if (e.HasChromData(EChromDataChannel.Ch1)) { acquired.Set(); } };
+        DataAcqSettings settings = new DataAcqSettings() { AcquireCh1 = true, AcquireStatusLog = true };
+        try
+        {
+            ad.Start(settings);
+            Assert.True(failed.WaitOne(5000));
+            comm.Fail = false;
+            ad.Start(settings);
+            Assert.True(acquired.WaitOne(5000));
+        }
+        finally
+        {
+            ad.Stop();
         }
     }
 
