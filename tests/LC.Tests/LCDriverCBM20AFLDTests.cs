@@ -245,6 +245,30 @@ public class LCDriverCBM20AFLDTests
         }
     }
 
+    [Fact]
+    public void WithoutTheMethodStopTimeTheMethodFormSavesTheShownAcquisitionCheck()
+    {
+        var settings = (Calvetix.LCDriver.CommonData.OptionalSettingsType)Calvetix.LCDriver.CommonData.OptionalSettings.Settings;
+        bool before = settings.MethodStopTimeEnabled;
+        settings.MethodStopTimeEnabled = false;
+        try
+        {
+            var ui = (Control)Create("MethodUI");
+            var form = (Calvetix.UniversalControl.UI.MethodInterfaces.IUCUIMethodBase)ui;
+            form.SetConfigSettings(Config());
+            form.SetMethodSettings(Method(Process(Config()), "DataAcquisition", "true"));
+            using (Form shown = Show(ui))
+            {
+                // The group box is hidden; the user switches acquisition off with the single check box.
+                Field<Infragistics.Win.UltraWinEditors.UltraCheckEditor>(ui, "_ultraCheckNoEndTimeAcqOn").Checked = false;
+                string back;
+                form.GetMethodSettings(out back);
+                Assert.Equal("false", XElement.Parse(back).Element("DataAcquisition").Value);
+            }
+        }
+        finally { settings.MethodStopTimeEnabled = before; }
+    }
+
     // ---- rules the jobs rest on ----
 
     [Fact]
