@@ -894,7 +894,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
 
 
             // 計測終了時間
-            if (OptionalSettings.Settings.DetectorAcqEndTimeEnabled)
+            if (OptionalSettings.Settings.DetectorAcqEndTimeEnabled && OptionalSettings.Settings.MethodStopTimeEnabled)
             {
                 _data.DataAcquisition = _ultraCheckDataAcquisition.Checked;
                 if (_data.DataAcquisition)
