@@ -932,9 +932,9 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // オプション設定確認
             var optSettings = OptionalSettings.Settings.DetectorAcqEndTimeEnabled;
             // The acquisition fields are read from the grouped controls only when the end time
-            // option is on. Otherwise only the on/off state is taken from the standalone check
-            // box.
-            if (optSettings == true)
+            // and method stop time options are on. Otherwise only the on/off state is taken from
+            // the standalone check box.
+            if (optSettings == true && OptionalSettings.Settings.MethodStopTimeEnabled)
             {
                 _data.DataAcquisition = _ultraCheckDataAcquisition.Checked;
                 // With acquisition off, the stored stop time choice and value are left unchanged.
