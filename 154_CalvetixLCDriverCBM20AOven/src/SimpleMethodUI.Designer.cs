@@ -83,7 +83,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 			{
 				this._configData = (ConfigData)serializer.Deserialize(stream);
 			}
-			catch (XmlException ex)
+			catch (InvalidOperationException ex)
 			{
 				NotifyLogEntry("error configuration XML", "error configuration XML");
 				throw ExceptionHelper.CreateArgumentException("error configuration XML", ex, true);
@@ -108,7 +108,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
 			{
 				this._data = (MethodData)serializer.Deserialize(stream);
 			}
-			catch (XmlException ex)
+			catch (InvalidOperationException ex)
 			{
 				NotifyLogEntry(InvalidMethodLogMessageLocalized, InvalidMethodLogMessageEn);
 				throw ExceptionHelper.CreateArgumentException(InvalidMethodLogMessageLocalized, ex, true);
