@@ -120,7 +120,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             {
                 this._configData = (ConfigData)serializer.Deserialize(stream);
             }
-            catch (XmlException xe)
+            catch (InvalidOperationException xe)
             {
                 this.NotifyLogEntry("error configuration XML", "error configuration XML");
 
@@ -164,7 +164,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             {
                 _data = (MethodData)serializer.Deserialize(stream);
             }
-            catch (XmlException xe)
+            catch (InvalidOperationException xe)
             {
                 this.NotifyLogEntry(MethodBaseUI.InvalidMethodLogMessageLocalized, MethodBaseUI.InvalidMethodLogMessageEn);
 
