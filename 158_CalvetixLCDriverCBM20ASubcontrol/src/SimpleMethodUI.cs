@@ -121,7 +121,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                     _configData.SetConfigDataB(configDataB);
 
                 }
-                catch (System.Xml.XmlException exception)
+                catch (System.InvalidOperationException exception)
                 {
                     NotifyLogEntry("error configuration XML", "error configuration XML");
                     throw ExceptionHelper.CreateArgumentException("error configuration XML", exception, true);
@@ -135,7 +135,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                 {
                     _configData = (ConfigData)serializer.Deserialize(memoryStreamConfigSettings);
                 }
-                catch (System.Xml.XmlException exception)
+                catch (System.InvalidOperationException exception)
                 {
                     NotifyLogEntry("error configuration XML", "error configuration XML");
                     throw ExceptionHelper.CreateArgumentException("error configuration XML", exception, true);
@@ -149,7 +149,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                 {
                     _configData = (ConfigData)serializer.Deserialize(memoryStreamConfigSettings);
                 }
-                catch (System.Xml.XmlException exception)
+                catch (System.InvalidOperationException exception)
                 {
                     NotifyLogEntry("error configuration XML", "error configuration XML");
                     throw ExceptionHelper.CreateArgumentException("error configuration XML", exception, true);
@@ -233,7 +233,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                     _data.DegassingUnitMode = 0;
                     _data.SolenoidValve_Position = ValveType.GetSolenoidValveText(EnumSolenoidValveModel.None);
                 }
-                catch (System.Xml.XmlException exception)
+                catch (System.InvalidOperationException exception)
                 {
                     NotifyLogEntry(MethodBaseUI.InvalidMethodLogMessageLocalized, MethodBaseUI.InvalidMethodLogMessageEn);
                     throw ExceptionHelper.CreateArgumentException(MethodBaseUI.InvalidMethodLogMessageLocalized, exception, true);
@@ -247,7 +247,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
                 {
                     _data = (MethodData)serializer.Deserialize(memoryStreamMethodSettings);
                 }
-                catch (System.Xml.XmlException exception)
+                catch (System.InvalidOperationException exception)
                 {
                     NotifyLogEntry(MethodBaseUI.InvalidMethodLogMessageLocalized, MethodBaseUI.InvalidMethodLogMessageEn);
                     throw ExceptionHelper.CreateArgumentException(MethodBaseUI.InvalidMethodLogMessageLocalized, exception, true);
