@@ -89,7 +89,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             {
                 _configData = (ConfigData)serializer.Deserialize(ms);
             }
-            catch (XmlException ex)
+            catch (InvalidOperationException ex)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 throw ExceptionHelper.CreateArgumentException("error configuration XML", ex, true);
@@ -116,7 +116,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             {
                 _data = (MethodData)serializer.Deserialize(ms);
             }
-            catch (XmlException ex)
+            catch (InvalidOperationException ex)
             {
                 NotifyLogEntry(InvalidMethodLogMessageLocalized, InvalidMethodLogMessageEn);
                 throw ExceptionHelper.CreateArgumentException(InvalidMethodLogMessageLocalized, ex, true);
