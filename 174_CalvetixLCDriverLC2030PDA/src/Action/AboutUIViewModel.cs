@@ -117,7 +117,7 @@ namespace Calvetix.LCDriver.LC2030.PDA.Action
             var functionBits = Convert.ToString(cellFunction, 2).Select(bitString =>
             {
                 return bitString.Equals('1');
-            }).ToList();
+            }).Reverse().ToList();
 
             // 機能文字列取得
             StringBuilder functionBuilder = new StringBuilder();
