@@ -1683,8 +1683,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             }
 
             // Each character of the binary form becomes one flag. Convert.ToString with base 2
-            // writes the most significant bit first, with no leading zeros.
-            List<bool> functions = Convert.ToString(cellFunction, 2).Select(bitString => bitString == '1').ToList();
+            // writes the most significant bit first, so the flags are reversed to index bit 0 first.
+            List<bool> functions = Convert.ToString(cellFunction, 2).Select(bitString => bitString == '1').Reverse().ToList();
             functions.LastIndexOf(true);
 
             StringBuilder builder = new StringBuilder();
