@@ -109,10 +109,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action
                 return Properties.Resources.CellFunctionString_None;
             }
 
-            // Convert.ToString with base 2 writes the most significant digit first, so index i
-            // below counts positions from the left of that string. Example: 5 gives "101", so
+            // Convert.ToString with base 2 writes the most significant digit first, so the digits
+            // are reversed and index i is bit i. Example: 5 gives "101", so
             // indexes 0 and 2 are named. A negative value yields all 32 two's-complement digits.
-            var bitStrings = Convert.ToString(cellFunction, 2).Select(bitString => bitString == '1');
+            var bitStrings = Convert.ToString(cellFunction, 2).Reverse().Select(bitString => bitString == '1');
 
             int topBitIndex = bitStrings.ToList().LastIndexOf(true); // 対象ビット列の最上位インデックス
             StringBuilder sb = new StringBuilder();
