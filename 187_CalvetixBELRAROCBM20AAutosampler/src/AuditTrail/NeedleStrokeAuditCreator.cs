@@ -70,9 +70,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.AuditTrail
             ParameterData oldNeedleStroke = oldParameterCollection.FirstOrDefault(oneParameter => oneParameter.ID == "NeedleStroke");
             ParameterData newNeedleStroke = newParameterCollection.FirstOrDefault(oneParameter => oneParameter.ID == "NeedleStroke");
 
-            // The new rack code is not checked, so a new collection without "RackCode" fails when
-            // its Value is read.
-            if (oldRackCode == null || oldNeedleStroke == null || newNeedleStroke == null) return string.Empty;
+            // Both rack codes and both needle strokes are required, else no text is made.
+            if (oldRackCode == null || newRackCode == null || oldNeedleStroke == null || newNeedleStroke == null) return string.Empty;
 
             string title = _title;
             // The title comes from the new collection first. Both collections have already been
