@@ -57,9 +57,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.AuditTrail
             // collection is null.
             ParameterData rackIDParameter = (newParameterCollection != null ? newParameterCollection : oldParameterCollection).FirstOrDefault(oneParameter => oneParameter.ID == "Rack");
 
-            // The new plate is not checked here, so a new collection without a plate parameter
-            // fails when its Value is read.
-            if (rackPlateOld == null || rackIDParameter == null) return string.Empty;
+            // Both plates and the rack ID are checked here, so a collection without a plate
+            // parameter gives an empty text.
+            if (rackPlateOld == null || rackPlateNew == null || rackIDParameter == null) return string.Empty;
 
             return string.Format(format, _categoryName, rackIDParameter.Value, rackPlateOld.Value, rackPlateNew.Value);
         }
