@@ -111,8 +111,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		/// <returns></returns>
 		public bool IsLoopInjection()
 		{
-			// Unlike the report getters, this has no null check and throws when the record could
+			// Like the report getters, this returns a default value when the record could
 			// not be read.
+			if (this._configData == null)
+			{
+				return false;
+			}
 			return (this._configData.InjectionType == ConfigData.EnumInjectionType.Loop);
 		}
 		/// <summary>
@@ -122,7 +126,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 		public bool IsSIL30Series()
 		{
 			// The same model pair as ConfigData.Is30A; keep both lists in step when a model is
-			// added. This also throws when the record is null.
+			// added. A record that could not be read gives false.
+			if (this._configData == null)
+			{
+				return false;
+			}
 			return (this._configData.Model == EnumSamplerType.SIL30AC ||
 				this._configData.Model == EnumSamplerType.SIL30AC);
 		}
