@@ -181,8 +181,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <summary>
         /// Copy constructor used by Clone. Nested objects are cloned rather than shared, so edits
         /// to a clone never reach the source. A null nested object in the source leaves the field
-        /// null here, which makes the matching flat wrappers throw. DemoMode and RinsePumpOption
-        /// are not copied, so a clone has them false.
+        /// null here, which makes the matching flat wrappers throw.
         /// </summary>
         protected ConfigData(ConfigData obj)
         {
@@ -192,6 +191,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 ConnectionInfo = (ConnectionInfo)obj.ConnectionInfo.Clone();
             }
+            DemoMode = obj.DemoMode;
+            RinsePumpOption = obj.RinsePumpOption;
             Model = obj.Model;
             ModelName = obj.ModelName;
             SerialNumber = obj.SerialNumber;
