@@ -185,8 +185,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     }
                 // モデルが未定義の場合
                 default:
-                    // For an undefined model the arrays stay cleared, but the counts are not reset
-                    // and keep their last value.
+                    // For an undefined model the arrays stay cleared and the counts are reset to
+                    // zero to match.
+                    _numAuxTraces = SAMPLER_AUX_TRACES;
+                    _numMonitorTraces = SAMPLER_MONITOR_TRACES;
                     break;
             }
         }
