@@ -343,6 +343,12 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                             rackList.Add(rack);
                         }
 
+                        // Cbm未接続
+                        if (_control.CbmConnection == null)
+                        {
+                            return RCResourceResult.Unavailable;
+                        }
+
                         // 設定
                         if (!_control.CbmConnection.SetRckInf(rackList))
                         {
