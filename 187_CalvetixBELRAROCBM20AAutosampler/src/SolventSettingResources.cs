@@ -240,6 +240,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     return RCResourceResult.InvalidValue;
                 }
 
+                if (this._control.CbmConnection == null)
+                {
+                    return RCResourceResult.Unavailable;
+                }
+
                 if (!this.SetMobilePhaseSettings(settings))
                 {
                     // A device-side refusal is reported as AccessDenied, as distinct from
