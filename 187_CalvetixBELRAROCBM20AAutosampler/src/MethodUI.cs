@@ -371,9 +371,9 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <param name="defaultData">コンフィグデータ</param>
         private void CopyNeedleStrokeData(NeedleStrokeStackData currentData, NeedleStrokeStackData defaultData)
         {
-            // Existing rows are never overwritten. Defaults are copied only when the method's
-            // table is missing or empty, and only when the configuration has rows to copy.
-            if ((this.CheckNeedleStrokeData(currentData)) == false)
+            // Existing rows are never overwritten. Defaults are copied only when the method has a
+            // table with no rows, and only when the configuration has rows to copy.
+            if (currentData != null && (this.CheckNeedleStrokeData(currentData)) == false)
             {
                 if ((this.CheckNeedleStrokeData(defaultData)))
                 {
