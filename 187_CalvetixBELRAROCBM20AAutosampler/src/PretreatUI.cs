@@ -11,6 +11,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
         private PretreatData.EnumPretreatMode _currentMode;
 
+        private PretreatData.EnumPretreatMode _loadedMode;
+
         private bool _useRackChanger;
 
         public event CommonUI.DirtyEventHandler DirtyEvent;
@@ -34,6 +36,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // item. The item list depends on the optional setting, which may have changed since
             // the last load.
             CreateComboMode();
+            _loadedMode = data.Mode;
             // Setting Value runs the ValueChanged handler, which switches the visible panel and
             // may raise DirtyEvent.
             _ultraComboPretreat.Value = data.Mode;
@@ -48,8 +51,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         public void GetData(out PretreatData data)
         {
             data = new PretreatData();
-            // A selected item is required here, because the cast throws if SelectedItem is null.
-            data.Mode = (PretreatData.EnumPretreatMode)_ultraComboPretreat.SelectedItem.DataValue;
+            // With no selected item (a loaded mode the combo does not offer) the loaded mode is kept.
+            data.Mode = _ultraComboPretreat.SelectedItem != null ? (PretreatData.EnumPretreatMode)_ultraComboPretreat.SelectedItem.DataValue : _loadedMode;
 
             // The data of all three child panels is collected whatever the mode is, so the
             // settings of inactive modes are kept.
