@@ -432,6 +432,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
 
             // Get PDA Information
             _pdaAddress = string.Empty;
+            _isInstalledPDA = false;
             {
                 int defFlag;
                 retStatus = cbmCmd.Monit("SETLNK", out defFlag);
