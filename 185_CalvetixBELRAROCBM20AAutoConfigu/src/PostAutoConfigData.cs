@@ -91,6 +91,8 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             _deviceID = new string[deviceID.Length];
             _autoConfigSettings = new string[autoConfigSettings.Length];
             _deviceSettings = new AutoConfigData[autoConfigSettings.Length];
+            _pumps = new CbmConfigData[0];
+            _pumpConnectionInfo = null;
 
             _deviceID.Initialize();
             _autoConfigSettings.Initialize();
@@ -120,8 +122,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                     // コネクション情報は共通
                     if (_pumpConnectionInfo == null)
                     {
-                        // Only the first pump entry seen supplies the connection. A value left
-                        // from an earlier call is kept, because it is replaced only when null.
+                        // Only the first pump entry seen supplies the connection.
                         _pumpConnectionInfo = _deviceSettings[i].ConnectionInfo;
                     }
                 }
@@ -132,8 +133,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             // ポンプが含まれる場合はそれを保持
             if (pumpNumber > 0)
             {
-                // With no pumps, _pumps keeps its previous value, which is null on first use.
-                // GetPumpSetting reads _pumps.Length and relies on it being set.
+                // With no pumps, _pumps stays the empty array set above.
                 _pumps = pumpConfigList.ToArray();
             }
 
