@@ -491,4 +491,20 @@ public class LCDriverCBM20ACbmNetTests
             Assert.Equal(new byte[] { 2, 0 }, pda.Requests[0].Payload);
         }
     }
+
+    [Fact]
+    public void LampEnergyCheckReadsTheEnergyOfTheResampledSpectrum()
+    {
+        // A smooth rise from 21000 to 31000 with flat ends, sampled at uneven wavelengths: the
+        // resampling spline gives it back exactly, 22871.8 (22872) at 24100, the top of the D2 window.
+        int[] wave = { 21000, 25000, 26000, 28000, 31000 };
+        var table = new PdaEleToWaveTable(wave.Length);
+        wave.CopyTo(table.Wave, 0);
+        int[] data = wave.Select(w => { double t = (w - 21000) / 10000.0; return (int)Math.Round(100000 * (3 * t * t - 2 * t * t * t)); }).ToArray();
+
+        object[] args = { 1, data, table, 0, 0, null };
+        Type judge = typeof(PdaConnection_M20A).Assembly.GetType("Calvetix.LCDriver.CBM20A.CbmNet.PDASysChk", true);
+        Assert.Equal(0, judge.GetMethod("JudgeLampEnergy").Invoke(null, args));
+        Assert.Equal(22872, ((PdaLampEnergyCheckResult)args[5]).Energy);
+    }
 }
