@@ -111,6 +111,18 @@ public class LCDriverCBM20AAutoConfigurationTests
         }
     }
 
+    [Fact]
+    public void VirtualSystem_AnAD2BoardAloneIsConfiguredAsAD2()
+    {
+        var model = new VirtualAutoConfigurationModel(new VirtualAutoConfigModelInfoFactory(
+            new CalvetixVirtualAutoConfigDataCreator(), new CalvetixVirtualAutoConfigUIDataCreator()));
+        model.SysconModel.SysconSettings.UseAD2 = true;
+        string[] ids, settings;
+        AutoConfigure(AutoConfigInfo(AutoConfigUIData.EnumOption.Virtual, "127.0.0.1", model.GetAutoConfigurationData()), out ids, out settings);
+
+        Assert.Contains("<Model>AD2</Model>", ReadBy(new Calvetix.LCDriver.CBM20A.Analog.ConfigIF(), settings[Array.IndexOf(ids, "01")]));
+    }
+
     // ---- rules the jobs rest on ----
 
     [Fact]
