@@ -70,12 +70,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 			
             try
 			{
-                // Deserialize reports most malformed input as InvalidOperationException wrapping
-                // the XmlException, so that case is not handled here. It propagates to the caller
-                // instead.
                 _configData = (ConfigData)xmlSerializer.Deserialize(memoryStream);
 			}
-            catch (XmlException ex)
+            catch (InvalidOperationException ex)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 throw ExceptionHelper.CreateArgumentException("error configuration XML", ex, true);
@@ -100,7 +97,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             {
                 _data = (MethodData)xmlSerializer.Deserialize(memoryStream);
             }
-            catch (XmlException ex)
+            catch (InvalidOperationException ex)
             {
                 this.NotifyLogEntry(InvalidMethodLogMessageLocalized, InvalidMethodLogMessageEn);
                 throw ExceptionHelper.CreateArgumentException(InvalidMethodLogMessageLocalized, ex, true);
