@@ -69,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             {
                 this._configData = (ConfigData)serializer.Deserialize(ms);
             }
-            catch (XmlException exp)
+            catch (InvalidOperationException exp)
             {
                 //通知先指示
                 this.NotifyLogEntry("error configuration XML", "error configuration XML");
@@ -101,7 +101,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             {
                 this._data = (MethodData)serializer.Deserialize(ms);
             }
-            catch (XmlException exp)
+            catch (InvalidOperationException exp)
             {
                 this.NotifyLogEntry(
                     MethodBaseUI.InvalidMethodLogMessageLocalized,
