@@ -76,7 +76,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 this._configData = (ConfigData)xs.Deserialize(ms);
             }
-            catch (XmlException exc)
+            catch (InvalidOperationException exc)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 throw ExceptionHelper.CreateArgumentException("error configuration XML", exc, true);
@@ -106,7 +106,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 this._data = (MethodData)xs.Deserialize(ms);
             }
-            catch (XmlException exc)
+            catch (InvalidOperationException exc)
             {
                 NotifyLogEntry(InvalidMethodLogMessageLocalized, InvalidMethodLogMessageEn);
 
