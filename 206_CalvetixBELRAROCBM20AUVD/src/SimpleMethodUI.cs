@@ -72,7 +72,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             {
                 _configData = (ConfigData)deserializer.Deserialize(st);
             }
-            catch (XmlException ex)
+            catch (InvalidOperationException ex)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 throw ExceptionHelper.CreateArgumentException("error configuration XML", ex, true);
@@ -102,11 +102,9 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             XmlSerializer serializer = MethodData.Serializer;
             try
             {
-                // Only XmlException is caught here; any other failure from Deserialize propagates
-                // unchanged to the host.
                 _data = (MethodData)serializer.Deserialize(st);
             }
-            catch (XmlException ex)
+            catch (InvalidOperationException ex)
             {
                 NotifyLogEntry(InvalidMethodLogMessageLocalized, InvalidMethodLogMessageEn);
                 throw ExceptionHelper.CreateArgumentException(InvalidMethodLogMessageLocalized, ex, true);
