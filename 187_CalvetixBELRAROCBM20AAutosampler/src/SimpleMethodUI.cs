@@ -70,7 +70,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			{
 				_configData = (ConfigData)serializer.Deserialize(sr);
 			}
-			catch (System.Xml.XmlException ex)
+			catch (System.InvalidOperationException ex)
 			{
 				this.NotifyLogEntry("error configuration XML", "error configuration XML");
 				// Only XmlException is logged and wrapped here; other exceptions from the
@@ -136,7 +136,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 			{
 				_data = (MethodData)serializer.Deserialize(sr);
 			}
-			catch (System.Xml.XmlException ex)
+			catch (System.InvalidOperationException ex)
 			{
 				this.NotifyLogEntry(MethodBaseUI.InvalidMethodLogMessageLocalized, MethodBaseUI.InvalidMethodLogMessageEn);
 				throw ExceptionHelper.CreateArgumentException(MethodBaseUI.InvalidMethodLogMessageLocalized, ex, true);
