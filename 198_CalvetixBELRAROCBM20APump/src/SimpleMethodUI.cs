@@ -134,7 +134,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 XmlReader reader = XmlReader.Create(mstream, readerSettings);
                 _configData = (ConfigData)serializer.Deserialize(reader);
             }
-            catch (System.Xml.XmlException ex)
+            catch (System.InvalidOperationException ex)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 throw ExceptionHelper.CreateArgumentException("error configuration XML", ex, true);
@@ -177,7 +177,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 XmlReader reader = XmlReader.Create(mstream, readerSettings);
                 _data = (MethodData)serializer.Deserialize(reader);
             }
-            catch (System.Xml.XmlException ex)
+            catch (System.InvalidOperationException ex)
             {
                 NotifyLogEntry(MethodBaseUI.InvalidMethodLogMessageLocalized, MethodBaseUI.InvalidMethodLogMessageEn);
                 throw ExceptionHelper.CreateArgumentException(MethodBaseUI.InvalidMethodLogMessageLocalized, ex, true);
