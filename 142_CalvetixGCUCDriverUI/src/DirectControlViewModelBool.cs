@@ -136,6 +136,9 @@ namespace Calvetix.GCUCDriverUI
             {
                 if(_value == null) {return ;}  
                 _value = _value.CreateChanged(value);
+                // A value that was read clears the error an earlier unreadable entry left, which
+                // the form's binding only sets while no error is stored.
+                _inError = false;
                 // Raised on every write, even when the new value equals the old one.
                 NotifyPropertyChanged("Value");
             }
