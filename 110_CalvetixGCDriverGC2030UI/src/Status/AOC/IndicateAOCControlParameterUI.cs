@@ -217,7 +217,9 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AOC {
             // throws on a null source.
             var command = commandViewModel.FirstOrDefault(one => one.ID == ID_CMD_Set);
             if (command == null) {
-                this.IsEnabled = true;
+                if (this.DataBindings["IsEnabled"] != null) this.DataBindings.Remove(this.DataBindings["IsEnabled"]);
+                _commandViewModel = null;
+                this.IsEnabled = false;
                 return;
             }
 
