@@ -78,9 +78,14 @@ namespace Calvetix.GCDriver.NCBM3Logger
                     configuration.AddTarget(target.Name, target);
                 }
 
+                // Only the file's rules for this logger are merged, so rules the file holds for
+                // other loggers that already have them are not added a second time.
                 foreach (LoggingRule rule in xmlConfiguration.LoggingRules)
                 {
-                    configuration.LoggingRules.Add(rule);
+                    if (rule.NameMatches(LOGGER_NAME))
+                    {
+                        configuration.LoggingRules.Add(rule);
+                    }
                 }
 
                 // Rules added to LoggingRules are not seen by loggers that already exist until
