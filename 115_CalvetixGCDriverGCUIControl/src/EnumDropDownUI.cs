@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.GCUIControl
             _id = _viewModel.ID;
 
             // This runs after SetRangeUpdatableUI, so it wins over the DropDownList style that any
-            // UpdateRange made during that call. A later UpdateRange switches back to list-only.
+            // UpdateRange made during that call.
             _comboBox.DropDownStyle =
                 (viewModel is IViewModelCanSelectInputString)
                     ? Infragistics.Win.DropDownStyle.DropDown
@@ -161,15 +161,17 @@ namespace Calvetix.GCDriver.GCUIControl
 
         /// <summary>
         /// Clearing DataSource first makes the combo rebind even when the same list instance is
-        /// passed again. The combo stores the pair's Key and shows its Value, and free text is
-        /// turned off.
+        /// passed again. The combo stores the pair's Key and shows its Value, and free text stays
+        /// on only for IViewModelCanSelectInputString.
         /// </summary>
         public void UpdateRange(List<KeyValuePair<string, string>> rangeTable) {
             _comboBox.DataSource = null;
             _comboBox.DataSource = rangeTable;
             _comboBox.ValueMember = "Key";
             _comboBox.DisplayMember = "Value";
-            _comboBox.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
+            _comboBox.DropDownStyle = (_viewModel is IViewModelCanSelectInputString)
+                ? Infragistics.Win.DropDownStyle.DropDown
+                : Infragistics.Win.DropDownStyle.DropDownList;
         }
 
         protected override void Dispose(bool disposing) {
