@@ -45,6 +45,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // The text is assigned before validation so that the error indicator reflects the
             // incoming value.
             this._ultraNumericVolume.Text = data.TotalDeliveredVolume.ToString();
+            this._isDirty = false;
 
             ValidateData();
         }
@@ -198,8 +199,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
         private void Numeric_ValueChanged(object sender, EventArgs e)
         {
-            // Any change, including one made programmatically, sets the flag; nothing here ever
-            // resets it to false.
+            // Any change sets the flag; SetData clears it after loading.
             this._isDirty = true;
         }
 
