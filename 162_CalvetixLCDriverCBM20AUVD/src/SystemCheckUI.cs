@@ -109,6 +109,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                 ValidateNumeric(_ultraNumericWLampInterval, SystemCheckData.MIN_W_INTERVAL, SystemCheckData.MAX_W_INTERVAL, DECIMAL_POINT_W_INTERVAL);
                 ValidateNumeric(_ultraNumericWLampEnergy, SystemCheckData.MIN_W_ENERGY, SystemCheckData.MAX_W_ENERGY, DECIMAL_POINT_W_ENERGY);
             }
+            _isDirty = false;
         }
 
         public SystemCheckData GetData()
@@ -139,6 +140,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             base.InitializeData();
             _data = _data.GetInitializeData();
             this.SetData(_data);
+            _isDirty = true;
 
             ValidateNumeric(_ultraNumericD2LampInterval, SystemCheckData.MIN_D2_INTERVAL, SystemCheckData.MAX_D2_INTERVAL, DECIMAL_POINT_D2_INTERVAL);
             ValidateNumeric(_ultraNumericD2LampEnergy, SystemCheckData.MIN_D2_ENERGY, SystemCheckData.MAX_D2_ENERGY, DECIMAL_POINT_D2_ENERGY);
