@@ -47,6 +47,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
             //ダイアログデータクラスをコントロールに設定
             _ultraNumericXeLampInterval.Value = _data.XeLampChangeInterval;
+            _isDirty = false;
 
             ValidateNumeric(_ultraNumericXeLampInterval, SystemCheckData.MIN_XE_INTERVAL, SystemCheckData.MAX_XE_INTERVAL, DECIMAL_POINT_XE_INTERVAL);
 
@@ -83,6 +84,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // the editor in line with it.
             _data = _data.GetInitializeData();
             SetData(_data);
+            _isDirty = true;
 
             //バリデートチェック
             ValidateNumeric(_ultraNumericXeLampInterval, SystemCheckData.MIN_XE_INTERVAL, SystemCheckData.MAX_XE_INTERVAL, DECIMAL_POINT_XE_INTERVAL);
@@ -177,8 +179,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <param name="e">イベントデータ</param>
         private void Numeric_ValueChanged(object sender, EventArgs e)
         {
-            // The flag is only ever set here and nothing on this page clears it, so it stays true
-            // after any change.
+            // The flag is set here on any change and by InitializeData, and cleared only when
+            // SetData loads values into the editor.
             _isDirty = true;
         }
 
