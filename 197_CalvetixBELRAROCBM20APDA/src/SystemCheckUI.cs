@@ -72,6 +72,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             this._ultraNumericD2LampInterval.Value = this._data.D2LampChangeInterval;
             this._ultraNumericD2LampEnergy.Value = this._data.MinimumD2LampEnergy;
+            this._isDirty = false;
 
             // Validates right after loading so an out-of-range stored value shows its error icon
             // at once, without waiting for the editor to lose focus.
@@ -110,6 +111,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             // 各データを表示し初期化
             this.SetData(this._data);
+            this._isDirty = true;
 
             // 初期化したデータをValidate
             this.ValidateNumeric(this._ultraNumericD2LampInterval, SystemCheckData.MIN_D2_INTERVAL, SystemCheckData.MAX_D2_INTERVAL, DECIMAL_POINT_D2_INTERVAL);
