@@ -34,6 +34,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // The value goes in through Text, and ValidateData then reads that Text back to set or
             // clear the error mark.
             this._ultraNumericVolume.Text = data.TotalDeliveredVolume.ToString();
+            this._isDirty = false;
             this.ValidateData();
         }
 
@@ -155,8 +156,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         }
 
         /// <summary>
-        /// Fires on programmatic changes as well as typing, so any Value assignment marks the page
-        /// dirty.
+        /// Fires on programmatic changes as well as typing; SetData clears the flag after loading.
         /// </summary>
         private void Numeric_ValueChanged(object sender, EventArgs e)
         {
