@@ -10,6 +10,7 @@ using Calvetix.GCDriver;
 using Calvetix.GCDriver.NCBMNET;
 using Calvetix.TalleDex.DALTENIX;
 using Calvetix.TalleDex.DALTENIX.Command_ParameterID;
+using Calvetix.TalleDex.DALTENIX.DataAcq;
 using Calvetix.TalleDex.DALTENIX.DataClass;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Z;
 using Calvetix.TalleDex.DALTENIX.Tools;
@@ -193,13 +194,13 @@ public class TalleDexDALTENIXTests
         }
     }
 
-    // An IDeviceNET whose Open fails with the given exception.
+    // An IDeviceNET whose Open fails with the given exception (with none, it opens).
     private sealed class FailingDevice : IDeviceNET
     {
         private readonly Exception _error;
         public FailingDevice(Exception error) { _error = error; }
         public uint MaxPacketSize { get { return 0; } }
-        public void Open(IDeviceSettings settings) { throw _error; }
+        public void Open(IDeviceSettings settings) { if (_error != null) throw _error; }
         public void Close() { }
         public void Write(byte[] data, uint length, out uint written) { written = 0; }
         public void Read(ref byte[] data, out uint actual) { actual = 0; }
@@ -436,6 +437,17 @@ public class TalleDexDALTENIXTests
     }
 
     [Fact]
+    public void Device_OpensAgainAfterAFailedOrAnEarlierOpen()
+    {
+        CDeviceNET device = new CDeviceNET("DALTENIX" + Guid.NewGuid().ToString("N"));
+        Assert.Equal(CRError.E_ABORT, device.Open(new FailingDevice(new InvalidOperationException()), new GCZDeviceSettings()));
+        Assert.False(device.IsOpened());
+        Assert.Equal(CRError.OK, device.Open(new FailingDevice(null), new GCZDeviceSettings()));
+        Assert.Equal(CRError.OK, device.Open(new FailingDevice(null), new GCZDeviceSettings()));
+        Assert.True(device.IsOpened());
+    }
+
+    [Fact]
     public void CommandTable_ResolvesCommandsIdsAndFiles()
     {
         ushort monit = CommandParameterIDProvider.CommandToID("STTS", ECommandType.Monit);
@@ -590,6 +602,59 @@ public class TalleDexDALTENIXTests
             Assert.All(points, p => Assert.Equal(40, p.Interval));
             Assert.All(points, p => Assert.False(p.InAnalysis));
             Assert.Equal(40, points[2].RT - points[1].RT);
+        }
+    }
+
+    // An ICRComm whose chromatogram reads fail while Fail is set; the status log reads no data.
+    private sealed class ChromReadFails : ICRComm
+    {
+        public volatile bool Fail = true;
+        public CRError Get<T>(string code, out T value) { value = default(T); return CRError.OK; }
+        public CRError Monit<T>(string code, out T value) { value = default(T); return CRError.OK; }
+        public CRError Set<T>(string code, T value) { return CRError.OK; }
+        public CRError Exec(string code) { return CRError.OK; }
+        public CommandValueType GetVarType(string code) { return CommandValueType.Normal; }
+        public CRError Read(string filename, out byte[] data) { data = null; return CRError.OK; }
+        public CRError Write(string filename, byte[] buffer, uint writeSize, out uint written) { written = writeSize; return CRError.OK; }
+
+        public CRError Read(string filename, ref byte[] buffer, uint maxReadSize, out uint actual)
+        {
+            actual = 0;
+            if (filename == "GBUFS")
+            {
+                return CRError.OK;
+            }
+            if (Fail)
+            {
+                return CRError.E_ABORT;
+            }
+            Record(-40, 1.0).CopyTo(buffer, 0);
+            actual = 12;
+            return CRError.OK;
+        }
+    }
+
+    [Fact]
+    public void Acquisition_EndsOnAReadErrorAndRunsAgainOnTheNextStart()
+    {
+        ChromReadFails comm = new ChromReadFails();
+        GCAD ad = new GCAD("DALTENIXAD", comm, false);
+        ManualResetEvent failed = new ManualResetEvent(false);
+        ManualResetEvent acquired = new ManualResetEvent(false);
+        ad.DataAcqErrorOccurred += (sender, e) => failed.Set();
+        ad.DataAcquired += (sender, e) => { if (e.HasChromData(EChromDataChannel.Ch1)) { acquired.Set(); } };
+        DataAcqSettings settings = new DataAcqSettings() { AcquireCh1 = true, AcquireStatusLog = true };
+        try
+        {
+            ad.Start(settings);
+            Assert.True(failed.WaitOne(5000));
+            comm.Fail = false;
+            ad.Start(settings);
+            Assert.True(acquired.WaitOne(5000));
+        }
+        finally
+        {
+            ad.Stop();
         }
     }
 
