@@ -453,15 +453,12 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
         {
             // The factory sees the new method before it is applied to the process interface, which
             // still holds the previous settings at this point.
-            if (_processIF != null)
-            {
-                _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, 0);
-            }
             // A downloaded method resets the run to automatic; StartRun later sets the manual
             // flag.
             _isManualRun = false;
             if (_processIF != null)
             {
+                _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, 0);
                 _processIF.SetMethodSettings(methodXml);
             }
         }

@@ -484,6 +484,7 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
 
             // The factory sees the method before the process interface applies it. Downloading a
             // method also resets the manual-run flag, so StartRun must come after the download.
+            this._isManualRun = false;
             if (this._processIF != null)
             {
                 this._ucDemoResponseFactory.SetDownloadMethod(
@@ -491,11 +492,6 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl
                     methodXml,
                     this._deviceNumber
                     );
-            }
-            this._isManualRun = false;
-
-            if (this._processIF != null)
-            {
                 this._processIF.SetMethodSettings(methodXml);
             }
         }

@@ -94,14 +94,12 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
 		public void UpdateByElement(XElement parentOfTarget)
 		{
 			XElement newtable = parentOfTarget.Element(XML_ROOT_ID);
-			if (newtable == null)
-			{
-				_nametable.Clear();
-				return;
-			}
-
 			// The table is cleared first, so its contents are replaced by the entries in the XML.
 			_nametable.Clear();
+			if (newtable == null)
+			{
+				return;
+			}
 			foreach (var one in newtable.Elements(LogicalIDName.XML_ID))
 			{
 				_nametable.Add(new LogicalIDName(one));

@@ -634,7 +634,6 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
                 var message = MessageResource.ValidateFailed;
 
                 e.AddErrorMessage(message, this._page, this._captionText);
-                e.AllowSavingMethodWithErrors = false;
             }
 
             List<string> errorMessageList = null;

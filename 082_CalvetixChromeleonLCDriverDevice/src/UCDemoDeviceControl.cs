@@ -487,14 +487,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             // The demo factory sees the method before it is applied to the process interface.
             // Downloading a method clears the manual-run flag, so a later automated run returns
             // engine data.
-            if (_processIF != null)
-            {
-                _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, 0);
-            }
-
             _isManualRun = false;
             if (_processIF != null)
             {
+                _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, 0);
                 _processIF.SetMethodSettings(methodXml);
             }
         }
@@ -904,8 +900,6 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
                 xmlResponse = "";
                 _logger.LogMessage(EAuditLevel.Error, ex.Message, ex);
             }
-
-            //case: XmlResponse return null every time, Exception is not return, always return drug info.
 
             // The final response always comes from the demo factory, built from the request and
             // the device's answer.

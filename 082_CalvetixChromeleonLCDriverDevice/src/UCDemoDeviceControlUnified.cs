@@ -485,14 +485,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl
             _logger.Trace("Download Method Settings, DeviceNumber : " + _deviceNumber.ToString());
             // The factory sees the method before the process interface takes it. A download always
             // marks the run as not manual until StartRun sets it again.
+            _isManualRun = false;
             if (_processIF != null)
             {
                 _ucDemoResponseFactory.SetDownloadMethod(_processIF, methodXml, _deviceNumber);
-            }
-            _isManualRun = false;
-
-            if (_processIF != null)
-            {
                 _processIF.SetMethodSettings(methodXml);
             }
         }

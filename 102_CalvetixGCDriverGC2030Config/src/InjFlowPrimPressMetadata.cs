@@ -39,7 +39,7 @@ namespace Calvetix.GCDriver.GC2030Config
             EPressureUnit unitEnum;
             if (!v.TryGetEnum<EPressureUnit>(_unitDataID, out unitEnum))
             {
-                return null;
+                return new List<INamedString>();
             }
             Type type = typeof(TalleDex.GC2Def.PrimaryPressure);
             List<TalleDex.GC2Def.PrimaryPressure> valList = new List<TalleDex.GC2Def.PrimaryPressure>();
@@ -60,9 +60,8 @@ namespace Calvetix.GCDriver.GC2030Config
         }
         public INamedString[] GetNamedValues(List<IValueAbstruct> candidateRelatedValues)
         {
-            // A null list from GetNamedValueList yields no choices here when the unit value is
-            // absent.
-            List<INamedString> nsList = GetNamedValueList(candidateRelatedValues) ?? new List<INamedString>();
+            // Without the unit value GetNamedValueList gives no choices.
+            List<INamedString> nsList = GetNamedValueList(candidateRelatedValues);
             return nsList.ToArray();
         }
 
@@ -83,7 +82,7 @@ namespace Calvetix.GCDriver.GC2030Config
             {
                 return _genericResultFactory.CreateInvalidTypeResult();
             }
-            List<INamedString> nsList = GetNamedValueList(candidateRelatedValues) ?? new List<INamedString>();
+            List<INamedString> nsList = GetNamedValueList(candidateRelatedValues);
 
             string stringvalue = rhs.GetValue();
             // The comparison is an ordinal, case-sensitive match against "hPa", "kPa" or "psi".

@@ -60,8 +60,8 @@ namespace Calvetix.GCDriver.GCUIControl
             this._lbUnit.Text = vmUnit != null ? vmUnit.Unit : String.Empty;
             _id = _viewModel.ID;
 
-            // This runs after SetRangeUpdatableUI, so it wins over the DropDownList style that any
-            // UpdateRange made during that call.
+            // An editable view model takes typed text; any other shows a fixed list, as UpdateRange
+            // keeps it.
             _comboBox.DropDownStyle =
                 (viewModel is IViewModelCanSelectInputString)
                     ? Infragistics.Win.DropDownStyle.DropDown

@@ -320,25 +320,20 @@ namespace Calvetix.GCDriver.GCUIControl
             // With duplicate IDs the first match wins.
             IDirectControlViewModel vm = commandViewModel.FirstOrDefault(one => one.ID == this.ID_CMD_Set);
 
-            if (vm == null)
-            {
-                if (this.DataBindings["IsEnabled"] != null)
-                {
-                    this.DataBindings.Remove(this.DataBindings["IsEnabled"]);
-                }
-                this._commandViewModel = null;
-                this.IsEnabled = false;
-                return;
-            }
-
-            this._commandViewModel = vm;
-
             // DataBindings.Add throws if the property is already bound. Removing first lets
             // UpdateUI run again on the same control.
             if (this.DataBindings["IsEnabled"] != null)
             {
                 this.DataBindings.Remove(this.DataBindings["IsEnabled"]);
             }
+            this._commandViewModel = vm;
+
+            if (vm == null)
+            {
+                this.IsEnabled = false;
+                return;
+            }
+
             this.DataBindings.Add("IsEnabled", vm, "Enabled");
         }
 

@@ -110,17 +110,14 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
         {
             foreach (var description in descriptions)
             {
-                if (description == null)
+                // Executable entries are commands, not values, so they get no map entry.
+                if (description == null || description is IUCKeyIdentificationExecutable)
                     continue;
 
                 // The key is built from the parent key and this entry's ID.
                 string keyID = string.IsNullOrEmpty(rootID)
                     ? description.ID
                     : rootID + IDSeparetor + description.ID;
-
-                // Executable entries are commands, not values, so they get no map entry.
-                if (description == null || description is IUCKeyIdentificationExecutable)
-                    continue;
 
                 if (description is IUCKeyIdentificationCollection)
                 {

@@ -216,19 +216,16 @@ namespace Calvetix.GCDriver.GC2030UI.Status.AOC {
             // commandViewModel must not be null once ID_CMD_Set is set, because FirstOrDefault
             // throws on a null source.
             var command = commandViewModel.FirstOrDefault(one => one.ID == ID_CMD_Set);
+            // UpdateUI can run many times. DataBindings.Add throws if the property is already
+            // bound, so any earlier binding is removed first.
+            if (this.DataBindings["IsEnabled"] != null) this.DataBindings.Remove(this.DataBindings["IsEnabled"]);
+            //UI側にコマンドを保持しておく
+            _commandViewModel = command;
             if (command == null) {
-                if (this.DataBindings["IsEnabled"] != null) this.DataBindings.Remove(this.DataBindings["IsEnabled"]);
-                _commandViewModel = null;
                 this.IsEnabled = false;
                 return;
             }
 
-            //UI側にコマンドを保持しておく
-            _commandViewModel = command;
-
-            // UpdateUI can run many times. DataBindings.Add throws if the property is already
-            // bound, so any earlier binding is removed first.
-            if (this.DataBindings["IsEnabled"] != null) this.DataBindings.Remove(this.DataBindings["IsEnabled"]);
             this.DataBindings.Add("IsEnabled", command, "Enabled");
         }
         #endregion
