@@ -54,15 +54,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             this.Port = 0;
             this.NodeType = ConfigTreeNodeType.AdditionalFlow;
             this.NodeNumber= NODENUMBER;
-            // Each flow node keeps the argument it was created with.
-            _argInfo = argInfo;
         }
-
-        #endregion
-
-        #region メンバ変数
-
-        private ConfigTreeArgument _argInfo;
 
         #endregion
 
@@ -123,8 +115,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 
             // The snapshot must be taken before the dialog changes the view model so Cancel can
             // roll back.
-            _argInfo.ConfigViewModel.TakeSnapShot();
-            addFlowUIContents.UpdateUI(_argInfo.ConfigViewModel);
+            ArgInfo.ConfigViewModel.TakeSnapShot();
+            addFlowUIContents.UpdateUI(ArgInfo.ConfigViewModel);
 
             using (GC2030DlgUI dlg = new GC2030DlgUI(addFlowUIContents))
             {
@@ -132,12 +124,12 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 
                 if (ret == DialogResult.Cancel)
                 {
-                    _argInfo.ConfigViewModel.ResetToSnapShot();
+                    ArgInfo.ConfigViewModel.ResetToSnapShot();
                 }
                 else if (ret == DialogResult.OK)
                 {
                     // Reflects every change in the shared view model, not only this port.
-                    isDirty = _argInfo.ConfigViewModel.IsDirty;
+                    isDirty = ArgInfo.ConfigViewModel.IsDirty;
                 }
             }
             return isDirty;
@@ -210,10 +202,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             // Looked up again by port on each call; if no config matches, apcConfig is null and
             // the next line throws.
             APCModuleConfig apcConfig =
-                _argInfo.ConfigData.Modules.GCAPCs.GetAPCConfigList().FirstOrDefault(n => n.Port.GetEnumValue() == _port);
+                ArgInfo.ConfigData.Modules.GCAPCs.GetAPCConfigList().FirstOrDefault(n => n.Port.GetEnumValue() == _port);
 
             ViewModelBool viewModelUse = ConfigTreeNodeDataBase.Service.Find(apcConfig.Use.GetID(),
-                                          _argInfo.ConfigViewModel) as ViewModelBool;
+                                          ArgInfo.ConfigViewModel) as ViewModelBool;
 
             if (viewModelUse != null)
             {
@@ -226,10 +218,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         public void RemoveLineData()
         {
             APCModuleConfig apcConfig =
-                _argInfo.ConfigData.Modules.GCAPCs.GetAPCConfigList().FirstOrDefault(n => n.Port.GetEnumValue() == _port);
+                ArgInfo.ConfigData.Modules.GCAPCs.GetAPCConfigList().FirstOrDefault(n => n.Port.GetEnumValue() == _port);
 
             ViewModelBool viewModelUse = ConfigTreeNodeDataBase.Service.Find(apcConfig.Use.GetID(),
-                                          _argInfo.ConfigViewModel) as ViewModelBool;
+                                          ArgInfo.ConfigViewModel) as ViewModelBool;
 
             if (viewModelUse != null)
             {
@@ -251,10 +243,10 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             // Refreshes the node text from the current name value so a rename made in the dialog
             // appears in the tree.
             APCModuleConfig apcConfig =
-                _argInfo.ConfigData.Modules.GCAPCs.GetAPCConfigList().FirstOrDefault(n => n.Port.GetEnumValue() == _port);
+                ArgInfo.ConfigData.Modules.GCAPCs.GetAPCConfigList().FirstOrDefault(n => n.Port.GetEnumValue() == _port);
 
             IViewModelString viewModelString
-                = ConfigTreeNodeDataBase.Service.Find(apcConfig.Name.GetID(), _argInfo.ConfigViewModel) as IViewModelString;
+                = ConfigTreeNodeDataBase.Service.Find(apcConfig.Name.GetID(), ArgInfo.ConfigViewModel) as IViewModelString;
     
             if (viewModelString != null)
             {

@@ -28,12 +28,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			}
 		}
 
-		/// <summary>
-		/// Assigned only in Create. This node's ShowProperty and line methods use the argument
-		/// passed to Create for this node.
-		/// </summary>
-		private ConfigTreeArgument _argInfo;
-
 		private AftNodeData(
 			ConfigTreeArgument argInfo,
 			string key,
@@ -69,7 +63,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			string text = cfgName.Value;
 
 			var data = new AftNodeData(argInfo, key, text, true, NODENUMBER);
-			data._argInfo = argInfo;
 			// Assigning Port recomputes NodeNumber from the base value passed above.
 			data.Port = port;
 			return data;
@@ -87,20 +80,20 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             AftUIContents cfgUI = new AftUIContents(this.Port);
             // Snapshot first, so Cancel rolls back everything the dialog changed. Any result other
             // than OK or Cancel keeps edits and returns false.
-            _argInfo.ConfigViewModel.TakeSnapShot();
-            cfgUI.UpdateUI(_argInfo.ConfigViewModel);
+            ArgInfo.ConfigViewModel.TakeSnapShot();
+            cfgUI.UpdateUI(ArgInfo.ConfigViewModel);
             using (GC2030DlgUI dlg = new GC2030DlgUI(cfgUI))
             {
                 System.Windows.Forms.DialogResult result = dlg.ShowDialog();
                 if (result == System.Windows.Forms.DialogResult.Cancel)
                 {
                     // ビューモデルの操作履歴を取り消して確定内容へ戻す
-                    _argInfo.ConfigViewModel.ResetToSnapShot();
+                    ArgInfo.ConfigViewModel.ResetToSnapShot();
                 }
                 else if (result == System.Windows.Forms.DialogResult.OK)
                 {
                     // 内容が変更されたか否かを返却する
-                    isChanged = _argInfo.ConfigViewModel.IsDirty;
+                    isChanged = ArgInfo.ConfigViewModel.IsDirty;
                 }
             }
 
@@ -157,8 +150,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		public void AddLineData(int lineNo)
 		{
 			ViewModelEnum lineViewModel = (ConfigTreeNodeDataBase.Service.Find(
-				    _argInfo.ConfigData.Modules.GCAFTs.GetModuleConfig(this._port).LineNo.GetID(),
-				    _argInfo.ConfigViewModel) as ViewModelEnum);
+				    ArgInfo.ConfigData.Modules.GCAFTs.GetModuleConfig(this._port).LineNo.GetID(),
+				    ArgInfo.ConfigViewModel) as ViewModelEnum);
 			if (lineViewModel != null)
 			{
 				// Stores the enum name. An undefined number is stored as its digits.
@@ -169,8 +162,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		public void RemoveLineData()
 		{
 			ViewModelEnum lineViewModel = (ConfigTreeNodeDataBase.Service.Find(
-				_argInfo.ConfigData.Modules.GCAFTs.GetModuleConfig(this._port).LineNo.GetID(),
-				_argInfo.ConfigViewModel) as ViewModelEnum);
+				ArgInfo.ConfigData.Modules.GCAFTs.GetModuleConfig(this._port).LineNo.GetID(),
+				ArgInfo.ConfigViewModel) as ViewModelEnum);
 			if (lineViewModel != null)
 			{
 				// Resets to the name of ELineNo value 0. Nothing is written if the view model is
@@ -182,8 +175,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		public void SetNodeText()
 		{
 			IViewModelString nameViewModel = (ConfigTreeNodeDataBase.Service.Find(
-				_argInfo.ConfigData.Modules.GCAFTs.GetModuleConfig(this._port).Name.GetID(),
-				_argInfo.ConfigViewModel) as IViewModelString);
+				ArgInfo.ConfigData.Modules.GCAFTs.GetModuleConfig(this._port).Name.GetID(),
+				ArgInfo.ConfigViewModel) as IViewModelString);
 			if (nameViewModel != null)
 			{
 				// A missing name view model leaves the old text in place.

@@ -51,21 +51,9 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         {
             this._deviceId = default(EAOCType);
             this.NodeType = ConfigTreeNodeType.Autosampler;
-            _argInfo = argInfo;
         }
 
         #endregion
-
-        #region メンバ変数
-
-        /// <summary>
-        /// The argument this autosampler node was created with; ShowProperty and the line methods
-        /// use it.
-        /// </summary>
-        private ConfigTreeArgument _argInfo;
-
-        #endregion
-
 
         #region public static method
 
@@ -101,12 +89,12 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         {
             bool isDirty = false;
 
-            AutoSamplerUIContents autoSamplerUIContents = new AutoSamplerUIContents(_deviceId, _argInfo.ConfigUIOption);
+            AutoSamplerUIContents autoSamplerUIContents = new AutoSamplerUIContents(_deviceId, ArgInfo.ConfigUIOption);
 
             // The snapshot must be taken before the dialog edits the shared view model so that
             // Cancel can restore it.
-            _argInfo.ConfigViewModel.TakeSnapShot();
-            autoSamplerUIContents.UpdateUI(_argInfo.ConfigViewModel);
+            ArgInfo.ConfigViewModel.TakeSnapShot();
+            autoSamplerUIContents.UpdateUI(ArgInfo.ConfigViewModel);
 
             using (GC2030DlgUI dlg = new GC2030DlgUI(autoSamplerUIContents))
             {
@@ -116,13 +104,13 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
                 // edits in place.
                 if (ret == DialogResult.Cancel)
                 {
-                    _argInfo.ConfigViewModel.ResetToSnapShot();
+                    ArgInfo.ConfigViewModel.ResetToSnapShot();
                 }
                 else if (ret == DialogResult.OK)
                 {
                     // Reports the dirty state of the whole view model, not just this device's
                     // settings.
-                    isDirty = _argInfo.ConfigViewModel.IsDirty;
+                    isDirty = ArgInfo.ConfigViewModel.IsDirty;
                 }
             }
             return isDirty;
@@ -199,7 +187,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             // Device settings are written through the view model, not the config data, so the
             // change is part of the snapshot and dirty tracking.
             ViewModelEnum viewModelLineNo = ConfigTreeNodeDataBase.Service.Find(autoSamplerConfig.LineNo.GetID(),
-                                          _argInfo.ConfigViewModel) as ViewModelEnum;
+                                          ArgInfo.ConfigViewModel) as ViewModelEnum;
             if (viewModelLineNo != null)
             {
                 // lineNo is cast straight to ELineNo, so it must match that enum's numeric values.
@@ -207,7 +195,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             }
 
             ViewModelEnum viewModelUnitType = ConfigTreeNodeDataBase.Service.Find(autoSamplerConfig.AOCInfo.UnitType.GetID(),
-                                          _argInfo.ConfigViewModel) as ViewModelEnum;
+                                          ArgInfo.ConfigViewModel) as ViewModelEnum;
 
             if (viewModelUnitType != null)
             {
@@ -220,7 +208,7 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             AutoSamplerModuleConfig autoSamplerConfig = GetTargetModule();
 
             ViewModelEnum viewModelLineNo = ConfigTreeNodeDataBase.Service.Find(autoSamplerConfig.LineNo.GetID(),
-                                          _argInfo.ConfigViewModel) as ViewModelEnum;
+                                          ArgInfo.ConfigViewModel) as ViewModelEnum;
             if (viewModelLineNo != null)
             {
                 // Removing a device takes it out of every line; the unit type set by AddLineData is
@@ -255,16 +243,16 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             switch (_deviceId)
             {
                 case EAOCType.AOC20i:
-                    targetModule = _argInfo.ConfigData.Modules.GCAutoSamplers.AOC20i;
+                    targetModule = ArgInfo.ConfigData.Modules.GCAutoSamplers.AOC20i;
                     break;
                 case EAOCType.AOC20is:
-                    targetModule = _argInfo.ConfigData.Modules.GCAutoSamplers.AOC20is;
+                    targetModule = ArgInfo.ConfigData.Modules.GCAutoSamplers.AOC20is;
                     break;
                 case EAOCType.AOC20dMaster:
-                    targetModule = _argInfo.ConfigData.Modules.GCAutoSamplers.AOC20dM;
+                    targetModule = ArgInfo.ConfigData.Modules.GCAutoSamplers.AOC20dM;
                     break;
                 case EAOCType.AOC20dSlave:
-                    targetModule = _argInfo.ConfigData.Modules.GCAutoSamplers.AOC20dS;
+                    targetModule = ArgInfo.ConfigData.Modules.GCAutoSamplers.AOC20dS;
                     break;
             }
 

@@ -42,9 +42,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         }
         #endregion
 
-        //static member
-        private static ConfigTreeArgument _argInfo;
-
         /// <summary>
         ///  create an instance of DetectorNodeData with argInfo an port member.
         /// </summary>
@@ -53,12 +50,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
         /// <returns></returns>
         public static DetectorNodeData Create(ConfigTreeArgument argInfo, DetNo port)
         {
-            // The argument is stored in a static field for use during creation; each node keeps
-            // its own argument through the base class.
-            _argInfo = argInfo;
-
-            StringData detTypeData = _argInfo.ConfigData.Modules.GCDets.GetModuleConfig(port).Name;
-            IViewModelString detTypeViewModel = ConfigTreeNodeDataBase.Service.Find(detTypeData.GetID(), _argInfo.ConfigViewModel) as IViewModelString;
+            StringData detTypeData = argInfo.ConfigData.Modules.GCDets.GetModuleConfig(port).Name;
+            IViewModelString detTypeViewModel = ConfigTreeNodeDataBase.Service.Find(detTypeData.GetID(), argInfo.ConfigViewModel) as IViewModelString;
             // Null is returned when no string view model matches the detector name, so callers of
             // Create and Clone must handle a null node.
             if (null == detTypeViewModel)

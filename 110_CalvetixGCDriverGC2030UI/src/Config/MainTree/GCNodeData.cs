@@ -20,11 +20,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		public EGCZModel DeviceID { get; set; }
 		private List<IExtensionConfig> _extensionCollection = new List<IExtensionConfig>();
 
-		/// <summary>
-		/// Set in the constructor. ShowProperty uses the argument this GC node was created with.
-		/// </summary>
-		private ConfigTreeArgument _argInfo;
-
         private GCNodeData(
 			ConfigTreeArgument argInfo,
 			string key,
@@ -34,7 +29,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			List<IExtensionConfig> extensionCollection)
 			: base(argInfo, key, text, movable, number)
 		{
-			_argInfo = argInfo;
 			this.NodeType = ConfigTreeNodeType.GC;
 			// Overrides the number argument, so this node's order is always 0.
 			this.NodeNumber = NODENUMBER;
@@ -75,21 +69,21 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		{
             bool isChanged = false;
 
-            GeneralUIContents cfgUI = new GeneralUIContents(_argInfo.ConfigUIOption);
-            _argInfo.ConfigViewModel.TakeSnapShot();
-            cfgUI.UpdateUI(_argInfo.ConfigViewModel);
+            GeneralUIContents cfgUI = new GeneralUIContents(ArgInfo.ConfigUIOption);
+            ArgInfo.ConfigViewModel.TakeSnapShot();
+            cfgUI.UpdateUI(ArgInfo.ConfigViewModel);
             using (GC2030DlgUI dlg = new GC2030DlgUI(cfgUI))
             {
                 System.Windows.Forms.DialogResult result = dlg.ShowDialog();
                 if (result == System.Windows.Forms.DialogResult.Cancel)
                 {
                     // ビューモデルの操作履歴を取り消して確定内容へ戻す
-                    _argInfo.ConfigViewModel.ResetToSnapShot();
+                    ArgInfo.ConfigViewModel.ResetToSnapShot();
                 }
                 else if (result == System.Windows.Forms.DialogResult.OK)
                 {
                     // 内容が変更されたか否かを返却する
-                    isChanged = _argInfo.ConfigViewModel.IsDirty;
+                    isChanged = ArgInfo.ConfigViewModel.IsDirty;
                 }
             }
 

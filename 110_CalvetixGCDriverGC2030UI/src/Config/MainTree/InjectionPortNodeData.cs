@@ -29,12 +29,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			}
 		}
 
-		/// <summary>
-		/// Holds the argument this injection port node was created with. The
-		/// instance members below read this rather than ArgInfo.
-		/// </summary>
-		private ConfigTreeArgument _argInfo;
-
 		private InjectionPortNodeData(
 			ConfigTreeArgument argInfo,
 			string key,
@@ -43,7 +37,6 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 			long number)
 			: base(argInfo, key, text, movable, number)
 		{
-			_argInfo = argInfo;
 			// Sets NodeNumber to 200 until Create assigns the real port, overriding the number
 			// passed in.
 			Port = 0;
@@ -91,20 +84,20 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
             // The snapshot is taken before the dialog edits anything, so Cancel can restore the
             // state from before it opened. Results other than OK or Cancel leave edits in place
             // and return false.
-            _argInfo.ConfigViewModel.TakeSnapShot();
-            cfgUI.UpdateUI(_argInfo.ConfigViewModel);
+            ArgInfo.ConfigViewModel.TakeSnapShot();
+            cfgUI.UpdateUI(ArgInfo.ConfigViewModel);
             using (GC2030DlgUI dlg = new GC2030DlgUI(cfgUI))
             {
                 System.Windows.Forms.DialogResult result = dlg.ShowDialog();
                 if (result == System.Windows.Forms.DialogResult.Cancel)
                 {
                     // ビューモデルの操作履歴を取り消して確定内容へ戻す
-                    _argInfo.ConfigViewModel.ResetToSnapShot();
+                    ArgInfo.ConfigViewModel.ResetToSnapShot();
                 }
                 else if (result == System.Windows.Forms.DialogResult.OK)
                 {
                     // 内容が変更されたか否かを返却する
-                    isChanged = _argInfo.ConfigViewModel.IsDirty;
+                    isChanged = ArgInfo.ConfigViewModel.IsDirty;
                 }
             }
 
@@ -162,8 +155,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		public void AddLineData(int lineNo)
 		{
 			ViewModelEnum lineViewModel = (ConfigTreeNodeDataBase.Service.Find(
-				    _argInfo.ConfigData.Modules.GCInjs.GetModuleConfig(this._port).LineNo.GetID(),
-				    _argInfo.ConfigViewModel) as ViewModelEnum);
+				    ArgInfo.ConfigData.Modules.GCInjs.GetModuleConfig(this._port).LineNo.GetID(),
+				    ArgInfo.ConfigViewModel) as ViewModelEnum);
 			if (lineViewModel != null)
 			{
 				// Stores the enum name as text. An int with no matching ELineNo member becomes its
@@ -175,8 +168,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		public void RemoveLineData()
 		{
 			ViewModelEnum lineViewModel = (ConfigTreeNodeDataBase.Service.Find(
-				_argInfo.ConfigData.Modules.GCInjs.GetModuleConfig(this._port).LineNo.GetID(),
-				_argInfo.ConfigViewModel) as ViewModelEnum);
+				ArgInfo.ConfigData.Modules.GCInjs.GetModuleConfig(this._port).LineNo.GetID(),
+				ArgInfo.ConfigViewModel) as ViewModelEnum);
 			if (lineViewModel != null)
 			{
 				// Writes the name of ELineNo value 0. Nothing is done when the view model is not
@@ -188,8 +181,8 @@ namespace Calvetix.GCDriver.GC2030UI.Config.MainTree
 		public void SetNodeText()
 		{
 			IViewModelString nameViewModel = (ConfigTreeNodeDataBase.Service.Find(
-				_argInfo.ConfigData.Modules.GCInjs.GetModuleConfig(this._port).Name.GetID(),
-				_argInfo.ConfigViewModel) as IViewModelString);
+				ArgInfo.ConfigData.Modules.GCInjs.GetModuleConfig(this._port).Name.GetID(),
+				ArgInfo.ConfigViewModel) as IViewModelString);
 			// If the name view model is missing, the previous text is kept.
 			if (nameViewModel != null)
 			{
