@@ -73,13 +73,14 @@ namespace Calvetix.LCDriver.CBM20A.FLD
                 else
                     _chromTraceRunInfo[index].Acquire = false;
 
+                _chromTraceRunInfo[index].YAxisMult = this.GetScaleFactor();
                 // Sampling frequency and trace name come from the method, so they are set only
                 // when a method is present.
                 if (_methodData != null)
+                {
                     _chromTraceRunInfo[index].SampleFreq = CommonData.SamplingRate.GetFrequency(_methodData.SamplingRate);
-                _chromTraceRunInfo[index].YAxisMult = this.GetScaleFactor();
-                if (_methodData != null)
                     _chromTraceRunInfo[index].TraceName = FormatTraceName(index);
+                }
             }
         }
 

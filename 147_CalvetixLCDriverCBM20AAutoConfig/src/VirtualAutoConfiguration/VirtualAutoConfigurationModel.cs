@@ -105,7 +105,6 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             else
             {
                 _virtualLCModulesConfigurationModel.ReadOnly = false;
-                _virtualPDAConfigurationModel.Supported = (_virtualAutoConfigModelInfoFactory.CreateSupportedModules((int)ModuleType.PDAD).Count != 0);
             }
         }
 
