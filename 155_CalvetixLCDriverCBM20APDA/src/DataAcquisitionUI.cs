@@ -102,7 +102,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             base.SetReadOnlyMode(isReadOnly);
             // Read-only disables the choice and locks the end time.
             this._ultraOptionDataAcquisitionTime.Enabled = !isReadOnly;
-            this._ultraNumericEndTime.ReadOnly = isReadOnly;
+            this._ultraNumericEndTime.ReadOnly = isReadOnly
+                || this._ultraOptionDataAcquisitionTime.CheckedIndex == 0;
         }
 
         /// <summary>
