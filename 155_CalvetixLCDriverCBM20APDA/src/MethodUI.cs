@@ -102,13 +102,18 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         public void SetConfigSettings(string xmlConfigSettings)
         {
             bool isChangedConfigSettings;
-            _procedure.SetConfigSettings(xmlConfigSettings, out isChangedConfigSettings);
+            bool isSet = _procedure.SetConfigSettings(xmlConfigSettings, out isChangedConfigSettings);
 
-            // The combos and visibility are always rebuilt for the new configuration, but stored
-            // values are pushed back into the controls only when the configuration actually
-            // changed.
-            UpdateConfigurationUI();
-            if (isChangedConfigSettings) {
+            // The combos and visibility are always rebuilt for the new configuration. The rebuild
+            // selects default items, so their change handlers are kept from writing those into
+            // the stored method, and the stored values are then pushed back into the controls.
+            _procedure.IsUpdateUI = true;
+            try {
+                UpdateConfigurationUI();
+            } finally {
+                _procedure.IsUpdateUI = false;
+            }
+            if (isSet) {
                 UpdateUI();
             }
             
@@ -645,9 +650,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             }
 
             MethodData.EnumTimeConstantType type = (MethodData.EnumTimeConstantType)_ultraComboTimeConstant.Value;
-            // Unlike SetReadOnlyMode, this ignores _isReadOnly, so choosing Other while read-only
-            // would unlock the value combo; the type combo's own ReadOnly normally prevents that.
-            _ultraComboTimeConstantValue.ReadOnly = !(type == MethodData.EnumTimeConstantType.Other);
+            // As in SetReadOnlyMode, the value combo stays read-only while the panel is read-only.
+            _ultraComboTimeConstantValue.ReadOnly = !(type == MethodData.EnumTimeConstantType.Other) || _isReadOnly;
 
             AdjustTimeConstantValue();
             childUI_DirtyEvent();
