@@ -741,11 +741,15 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             {
 
                 System.Windows.Forms.Form form = _modalessActionUI[action.ID] as System.Windows.Forms.Form;
-                if (form != null)
+                if (form == null || !form.IsDisposed)
                 {
-                    form.TopMost = true;
+                    if (form != null)
+                    {
+                        form.TopMost = true;
+                    }
+                    return;
                 }
-                return;
+                _modalessActionUI.Remove(action.ID);
             }
 
             IActionFrameUI actionUI = null;
