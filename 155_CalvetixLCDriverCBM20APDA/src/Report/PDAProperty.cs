@@ -5,8 +5,8 @@ using Calvetix.LCDriver.CommonData.Resources;
 namespace Calvetix.LCDriver.CBM20A.PDA.Report
 {
     /// <summary>
-    /// Wraps the detector configuration for reports. A null configuration is possible, but only
-    /// GetReportID and GetModelName check for it.
+    /// Wraps the detector configuration for reports. A null configuration is possible, and every
+    /// member checks for it.
     /// </summary>
     public class PDAProperty
     {
@@ -55,7 +55,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Report
         {
             // A stand-alone detector reports its own detector name; otherwise the module type is
             // the fixed PDA component name.
-            if (this._configData.IsStandAlone)
+            if (this._configData != null && this._configData.IsStandAlone)
             {
                 return this._configData.DetectorName;
             }
@@ -87,8 +87,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA.Report
             }
         }
 
-        public bool UVCutFilterInstalled { get { return _configData.Attribute_UVCutFilterInstalled; } }
+        public bool UVCutFilterInstalled { get { return _configData != null && _configData.Attribute_UVCutFilterInstalled; } }
 
-        public bool CellTemperatureControlInstalled { get { return _configData.Attribute_CellTemperatureControlInstalled; } }
+        public bool CellTemperatureControlInstalled { get { return _configData != null && _configData.Attribute_CellTemperatureControlInstalled; } }
     }
 }
