@@ -43,6 +43,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         /// <param name="procedure">プロシージャー</param>
         public void SetConfiguration(MethodUIProcedure procedure)
         {
+            this._procedureRef = procedure;
+
             //ファイル出力サンプリング周波数のコンボボックスを作成します。
             this.CreateStepCombo();
 
@@ -137,8 +139,14 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             }
 
             procedure.DataAcuisition3D = this._ultraCheck3DAcqisition.Checked;
-            procedure.WavelengthMin = (int)this._ultraNumericWavelengthMin.Value;
-            procedure.WavelengthMax = (int)this._ultraNumericWavelengthMax.Value;
+            if (this._ultraNumericWavelengthMin.Value is int)
+            {
+                procedure.WavelengthMin = (int)this._ultraNumericWavelengthMin.Value;
+            }
+            if (this._ultraNumericWavelengthMax.Value is int)
+            {
+                procedure.WavelengthMax = (int)this._ultraNumericWavelengthMax.Value;
+            }
             procedure.Step = (MethodData.EnumStepType)this._ultraComboStep.Value;
         }
 
