@@ -52,8 +52,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
         public override ReportData CreateReportData(ConfigData configData)
         {
-            // A null argument falls back to the defaults, but the converter below still receives
-            // the original null.
+            // A null argument falls back to the defaults.
             ConfigData config = (configData == null) ? _defaultData : configData;
             PumpProperty property = new PumpProperty(config);
             ReportData reportData = new ReportData(
@@ -62,7 +61,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 property.GetModelName()
                 );
             //設定ファイル用IDから文字参照用IDに変換するオブジェクト
-            NamedValueIDConverterConfig converter = new NamedValueIDConverterConfig(configData);
+            NamedValueIDConverterConfig converter = new NamedValueIDConverterConfig(config);
 
             //リソースからレポートStringを生成するファクトリー（差分が出やすい汎用数値のリソースは使用しない）
             DefaultStringValueProvider reportStrProvider
