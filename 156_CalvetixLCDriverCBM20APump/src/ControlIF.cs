@@ -1269,7 +1269,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
             //Cbm接続されていない場合は終了
-            if (_cbm.Connected == false)
+            if (_cbm == null || _cbm.Connected == false)
             {
                 return UCResourceResult.Unavailable;
             }
