@@ -419,7 +419,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (param.Code == _idxCOMPSWA)
             {
                 dst.UseCompressibilitySetting = param.Value == 1f;
-                return false;
+                return true;
             }
             return false;
         }
