@@ -189,6 +189,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                     // when the complex descriptions load.
                     if (DescriptionLoaded)
                     {
+                        _descDictEx.Clear();
                         CreatePressureDesc();
                     }
                 }
