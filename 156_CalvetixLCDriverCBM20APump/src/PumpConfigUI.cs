@@ -127,6 +127,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 
             //システムチェック情報
             this._systemCheckData = data.SystemCheckConfig;
+
+            // Loading sets editor, check-box and combo values from code; that is not a user change.
+            this._isDirty = false;
         }
 
         private bool IsEnableMobilePhaseSetting(EnumPumpType model)
@@ -212,8 +215,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Keep this check ahead of the _isDirty check.
             if (_isReadOnly) return false;
             // _isDirty is set by any editor, combo or check-box change and by a system-check
-            // dialog that reports changes. Nothing in this class clears it, so once set, every
-            // later call returns true.
+            // dialog that reports changes. Only SetPumpConfig clears it, so once set, every
+            // later call returns true until the next load.
             if (_isDirty) return true;
 
             //Unit ID
@@ -538,7 +541,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// <param name="e"></param>
         private void _ultraCheckMobilePhaseMixing_CheckedChanged(object sender, EventArgs e)
         {
-            // Setting Checked from code, as SetPumpConfig does, also lands here and sets the flag.
+            // Setting Checked from code also lands here and sets the flag; SetPumpConfig clears it
+            // again at its end.
             _isDirty = true;
 
             if (_parentUI != null)
@@ -712,7 +716,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // 
             // _ultraComboValveType
             // 
-            this._ultraComboValveType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this._ultraComboValveType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             resources.ApplyResources(this._ultraComboValveType, "_ultraComboValveType");
             this._ultraComboValveType.Name = "_ultraComboValveType";
             this._ultraComboValveType.ValueChanged += new System.EventHandler(this._ultraComboValveType_ValueChanged);
