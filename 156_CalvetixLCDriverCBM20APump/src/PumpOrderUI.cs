@@ -338,7 +338,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
 
             EnumMobilePhase selectedMobilePhase = EnumMobilePhase.None;
-            if (this._ultraComboMobilePhaseName.Value != null)
+            if (this._ultraComboMobilePhaseName.Value is EnumMobilePhase)
             {
                 selectedMobilePhase = (EnumMobilePhase)this._ultraComboMobilePhaseName.Value;
             }
