@@ -224,11 +224,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             result = _configPumpA.IsDirty(dataList[TAB_PUMP_A]);
             if (_isEnablePumpB)
             {
-                result = result && _configPumpB.IsDirty(dataList[TAB_PUMP_B]);
+                result = result || _configPumpB.IsDirty(dataList[TAB_PUMP_B]);
             }
             if (_isEnablePumpC)
             {
-                result = result && _configPumpC.IsDirty(dataList[TAB_PUMP_C]);
+                result = result || _configPumpC.IsDirty(dataList[TAB_PUMP_C]);
             }
             return result;
         }
