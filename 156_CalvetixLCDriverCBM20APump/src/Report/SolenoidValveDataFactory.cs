@@ -110,14 +110,14 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Report
                     if (value != null || identification != null)
                     {
                         var parameterPosition = _parameterDataFactory.CreateByRCValue(identification, value);
-                        if (!_property.IsRinsePumpExsists(pumpID))
+                        if (!_property.IsRinsePumpExsists(pumpID) || value == null || value.Value == null)
                         {
                             rowValve.Add(parameterPosition);
                         }
                         else
                         {
-                            // This branch reads value.Value directly, so it relies on the string
-                            // value being present whenever a rinse pump exists.
+                            // This branch reads value.Value directly; it is reached only when a
+                            // rinse pump exists and the string value is present.
                             string valuestring = value.Value;
                             // The position is taken as the single character just before the first
                             // "(", e.g. "2(xxx)" has "(" at index 1, so index 0 gives "2" and the
