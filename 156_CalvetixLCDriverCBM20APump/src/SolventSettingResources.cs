@@ -287,6 +287,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                         return UCResourceResult.InvalidValue;
                     }
 
+                    if (_control.CbmConnection == null)
+                        return UCResourceResult.Unavailable;
+
                     if (!SetMobilePhaseSettings(setting))
                     {
                         return UCResourceResult.AccessDenied;
