@@ -147,11 +147,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if (obj.ModuleStatusDataList != null)
             {
                 this.ModuleStatusDataList = new ModuleStatusData[MAX_MODULES];
-                // Reads exactly MAX_MODULES entries from the source, so a source list shorter than
-                // 3 (for example one produced by deserialization) throws IndexOutOfRangeException.
+                // Reads up to MAX_MODULES entries from the source; slots missing from a source list
+                // shorter than 3 (for example one produced by deserialization) get default entries.
                 for (int module = 0; module < MAX_MODULES; module++)
                 {
-                    if (obj.ModuleStatusDataList[module] != null)
+                    if (module < obj.ModuleStatusDataList.Length && obj.ModuleStatusDataList[module] != null)
                     {
                         this.ModuleStatusDataList[module] = (ModuleStatusData)obj.ModuleStatusDataList[module].Clone();
                     }
