@@ -184,9 +184,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         /// </summary>
         public object Clone()
         {
-            // The shallow copy shares the range array with the original, so calling SetPumpType on
-            // either object changes the range for both.
-            return MemberwiseClone();
+            // The range array is copied, so calling SetPumpType on either object changes only
+            // that object's range.
+            SystemCheckData clone = (SystemCheckData)MemberwiseClone();
+            clone._volumeParameter = (int[])_volumeParameter.Clone();
+            return clone;
         }
 
         #endregion
