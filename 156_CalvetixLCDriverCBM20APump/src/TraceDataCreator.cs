@@ -231,9 +231,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
 		{
 			string traceName = "";
 
-			// This indexes the first module directly, without the null or empty checks that
-			// GetPort applies.
-			EnumModulePort port = configData.ModuleConfigDataList[0].ModulePort;
+			// The port of the first module is read through GetPort, which applies the null and
+			// empty checks.
+			EnumModulePort port = GetPort(configData);
 			// A mode not listed here leaves the name as the empty string.
 			switch (configData.SystemPumpMode)
 			{
