@@ -127,9 +127,12 @@ namespace Calvetix.LCDriver.CBM20A.RID
             {
                 // The intensity unit is forced to RIU before the check below, so the combo always
                 // ends up disabled on this path.
-                data.OptionData.IntensityUnit = INTENSITY_UNIT_RIU;
+                if (data.OptionData != null)
+                {
+                    data.OptionData.IntensityUnit = INTENSITY_UNIT_RIU;
+                }
 
-                this._ultraComboAuxiliaryRange.Enabled = data.OptionData.IntensityUnit == INTENSITY_UNIT_VOLT;
+                this._ultraComboAuxiliaryRange.Enabled = data.OptionData != null && data.OptionData.IntensityUnit == INTENSITY_UNIT_VOLT;
                 // OptionData may be null in loaded data; the catch then falls back to index 0,
                 // which is 100.
                 try
