@@ -646,7 +646,10 @@ namespace Calvetix.LCDriver.CBM20A.RID
         /// <param name="e"></param>
         private void OptionSetSampling_ValueChanged(object sender, EventArgs e)
         {
-            this.UpdateSamplingCombos();
+            if (!this._isReadOnly)
+            {
+                this.UpdateSamplingCombos();
+            }
 
             FireDirtyEvent();
         }
