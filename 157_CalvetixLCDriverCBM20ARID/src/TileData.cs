@@ -86,7 +86,7 @@ namespace Calvetix.LCDriver.CBM20A.RID
 		{
 			get
             {
-				return this._statusData.CellTemperature;
+				return this._statusData != null ? this._statusData.CellTemperature : default(double);
             }
 		}
 
@@ -324,6 +324,8 @@ namespace Calvetix.LCDriver.CBM20A.RID
 			{
 				this._detectorAutopurgeIsRunning = data.DetectorAutopurgeIsRunning;
 				FirePropertyChanged("DetectorAutopurgeIsRunning");
+				FirePropertyChanged("CanPurgeControl");
+				FirePropertyChanged("CanBalanceControl");
 			}
 
 			// パラメータエディタブルの更新判定
@@ -340,7 +342,10 @@ namespace Calvetix.LCDriver.CBM20A.RID
 			if (data.KeyLock != this._keyLock)
 			{
 				this._keyLock = data.KeyLock;
+				FirePropertyChanged("KeyLock");
 				FirePropertyChanged("CanDirectControl");
+				FirePropertyChanged("CanPurgeControl");
+				FirePropertyChanged("CanBalanceControl");
 				FirePropertyChanged("CanDirectControlAndParameterEditable");
 				FirePropertyChanged("EnalbedPurgingCommand");
 			}
@@ -352,6 +357,9 @@ namespace Calvetix.LCDriver.CBM20A.RID
             {
 				this._hasControl = ctrl;
 				FirePropertyChanged("CanDirectControl");
+				FirePropertyChanged("CanDirectControlAndParameterEditable");
+				FirePropertyChanged("CanPurgeControl");
+				FirePropertyChanged("CanBalanceControl");
 				FirePropertyChanged("EnalbedPurgingCommand");
             }
 
