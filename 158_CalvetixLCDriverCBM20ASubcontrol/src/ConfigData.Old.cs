@@ -400,8 +400,9 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             if (obj.ConnectionInfo != null) { this.ConnectionInfo = (ConnectionInfo)obj.ConnectionInfo.Clone(); }
             this.Model = obj.Model;
 
-            // ModelShortName is not among the copied fields, so a clone has it null.
+            // ModelName and ModelShortName are copied as they are.
             this.ModelName = obj.ModelName;
+            this.ModelShortName = obj.ModelShortName;
             this.SerialNumber = obj.SerialNumber;
             this.ROMVersion = obj.ROMVersion;
             this.UnitID = obj.UnitID;
