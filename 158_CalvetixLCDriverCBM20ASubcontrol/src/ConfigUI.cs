@@ -908,6 +908,11 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
             // This combo is wired to SelectionChanged rather than ValueChanged, so SelectedItem is
             // read here.
+            if (this._ultraComboDegassingUnit.SelectedItem == null)
+            {
+                return;
+            }
+
             if ((DegassingUnitData.EnumDegassingUnitType)this._ultraComboDegassingUnit.SelectedItem.DataValue == DegassingUnitData.EnumDegassingUnitType.None)
             {
                 // The serial number and unit ID fields are only editable while a unit is chosen.
