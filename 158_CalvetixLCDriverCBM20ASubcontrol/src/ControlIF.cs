@@ -123,7 +123,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		{
 			// While overlap injection is enabled, only a new method is downloaded; re-downloading
 			// the current method is refused by returning false.
-			if (_cbm.EnableOverlapInjection && !newMethod)
+			if (_cbm == null || (_cbm.EnableOverlapInjection && !newMethod))
 				return false;
 			var lcpar = _methodParams.GetLCParams(data);
 			_cbm.SetParameters(lcpar);
