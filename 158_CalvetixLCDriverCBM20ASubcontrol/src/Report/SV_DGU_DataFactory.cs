@@ -65,9 +65,9 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Report
             var rcId = rcIdCollection.FirstOrDefault();
 
             // Only the first RC value and RC id are read, so this section describes a single unit.
-            // Null is returned only when both are missing; if exactly one is missing, the code
-            // below still runs on the missing one.
-            if (rcValue == null && rcId == null)
+            // Null is returned when the RC id is missing; if only the RC value is missing, the
+            // code below still runs without it.
+            if (rcId == null)
             {
                 return null;
             }
@@ -102,7 +102,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Report
                 // The text is read as a position, optionally followed by a pump state in
                 // parentheses. For example, "2(On)" gives position "2" and pump On, and "2" gives
                 // position "2" and pump Off.
-                string modelText = rcValue != null ? rcValueString.Value : string.Empty;
+                string modelText = rcValueString != null ? rcValueString.Value : string.Empty;
                 // IndexOf returns -1 when there is no "(", so index is 0 then. Otherwise index
                 // points just past the "(": in "2(On)" it is 2.
                 var index = modelText.IndexOf("(") + 1;
