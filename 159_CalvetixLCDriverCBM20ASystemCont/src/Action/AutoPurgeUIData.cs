@@ -1426,7 +1426,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpAName)
                 {
                     _warmUpPumpAName = value;
-                    NotifyPropertyChanged("WarmUpPumpAName");
+                    NotifyPropertyChanged("WarmUpPump1Name");
                 }
             }
         }
@@ -1447,7 +1447,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpAFlow)
                 {
                     _warmUpPumpAFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpAFlow");
+                    NotifyPropertyChanged("WarmUpPump1Flow");
                 }
             }
         }
@@ -1468,7 +1468,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpAVisible)
                 {
                     _warmUpPumpAVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpAVisible");
+                    NotifyPropertyChanged("WarmUpPump1Visible");
                 }
             }
         }
@@ -1489,7 +1489,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpBName)
                 {
                     _warmUpPumpBName = value;
-                    NotifyPropertyChanged("WarmUpPumpBName");
+                    NotifyPropertyChanged("WarmUpPump2Name");
                 }
             }
         }
@@ -1510,7 +1510,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpBFlow)
                 {
                     _warmUpPumpBFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpBFlow");
+                    NotifyPropertyChanged("WarmUpPump2Flow");
                 }
             }
         }
@@ -1531,7 +1531,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpBVisible)
                 {
                     _warmUpPumpBVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpBVisible");
+                    NotifyPropertyChanged("WarmUpPump2Visible");
                 }
             }
         }
@@ -1552,7 +1552,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpCName)
                 {
                     _warmUpPumpCName = value;
-                    NotifyPropertyChanged("WarmUpPumpCName");
+                    NotifyPropertyChanged("WarmUpPump3Name");
                 }
             }
         }
@@ -1573,7 +1573,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpCFlow)
                 {
                     _warmUpPumpCFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpCFlow");
+                    NotifyPropertyChanged("WarmUpPump3Flow");
                 }
             }
         }
@@ -1594,7 +1594,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpCVisible)
                 {
                     _warmUpPumpCVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpCVisible");
+                    NotifyPropertyChanged("WarmUpPump3Visible");
                 }
             }
         }
@@ -1615,7 +1615,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpDName)
                 {
                     _warmUpPumpDName = value;
-                    NotifyPropertyChanged("WarmUpPumpDName");
+                    NotifyPropertyChanged("WarmUpPump4Name");
                 }
             }
         }
@@ -1636,7 +1636,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpDFlow)
                 {
                     _warmUpPumpDFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpDFlow");
+                    NotifyPropertyChanged("WarmUpPump4Flow");
                 }
             }
         }
@@ -1657,7 +1657,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                 if (value != _warmUpPumpDVisible)
                 {
                     _warmUpPumpDVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpDVisible");
+                    NotifyPropertyChanged("WarmUpPump4Visible");
                 }
             }
         }
