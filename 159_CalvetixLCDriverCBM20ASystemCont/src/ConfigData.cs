@@ -370,6 +370,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             // The copy is built property by property. A property that is not listed here keeps its
             // constructor default in the clone.
             Version = obj.Version;
+            DemoMode = obj.DemoMode;
             Type = obj.Type;
             // A null source stays null in the copy, because the constructor defaults do not run
             // here. Non-null members are cloned so that the copy does not share them with the
