@@ -590,6 +590,10 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             {
                 value = 0;
             }
+            catch (NullReferenceException)
+            {
+                value = 0;
+            }
             return value;
         }
 
