@@ -101,7 +101,13 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             this.StopTime = obj.StopTime;
             this.RunTime = obj.RunTime;
             // SilStatus, RidStatus1, RidStatus2, the system-check result strings and ErrorDetail
-            // are not copied, so a clone holds their defaults.
+            // are copied as well.
+            this.SilStatus = obj.SilStatus;
+            this.RidStatus1 = obj.RidStatus1;
+            this.RidStatus2 = obj.RidStatus2;
+            this.SystemCheckLastResult = obj.SystemCheckLastResult;
+            this.SystemCheckLastDateChecked = obj.SystemCheckLastDateChecked;
+            this.ErrorDetail = obj.ErrorDetail;
             this.Status1 = obj.Status1;
             this.Status2 = obj.Status2;
             this.Status3 = obj.Status3;
@@ -115,10 +121,10 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             this.OvenOn = obj.OvenOn;
 
             this.SystemCheckRunState = obj.SystemCheckRunState;
-            // Throws if the source's system-check members are null, which is the state the public
-            // constructor leaves them in.
-            this.SystemCheckTimeTable = (SystemCheckTimeTable)obj.SystemCheckTimeTable.Clone();
-            this.SystemCheckProgress = (SystemCheckProgress)obj.SystemCheckProgress.Clone();
+            // Null system-check members, as the public constructor leaves them, stay null in the
+            // copy.
+            this.SystemCheckTimeTable = obj.SystemCheckTimeTable == null ? null : (SystemCheckTimeTable)obj.SystemCheckTimeTable.Clone();
+            this.SystemCheckProgress = obj.SystemCheckProgress == null ? null : (SystemCheckProgress)obj.SystemCheckProgress.Clone();
 
             this.AutoPurgeRunState = obj.AutoPurgeRunState;
             this.AutoPurgeMethod = (AutoPurgeMethodData)obj.AutoPurgeMethod.Clone();
