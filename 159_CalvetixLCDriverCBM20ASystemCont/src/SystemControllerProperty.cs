@@ -29,6 +29,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         public SystemControllerProperty(ConfigData config)
         {
             _configData = config;
+            CreateWarmupFlowDictionaries();
         }
         /// <summary>
         /// コンストラクタです。
@@ -60,8 +61,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             }
 
             // Runs only after a successful parse attempt. Instances built from a ConfigData object
-            // skip this, so both warm-up dictionaries stay empty and GetWarmUpFlowFormatString
-            // returns an empty string for every ID.
+            // build the warm-up dictionaries in their own constructor.
             CreateWarmupFlowDictionaries();
         }
 
