@@ -178,6 +178,10 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedControl
         [MethodImpl(MethodImplOptions.Synchronized)]
         protected virtual void Dispose(bool disposing)
         {
+            if (!disposing)
+            {
+                return;
+            }
             // 切断は先
             TerminateDevice();
             // TerminateDevice runs first, so devices are disconnected while their handlers are
