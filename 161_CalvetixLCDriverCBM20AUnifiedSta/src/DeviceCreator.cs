@@ -82,7 +82,8 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedStatus
                     case EnumComponentID.LPGE:
                     case EnumComponentID.BINPUMP:
                         // ポンプの場合、モジュールポート情報を返す
-                        string pumpPortString = xmlDoc.DocumentElement.SelectSingleNode("//ModuleConfig//ModulePort").InnerText;
+                        XmlNode pumpPortNode = xmlDoc.DocumentElement.SelectSingleNode("//ModuleConfig//ModulePort");
+                        string pumpPortString = pumpPortNode != null ? pumpPortNode.InnerText : string.Empty;
                         if (Enum.IsDefined(typeof(EnumModulePort), pumpPortString))
                         {
                             port = (EnumModulePort)Enum.Parse(typeof(EnumModulePort), pumpPortString);
@@ -93,7 +94,8 @@ namespace Calvetix.LCDriver.CBM20A.UnifiedStatus
                     case EnumComponentID.RF:
                     case EnumComponentID.RID:
                         // オーブン等は共通のポート情報を返す
-                        string componentPortString = xmlDoc.DocumentElement.SelectSingleNode("//ModulePort").InnerText;
+                        XmlNode componentPortNode = xmlDoc.DocumentElement.SelectSingleNode("//ModulePort");
+                        string componentPortString = componentPortNode != null ? componentPortNode.InnerText : string.Empty;
                         if (Enum.IsDefined(typeof(EnumModulePort), componentPortString))
                         {
                             port = (EnumModulePort)Enum.Parse(typeof(EnumModulePort), componentPortString);
