@@ -97,10 +97,13 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                 _ultraPanelOption.Visible = true;
 
                 // オプション対象機種はμAを指定する
-                data.OptionData.IntensityUnit = INTENSITY_UNIT_AU;
+                if (data.OptionData != null)
+                {
+                    data.OptionData.IntensityUnit = INTENSITY_UNIT_AU;
+                }
                 // IntensityUnit was just set to AU, so the combo is always disabled in this
                 // branch.
-                _ultraComboAuxiliaryRange.Enabled = data.OptionData.IntensityUnit == INTENSITY_UNIT_VOLT;
+                _ultraComboAuxiliaryRange.Enabled = data.OptionData != null && data.OptionData.IntensityUnit == INTENSITY_UNIT_VOLT;
 
                 // 補助レンジ
                 try
