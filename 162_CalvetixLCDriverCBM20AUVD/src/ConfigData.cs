@@ -136,9 +136,12 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
         protected ConfigData(ConfigData obj)
         {
-            // DemoMode, ExternalDetectorMode, ModelShortName and IntensityUnit are not copied, so
-            // a clone has false, false, null and the enum's zero value for them.
+            // DemoMode, ExternalDetectorMode, ModelShortName and IntensityUnit are copied as well.
             this.Version = obj.Version;
+            this.DemoMode = obj.DemoMode;
+            this.ExternalDetectorMode = obj.ExternalDetectorMode;
+            this.ModelShortName = obj.ModelShortName;
+            this.IntensityUnit = obj.IntensityUnit;
             this.Type = obj.Type;
             if (obj.ConnectionInfo != null)
             {
