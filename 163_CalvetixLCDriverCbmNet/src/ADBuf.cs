@@ -107,6 +107,7 @@ namespace Calvetix.LCDriver.CbmNet
                     time = new double[0];
                     data = new double[0];
                 }
+                PrependReserveData(ref time, ref data, 1.0);
             }
 
             // End of data is reported only once; later calls return false even while _endOfData
@@ -153,6 +154,7 @@ namespace Calvetix.LCDriver.CbmNet
                     time = new double[0];
                     data = new double[0];
                 }
+                PrependReserveData(ref time, ref data, gainFact);
             }
 
             if (_endOfData && !_endOfDataAcquired) endOfData = true;
@@ -332,6 +334,25 @@ namespace Calvetix.LCDriver.CbmNet
                 _reserveTime.Enqueue(time);
                 _reserveData.Enqueue(data);
             }
+        }
+        /// <summary>
+        /// Puts the reserved batches, oldest first, in front of the given points. Reserved values
+        /// are raw, so they are multiplied by gainFact here. Called under the data lock.
+        /// </summary>
+        private void PrependReserveData(ref double[] time, ref double[] data, double gainFact)
+        {
+            if (_reserveData.Count == 0) return;
+            List<double> t = new List<double>();
+            List<double> d = new List<double>();
+            while (_reserveData.Count > 0)
+            {
+                t.AddRange(_reserveTime.Dequeue());
+                foreach (double v in _reserveData.Dequeue()) d.Add(v * gainFact);
+            }
+            t.AddRange(time);
+            d.AddRange(data);
+            time = t.ToArray();
+            data = d.ToArray();
         }
         /// <summary>
         /// Is this buffer has endOfData?
