@@ -135,7 +135,10 @@ namespace Calvetix.LCDriver.CbmNet
                 {
                     // BeginInvoke lets the handler run without blocking the caller; the callback
                     // calls EndInvoke on the same delegate, passed as the async state.
-                    CommErrorEvent.BeginInvoke( _errcode, CommErrorCallback, CommErrorEvent );
+                    foreach ( CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList() )
+                    {
+                        handler.BeginInvoke( _errcode, CommErrorCallback, handler );
+                    }
                 }
             }
             return errcode;
@@ -157,38 +160,41 @@ namespace Calvetix.LCDriver.CbmNet
                 _rcvBuf.Clear();
                 // The caller's count is the payload size, and 8 bytes are added for the header.
                 errcode = _device.Read( _rcvBuf.Buffer, 0, count + ETHERNET_HDLEN, out returnlength );
-            }
-            if ( errcode == ERR_NO_ERROR )
-            {
-                // The answer code in the header decides the result; for any code other than the
-                // two known rejects, the link is treated as broken, but the link stays open.
-                switch ( _rcvBuf.AnswerCode )
+                if ( errcode == ERR_NO_ERROR )
                 {
-                    case ANS_NOERROR:
-                        _rcvBuf.CopyToByteArray( buffer, offset );
-                        // actual is the length field from the header, not the number of bytes the
-                        // device returned.
-                        actual = (int)_rcvBuf.Length;
-                        break;
-                    case ANS_INVALIDFUNC:
-                        errcode = ERR_CBM_INVALIDFUNCTION;
-                        break;
-                    case ANS_INVALIDVALUE:
-                        errcode = ERR_CBM_INVALIDVALUE;
-                        break;
-                    default:
-                        errcode = ERR_CONNECTION;
-                        break;
+                    // The answer code in the header decides the result; for any code other than the
+                    // two known rejects, the link is treated as broken, but the link stays open.
+                    switch ( _rcvBuf.AnswerCode )
+                    {
+                        case ANS_NOERROR:
+                            _rcvBuf.CopyToByteArray( buffer, offset );
+                            // actual is the length field from the header, not the number of bytes the
+                            // device returned.
+                            actual = (int)_rcvBuf.Length;
+                            break;
+                        case ANS_INVALIDFUNC:
+                            errcode = ERR_CBM_INVALIDFUNCTION;
+                            break;
+                        case ANS_INVALIDVALUE:
+                            errcode = ERR_CBM_INVALIDVALUE;
+                            break;
+                        default:
+                            errcode = ERR_CONNECTION;
+                            break;
+                    }
                 }
-            }
-            else
-            {
-                int _errcode;
-                _errcode = _device.ErrorCode;
-                this.Close();
-                if ( CommErrorEvent != null )
+                else
                 {
-                    CommErrorEvent.BeginInvoke( _errcode, CommErrorCallback, CommErrorEvent );
+                    int _errcode;
+                    _errcode = _device.ErrorCode;
+                    this.Close();
+                    if ( CommErrorEvent != null )
+                    {
+                        foreach ( CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList() )
+                        {
+                            handler.BeginInvoke( _errcode, CommErrorCallback, handler );
+                        }
+                    }
                 }
             }
             return errcode;
