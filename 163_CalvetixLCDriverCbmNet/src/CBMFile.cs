@@ -434,7 +434,7 @@ namespace Calvetix.LCDriver.CbmNet
                 _txBuf[0] = LC_FILE;
 				_txBuf[1] = CBMFILE_FILEWRITE;
 				_txBuf[2] = (byte)_fh;
-				Array.Copy( buff, off, this._txBuf, 3, len );
+				Array.Copy( buff, index + off, this._txBuf, 3, len );
 
 				if ( (retVal = this.PutGet( _txBuf,3 + len, _rxBuf, 4 )) != ERR_NO_ERROR )
 				{
