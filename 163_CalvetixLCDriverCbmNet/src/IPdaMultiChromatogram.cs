@@ -145,6 +145,7 @@ namespace Calvetix.LCDriver.CbmNet
             {
                 _isAverageMode = true;
                 _average = new PDAMultiChromatogram_Average(_wavelengthFrom - _bandwidth / 2, _wavelengthTo + _bandwidth / 2, _useReference);
+                _average.SetElementWavelengthTable(table);
             }
         }
         /// <summary>
