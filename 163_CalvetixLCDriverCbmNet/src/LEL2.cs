@@ -381,6 +381,7 @@ namespace Calvetix.LCDriver.CbmNet
 			if (lel2._setC2 != -1) _setC2 = lel2._setC2;
 			if (lel2._setD1 != -1) _setD1 = lel2._setD1;
 			if (lel2._setD2 != -1) _setD2 = lel2._setD2;
+			if (lel2._setR0 != -1) _setR0 = lel2._setR0;
 
 			if (lel2._alarmA1 != -1) _alarmA1 = lel2._alarmA1;
 			if (lel2._alarmR0 != -1) _alarmR0 = lel2._alarmR0;
