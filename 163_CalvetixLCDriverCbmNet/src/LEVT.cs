@@ -301,9 +301,16 @@ namespace Calvetix.LCDriver.CbmNet
 			int iYear = ((wDate >> 9) & 0x7F)+ 1980;
 			int iMonth = (wDate >> 5) & 0x000F;
 			int iDay = (wDate & 0x001F);
-			// A zero or out-of-range month, day, hour or minute makes the DateTime constructor
-			// throw, so all-zero event bytes cannot be parsed.
-			instance._date = new DateTime(iYear, iMonth, iDay, hh, mm, ss);
+			// A zero or out-of-range month, day, hour, minute or second makes the DateTime constructor
+			// throw, so such an event keeps its unit and code with DateTime.MinValue as its date.
+			try
+			{
+				instance._date = new DateTime(iYear, iMonth, iDay, hh, mm, ss);
+			}
+			catch (ArgumentOutOfRangeException)
+			{
+				instance._date = DateTime.MinValue;
+			}
 
 			return instance;
 		}
