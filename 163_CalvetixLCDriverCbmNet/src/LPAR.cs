@@ -109,8 +109,8 @@ namespace Calvetix.LCDriver.CbmNet
             }
 
             int len = this._baData.Length;
-            // Buffers under 8 bytes are ignored; this check ensures the first code can be read.
-            if (len < 8)
+            // Buffers under 4 bytes are ignored; this check ensures the first code can be read.
+            if (len < 4)
             {
                 return;
             }
@@ -124,7 +124,7 @@ namespace Calvetix.LCDriver.CbmNet
                 // Entries are a two-byte code followed by a four-byte float. The scan stops at
                 // code 0xFFFF or when no full entry remains, so a missing terminator does not read
                 // past the end.
-                while (code != 0xffff)
+                while (code != 0xffff && index + 6 <= len)
                 {
                     if (code < MAX_PARAM)
                     {
