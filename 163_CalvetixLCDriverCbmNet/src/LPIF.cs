@@ -148,8 +148,14 @@ namespace Calvetix.LCDriver.CbmNet
         // 日付時刻を変換。
         private static void DateTimeToDosDateTime(DateTime dateTime, out ushort wDate, out ushort wTime)
         {
-            // Years before 1980 wrap, and the 0x7F mask keeps only years 1980 to 2107 correct.
-            // MinValue therefore does not round-trip.
+            // Years before 1980, including MinValue, are written as zero words, which read back
+            // as MinValue. The 0x7F mask keeps only years 1980 to 2107 correct.
+            if (dateTime.Year < 1980)
+            {
+                wDate = 0;
+                wTime = 0;
+                return;
+            }
             uint year   = (ushort)(dateTime.Year-1980);
             uint month  = (ushort)(dateTime.Month);
             uint day    = (ushort)(dateTime.Day);
