@@ -127,10 +127,13 @@ namespace Calvetix.LCDriver.CbmNet
             /// </summary>
             public void Reset()
             {
-                _startFlag = false;
-                _startIndex = 0;
-                _firstRT = 0;
-                _data.Clear();
+                lock (_data)
+                {
+                    _startFlag = false;
+                    _startIndex = 0;
+                    _firstRT = 0;
+                    _data.Clear();
+                }
             }
 
             /// <summary>
@@ -289,10 +292,13 @@ namespace Calvetix.LCDriver.CbmNet
             /// </summary>
             public void Reset()
             {
-                _startFlag = false;
-                _startIndex = 0;
-                _firstRT = 0;
-                _data.Clear();
+                lock (_data)
+                {
+                    _startFlag = false;
+                    _startIndex = 0;
+                    _firstRT = 0;
+                    _data.Clear();
+                }
             }
 
             /// <summary>
