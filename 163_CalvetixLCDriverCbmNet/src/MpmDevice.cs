@@ -255,9 +255,12 @@ namespace Calvetix.LCDriver.CbmNet
                 if (this.CommErrorEvent != null)
                 {
                     // The handler runs asynchronously through BeginInvoke so the caller is not
-                    // blocked; CommErrorCallback ends the call. This needs a single-subscriber
-                    // delegate.
-                    this.CommErrorEvent.BeginInvoke(errCode, this.CommErrorCallback, this.CommErrorEvent);
+                    // blocked; CommErrorCallback ends the call. Each subscriber is invoked
+                    // separately.
+                    foreach (CbmCommErrorEventHandler handler in this.CommErrorEvent.GetInvocationList())
+                    {
+                        handler.BeginInvoke(errCode, this.CommErrorCallback, handler);
+                    }
                 }
             }
 
@@ -322,7 +325,10 @@ namespace Calvetix.LCDriver.CbmNet
 
                         if (this.CommErrorEvent != null)
                         {
-                            this.CommErrorEvent.BeginInvoke(errCode, this.CommErrorCallback, this.CommErrorEvent);
+                            foreach (CbmCommErrorEventHandler handler in this.CommErrorEvent.GetInvocationList())
+                            {
+                                handler.BeginInvoke(errCode, this.CommErrorCallback, handler);
+                            }
                         }
                         return retVal;
                     }
@@ -348,7 +354,10 @@ namespace Calvetix.LCDriver.CbmNet
 
                 if (this.CommErrorEvent != null)
                 {
-                    this.CommErrorEvent.BeginInvoke(errCode, this.CommErrorCallback, this.CommErrorEvent);
+                    foreach (CbmCommErrorEventHandler handler in this.CommErrorEvent.GetInvocationList())
+                    {
+                        handler.BeginInvoke(errCode, this.CommErrorCallback, handler);
+                    }
                 }
             }
 
@@ -433,7 +442,10 @@ namespace Calvetix.LCDriver.CbmNet
 
                         if (this.CommErrorEvent != null)
                         {
-                            this.CommErrorEvent.BeginInvoke(errCode, this.CommErrorCallback, this.CommErrorEvent);
+                            foreach (CbmCommErrorEventHandler handler in this.CommErrorEvent.GetInvocationList())
+                            {
+                                handler.BeginInvoke(errCode, this.CommErrorCallback, handler);
+                            }
                         }
                         return retVal;
                     }
@@ -453,7 +465,10 @@ namespace Calvetix.LCDriver.CbmNet
 
                 if (this.CommErrorEvent != null)
                 {
-                    this.CommErrorEvent.BeginInvoke(errCode, this.CommErrorCallback, this.CommErrorEvent);
+                    foreach (CbmCommErrorEventHandler handler in this.CommErrorEvent.GetInvocationList())
+                    {
+                        handler.BeginInvoke(errCode, this.CommErrorCallback, handler);
+                    }
                 }
             }
 
