@@ -60,7 +60,7 @@ namespace Calvetix.LCDriver.CbmNet
         public byte[] ToByteArray()
         {
             byte[] buf = new byte[RCVBLOCK.HEADERSIZE + Length];
-            Array.Copy(_baData, 0, buf, 0, RCVBLOCK.HEADERSIZE + Length);
+            Array.Copy(_baData, 0, buf, 0, Math.Min(buf.Length, _baData.Length));
             return buf;
         }
 
