@@ -210,6 +210,7 @@ namespace Calvetix.LCDriver.CbmNet
                 _socket.Shutdown(SocketShutdown.Both);
             }
             catch (SocketException) { }
+            catch (ObjectDisposedException) { }
 
             _socket.Close();
 
