@@ -509,6 +509,7 @@ namespace Calvetix.LCDriver.CommonData
             _flowD_RIDPurge = obj._flowD_RIDPurge;
             _isRIDA_LargeScaleMode = obj._isRIDA_LargeScaleMode;
             _isRIDB_LargeScaleMode = obj._isRIDB_LargeScaleMode;
+            PumpOperationMode = obj.PumpOperationMode;
         }
 
         /// <summary>
