@@ -33,6 +33,7 @@ namespace Calvetix.LCDriver.CommonData
                 // replace, an autosampler-derived state.
                 _systemStatus = AddAutosamplerStatusInSystemStatus(this._autosamplerStatus, _systemStatus);
                 _systemStatus = AddPdaStatusInSystemStatus(this._pdaStatus, _systemStatus);
+                NotifyPropertyChanged("SystemStatus");
                 // IsConnect is derived from SystemStatus, so listeners of IsConnect are told here.
                 NotifyPropertyChanged("IsConnect");
             }
