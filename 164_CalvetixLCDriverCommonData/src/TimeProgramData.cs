@@ -271,6 +271,7 @@ namespace Calvetix.LCDriver.CommonData
 		[XmlInclude(typeof(Syscon_Command_Power))]
 		[XmlInclude(typeof(Syscon_Command_Event))]
 		[XmlInclude(typeof(Syscon_Command_Start))]
+		[XmlInclude(typeof(Syscon_Command_Stop))]
 		[XmlInclude(typeof(Syscon_Command_Purge))]
 		public abstract class Syscon_Command : CommandBase
 		{
@@ -436,6 +437,7 @@ namespace Calvetix.LCDriver.CommonData
 
 		[XmlInclude(typeof(Integrated_Syscon_Command_Event))]
 		[XmlInclude(typeof(Integrated_Syscon_Command_Start))]
+		[XmlInclude(typeof(Integrated_Syscon_Command_Stop))]
 		[XmlInclude(typeof(Integrated_Syscon_Command_Purge))]
 		public abstract class Integrated_Syscon_Command : CommandBase
 		{
@@ -5185,7 +5187,7 @@ namespace Calvetix.LCDriver.CommonData
 			public RID_Command_Response()
 			{
 				_commandType = RV.Response;
-				Response = INIT_WAVELENGTH;
+				Response = INIT_DETECTOR_RESPONSE;
 			}
 
 			protected RID_Command_Response(RID_Command_Response obj) : base(obj)
