@@ -404,7 +404,7 @@ namespace Calvetix.LCDriver.CompactVirtualMode
             // ValidateData also parses the editor text into the typed value stored below.
             if (!_detailData.ValidateData(this.ultraTextEditor.Text, out value, out errorMessage))
             {
-                base.GetData();
+                return base.GetData();
             }
 
             _detailData.SetValue(value);
