@@ -25,6 +25,7 @@ namespace Calvetix.LCDriver.CompactVirtualMode
 				return;
 			}
 			_moduleInfo = moduleInfo;
+			_readOnly = _model.ReadOnly;
 			_model.ReadOnlyChanged += _model_ReadOnlyChanged;
 		}
 
