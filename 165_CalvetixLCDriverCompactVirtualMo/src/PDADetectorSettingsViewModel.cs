@@ -29,6 +29,7 @@ namespace Calvetix.LCDriver.CompactVirtualMode
 
             _model.DataChanged += new EventHandler(_model_DataChanged);
             _model.ReadOnlyChanged += new EventHandler(_model_ReadOnlyChanged);
+            _readOnly = _model.ReadOnly;
         }
 
         private void _model_ReadOnlyChanged(object sender, EventArgs e)
@@ -46,7 +47,7 @@ namespace Calvetix.LCDriver.CompactVirtualMode
             get
             {
                 // Shown only when editing is allowed and a PDA is in use.
-                return !_readOnly && _model.PDASettings.Use;
+                return !_readOnly && _model != null && _model.PDASettings.Use;
             }
         }
 
