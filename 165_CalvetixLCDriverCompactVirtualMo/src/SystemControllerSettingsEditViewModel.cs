@@ -63,8 +63,8 @@ namespace Calvetix.LCDriver.CompactVirtualMode
                 _currentModuleInfo.TypeID = value;
                 NotifyPropertyChanged("ModelID");
                 NotifyPropertyChanged("ADBoardVisible");
-                // The model change reloads the ROM version list and resets the selection to the
-                // first version for the new model.
+                // The model change reloads the ROM version list and shows the stored version
+                // for the new model.
                 OnModelIDChanged();
             }
         }
@@ -79,17 +79,16 @@ namespace Calvetix.LCDriver.CompactVirtualMode
             _romVersions.Clear();
             // This throws if no "ROMVersion" detail exists whose first possible model ID equals
             // the current TypeID, since FirstOrDefault then yields null.
-            foreach (string version in _currentModuleInfo.DetailList
+            DetailDataBase romVersionDetail = _currentModuleInfo.DetailList
                 .Where(item => item.PossibleModelIDs.First() == _currentModuleInfo.TypeID && item.ID == "ROMVersion")
-                .FirstOrDefault()
-                .GetPossibleValuesText())
+                .FirstOrDefault();
+            foreach (string version in romVersionDetail.GetPossibleValuesText())
             {
                 _romVersions.Add(version);
             }
-            // The field is set directly rather than through ROMVersion, so the detail value on the
-            // module information is not rewritten here. If the list is empty, the selection
-            // becomes null.
-            _romVersion = _romVersions.FirstOrDefault();
+            // The field is set directly from the stored detail value rather than through
+            // ROMVersion, so the shown selection matches what the module information holds.
+            _romVersion = romVersionDetail.GetValueText();
             NotifyPropertyChanged("ROMVersion");
         }
 
