@@ -23,9 +23,9 @@ namespace Calvetix.LCDriver.CompactVirtualMode
             {
                 return;
             }
-            // The read-only flag follows the model's events. It is assigned to the field directly,
-            // so no ReadOnly change notification is raised.
-            _model.ReadOnlyChanged += (_,__)=>_readOnly = _model.ReadOnly;
+            // The read-only flag follows the model's events. It is assigned through the property,
+            // so a ReadOnly change notification is raised.
+            _model.ReadOnlyChanged += (_,__)=>ReadOnly = _model.ReadOnly;
         }
 
         public string ModelName
