@@ -249,13 +249,11 @@ namespace Calvetix.LCDriver.DataHelper
         /// </summary>
         public bool IsEmpty()
         {
-            // A section is empty only when it has no child sections, no parameters and no tables
-            // at all. The table check below cannot change that result, since it runs only when the
-            // table list is already empty.
+            // A section is empty only when it has no child sections, no parameters and every table
+            // it holds has no rows.
             bool is_empty = (
                 (Section == null || Section.Count == 0) &&
-                (Parameter == null || Parameter.Count == 0) &&
-                (Table == null || Table.Count == 0)
+                (Parameter == null || Parameter.Count == 0)
             );
 
 
