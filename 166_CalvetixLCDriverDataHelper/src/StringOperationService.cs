@@ -63,6 +63,10 @@ namespace Calvetix.LCDriver.DataHelper
             // 設定エンコーディング
             Encoding enc = Encoding.Default;
             byte[] strByte = enc.GetBytes(target);
+            if (startByte < 0)
+            {
+                startByte = 0;
+            }
             // A start at or past the last byte gives an empty string and sets endByte to
             // startByte.
             if (strByte.Count() - 1 < startByte)
@@ -72,7 +76,7 @@ namespace Calvetix.LCDriver.DataHelper
             }
 
             // lengthで指定されたサイズのbyte配列に格納
-            byte[] srcByte = new byte[lengthByte];
+            byte[] srcByte = new byte[lengthByte > 0 ? lengthByte : 0];
             int count = 0;
             for (int i = 0; i < lengthByte; ++i)
             {
