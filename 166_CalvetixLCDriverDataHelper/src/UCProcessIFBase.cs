@@ -394,7 +394,7 @@ namespace Calvetix.LCDriver.DataHelper
 			}
 
 			// コンシステントだけど違うメソッド値を持っている場合はResolveする。
-			resolvedMethod = this.ResolveMethod(this._methodData);
+			resolvedMethod = this.ResolveMethod(oldMethodData);
 		}
 		#endregion
 
