@@ -519,6 +519,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
 
         private void GetCombinedDetSetting(List<CbmConfigData> dataList)
         {
+            _isInstalledPDA = false;
             // DETA
             if (_cnf.StInf[CH_DETA - 1].StID != 0)
             {
@@ -528,6 +529,7 @@ namespace Calvetix.LCDriver.LC2030.AutoConfiguration
                 data.Port = 0;
 
                 dataList.Add(data);
+                _isInstalledPDA = _cnf.StInf[CH_DETA - 1].StID == 0x3E;
             }
         }
 
