@@ -83,7 +83,11 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                         break;
                     }
                 default:
-                    { break; }
+                    {
+                        _numAuxTraces = SAMPLER_AUX_TRACES;
+                        _numMonitorTraces = SAMPLER_MONITOR_TRACES;
+                        break;
+                    }
             }
         }
 
