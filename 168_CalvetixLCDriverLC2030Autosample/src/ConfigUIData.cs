@@ -252,13 +252,15 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             {
                 if (_depressurizationNeedleStrokeText == value) return;
                 _depressurizationNeedleStrokeText = value;
+                int? newValueInt;
                 //Check the value
                 if (this.ValidateIntData(
                         "DepressurizationNeedleStroke",
                         this._depressurizationNeedleStrokeText,
                         this._depressurizationNeedleStrokeIdentification,
-                        out this._depressurizationNeedleStroke))
+                        out newValueInt))
                 {
+                    _depressurizationNeedleStroke = newValueInt;
                     this.DepressurizationNeedleStroke = this._depressurizationNeedleStroke.ToString();
                 }
                 NotifyPropertyChanged("DepressurizationNeedleStroke");
