@@ -268,7 +268,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         /// </summary>
         private void _ultraExpandablePretreat_ExpandedStateChanged( object sender, EventArgs e )
         {
-            if( !this._ultraExpandablePretreat.Visible ) {
+            if( !this._ultraExpandablePretreat.Visible || !this._ultraExpandablePretreat.Expanded ) {
                 return;
             }
 
