@@ -226,7 +226,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 			// 
 			// _ultraCombo
 			// 
-			this._ultraCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+			this._ultraCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 			resources.ApplyResources(this._ultraCombo, "_ultraCombo");
 			this._ultraCombo.Name = "_ultraCombo";
 			// 
