@@ -238,12 +238,9 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 return;
             }
 
-            // Must run before _data is replaced, because UpdateStatusData compares against the
-            // previous snapshot and picks initial versus incremental update by whether _data is
-            // null.
+            // UpdateStatusData stores the snapshot itself, and only while online and not powered
+            // down, so an offline snapshot is never kept and reconnecting takes the initial path.
             UpdateStatusData(data);
-
-            _data = data;
         }
 
         public string GetTabLabel()
@@ -370,7 +367,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             NotifyPropertyChanged(null);
 
-            // Assigned after the notification, mirroring Set, which assigns the same object again.
+            // Assigned after the notification.
             _data = data;
         }
 
