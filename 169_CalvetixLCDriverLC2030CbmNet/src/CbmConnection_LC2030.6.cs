@@ -830,14 +830,14 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     _cbmCommand.Exec("CLRLTLO");
                 }
                 // The running sequence is stopped only if the overlap table may already be in use:
-                // either the controller reports this overlap ID, or no ID is held and bit
-                // 0x00080000 of STATUS2 shows the internal timer starting.
+                // either the controller reports this overlap ID, or the controller holds no ID and
+                // bit 0x00080000 of STATUS2 shows the internal timer starting.
                 if (_overlapTableDownloaded)
                 {
                     ushort ovlId = _lmon.OVERLAPID;
                     uint iStatus = _lmon.STATUS2;
                     if (ovlId == _overlapID
-                        || (_overlapID == 65535
+                        || (ovlId == 65535
                             && (iStatus & 0x00080000) == 0x00080000))
                     {
                         // オーバーラップIDが一致した場合またはオーバーラップテーブルの
