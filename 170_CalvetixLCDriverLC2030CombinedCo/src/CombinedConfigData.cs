@@ -105,6 +105,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
             // ignored and the copy keeps the kgfcm2 default set by field initialization order here
             // (the default is not set in this constructor, so it stays the enum's zero value).
             PressureUnitValue = obj.PressureUnitValue;
+            HasDeviceConfig = obj.HasDeviceConfig;
 
             if (obj.ModuleConfigDataList != null)
             {
