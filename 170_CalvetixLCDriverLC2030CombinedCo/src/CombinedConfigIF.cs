@@ -865,6 +865,7 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
         {
             get
             {
+                if (_configData == null || _configData.ConnectionInfo == null) { return null; }
                 return
                     new UCConnectionInfo()
                     {
