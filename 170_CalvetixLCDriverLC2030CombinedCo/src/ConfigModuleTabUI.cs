@@ -227,7 +227,10 @@ namespace Calvetix.LCDriver.LC2030.CombinedConfiguration
         internal void GetConfigSettings(ref CombinedConfigUIData data)
         {
             //Pump
-            this.UpdateModuleConfiguration(this._configPumpUI, data, "813");
+            if (false == this.UpdateModuleConfiguration(this._configPumpUI, data, "813"))
+            {
+                this.UpdateModuleConfiguration(this._configPumpUI, data, "810");
+            }
 
             //Autosampler
             this.UpdateModuleConfiguration(this._configAutosamplerUI, data, "890");
