@@ -30,6 +30,15 @@ namespace Calvetix.LCDriver.LC2030.Oven
         /// <summary>読み取り専用時の背景色</summary>
         private static readonly Color _readOnlyBackColor = Color.FromArgb(222, 224, 227);
 
+        /// <summary>読み取り専用になる前の背景色</summary>
+        private Color _normalBackColor;
+
+        /// <summary>読み取り専用になる前の画像背景色</summary>
+        private Color _normalPictureBackColor;
+
+        /// <summary>読み取り専用になる前の外枠スタイル</summary>
+        private Infragistics.Win.UIElementBorderStyle _normalBorderStyleOuter;
+
         /// <summary>
         /// コンストラクタ
         /// </summary>
@@ -257,13 +266,28 @@ namespace Calvetix.LCDriver.LC2030.Oven
         {
             set
             {
+                if (value && !this._readOnly)
+                {
+                    this._normalPictureBackColor = this.ultraPictureBox.BackColor;
+                    this._normalBackColor = this.BackColor;
+                    this._normalBorderStyleOuter = this.ultraLabelOuter.BorderStyleOuter;
+                }
+                else if (!value && this._readOnly)
+                {
+                    this.ultraPictureBox.BackColor = this._normalPictureBackColor;
+                    this.BackColor = this._normalBackColor;
+                    this.ultraLabelOuter.BorderStyleOuter = this._normalBorderStyleOuter;
+                }
                 this._readOnly = value;
                 // Disabling makes the child appearances use BackColorDisabled, which is the same
                 // grey as _readOnlyBackColor.
-                this.Enabled = false;
-                this.ultraPictureBox.BackColor = _readOnlyBackColor;
-                this.BackColor = _readOnlyBackColor;
-                this.ultraLabelOuter.BorderStyleOuter = Infragistics.Win.UIElementBorderStyle.None; 
+                this.Enabled = !value;
+                if (value)
+                {
+                    this.ultraPictureBox.BackColor = _readOnlyBackColor;
+                    this.BackColor = _readOnlyBackColor;
+                    this.ultraLabelOuter.BorderStyleOuter = Infragistics.Win.UIElementBorderStyle.None; 
+                }
             }
         }
     }
