@@ -503,14 +503,16 @@ namespace Calvetix.LCDriver.LC2030.Oven
         public void Set(string settingsXml)
         {
             object getConfigSettings = null;
-            // _data is replaced by the parse result, so an unreadable XML leaves it null.
+            // _data is replaced by the parse result only when the XML can be read.
             bool ret = XmlUtil.TryParse(settingsXml, ConfigData.Serializer, out getConfigSettings);
-            _data = getConfigSettings as ConfigData;
+            var parsedData = getConfigSettings as ConfigData;
 
-            if (!ret || getConfigSettings == null)
+            if (!ret || parsedData == null)
             {
                 return;
             }
+
+            _data = parsedData;
 
             // Property descriptions for this model and component type supply the limits used for
             // the rotation count in SetSystemCheckData.
