@@ -33,12 +33,20 @@ namespace Calvetix.LCDriver.LC2030.Oven
         // 設定操作可否
         private bool _readOnly;
 
+        // ReadOnly解除時に戻す初期値
+        private Color _defaultPictureBackColor;
+        private Color _defaultBackColor;
+        private Infragistics.Win.UIElementBorderStyle _defaultBorderStyleOuter;
+
         //--------------------------------------------------
         // コンストラクタ
         //--------------------------------------------------
         public L_ColumnIconControl()
         {
             InitializeComponent();
+            _defaultPictureBackColor = ultraPictureBox.BackColor;
+            _defaultBackColor = this.BackColor;
+            _defaultBorderStyleOuter = this.ultraLabelOuter.BorderStyleOuter;
             // Draws the initial state. The default position 0 is outside 1 to 6 for the
             // six-position type, so ListIndex falls back to 0 and the tile shows "1." with the
             // first image.
@@ -282,19 +290,20 @@ namespace Calvetix.LCDriver.LC2030.Oven
         }
 
         /// <summary>
-        /// Write-only. Greys the tile with the same color the designer gives as BackColorDisabled,
-        /// removes the rounded border and disables the control. It does not redraw, so set it
-        /// before the position for the read-only empty state to take effect.
+        /// Write-only. True greys the tile with the same color the designer gives as
+        /// BackColorDisabled, removes the rounded border and disables the control; false restores
+        /// the colors and border the control was built with and enables it. It does not redraw, so
+        /// set it before the position for the read-only empty state to take effect.
         /// </summary>
         public bool ReadOnly
         {
             set
             {
                 this._readOnly = value;
-                this.Enabled = false;
-                ultraPictureBox.BackColor = _readOnlyBackColor;
-                this.BackColor = _readOnlyBackColor;
-                this.ultraLabelOuter.BorderStyleOuter = Infragistics.Win.UIElementBorderStyle.None;
+                this.Enabled = !value;
+                ultraPictureBox.BackColor = value ? _readOnlyBackColor : _defaultPictureBackColor;
+                this.BackColor = value ? _readOnlyBackColor : _defaultBackColor;
+                this.ultraLabelOuter.BorderStyleOuter = value ? Infragistics.Win.UIElementBorderStyle.None : _defaultBorderStyleOuter;
 
             }
         }
