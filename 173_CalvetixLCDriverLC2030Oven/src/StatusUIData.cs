@@ -409,9 +409,8 @@ namespace Calvetix.LCDriver.LC2030.Oven
             }
 
             // UpdateStatusData compares against the previous _data to tell the first update from
-            // later ones, so _data must be replaced only after it returns.
+            // later ones, and stores the new status itself only while online and not powered down.
             this.UpdateStatusData(data);
-            this._data = data;
         }
 
         /// <summary>
@@ -559,8 +558,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             this._valve_Position = data.Valve_Position;
 
             base.NotifyPropertyChanged(null);
-            // Also set by the caller; setting it here too leaves the next status taking the
-            // change-only path.
+            // Stored here, so the next status takes the change-only path.
             this._data = data;
         }
 
