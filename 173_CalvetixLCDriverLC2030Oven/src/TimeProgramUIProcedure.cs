@@ -104,7 +104,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                             if (value is string)
                             {
                                 int ivalue = 0;
-                                bool par = int.TryParse((string)value, out ivalue);
+                                bool par = int.TryParse((string)value, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out ivalue);
                                 if (par)
                                 {
                                     value = ivalue;
@@ -198,9 +198,8 @@ namespace Calvetix.LCDriver.LC2030.Oven
                         if (value is string)
                         {
                             int ivalue = 0;
-                            // int.TryParse with default settings rejects group separators such as
-                            // "1,000", so such a text leaves Temperature unset.
-                            bool par = int.TryParse((string)value, out ivalue);
+                            // Group separators such as "1,000" are accepted when parsing.
+                            bool par = int.TryParse((string)value, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out ivalue);
                             if (par)
                             {
                                 value = ivalue;
@@ -289,7 +288,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                         if (value is string)
                         {
                             int ivalue = 0;
-                            bool par = int.TryParse((string)value, out ivalue);
+                            bool par = int.TryParse((string)value, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out ivalue);
                             if (par)
                             {
                                 value = ivalue;
@@ -379,7 +378,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
                         if (value is string)
                         {
                             int ivalue = 0;
-                            bool par = int.TryParse((string)value, out ivalue);
+                            bool par = int.TryParse((string)value, System.Globalization.NumberStyles.Integer | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.CurrentCulture, out ivalue);
                             if (par)
                             {
                                 value = ivalue;
