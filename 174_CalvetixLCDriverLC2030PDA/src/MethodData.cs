@@ -440,13 +440,14 @@ namespace Calvetix.LCDriver.LC2030.PDA
         }
 
         /// <summary>
-        /// Model is not copied, so a clone keeps the default Model value. Both lists are rebuilt
+        /// Model is copied along with the other settings. Both lists are rebuilt
         /// item by item so edits to a clone do not reach the source.
         /// </summary>
         protected MethodData(MethodData obj)
         {
             Version = obj.Version;
             Type = obj.Type;
+            Model = obj.Model;
             ConfigurationXml = obj.ConfigurationXml;
             UseAcquisitionStopTime = obj.UseAcquisitionStopTime;
             AcquisitionStopTime = obj.AcquisitionStopTime;
