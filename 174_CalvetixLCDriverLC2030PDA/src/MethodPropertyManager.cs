@@ -826,11 +826,16 @@ namespace Calvetix.LCDriver.LC2030.PDA
                     }
                 }
 
-                // Values that pass the cross-check still go through the per-ID check. For a 3D
-                // endpoint that check compares again against dst's stored partner, which can
-                // reject a pair that is valid within the batch. For example, dst has 200–300 and
-                // the batch sets 400–500: From 400 is compared against the stored To of 300 and
-                // fails.
+                // Values that pass the cross-check still go through the per-ID check. A 3D
+                // endpoint whose partner is in the same batch is not compared again against dst's
+                // stored partner; it only goes through the base check. For example, dst has
+                // 200–300 and the batch sets 400–500: the pair is judged against itself.
+                if ((item.ID == ID_FromWavelength3D && toWavelength != null) ||
+                    (item.ID == ID_ToWavelength3D && fromWavelength != null))
+                {
+                    resultResults.Add(base.CheckSetValue(dst, item));
+                    continue;
+                }
                 resultResults.Add(this.CheckSetValue(dst, item));
                 continue;
             }
