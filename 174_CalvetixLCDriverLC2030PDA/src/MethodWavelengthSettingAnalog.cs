@@ -213,14 +213,13 @@ namespace Calvetix.LCDriver.LC2030.PDA
                 maxValue = ((KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)desc).MaxValue;
             }
 
-            // When the entry for subId has limits, they are still read from desc, the collection
-            // description itself.
+            // When the entry for subId has limits, they are read from that entry.
             if (desc is KeyValueIdentificationInterfaces.IUCKeyIdentificationCollection &&
                 ((KeyValueIdentificationInterfaces.IUCKeyIdentificationCollection)desc).Entries
-                .First(m => m.ID == subId) is KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)
+                .First(m => m.ID == subId) is KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt entryLimit)
             {
-                minValue = ((KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)desc).MinValue;
-                maxValue = ((KeyValueIdentificationInterfaces.IUCKeyIdentificationLimitInt)desc).MaxValue;
+                minValue = entryLimit.MinValue;
+                maxValue = entryLimit.MaxValue;
             }
         }
 
