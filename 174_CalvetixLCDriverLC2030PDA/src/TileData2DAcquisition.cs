@@ -99,7 +99,7 @@ namespace Calvetix.LCDriver.LC2030.PDA {
 
             if (this.SubChannel != subChannel) {
                 this.SubChannel = subChannel;
-                this.NotifyPropertyChanged("SubSignal");
+                this.NotifyPropertyChanged("SubChannel");
             }
 
             // Strings compare by value; null and an empty string count as different, so switching
@@ -111,7 +111,7 @@ namespace Calvetix.LCDriver.LC2030.PDA {
 
             if (this.IsShowSubSignal !=isShowSubSignal) {
                 this.IsShowSubSignal = isShowSubSignal;
-                this.NotifyPropertyChanged("IsShowAcquisitionSetting");
+                this.NotifyPropertyChanged("IsShowSubSignal");
             }
 
         }
