@@ -483,7 +483,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
             if (_traceInfo.NumSpectrumMonitorTraces > 0)
             {
                 _spectrumMonitorTraceDataInfo = new IUCUVSpectraMonitorTraceDataInfo[_traceInfo.NumSpectrumMonitorTraces];
-                for (int i = 0; i < _spectrumTraceRunInfo.Length; i++)
+                for (int i = 0; i < _spectrumMonitorTraceDataInfo.Length; i++)
                 {
                     IUCUVSpectraMonitorTraceDataInfo info =
                         DataFactory.CreateSpectrumMonitorTraceDataInfo(_traceInfo.SpectrumMonitorTraceInfo[i]);
