@@ -333,7 +333,7 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			String message = String.Empty;
 			int line = 0;
 			advancedFlowProgramData.TimeProgramLine = this.GetTimeProgramLine.Invoke();
-			isOk = advancedFlowProgramData.ValidateFlowProgram(FastLC, this.PumpOperationMode, out message, out line, false);
+			isOk = advancedFlowProgramData.ValidateFlowProgram(FastLC, this.PumpOperationMode, out message, out line, false) && isOk;
 			//グラフライン更新
 			this.UpdateFlowProgramLine.Invoke(line);
 
