@@ -178,18 +178,23 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
                 // Setting an outlet to a port another outlet already uses swaps them: the other
                 // outlet gets this outlet's old port. Example: Out1=A, Out2=B and Out1 set to B
-                // gives Out1=B, Out2=A. Only Out1Port is notified, so the swapped outlet's
-                // bindings are not refreshed by this setter.
+                // gives Out1=B, Out2=A. The swapped outlet is notified too, so its bindings
+                // are refreshed by this setter.
                 if (_out1Port == _out2Port) {
                     _out2Port = OldValue;
                     _out2PortValue = PortStringToValue(_out2Port);
+                    NotifyPropertyChanged("Out2Port");
+                    NotifyPropertyChanged("Out2PortValue");
                 }
                 if (_out1Port == _out3Port) {
                     _out3Port = OldValue;
                     _out3PortValue = PortStringToValue(_out3Port);
+                    NotifyPropertyChanged("Out3Port");
+                    NotifyPropertyChanged("Out3PortValue");
                 }
 
                 NotifyPropertyChanged("Out1Port");
+                NotifyPropertyChanged("Out1PortValue");
             }
         }
 
@@ -263,13 +268,18 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 if (_out2Port == _out1Port) {
                     _out1Port = OldValue;
                     _out1PortValue = PortStringToValue(_out1Port);
+                    NotifyPropertyChanged("Out1Port");
+                    NotifyPropertyChanged("Out1PortValue");
                 }
                 if (_out2Port == _out3Port) {
                     _out3Port = OldValue;
                     _out3PortValue = PortStringToValue(_out3Port);
+                    NotifyPropertyChanged("Out3Port");
+                    NotifyPropertyChanged("Out3PortValue");
                 }
 
                 NotifyPropertyChanged("Out2Port");
+                NotifyPropertyChanged("Out2PortValue");
             }
         }
 
@@ -312,13 +322,18 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 if (_out3Port == _out1Port) {
                     _out1Port = OldValue;
                     _out1PortValue = PortStringToValue(_out1Port);
+                    NotifyPropertyChanged("Out1Port");
+                    NotifyPropertyChanged("Out1PortValue");
                 }
                 if (_out3Port == _out2Port) {
                     _out2Port = OldValue;
                     _out2PortValue = PortStringToValue(_out2Port);
+                    NotifyPropertyChanged("Out2Port");
+                    NotifyPropertyChanged("Out2PortValue");
                 }
 
                 NotifyPropertyChanged("Out3Port"); 
+                NotifyPropertyChanged("Out3PortValue");
             }
         }
 
