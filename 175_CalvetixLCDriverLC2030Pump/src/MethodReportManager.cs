@@ -62,10 +62,9 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 method);
             report.Add(sectionData);
 
-            // This factory receives the argument as passed rather than the resolved method.
             FlowPGMReportFactory flowPGMFactory = new FlowPGMReportFactory(
                 parameterFactory,
-                methodData);
+                method);
             SectionData flowTPSectionData = flowPGMFactory.Create();
             report.Add(flowTPSectionData);
 
