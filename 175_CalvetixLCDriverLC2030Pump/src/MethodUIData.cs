@@ -1927,9 +1927,9 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
         private double CalculateGradientAdjustTime()
         {
-            // A zero flow or zero volume returns 0, which also avoids dividing by zero. A result
-            // of 0 hides the time field.
-            if (_flow.Value == 0 || _gradientAdjustVolume.Value == 0)
+            // A missing or zero flow, or a zero volume, returns 0, which also avoids dividing by
+            // zero. A result of 0 hides the time field.
+            if (!_flow.HasValue || _flow.Value == 0 || _gradientAdjustVolume.Value == 0)
             {
                 return 0;
             }
@@ -4067,8 +4067,8 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
         /// <summary>
         /// Builds one preview trace. It fails, and returns false, when the trace number is out of
-        /// range, when the trace info is not the expected helper type, when flow or stop time has
-        /// not parsed, or when the trace creator throws.
+        /// range, when the trace info is not the expected helper type, when flow, stop time, a
+        /// percentage or a curve has not parsed, or when the trace creator throws.
         /// </summary>
         public bool GetExpectedTraceData(int traceNumber, List<TimeProgramData> timeProgramData, List<FlowProgramData> flowProgram, out double[] time, out double[] data)
         {
@@ -4086,7 +4086,9 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 return false;
             }
 
-            if (!_flow.HasValue || !_stopTime.HasValue)
+            if (!_flow.HasValue || !_stopTime.HasValue
+                || !_percentB.HasValue || !_percentC.HasValue || !_percentD.HasValue
+                || !_curveB.HasValue || !_curveC.HasValue || !_curveD.HasValue)
             {
                 return false;
             }
