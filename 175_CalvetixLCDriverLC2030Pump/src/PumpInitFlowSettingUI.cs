@@ -357,6 +357,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         protected override void OnHandleDestroyed(EventArgs e)
         {
             this._isLoad = false;
+            base.OnHandleDestroyed(e);
         }
 
         protected override void Dispose(bool disposing)
