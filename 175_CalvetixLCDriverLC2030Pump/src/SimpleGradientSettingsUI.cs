@@ -166,7 +166,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // This comparer uses only the sign of the time difference and never casts it to int,
             // so times 0.5 apart still sort correctly. Entries with equal times compare as 0, and
             // List.Sort may leave them in either order.
-            timeProgram.Sort(delegate(FlowProgramData m, FlowProgramData n) { return 0 < m.Time - n.Time ? 1 : m.Time - n.Time < 0 ? -1 : 0; });
+            timeProgram.Sort(delegate(FlowProgramData m, FlowProgramData n) { if (m == null || n == null) { return (m == null ? 0 : 1) - (n == null ? 0 : 1); } return 0 < m.Time - n.Time ? 1 : m.Time - n.Time < 0 ? -1 : 0; });
 
             // FlowProgramData型のListにする
             List<FlowProgramData> timeProgramFull = new List<FlowProgramData>();
