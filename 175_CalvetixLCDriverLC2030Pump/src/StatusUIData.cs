@@ -616,10 +616,6 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             // イベント通知対象となるプロパティを変更
             this.UpdateConfigurationProperty();
-            // This notification comes before the model name, pressure unit, limits and mixer data
-            // below are assigned, so bindings refreshed here see the previous values until later
-            // notifications.
-            NotifyPropertyChanged(null);
 
             // 取得情報再セット
             this._modelName = this._configData.ModelShortName;
@@ -642,6 +638,9 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             this._flowLineName1 = this._configData.Channel1_Name;
             this._flowLineName2 = this._configData.Channel2_Name;
+
+            // The notification comes after every configuration value above has been assigned.
+            NotifyPropertyChanged(null);
         }
 
         /// <summary>
@@ -661,9 +660,8 @@ namespace Calvetix.LCDriver.LC2030.Pump
             }
 
             // UpdateStatusData reads the previous _data to choose between initial and incremental
-            // update, so _data must be replaced only afterwards.
+            // update and stores the new status itself; _data stays null after going offline.
             this.UpdateStatusData(data);
-            this._data = data;
         }
 
         ///<summary>
@@ -890,8 +888,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             this._flowLine = Convert2UIData(data.Channel);
 
-            // The reset notification comes before _data is stored, and Set stores it again after
-            // this call returns.
+            // The reset notification comes before _data is stored.
             NotifyPropertyChanged(null);
             this._data = data;
         }
