@@ -30,6 +30,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // as it stands after it.
             base.NotifyConfigChange();
             this.CreateTraceRunInfo();
+            this.UpdateRunTime();
         }
 
         /// <summary>
