@@ -23,10 +23,18 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
         private AutoPurgeUIData _autoPurgeUIData = new AutoPurgeUIData();
 
         private IAutoPurgeServiceProvider _provider = null;
+
+        /// <summary>パージ後ポンプONパネルの初期表示位置</summary>
+        private Point _turnPumpOnDefaultLocation;
+        /// <summary>パージ後実行グループの初期サイズ</summary>
+        private Size _executeAfterDefaultSize;
         
         public AutoPurgeUI()
         {
             InitializeComponent();
+
+            this._turnPumpOnDefaultLocation = this._ultraPanelTurnPumpOn.Location;
+            this._executeAfterDefaultSize = this._ultraGroupBoxExecuteAfter.Size;
 
             // The binding source is pointed at the single data instance created with the field.
             // The Set methods then change that instance instead of replacing it, so the bindings
@@ -486,6 +494,11 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 int locaY = (AutoPurgeUI.LINE_SIZE_HEIGHT) + AutoPurgeUI.GROUPBOX_SIZE_OFFSET;
                 Size groupSize = new Size(locaX, locaY);
                 this._ultraGroupBoxExecuteAfter.Size = groupSize;
+            }
+            else
+            {
+                this._ultraPanelTurnPumpOn.Location = this._turnPumpOnDefaultLocation;
+                this._ultraGroupBoxExecuteAfter.Size = this._executeAfterDefaultSize;
             }
         }
         #endregion
