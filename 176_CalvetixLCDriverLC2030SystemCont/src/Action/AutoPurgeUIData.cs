@@ -1286,7 +1286,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpAName)
                 {
                     _warmUpPumpAName = value;
-                    NotifyPropertyChanged("WarmUpPumpAName");
+                    NotifyPropertyChanged("WarmUpPump1Name");
                 }
             }
         }
@@ -1304,7 +1304,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpAFlow)
                 {
                     _warmUpPumpAFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpAFlow");
+                    NotifyPropertyChanged("WarmUpPump1Flow");
                 }
             }
         }
@@ -1322,7 +1322,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpAVisible)
                 {
                     _warmUpPumpAVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpAVisible");
+                    NotifyPropertyChanged("WarmUpPump1Visible");
                 }
             }
         }
@@ -1340,7 +1340,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpBName)
                 {
                     _warmUpPumpBName = value;
-                    NotifyPropertyChanged("WarmUpPumpBName");
+                    NotifyPropertyChanged("WarmUpPump2Name");
                 }
             }
         }
@@ -1358,7 +1358,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpBFlow)
                 {
                     _warmUpPumpBFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpBFlow");
+                    NotifyPropertyChanged("WarmUpPump2Flow");
                 }
             }
         }
@@ -1376,7 +1376,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpBVisible)
                 {
                     _warmUpPumpBVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpBVisible");
+                    NotifyPropertyChanged("WarmUpPump2Visible");
                 }
             }
         }
@@ -1395,7 +1395,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpCName)
                 {
                     _warmUpPumpCName = value;
-                    NotifyPropertyChanged("WarmUpPumpCName");
+                    NotifyPropertyChanged("WarmUpPump3Name");
                 }
             }
         }
@@ -1413,7 +1413,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpCFlow)
                 {
                     _warmUpPumpCFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpCFlow");
+                    NotifyPropertyChanged("WarmUpPump3Flow");
                 }
             }
         }
@@ -1431,7 +1431,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpCVisible)
                 {
                     _warmUpPumpCVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpCVisible");
+                    NotifyPropertyChanged("WarmUpPump3Visible");
                 }
             }
         }
@@ -1449,7 +1449,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpDName)
                 {
                     _warmUpPumpDName = value;
-                    NotifyPropertyChanged("WarmUpPumpDName");
+                    NotifyPropertyChanged("WarmUpPump4Name");
                 }
             }
         }
@@ -1467,7 +1467,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpDFlow)
                 {
                     _warmUpPumpDFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpDFlow");
+                    NotifyPropertyChanged("WarmUpPump4Flow");
                 }
             }
         }
@@ -1485,7 +1485,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController.Action
                 if (value != _warmUpPumpDVisible)
                 {
                     _warmUpPumpDVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpDVisible");
+                    NotifyPropertyChanged("WarmUpPump4Visible");
                 }
             }
         }
