@@ -712,8 +712,11 @@ namespace Calvetix.LCDriver.LC2030.SystemController
             _cbm.CbmErrorEvent += OnCbmError;
             _cbm.CbmKeyOperationEvent += OnCbmKeyOperation;
             _cbm.MonitorDataReceived += UpdateStatusData;
-            // SetEnvPar reads _configData, so config must be set before SetCbm.
-            SetEnvPar();
+            // SetEnvPar reads _configData, so it is skipped while no config has been set.
+            if (_configData != null)
+            {
+                SetEnvPar();
+            }
             SetupMonitorTrace();
         }
 
