@@ -54,12 +54,14 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
 
     /// <summary>
     /// Copy constructor behind Clone. The four nested objects are cloned, so the copy does not
-    /// share them with the source. Each must be non-null here or the Clone call throws.
+    /// share them with the source. The auto purge objects must be non-null here or the Clone
+    /// call throws.
     /// </summary>
     protected StatusData(StatusData obj) {
       Event = obj.Event;
       StopTime = obj.StopTime;
       RunTime = obj.RunTime;
+      SilStatus = obj.SilStatus;
       Status1 = obj.Status1;
       Status2 = obj.Status2;
       Status3 = obj.Status3;
@@ -75,15 +77,16 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
 
       SystemCheckRunState = obj.SystemCheckRunState;
       // The default constructor does not create SystemCheckTimeTable or SystemCheckProgress, so
-      // cloning a freshly constructed instance throws here unless these were set.
-      SystemCheckTimeTable = (SystemCheckTimeTable)obj.SystemCheckTimeTable.Clone();
-      SystemCheckProgress = (SystemCheckProgress)obj.SystemCheckProgress.Clone();
+      // they are cloned only when set.
+      SystemCheckTimeTable = obj.SystemCheckTimeTable == null ? null : (SystemCheckTimeTable)obj.SystemCheckTimeTable.Clone();
+      SystemCheckProgress = obj.SystemCheckProgress == null ? null : (SystemCheckProgress)obj.SystemCheckProgress.Clone();
+      SystemCheckLastResult = obj.SystemCheckLastResult;
+      SystemCheckLastDateChecked = obj.SystemCheckLastDateChecked;
       AutoPurgeRunState = obj.AutoPurgeRunState;
       AutoPurgeMethod = (AutoPurgeMethodData)obj.AutoPurgeMethod.Clone();
       AutoPurgeStatus = (AutoPurgeStatusData)obj.AutoPurgeStatus.Clone();
 
-      // SilStatus, SystemCheckLastResult, SystemCheckLastDateChecked and ErrorDetail are not
-      // copied, so a clone keeps their defaults.
+      ErrorDetail = obj.ErrorDetail;
       Analog_DataAcquisition = obj.Analog_DataAcquisition;
       Analog_Signal = obj.Analog_Signal;
     }
