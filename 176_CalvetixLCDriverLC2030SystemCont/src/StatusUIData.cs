@@ -76,8 +76,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
         return;
       }
       UpdateStatusData(newData);
+      bool cleared = _data == null;
       _data = newData;
       UpdateSystemStatus();
+      if (cleared) {
+        _data = null;
+      }
     }
 
     public string GetTabLabel() {
