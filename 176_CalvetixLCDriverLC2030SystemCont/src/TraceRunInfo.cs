@@ -138,7 +138,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         private void UpdateRunTime()
         {
 
-            if (_chromTraceRunInfo == null) return;
+            if (_chromTraceRunInfo == null || _methodData == null) return;
 
             if (_methodData.UseAcquisitionStopTime)
             {
