@@ -22,8 +22,11 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 			try {
 				xmldoc.LoadXml(xmlResponse);
 				// Takes the first Command element anywhere in the document; if none exists, the
-				// resulting NullReferenceException is not caught here.
-				retText = xmldoc.DocumentElement.SelectSingleNode("//Command").InnerText;
+				// result stays empty.
+				XmlNode commandNode = xmldoc.DocumentElement.SelectSingleNode("//Command");
+				if (commandNode != null) {
+					retText = commandNode.InnerText;
+				}
 			} catch (System.Xml.XmlException) {
 				retText = "";
 			} catch (ArgumentException) {
