@@ -793,7 +793,9 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 // that the close handlers and the check above look up.
                 actionUI.Show();
                 // もう一度同じ画面を出すときのために記録しておく。
-                _modalessActionUI[itemUI.ID] = actionUI;
+                string uiID = itemUI.ID;
+                _modalessActionUI[uiID] = actionUI;
+                actionUI.FormClosed += (sender, e) => _modalessActionUI.Remove(uiID);
             }
         }
         #endregion
