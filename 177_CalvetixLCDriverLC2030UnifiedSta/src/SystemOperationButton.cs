@@ -80,7 +80,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             get { return _normalImageLargeSize; }
             set
             {
-                _normalImageLargeSize = value;
+                _normalImageLargeSize = (value != null) ? (Image)value.Clone() : null;
                 UpdateControl();
             }
         }
@@ -90,7 +90,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             get { return _disableImageLargeSize; }
             set
             {
-                _disableImageLargeSize = value;
+                _disableImageLargeSize = (value != null) ? (Image)value.Clone() : null;
                 UpdateControl();
             }
         }
@@ -100,7 +100,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             get { return _statusOnImageLargeSize; }
             set
             {
-                _statusOnImageLargeSize = value;
+                _statusOnImageLargeSize = (value != null) ? (Image)value.Clone() : null;
                 UpdateControl();
             }
         }
@@ -110,7 +110,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             get { return _normalImage; }
             set
             {
-                _normalImage = value;
+                _normalImage = (value != null) ? (Image)value.Clone() : null;
                 UpdateControl();
             }
         }
@@ -120,7 +120,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             get { return _disableImage; }
             set
             {
-                _disableImage = value;
+                _disableImage = (value != null) ? (Image)value.Clone() : null;
                 UpdateControl();
             }
         }
@@ -130,7 +130,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
             get { return _statusOnImage; }
             set
             {
-                _statusOnImage = value;
+                _statusOnImage = (value != null) ? (Image)value.Clone() : null;
                 UpdateControl();
             }
         }
