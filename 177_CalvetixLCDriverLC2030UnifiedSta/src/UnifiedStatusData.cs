@@ -86,9 +86,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
 
             var result = true;
             var moduleStatusUI = new ModuleStatusUI(deviceNum, statusUI);
-            // _action is only non-null between AddAction and the start of SetConfigSettings, and
-            // SetConfigSettings clears it before calling this, so this is null when reached
-            // through that path.
+            // _action is the About action that this module's status view added through AddAction
+            // while SetConfigSettings created it; null for any other view.
             moduleStatusUI.ActionAboutUI = _action as IUCGenericItemUI;
 
             // Handlers are attached only if already set when the view is added; handlers assigned
@@ -136,8 +135,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             var result = EnumComponentID.Unknown;
             var port = EnumModulePort.A;
 
-            // Cleared here and again at the end, so an action set by AddAction applies to no later
-            // module.
+            // Cleared here and again at the end, so only an action that the new status view adds
+            // through AddAction while it is created applies to this module.
             _action = null;
 
             DeviceCreator.GetComponentID( xmlConfigSettings, out result, out port );
@@ -419,7 +418,10 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
         /// </summary>
         /// <param name="isPowerDown">if set to <c>true</c> [is power down].</param>
         internal void IsPowerDown( bool isPowerDown ) {
-            // Like UpdatePdaDeviceStatus, this throws when no status view has been added.
+            // Nothing to update when no status view has been added.
+            if( _statusUIList == null ) {
+                return;
+            }
             foreach( var set in _statusUIList ) {
                 var tile = set.Value.StatusUI as ITilePanelTile;
                 if( tile != null ) {
