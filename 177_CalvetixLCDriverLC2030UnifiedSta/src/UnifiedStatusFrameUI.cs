@@ -124,7 +124,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
             //index=0が、Pumpのデータであることを保証する
             SortByPriority();
 
-            int lastIndex = _tileList.Count - 1;
+            int lastIndex = _tileFrameDataList.Count - 1;
 
             // With a full list, the lowest-ranked (last) frame after sorting is dropped and
             // returned to the caller.
@@ -137,7 +137,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
 
             int replaceIndex = _tileFrameDataList.IndexOf( replaceData );
             // Index 0 is skipped, so a replacement that sorts to the first tile is not opened.
-            if( replaceIndex > 0 ) {
+            if( replaceIndex > 0 && replaceIndex < _tileList.Count ) {
                 _tileList[replaceIndex].TileState = EnumTileState.Normal;
                 this.tileFrameUI_ChangedTileState( _tileList[replaceIndex], new ChangedTileStateEventArgs( _tileList[replaceIndex].TileState ) );
             }
