@@ -50,6 +50,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
             }
             this.Model = obj.Model;
             this.ModelName = obj.ModelName;
+            this.ModelShortName = obj.ModelShortName;
             this.ModulePort = obj.ModulePort;
             this.RecycleValveInstalled = obj.RecycleValveInstalled;
 
