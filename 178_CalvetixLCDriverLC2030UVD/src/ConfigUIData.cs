@@ -179,16 +179,18 @@ namespace Calvetix.LCDriver.LC2030.UVD
         public void Set(string settingsXml)
         {
             object obj = null;
-            // _data is assigned even when parsing fails, so after a failed parse it is null and
+            // _data is assigned only when parsing succeeds, so after a failed parse it and
             // the display fields keep their previous values.
             bool result = XmlUtil.TryParse(settingsXml, ConfigData.Serializer, out obj);
 
-            _data = obj as ConfigData;
+            ConfigData data = obj as ConfigData;
 
-            if (result == false || obj == null)
+            if (result == false || data == null)
             {
                 return;
             }
+
+            _data = data;
 
             // 初期表示用データロード
             ConfigPropertyManager pManager = new ConfigPropertyManager();
