@@ -1059,11 +1059,12 @@ namespace Calvetix.LCDriver.LC2030.UVD
 			IUCKeyIdentification description = _methodManager.GetDescription(value.ID);
 			int lamp = data.LampValue;
 			int mode = data.WavelengthMode;
-			double oldWavelength = ((IUCKeyValueDouble)oldValue).Value;
 			double newWavelength = ((IUCKeyValueDouble)value).Value;
 
 			// 指定できない波長を指定したときは強制的にもう一方の波長をデフォルト値に変更する
-			if (NeedsAdjustByChangingWavelength(newWavelength, mode, lamp, oldWavelength))
+			double otherWavelength = (value.ID == UCResourcesConst.MethodUV.Wavelength1)
+				? data.Wavelength2 : data.Wavelength1;
+			if (NeedsAdjustByChangingWavelength(newWavelength, mode, lamp, otherWavelength))
 			{
 				KeyValueDouble valueWavelength = new KeyValueDouble();
 				valueWavelength.ID = (value.ID == UCResourcesConst.MethodUV.Wavelength1)
@@ -1123,7 +1124,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 			{
 				if (IsInRange(D2_MIN_WAVELENGTH, D2_MAX_WAVELENGTH, wavelength1))
 				{
-					// 変更前の波長がD2の範囲の場合は、自動調整しない
+					// もう一方の波長がD2の範囲の場合は、自動調整しない
 					return false;
 				}
 				return true;
@@ -1132,7 +1133,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 			// 変更後の波長がVIS-SHORTの場合(371～700)
 			if (IsInRange(VIS_SHORT_MIN_WAVELENGTH, VIS_SHORT_MAX_WAVELENGTH, newWavelength))
 			{
-				// 変更前の波長がVIS-SHORTの範囲の場合は、自動調整しない
+				// もう一方の波長がVIS-SHORTの範囲の場合は、自動調整しない
 				if (IsInRange(VIS_SHORT_MIN_WAVELENGTH, VIS_SHORT_MAX_WAVELENGTH, wavelength1))
 				{
 					return false;
