@@ -413,6 +413,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 			// its type default.
 			this.Version = obj.Version;
 			this.Type = obj.Type;
+			this.Model = obj.Model;
 
 			// IF構成情報XMLデータ
 			this.ConfigurationXml = obj.ConfigurationXml;
