@@ -90,8 +90,8 @@ namespace Calvetix.LCDriver.LC2030.UVD
 				}
 			}
 
-			// Traces beyond traceCnt still receive a frequency, a scale and a name. Only Acquire
-			// is switched off for them.
+			// Traces beyond traceCnt still receive a frequency, a scale and a name while method data
+			// is set. Only Acquire is switched off for them.
 			for (int i = 0; i < NumChromTraces; i++)
 			{
 				if (i < traceCnt)
@@ -101,6 +101,10 @@ namespace Calvetix.LCDriver.LC2030.UVD
 				else
 				{
 					_chromTraceRunInfo[i].Acquire = false;
+				}
+				if (_methodData == null)
+				{
+					continue;
 				}
 				// SamplingPeriod is divided into 1000, so a period of 100 gives 10.0. A period of
 				// zero gives positive infinity, since double division does not throw.
@@ -272,7 +276,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
 			// クロマトグラフィック記録トレースは取り込み終了時間。[sec]
 			for (int i = 0; i < NumChromTraces; i++)
 			{
-				if (_methodData.UseAcquisitionStopTime)
+				if (_methodData != null && _methodData.UseAcquisitionStopTime)
 				{
 					// Minutes are converted to seconds, so 10 min becomes 600 s.
 					_chromTraceRunInfo[i].RunTime = _methodData.AcquisitionStopTime * 60.0;
