@@ -103,7 +103,7 @@ namespace Calvetix.LCDriver.LCBase
             xsn.Add(string.Empty, string.Empty);
             using (MemoryStream ms = new MemoryStream())
             {
-                var encoding = Encoding.UTF8;
+                var encoding = new UTF8Encoding(false);
                 using (StreamWriter sw = new StreamWriter(ms, encoding))
                 {
                     serializer.Serialize(sw, report, xsn);
