@@ -326,9 +326,9 @@ namespace Calvetix.LCDriver.LCBase
 
                 // Solvent A gets what is left of the flow. For example, flow 1.0 with B 30, C 20
                 // and D 10 gives B 0.3, C 0.2, D 0.1 and A 0.4.
-                _stopFlowB = startFlow * (startPercentB / 100);
-                _stopFlowC = startFlow * (startPercentC / 100);
-                _stopFlowD = startFlow * (startPercentD / 100);
+                _stopFlowB = (startPercentB >= 0) ? startFlow * (startPercentB / 100) : 0;
+                _stopFlowC = (startPercentC >= 0) ? startFlow * (startPercentC / 100) : 0;
+                _stopFlowD = (startPercentD >= 0) ? startFlow * (startPercentD / 100) : 0;
                 _stopFlowA = startFlow - (_stopFlowB + _stopFlowC + _stopFlowD);
             }
             else
@@ -371,9 +371,9 @@ namespace Calvetix.LCDriver.LCBase
 
                         // システム停止時間区間の停止時流量を算出
                         startTime = stopTime;
-                        _stopFlowB = val_Flow * (val_PercentB / 100);
-                        _stopFlowC = val_Flow * (val_PercentC / 100);
-                        _stopFlowD = val_Flow * (val_PercentD / 100);
+                        _stopFlowB = (val_PercentB >= 0) ? val_Flow * (val_PercentB / 100) : 0;
+                        _stopFlowC = (val_PercentC >= 0) ? val_Flow * (val_PercentC / 100) : 0;
+                        _stopFlowD = (val_PercentD >= 0) ? val_Flow * (val_PercentD / 100) : 0;
                         _stopFlowA = val_Flow - (_stopFlowB + _stopFlowC + _stopFlowD);
 
                         // Rows after the stop time are ignored. startTime now equals stopTime, so
@@ -402,9 +402,9 @@ namespace Calvetix.LCDriver.LCBase
                     endFlow = val_Flow;
 
                     // 最後の区間を計算したら停止時流量を算出
-                    _stopFlowB = val_Flow * (val_PercentB / 100);
-                    _stopFlowC = val_Flow * (val_PercentC / 100);
-                    _stopFlowD = val_Flow * (val_PercentD / 100);
+                    _stopFlowB = (val_PercentB >= 0) ? val_Flow * (val_PercentB / 100) : 0;
+                    _stopFlowC = (val_PercentC >= 0) ? val_Flow * (val_PercentC / 100) : 0;
+                    _stopFlowD = (val_PercentD >= 0) ? val_Flow * (val_PercentD / 100) : 0;
                     _stopFlowA = val_Flow - (_stopFlowB + _stopFlowC + _stopFlowD);
                 }
 
@@ -650,7 +650,7 @@ namespace Calvetix.LCDriver.LCBase
 
                     // BCDの体積の方が流量体積よりも大きい場合、各溶媒の体積を算出しなおす。
                     // BC を 0 にするパターン
-                    if (c > amountB)
+                    if (-c > amountB)
                     {
                         amountB = 0;
 
@@ -669,7 +669,7 @@ namespace Calvetix.LCDriver.LCBase
                     // B で調整して終了するパターン
                     else
                     {
-                        amountB = amountB - c;
+                        amountB = amountB + c;
                     }
                 }
                 // 溶媒A の消費量が算出できる場合
@@ -747,7 +747,7 @@ namespace Calvetix.LCDriver.LCBase
 
                     // BCDの体積の方が流量体積よりも大きい場合、各溶媒の体積を算出しなおす。
                     // BC を 0 にするパターン
-                    if (c > amountB)
+                    if (-c > amountB)
                     {
                         amountB = 0;
 
@@ -766,7 +766,7 @@ namespace Calvetix.LCDriver.LCBase
                     // B で調整して終了するパターン
                     else
                     {
-                        amountB = amountB - c;
+                        amountB = amountB + c;
                     }
                 }
                 // 溶媒A の消費量が算出できる場合
