@@ -29,7 +29,7 @@ namespace Calvetix.LCDriver.LCBase
             try
             {
                 XmlSerializer serializer = Calvetix.LCDriver.CommonData.SystemCheckReportData.Serializer;
-                using (FileStream stream = new FileStream(fileName, FileMode.Open))
+                using (FileStream stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                 using (XmlReader reader = XmlReader.Create(stream, CreateSafeReaderSettings()))
                 {
                     return (Calvetix.LCDriver.CommonData.SystemCheckReportData)serializer.Deserialize(reader);
@@ -90,7 +90,7 @@ namespace Calvetix.LCDriver.LCBase
             namespaces.Add(string.Empty, string.Empty);
             using (MemoryStream outStream = new MemoryStream())
             {
-                Encoding encoding = Encoding.UTF8;
+                Encoding encoding = new UTF8Encoding(false);
                 using (StreamWriter tw = new StreamWriter(outStream, encoding))
                 {
                     serializer.Serialize(tw, report, namespaces);
