@@ -45,7 +45,7 @@ namespace Calvetix.LCDriver.LCBase {
 					timeProgramItemIdentification as IUCKeyIdentificationCollection;
 				// Every collection-typed item overwrites the command list, so only the last one
 				// found is kept as the command set.
-				if (commandCollection != null) {
+				if (commandCollection != null && commandCollection.Entries != null) {
 					this._timeProgramCommandIDCollection =
 						commandCollection.Entries.ToList();
 				}
