@@ -100,7 +100,7 @@ namespace Calvetix.LCDriver.LCBaseUI
             // The help topic ID comes from the binding data, so each derived panel can show its
             // own topic.
             string sHelpId = _bindingData.GetHelpID();
-            _helpProcedure.ShowHelp(this, sHelpId);
+            if (_helpProcedure != null) _helpProcedure.ShowHelp(this, sHelpId);
         }
 
         /// <summary>
