@@ -593,7 +593,12 @@ namespace Calvetix.LCDriver.LCBaseUI
             AppStyleProcedure.SetStyle( this);
             Infragistics.Win.AppStyling.StyleManager styleManager = Infragistics.Win.AppStyling.StyleManager.FromName("Default", Calvetix.LCDriver.CommonData.OptionalSettings.Settings.StyleName);
 
-            // Returning here leaves the footer with its designer colours and leaves _loaded false.
+            // Set before the footer is restyled, so the screen counts as loaded whether or not the
+            // style manager is found; restyling raises no dirty event. Until then IsDirty returns
+            // false, ValidateMethodSettings returns true and dirty events are dropped.
+            _loaded = true;
+
+            // Returning here leaves the footer with its designer colours.
             if (styleManager == null) return;
 
 
@@ -637,10 +642,6 @@ namespace Calvetix.LCDriver.LCBaseUI
 
             this._ultraLabelError.Appearance.FontData.Name = font.FontFamily.Name;
             this._ultraLabelError.Appearance.FontData.SizeInPoints = font.SizeInPoints;
-
-            // _loaded is set only here, after the style manager is found. Until then IsDirty
-            // returns false, ValidateMethodSettings returns true and dirty events are dropped.
-            _loaded = true;
         }
         /// <summary>
         /// 再描写しな処理
