@@ -35,6 +35,8 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 // show up here.
                 _coInjectionSettingsUI.PretreatCoInjectionUIData = value;
                 _aspirationSettingsUI.PretreatCoInjectionUIData = value;
+                updateCoInjectionImage();
+                updateInjectionLayout();
             }
         }
 
