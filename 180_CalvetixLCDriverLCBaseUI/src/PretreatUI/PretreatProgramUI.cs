@@ -394,6 +394,8 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 return;
             }
 
+            Array.Clear(_programPage, 0, _programPage.Length);
+
             // Text is normalised to LF before splitting, and the split discards empty lines, so
             // blank lines never reach a page.
             command = command.Replace(ENTER_STRING, "\n");
@@ -412,7 +414,7 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 lineString = s.Trim();
                 programList.Add(lineString);
                 // Every end line closes the current page and starts the next, and lines after the
-                // last end are not stored. Slots not reached keep what _programPage already held.
+                // last end are not stored. Slots not reached are left empty.
                 if (lineString == PretreatProgramCommand.COMMAND_END)
                 {
                     _programPage[page] = programList;
@@ -1570,7 +1572,13 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 return;
             }
 
-            Clipboard.SetText(_clipboardText);
+            try
+            {
+                Clipboard.SetText(_clipboardText);
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+            }
         }
 
         #endregion
