@@ -37,6 +37,7 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
             // The combo must exist before its items are added; item values are EnumSourceVialMode,
             // the type the SourceVial binding carries.
             CreateSourceVialCombo();
+            PretreatReagentUIData = _uiData;
         }
 
         /// <summary>
