@@ -33,6 +33,8 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
         /// nothing before then.
         /// </summary>
         private bool _rackSpecified;
+        private readonly int _initialColumnCount;
+        private readonly int _initialRowCount;
         #endregion
 
         /// <summary>
@@ -42,6 +44,8 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
             : base()
         {
             this.InitializeComponent();
+            this._initialColumnCount = this._tableLayoutPanel.ColumnCount;
+            this._initialRowCount = this._tableLayoutPanel.RowCount;
             // プログラム編集UIを設定
             this._dilutionUI.ProgramUI = this._programUI;
             // Dilution and reagent panels share this one program panel. The designer sets both
@@ -225,6 +229,15 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 ((System.Windows.Forms.Control)c).Dispose();
             }
             this._tableLayoutPanel.Controls.Clear();
+            this._tableLayoutPanel.ColumnCount = this._initialColumnCount;
+            this._tableLayoutPanel.RowCount = this._initialRowCount;
+
+            foreach (System.Windows.Forms.Control c in this._ultraPanelControlVial.ClientArea.Controls.Cast<System.Windows.Forms.Control>().ToArray())
+            {
+                c.Dispose();
+            }
+            this._ultraPanelControlVial.ClientArea.Controls.Clear();
+            this._ultraPanelControlVial.Visible = false;
 
             // トレイが指定されない->Rackが存在しない場合の処理
             if (!this._rackSpecified)
