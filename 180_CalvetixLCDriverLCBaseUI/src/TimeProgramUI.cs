@@ -184,6 +184,8 @@ namespace Calvetix.LCDriver.LCBaseUI {
 				// Commits the grid's pending cell edit into the DataTable before the data is read.
 				this._ultraGridTimeProgram.UpdateData();
 
+				// ValidateData only marks failing rows; data is rebuilt below whatever it returns,
+				// since the method pages serialise this data whenever the host reads the settings.
 				if (!this.ValidateData(isSortOnUI)) {
 					data = null;
 				}
@@ -824,6 +826,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 				SetErrorProvider(row, row.Table.Columns["Command"], string.Empty);
 			} else {
 				SetErrorProvider(row, row.Table.Columns["Command"], message);
+				isValid = false;
 			}
 			return isValid;
 		}
@@ -1143,7 +1146,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 							SelectedItem as Infragistics.Win.ValueListItem).DataValue;				
 					}
 					else {
-						type = e.Row.ItemArray.GetValue(COLUMN_VALUE);
+						type = e.Row.ItemArray.GetValue(COLUMN_COMMAND);
 					}
 				}
 
@@ -1491,6 +1494,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 										ValueList valueList = aCell.ValueListResolved as ValueList;
 										if (valueList == null) {
 											aCell.SetValue(values[writeColumn], true);
+											writeColumn++;
 											continue;
 										}
 
@@ -1505,6 +1509,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
                                                 .FirstOrDefault();
 										if (itemTest == null) {
 											aCell.SetValue(values[writeColumn], true);
+											writeColumn++;
 											continue;
 										}
 
