@@ -677,7 +677,7 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         {
             // Comments longer than 200 characters are flagged, but the text is still kept and
             // saved as typed.
-            if (_comment.Length > 200)
+            if (_comment != null && _comment.Length > 200)
             {
                 SetError(MemberName<PretreatDilutionUIData>.Get(x => x.Comment)
                          , string.Format(Resources.ErrorMessage_InvalidStringLength, "200"));
