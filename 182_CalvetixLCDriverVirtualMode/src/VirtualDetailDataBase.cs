@@ -154,14 +154,13 @@ namespace Calvetix.LCDriver.VirtualMode
                 return false;
             }
 
-            // A null or empty model list on this instance accepts any source, even one whose own
-            // list is null.
-            if (PossibleModelIDs == null || PossibleModelIDs.Count == 0)
+            // A null or empty model list on this instance accepts any source, and a null list on
+            // the source means all models and is accepted too.
+            if (PossibleModelIDs == null || PossibleModelIDs.Count == 0 || baseDetailData.PossibleModelIDs == null)
             {
                 return true;
             }
-            // Otherwise at least one model ID must be shared; a null list on the source throws
-            // here.
+            // Otherwise at least one model ID must be shared.
             return PossibleModelIDs.Any(m =>
 
                 baseDetailData.PossibleModelIDs.Contains(m));
@@ -570,7 +569,16 @@ namespace Calvetix.LCDriver.VirtualMode
 					if (decimal.TryParse(value.ToString(), out dec))
 					{
 						// The decimal is truncated toward zero, e.g. "3.9" becomes 3; a value
-						// beyond the int range throws OverflowException.
+						// beyond the int range fails with the setting's range, or the int range
+						// when the setting has none.
+						if (decimal.Truncate(dec) < int.MinValue || decimal.Truncate(dec) > int.MaxValue)
+						{
+							if (ValidateLimit(dec < 0 ? int.MinValue : int.MaxValue, out errorMessage))
+							{
+								errorMessage = string.Format(Properties.Resources.InvalidRange, int.MinValue, int.MaxValue);
+							}
+							break;
+						}
 						newValues = (int)dec;
 						result = ValidateLimit((int)(newValues), out errorMessage);
 					}
