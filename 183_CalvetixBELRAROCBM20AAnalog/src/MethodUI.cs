@@ -854,13 +854,13 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             // the chosen mode is editable.
             if (this._ultraOptionSetSampling.CheckedIndex == SAMPLING_SETTING_HZ)
             {
-                this._ultraComboSamplingHz.ReadOnly = false;
+                this._ultraComboSamplingHz.ReadOnly = this._isReadOnly;
                 this._ultraComboSamplingTime.ReadOnly = true;
             }
             else
             {
                 this._ultraComboSamplingHz.ReadOnly = true;
-                this._ultraComboSamplingTime.ReadOnly = false;
+                this._ultraComboSamplingTime.ReadOnly = this._isReadOnly;
             }
         }
 
