@@ -186,6 +186,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog {
         /// (-123456.7 gives -123457); beyond either end the result is OVER.
         /// </summary>
         private string FormatSignal(double value) {
+            if (double.IsNaN(value) || value <= (double)decimal.MinValue || value >= (double)decimal.MaxValue) {
+                return OVER;
+            }
             decimal decimalValue = decimal.Round((decimal)value, 1);
             if (decimalValue < -999999.9m) {
                 return OVER;
