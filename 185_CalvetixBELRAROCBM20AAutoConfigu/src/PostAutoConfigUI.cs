@@ -464,6 +464,14 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             }
         }
 
+        /// <summary>
+        /// _ultraCheckFastLCのCheckedChangedイベントです。
+        /// </summary>
+        private void _ultraCheckFastLC_CheckedChanged(object sender, EventArgs e)
+        {
+            this.UserControlUI_DirtyEvent();
+        }
+
         private void PostAutoConfigUI_HelpRequested(object sender, HelpEventArgs hlpevent)
         {
             Control parent = sender as Control;
@@ -614,6 +622,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
             resources.ApplyResources(this._ultraCheckFastLC, "_ultraCheckFastLC");
             this._ultraCheckFastLC.Name = "_ultraCheckFastLC";
             this._ultraCheckFastLC.ValidateCheckState += new Infragistics.Win.CheckEditor.ValidateCheckStateHandler(this._ultraCheck_ValidateCheckState);
+            this._ultraCheckFastLC.CheckedChanged += new System.EventHandler(this._ultraCheckFastLC_CheckedChanged);
             // 
             // PostAutoConfigUI
             // 
