@@ -224,6 +224,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             //同期注入
             int index = (_data.SynchronizeInjectionWithExternalInput == true) ? 1 : 0;
             if (_ultraOptionSetInjectionTrigger.CheckedIndex != index) return true;
+
+            //リンスポンプオプション
+            if ((_data.Model == CommonData.EnumSamplerType.SIL30AC ||
+                 _data.Model == CommonData.EnumSamplerType.SIL20AC) &&
+                _ultraCheckRinsePumpOption.Checked != _data.RinsePumpOption) return true;
             
             return false;
         }
