@@ -798,6 +798,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 String message = String.Format(Properties.Resources.Error_AdjastVolumeParamter, totalVolume, this.NeedleLoopVolume);
                 SetErrorProvider(_ultraNumericTotalAspirationVolume, message);
+                result = false;
             }
             else
             {
