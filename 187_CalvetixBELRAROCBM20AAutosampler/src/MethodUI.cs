@@ -247,9 +247,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 // advanced rinse panels use these references to keep their settings consistent
                 // with the pretreatment settings.
                 this._pretreatUI.SetConfigurationData(_configData);
-                // These subscriptions add to the ones made in InitializeComponent. The
-                // pretreatment panel can therefore raise dirty and error notifications more than
-                // once per change.
+                // Any existing subscriptions, including those made in InitializeComponent, are
+                // removed first, so the pretreatment panel raises each notification once per change.
+                this._pretreatUI.DirtyEvent -= new CommonUI.DirtyEventHandler(UserControlUI_DirtyEvent);
+                this._pretreatUI.AddErrorEvent -= this.AddErrorEvent;
                 this._pretreatUI.DirtyEvent += new CommonUI.DirtyEventHandler(UserControlUI_DirtyEvent);
                 this._pretreatUI.AddErrorEvent += this.AddErrorEvent;
                 this._rinseSettingsUI.RefPretreatUI = _pretreatUI;
