@@ -75,7 +75,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler.Report
                 TableData tableData = new TableData();
                 // Indents the table one step under the section's parameters.
                 tableData.SetRelativeIndentIndex(1);
-                tableData.ID = id.ID;
+                tableData.ID = oneKeyValue.ID;
                 tableData.Name = MethodReportStrings.Pretreat_Program_TableName;
 
                 int pageNo = 1;
