@@ -534,6 +534,27 @@ public class LCDriverCBM20APDATests
     }
 
     [Fact]
+    public void MethodFormKeepsTheLoadedTimeConstantWhenTheConfigurationIsSetAgain()
+    {
+        string config = Config("SPDM30A");
+        IUCProcessIFMethod process = Process(config);
+        string method = Replace(DefaultMethod(process), "TimeConstantMode", "0", "TimeConstant", "240");
+        process.SetMethodSettings(method);
+        process.GetMethodSettings(out method);
+        var ui = (Control)Create("MethodUI");
+        var form = (Calvetix.UniversalControl.UI.MethodInterfaces.IUCUIMethodBase)ui;
+        form.SetConfigSettings(config);
+        form.SetMethodSettings(method);
+        form.SetConfigSettings(config);
+        using (Show(ui))
+        {
+            string back;
+            form.GetMethodSettings(out back);
+            Assert.Equal(method, back);
+        }
+    }
+
+    [Fact]
     public void StandAloneDetectorConnectsAtItsOwnAddress()
     {
         using (var pda = new PdaStandIn())
