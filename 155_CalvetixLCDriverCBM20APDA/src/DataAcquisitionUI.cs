@@ -171,9 +171,10 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         /// <param name="e"></param>
         private void ultraOptionDataAcquisitionTime_ValueChanged(object sender, EventArgs e)
         {
-            // The end time is editable only while index 1 is selected.
+            // The end time is editable only while index 1 is selected and the panel is not
+            // read-only.
             this._ultraNumericEndTime.ReadOnly = 
-                this._ultraOptionDataAcquisitionTime.CheckedIndex == 0;
+                this._ultraOptionDataAcquisitionTime.CheckedIndex == 0 || this._isReadOnly;
             this.ValidateStopTime();
             base.control_ValueChanged(sender, e);
         }
