@@ -228,8 +228,9 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         {
             _isReadOnly = readOnly;
             _ultraOptionSetSampling.Enabled = !readOnly;
-            _ultraComboSamplingHz.ReadOnly = readOnly;
-            _ultraComboSamplingTime.ReadOnly = readOnly;
+            // Only the combo for the chosen unit is editable, and neither while read-only.
+            _ultraComboSamplingHz.ReadOnly = readOnly || (_ultraOptionSetSampling.CheckedIndex != 0);
+            _ultraComboSamplingTime.ReadOnly = readOnly || (_ultraOptionSetSampling.CheckedIndex == 0);
             _ultraComboTimeConstant.ReadOnly = readOnly;
             _ultraNumericCellTemperature.ReadOnly = readOnly;
 
@@ -612,9 +613,10 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
         private void _ultraOptionSetSampling_ValueChanged(object sender, EventArgs e)
         {
-            // Option index 0 is the Hz entry: only the combo for the chosen unit stays editable.
-            _ultraComboSamplingTime.ReadOnly = (_ultraOptionSetSampling.CheckedIndex == 0);
-            _ultraComboSamplingHz.ReadOnly = !_ultraComboSamplingTime.ReadOnly;
+            // Option index 0 is the Hz entry: only the combo for the chosen unit stays editable,
+            // and neither while the panel is read-only, as in SetReadOnlyMode.
+            _ultraComboSamplingTime.ReadOnly = (_ultraOptionSetSampling.CheckedIndex == 0) || _isReadOnly;
+            _ultraComboSamplingHz.ReadOnly = (_ultraOptionSetSampling.CheckedIndex != 0) || _isReadOnly;
             childUI_DirtyEvent();
         }
 
