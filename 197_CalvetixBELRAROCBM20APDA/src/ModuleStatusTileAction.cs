@@ -806,8 +806,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
 
             // A modeless window opens only once per action ID. A second request brings the open
-            // window to the front instead of opening another. If the stored frame is not a Form,
-            // nothing is raised, but it still returns without opening a new window.
+            // window to the front instead of opening another; a window the user has closed is
+            // dropped and opened again. If the stored frame is not a Form, nothing is raised, but
+            // it still returns without opening a new window.
             if (EUIMode.NonModal == action.Mode)
             {
                 // ランプ点灯画面の場合
@@ -816,11 +817,15 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 {
                     // 表示されていれば最前面に持ってくる。
                     var form = this._modalessActionUI[action.ID] as Form;
-                    if (null != form)
+                    if (null == form || !form.IsDisposed)
                     {
-                        form.TopMost = true;
+                        if (null != form)
+                        {
+                            form.TopMost = true;
+                        }
+                        return;
                     }
-                    return;
+                    this._modalessActionUI.Remove(action.ID);
                 }
             }
 
