@@ -59,7 +59,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         // not StandAlone: "PDA"
         public string GetModuleType()
         {
-            if (_configData.IsStandAlone)
+            if (_configData != null && _configData.IsStandAlone)
             {
                 return _configData.DetectorName;
             }
@@ -76,13 +76,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         }
 
         /// <summary>
-        /// Reads the config directly, so a loaded config is required here too.
+        /// False when no config was loaded.
         /// </summary>
         public bool UVCutFilterInstalled
         {
             get
             {
-                return _configData.Attribute_UVCutFilterInstalled;
+                return _configData != null && _configData.Attribute_UVCutFilterInstalled;
             }
         }
 
@@ -90,7 +90,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Report
         {
             get
             {
-                return _configData.Attribute_CellTemperatureControlInstalled;
+                return _configData != null && _configData.Attribute_CellTemperatureControlInstalled;
             }
         }
     }
