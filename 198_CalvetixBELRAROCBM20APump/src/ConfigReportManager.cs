@@ -54,8 +54,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <returns><see cref="ReportData"/>クラスのインスタンスを返す</returns>
         public override ReportData CreateReportData(ConfigData configData)
         {
-            // With null input the report uses the default data, but the ID converter below still
-            // receives the original null.
+            // With null input the report, the ID converter below included, uses the default data.
             ConfigData config = (configData == null) ? this._defaultData : configData;
             PumpProperty property = new PumpProperty(config);
 
@@ -70,7 +69,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             //
             // パラメータ・ツールチップの翻訳元となるリソース情報を準備
             //
-            var resIDConverter = new NamedValueIDConverterConfig(configData);
+            var resIDConverter = new NamedValueIDConverterConfig(config);
             var resHelper = new NamedValueResoucreHelper(
                 Resources.NamedValues.ResourceManager, resIDConverter, false);
 
