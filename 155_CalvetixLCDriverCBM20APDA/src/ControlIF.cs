@@ -1391,7 +1391,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         {
             // Checks run in order: disconnected is reported before lock or run. A key-locked or
             // running instrument refuses every property, including lamp and temperature.
-            if (!this._pda.Connected)
+            if (this._pda == null || !this._pda.Connected)
             {
                 return UCResourceResult.Unavailable;
             }
