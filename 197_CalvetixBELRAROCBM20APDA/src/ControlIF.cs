@@ -818,7 +818,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
             // 未接続
-            if (!_pda.Connected)
+            if (_pda == null || !_pda.Connected)
             {
                 return RCResourceResult.Unavailable;
             }
