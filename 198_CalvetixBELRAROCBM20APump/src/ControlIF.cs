@@ -953,7 +953,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // The change is refused while disconnected or while the front panel key lock is on,
             // before anything is modified.
-            if (this._cbm.Connected == false) { return RCResourceResult.Unavailable; }
+            if (this._cbm == null || this._cbm.Connected == false) { return RCResourceResult.Unavailable; }
             if (this._cbm.KeyLock == true) { return RCResourceResult.AccessDenied; }
 
             // The new value is applied to a clone, so _methodData changes only through SetLCParams
