@@ -407,15 +407,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		{
 			bool result = true;
 
-			// The result is true only when every visible pump reports a difference; && skips the
-			// later pumps once one returns false.
+			// The result is true when any visible pump reports a difference; || skips the later
+			// pumps once one returns true.
 			result = _configPumpA.IsDirty(dataList[TAB_PUMP_A]);
 
 			if (_ultraTab.Tabs[TAB_PUMP_B].Visible)
-				result = result && _configPumpB.IsDirty(dataList[TAB_PUMP_B]);
+				result = result || _configPumpB.IsDirty(dataList[TAB_PUMP_B]);
 
 			if (_ultraTab.Tabs[TAB_PUMP_C].Visible)
-				result = result && _configPumpC.IsDirty(dataList[TAB_PUMP_C]);
+				result = result || _configPumpC.IsDirty(dataList[TAB_PUMP_C]);
 
 			return result;
 		}
