@@ -124,11 +124,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             }
 
             // Setting the combo value raises _ultraComboValveType_ValueChanged. That handler marks
-            // the panel dirty, notifies the parent and raises ChangedValveType, so loading data
-            // here counts as an edit, as do the text assignments above.
+            // the panel dirty, notifies the parent and raises ChangedValveType, as do the text
+            // assignments above; the flag is cleared below, so loading data is not an edit.
             this.SetValveType(data.ValveInstalled, data.FlowChannelValve, data.ValveConfig.Model);
 
             _systemCheckData = data.SystemCheckConfig;
+
+            _isDirty = false;
         }
 
         /// <summary>
@@ -480,8 +482,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <param name="e"></param>
         private void _ultraCheckMobilePhaseMixing_CheckedChanged(object sender, EventArgs e)
         {
-            // Any change to the checked state counts as an edit, including the one made by
-            // SetPumpConfig.
+            // Any change to the checked state sets the flag, including the one made by
+            // SetPumpConfig, which clears it again when the load ends.
             _isDirty = true;
             if (this._parentUI != null)
             {
