@@ -164,7 +164,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			// 
 			// _ultraComboValveType
 			// 
-			this._ultraComboValveType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+			this._ultraComboValveType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 			resources.ApplyResources(this._ultraComboValveType, "_ultraComboValveType");
 			this._ultraComboValveType.Name = "_ultraComboValveType";
 			this._ultraComboValveType.ValueChanged += new System.EventHandler(this._ultraComboValveType_ValueChanged);
