@@ -378,10 +378,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         private void UpdateComboBox()
         {
             EnumMobilePhase selected = EnumMobilePhase.None;
-            if (this._ultraComboMobilePhaseName.Value != null)
+            if (this._ultraComboMobilePhaseName.Value is EnumMobilePhase)
             {
-                // The unchecked cast assumes the combo only holds enum values, as set by the
-                // methods in this class.
+                // Free-typed text is not a phase and leaves the selection at None, as in the
+                // getter.
                 selected = (EnumMobilePhase)this._ultraComboMobilePhaseName.Value;
             }
 
