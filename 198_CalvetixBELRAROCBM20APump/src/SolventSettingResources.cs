@@ -213,9 +213,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         }
 
         /// <summary>
-        /// The checks run in order: type, parse, shape, then write. Only a failed write returns
-        /// AccessDenied; every earlier failure returns InvalidValue or InvalidType. A null or empty
-        /// string is rejected before parsing.
+        /// The checks run in order: type, parse, shape, connection, then write. Only a failed write
+        /// returns AccessDenied and a missing connection Unavailable; every earlier failure returns
+        /// InvalidValue or InvalidType. A null or empty string is rejected before parsing.
         /// </summary>
         public IUCResourceResult SetResourceProperty(IUCKeyValue value)
         {
@@ -247,6 +247,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         if (!ValidateMobilePhaseSettings(settings))
                         {
                             return RCResourceResult.InvalidValue;
+                        }
+                        if (_control.CbmConnection == null)
+                        {
+                            return RCResourceResult.Unavailable;
                         }
                         if (!SetMobilePhaseSettings(settings))
                         {
