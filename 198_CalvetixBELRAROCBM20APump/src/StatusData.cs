@@ -62,8 +62,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         /// <summary>
         /// Makes a deep copy of the module entries, so changing a clone does not affect the source.
-        /// It assumes the source array has at least MAX_MODULES entries, and it fills null entries
-        /// with fresh defaults. If the source array is null, the copy's array is null as well.
+        /// The copy always has MAX_MODULES entries: slots beyond a shorter source array and null
+        /// entries get fresh defaults. If the source array is null, so is the copy's array.
         /// </summary>
         protected StatusData(StatusData obj)
         {
@@ -85,7 +85,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 ModuleStatusDataList = new ModuleStatusData[MAX_MODULES];
                 for (int i = 0; i < MAX_MODULES; ++i)
                 {
-                    if (obj.ModuleStatusDataList[i] != null)
+                    if (i < obj.ModuleStatusDataList.Length && obj.ModuleStatusDataList[i] != null)
                     {
                         ModuleStatusDataList[i] = (ModuleStatusData)obj.ModuleStatusDataList[i].Clone();
                     }
