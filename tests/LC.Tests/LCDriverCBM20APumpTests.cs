@@ -212,6 +212,8 @@ public class LCDriverCBM20APumpTests
         ((IUCUIConfigBase)ui).SetConfigSettings(xml);
         using (Form form = Show(ui))
         {
+            // Clean after loading, dirty after an edit of pump B only.
+            Assert.False(((IUCUIConfigModifyState)ui).IsDirty());
             Control pumpB = Field<Control>(Field<Control>(ui, "_pumpTypeUI"), "_configPumpB");
             Assert.Equal("LC20AD", Field<Control>(pumpB, "_ultraTextModel").Text);
             Assert.Equal("B", Field<Control>(pumpB, "_ultraTextPort").Text);
