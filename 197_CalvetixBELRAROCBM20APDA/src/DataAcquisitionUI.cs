@@ -83,7 +83,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
             // now set property for self
             this._ultraOptionDataAcquisitionTime.Enabled = !isReadOnly;
-            this._ultraNumericEndTime.ReadOnly = isReadOnly;
+            this._ultraNumericEndTime.ReadOnly = isReadOnly
+                || this._ultraOptionDataAcquisitionTime.CheckedIndex == 0;
 
         }
 
@@ -146,8 +147,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         private void ultraOptionDataAcquisitionTime_ValueChanged(object sender, EventArgs e)
         {
-            // The end time can only be edited while option 1 is checked.
-            this._ultraNumericEndTime.ReadOnly = (this._ultraOptionDataAcquisitionTime.CheckedIndex == 0);
+            // The end time can only be edited while option 1 is checked and the panel is not
+            // read-only.
+            this._ultraNumericEndTime.ReadOnly = (this._ultraOptionDataAcquisitionTime.CheckedIndex == 0) || this._isReadOnly;
 
             this.ValidateStopTime();
 
