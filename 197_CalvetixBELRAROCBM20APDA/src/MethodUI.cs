@@ -22,6 +22,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         private MethodUIProcedure _procedure = new MethodUIProcedure();
 
+        private bool _isReadOnly;
+
         private System.ComponentModel.IContainer components;
         private DataAcquisitionUI _dataAcquisitionUI;
         private Infragistics.Win.UltraWinEditors.UltraComboEditor _ultraComboTimeConstant;
@@ -191,11 +193,14 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <param name="readOnly">if set to <c>true</c> [read only].</param>
         public void SetReadOnlyMode(bool readOnly)
         {
-            // The option set has no read-only mode here, so it is disabled instead.
+            this._isReadOnly = readOnly;
+            // The option set has no read-only mode here, so it is disabled instead. Only the
+            // combo for the chosen unit, and the value combo only for type Other, is editable,
+            // and none of them while read-only.
             this._ultraOptionSetSampling.Enabled = !readOnly;
-            this._ultraComboSamplingHz.ReadOnly = readOnly;
-            this._ultraComboSamplingTime.ReadOnly = readOnly;
-            this._ultraComboTimeConstantValue.ReadOnly = readOnly;
+            this._ultraComboSamplingHz.ReadOnly = readOnly || (this._ultraOptionSetSampling.CheckedIndex != 0);
+            this._ultraComboSamplingTime.ReadOnly = readOnly || (this._ultraOptionSetSampling.CheckedIndex == 0);
+            this._ultraComboTimeConstantValue.ReadOnly = readOnly || !MethodData.EnumTimeConstantType.Other.Equals(this._ultraComboTimeConstant.Value);
             this._ultraComboTimeConstant.ReadOnly = readOnly;
 
             this._dataAcquisitionUI.SetReadOnlyMode(readOnly);
@@ -625,10 +630,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <param name="e">event</param>
         private void _ultraOptionSetSampling_ValueChanged(object sender, EventArgs e)
         {
-            // CheckedIndex 0 selects the Hz combo, 1 the time combo; exactly one of the two is
-            // editable at any time.
-            this._ultraComboSamplingTime.ReadOnly = this._ultraOptionSetSampling.CheckedIndex == 0;
-            this._ultraComboSamplingHz.ReadOnly = !this._ultraComboSamplingTime.ReadOnly;
+            // CheckedIndex 0 selects the Hz combo, 1 the time combo; at most one of the two is
+            // editable, and neither while read-only.
+            this._ultraComboSamplingTime.ReadOnly = this._ultraOptionSetSampling.CheckedIndex == 0 || this._isReadOnly;
+            this._ultraComboSamplingHz.ReadOnly = this._ultraOptionSetSampling.CheckedIndex != 0 || this._isReadOnly;
 
             // dirtyにする
             this.childUI_DirtyEvent();
@@ -685,9 +690,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
 
             MethodData.EnumTimeConstantType timeConstant = (MethodData.EnumTimeConstantType)this._ultraComboTimeConstant.Value;
-            // The value combo is editable only for the Other type; for every other type the
-            // procedure supplies the value.
-            this._ultraComboTimeConstantValue.ReadOnly = !(timeConstant == MethodData.EnumTimeConstantType.Other);
+            // The value combo is editable only for the Other type and not while read-only; for
+            // every other type the procedure supplies the value.
+            this._ultraComboTimeConstantValue.ReadOnly = !(timeConstant == MethodData.EnumTimeConstantType.Other) || this._isReadOnly;
 
             // サンプリングレートから時定数の許容値を調整
             this.AdjustTimeConstantValue();
