@@ -119,10 +119,16 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             procedure.DataAcuisition3D = this._ultraCheck3DAcqisition.Checked;
 
             // 波長最小
-            procedure.WavelengthMin = (int)this._ultraNumericWavelengthMin.Value;
+            if (this._ultraNumericWavelengthMin.Value is int)
+            {
+                procedure.WavelengthMin = (int)this._ultraNumericWavelengthMin.Value;
+            }
 
             // 波長最大
-            procedure.WavelengthMax = (int)this._ultraNumericWavelengthMax.Value;
+            if (this._ultraNumericWavelengthMax.Value is int)
+            {
+                procedure.WavelengthMax = (int)this._ultraNumericWavelengthMax.Value;
+            }
             
             procedure.Step = (MethodData.EnumStepType)this._ultraComboStep.Value;
         }
