@@ -196,15 +196,17 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // different root type, so both are checked.
             bool result = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out configDataObj);
 
-            _configData = configDataObj as ConfigData;
+            var configData = configDataObj as ConfigData;
 
-            if ((result == false) || (_configData == null))
+            if ((result == false) || (configData == null))
             {
-                // An invalid configuration is only logged. The previous UI state stays, but
-                // _configData is now null.
+                // An invalid configuration is only logged. The previous UI state and _configData
+                // stay.
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 return;
             }
+
+            _configData = configData;
 
             HeaderText = _configData.ModelName;
             HeaderSubText = _configData.GetTabLabel();
