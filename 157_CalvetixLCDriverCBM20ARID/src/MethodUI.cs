@@ -157,18 +157,20 @@ namespace Calvetix.LCDriver.CBM20A.RID
             // 機器構成を解析して保持
             // システムコントローラーからもらった XML を object に変換
             object configObj = null;
-            // A parse failure is only logged and leaves _configData null. SetMethodSettings and
-            // the validation code depend on that null to detect a missing configuration.
+            // A parse failure is only logged and leaves _configData as it was, so null until a
+            // valid configuration is set; SetMethodSettings uses that null to detect a missing
+            // configuration.
             bool isParsed = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out configObj);
 
             // 逆シリアライト化したデータを、ConfigData へキャストして、クラスにセット
-            _configData = configObj as ConfigData;
+            ConfigData configData = configObj as ConfigData;
 
-            if (!isParsed || _configData == null)
+            if (!isParsed || configData == null)
             {
                 this.NotifyLogEntry("error configuration XML", "error configuration XML");
                 return;
             }
+            _configData = configData;
 
             // UI 情報設定
             HeaderText = _configData.ModelName;
