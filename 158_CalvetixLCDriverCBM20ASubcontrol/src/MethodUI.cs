@@ -197,24 +197,24 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 				//データ変換
 				object o = null;
 				bool parsed = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out o);
-				_configData = o as ConfigData;
-				if (!parsed || _configData == null)
+				if (!parsed || o as ConfigData == null)
 				{
 					NotifyLogEntry("error configuration XML", "error configuration XML");
 					return;
 				}
+				_configData = o as ConfigData;
 			}
 			else
 			{
 				//データ変換
 				object o = null;
 				bool parsed = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out o);
-				_configData = o as ConfigData;
-				if (!parsed || _configData == null)
+				if (!parsed || o as ConfigData == null)
 				{
 					NotifyLogEntry("error configuration XML", "error configuration XML");
 					return;
 				}
+				_configData = o as ConfigData;
 			}
 
 			// HeaderSubText is cleared on every call, so a config load always resets it.
