@@ -82,14 +82,15 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         public void SetConfigSettings(string xmlConfigSettings)
         {
             object configData = null;
-            // A parse failure leaves _configData null and only logs. SetMethodSettings relies on
-            // that null to detect a bad configuration.
+            // A parse failure only logs and leaves _configData as it was, so null until a valid
+            // configuration is set. SetMethodSettings relies on that null to detect a missing
+            // configuration.
             bool parsed = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out configData);
-            this._configData = configData as ConfigData;
-            if (!parsed || this._configData == null) {
+            if (!parsed || configData as ConfigData == null) {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 return;
             }
+            this._configData = configData as ConfigData;
 
             #region ヘッダテキスト
             this.HeaderText = this.GetModelName(this._configData.Model);
