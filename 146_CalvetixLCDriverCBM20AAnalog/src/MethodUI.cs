@@ -126,15 +126,15 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         {
             // コンフィグ情報を保持する
             object outConfigData;
-            // On a parse failure _configData is left null and only a log entry is raised; no
+            // On a parse failure _configData is left as it was and only a log entry is raised; no
             // exception is thrown.
             bool b = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out outConfigData);
-            _configData = outConfigData as ConfigData;
-            if (!b || _configData == null)
+            if (!b || outConfigData as ConfigData == null)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 return;
             }
+            _configData = outConfigData as ConfigData;
 
             // ヘッダに表示するモデル名設定
             HeaderText = _configData.ModelName;
