@@ -81,12 +81,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         {
             object parsed = null;
             bool succeeded = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out parsed);
-            _configData = parsed as ConfigData;
-            if (!succeeded || _configData == null)
+            if (!succeeded || parsed as ConfigData == null)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 return;
             }
+            _configData = parsed as ConfigData;
 
             HeaderText = _configData.ModelName;
             HeaderSubText = GetInjectionTypeText();
