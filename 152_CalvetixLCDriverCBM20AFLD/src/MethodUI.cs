@@ -177,17 +177,17 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             object obj = null;
             bool successParse =
                 XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out obj);
-            _configData = obj as ConfigData;
 
-            // On a parse failure the error is only logged. _configData is left null and nothing
-            // below runs, so no headers, visibility or trace info are set.
-            if (!successParse || _configData == null)
+            // On a parse failure the error is only logged. _configData is left as it was and
+            // nothing below runs, so no headers, visibility or trace info are set.
+            if (!successParse || obj as ConfigData == null)
             {
                 this.NotifyLogEntry(
                       "error configuration XML",
                       "error configuration XML");
                 return;
             }
+            _configData = obj as ConfigData;
 
             this.HeaderText = _configData.ModelName;
             this.HeaderSubText = _configData.GetTabLabel();
