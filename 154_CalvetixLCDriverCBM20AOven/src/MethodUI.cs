@@ -118,14 +118,14 @@ namespace Calvetix.LCDriver.CBM20A.Oven
             object objConfig = null;
             // TryParse may succeed yet yield an object of another type; the "as" cast plus null
             // check covers both a parse failure and a wrong root type. On failure the previous
-            // configuration is lost and only a log entry is raised.
+            // configuration is kept and only a log entry is raised.
             bool parseResult = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out objConfig);
-            this._configData = objConfig as ConfigData;
-            if (false == parseResult || null == this._configData)
+            if (false == parseResult || null == objConfig as ConfigData)
             {
                 this.NotifyLogEntry("error configuration XML", "error configuration XML");
                 return;
             }
+            this._configData = objConfig as ConfigData;
 
             base.HeaderText = this._configData.ModelName;
             base.HeaderSubText = this._configData.GetTabLabel();
