@@ -96,8 +96,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                 if (!isSucceeded || configB == null)
                 {
                     // On a parse failure this returns without touching the header, layout or
-                    // _data. Any earlier _configData stays in place, except in the parallel
-                    // branches, where it has already been overwritten with null.
+                    // _data. Any earlier _configData stays in place, as in the parallel branches.
                     NotifyLogEntry("error configuration XML", "error configuration XML");
                     return;
                 }
@@ -111,23 +110,23 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             {
                 object actual = null;
                 bool isSucceeded = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out actual);
-                _configData = actual as ConfigData;
-                if (!isSucceeded || _configData == null)
+                if (!isSucceeded || actual as ConfigData == null)
                 {
                     NotifyLogEntry("error configuration XML", "error configuration XML");
                     return;
                 }
+                _configData = actual as ConfigData;
             }
             else
             {
                 object actual = null;
                 bool isSucceeded = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out actual);
-                _configData = actual as ConfigData;
-                if (!isSucceeded || _configData == null)
+                if (!isSucceeded || actual as ConfigData == null)
                 {
                     NotifyLogEntry("error configuration XML", "error configuration XML");
                     return;
                 }
+                _configData = actual as ConfigData;
             }
 
             // From here on, _configData is non-null and its Model decides panel visibility, layout
