@@ -162,10 +162,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             // コンフィグ内容をセットする
             object configData = null;
             bool isOK = XmlUtil.TryParse((string)xmlConfigSettings, ConfigData.Serializer, out configData);
-            // The field is overwritten before the check, so after a failed parse the configuration
-            // is null even if a valid one was set earlier.
-            _configData = configData as ConfigData;
-            if (!isOK || _configData == null)
+            // The field is set only after the check, so a failed parse keeps the configuration
+            // set earlier.
+            if (!isOK || configData as ConfigData == null)
             {
                 NotifyLogEntry(Properties.Resources.InvalidConfigurationSettingsLocalized,
                                Properties.Resources.InvalidConfigurationSettingsEn);
@@ -174,6 +173,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 // and only a log entry is written.
                 return;
             }
+            _configData = configData as ConfigData;
 
             // An unknown model yields an empty header text.
             base.HeaderText = this.GetModelName(_configData.Model);
