@@ -865,7 +865,10 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         /// <param name="e"></param>
         private void OptionSetSampling_ValueChanged(object sender, System.EventArgs e)
         {
-            UpdateSamplingCombos();
+            if (!this._isReadOnly)
+            {
+                UpdateSamplingCombos();
+            }
 
             FireDirtyEvent();
         }
