@@ -758,7 +758,10 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         /// </summary>
         private void OptionSetSampling_ValueChanged(object sender, EventArgs e)
         {
-            UpdateSamplingCombos();
+            if (!_isReadOnly)
+            {
+                UpdateSamplingCombos();
+            }
 
             // オプションセットが変更した場合も、DirtyとしてUIに表示する
             UserControlUI_DirtyEvent();
