@@ -125,7 +125,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // 
             // _ultraComboRecycleMode
             // 
-            this._ultraComboRecycleMode.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this._ultraComboRecycleMode.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             resources.ApplyResources(this._ultraComboRecycleMode, "_ultraComboRecycleMode");
             this._ultraComboRecycleMode.Name = "_ultraComboRecycleMode";
             this._ultraComboRecycleMode.ValueChanged += new System.EventHandler(this.Combo_ValueChanged);
