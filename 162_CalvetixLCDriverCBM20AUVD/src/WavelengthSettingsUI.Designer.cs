@@ -141,7 +141,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             // 
             // _ultraComboLamp
             // 
-            this._ultraComboLamp.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this._ultraComboLamp.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             resources.ApplyResources(this._ultraComboLamp, "_ultraComboLamp");
             this._ultraComboLamp.Name = "_ultraComboLamp";
             this._ultraComboLamp.ValueChanged += new System.EventHandler(this.Combo_ValueChanged);
