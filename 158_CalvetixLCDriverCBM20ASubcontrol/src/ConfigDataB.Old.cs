@@ -283,15 +283,16 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         /// </summary>
         protected ConfigDataB(ConfigDataB obj)
         {
-            // Copies the object field by field. DemoMode and ModelShortName are not copied, so a
-            // clone starts with DemoMode false and ModelShortName null.
+            // Copies the object field by field, DemoMode and ModelShortName included.
             this.Version = obj.Version;
+            this.DemoMode = obj.DemoMode;
             this.Type = obj.Type;
 
             if (obj.ConnectionInfo != null) { this.ConnectionInfo = (ConnectionInfo)obj.ConnectionInfo.Clone(); }
             this.Model = obj.Model;
 
             this.ModelName = obj.ModelName;
+            this.ModelShortName = obj.ModelShortName;
             this.SerialNumber = obj.SerialNumber;
             this.ROMVersion = obj.ROMVersion;
             this.UnitID = obj.UnitID;
