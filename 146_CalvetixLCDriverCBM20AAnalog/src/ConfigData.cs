@@ -90,9 +90,9 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         /// <param name="obj"></param>
         protected ConfigData(ConfigData obj)
         {
-            // DemoMode and ModelShortName are not copied here, so a clone has false and null for
-            // them.
+            // DemoMode and ModelShortName are copied as well.
             this.Version = obj.Version;
+            this.DemoMode = obj.DemoMode;
             this.Type = obj.Type;
             if (obj.ConnectionInfo != null)
             {
@@ -101,6 +101,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             }
             this.Model = obj.Model;
             this.ModelName = obj.ModelName;
+            this.ModelShortName = obj.ModelShortName;
             this.UnitID = obj.UnitID;
             this.HasDeviceConfig = obj.HasDeviceConfig;
         }
