@@ -239,6 +239,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         protected ConfigData(ConfigData obj)
         {
             this.Version = obj.Version;
+            this.DemoMode = obj.DemoMode;
             this.Type = obj.Type;
             // Nested objects are cloned rather than shared, so changing the copy's connection or
             // device list leaves the source as it was. A null in the source stays null in the
