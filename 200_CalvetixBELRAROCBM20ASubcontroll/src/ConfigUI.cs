@@ -947,6 +947,10 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 
             // The designer wires this handler to SelectionChanged, not ValueChanged as for the
             // other combos.
+            if (this._ultraComboDegassingUnit.SelectedItem == null)
+            {
+                return;
+            }
             DegassingUnitData.EnumDegassingUnitType degassingUnitType = (DegassingUnitData.EnumDegassingUnitType)this._ultraComboDegassingUnit.SelectedItem.DataValue;
             if (degassingUnitType == DegassingUnitData.EnumDegassingUnitType.None)
             {
