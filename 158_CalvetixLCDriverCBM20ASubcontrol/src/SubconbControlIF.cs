@@ -206,7 +206,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
         protected override bool OnDownloadMethod(MethodDataB data, bool newMethod)
         {
             // 実行中の場合、ダウンロードは動作しないものとする
-            if ((this._cbm.EnableOverlapInjection) && (!newMethod))
+            if ((this._cbm == null) || ((this._cbm.EnableOverlapInjection) && (!newMethod)))
             {
                 return false;
             }
