@@ -198,7 +198,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 		/// </summary>
 		protected override bool OnDownloadMethod(MethodData data, bool newMethod)
 		{
-			if (this._cbm.EnableOverlapInjection && (newMethod == false))
+			if (this._cbm == null || (this._cbm.EnableOverlapInjection && (newMethod == false)))
 			{
 				return false;
 			}
