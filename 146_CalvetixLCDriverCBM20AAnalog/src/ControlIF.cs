@@ -177,7 +177,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             // With overlap injection enabled, only a new method is applied. Re-downloading the
             // current method is skipped and returns false. Only the acquisition and sampling
             // fields are copied.
-            if (!(this._cbm.EnableOverlapInjection && !newMethod))
+            if (!(this._cbm != null && this._cbm.EnableOverlapInjection && !newMethod))
             {
                 this._methodData.DataAcquisition = data.DataAcquisition;
                 this._methodData.UseAcquisitionStopTime = data.UseAcquisitionStopTime;
