@@ -217,7 +217,7 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             // With overlapped injection enabled, only a new method can be downloaded; downloading
             // into an existing method is refused.
-            if (_cbm.EnableOverlapInjection && !newMethod)
+            if (_cbm == null || (_cbm.EnableOverlapInjection && !newMethod))
             {
                 return false;
             }
