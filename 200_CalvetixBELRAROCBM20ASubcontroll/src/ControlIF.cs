@@ -221,7 +221,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		protected override bool OnDownloadMethod(MethodData data, bool newMethod)
 		{
 			// Overlap injection中のメソッドの送信はできない。
-			if (_cbm.EnableOverlapInjection && !newMethod)
+			if (_cbm == null || (_cbm.EnableOverlapInjection && !newMethod))
 			{
 				// While overlap injection is on, only a new method may be sent; changing the
 				// running one returns false.
