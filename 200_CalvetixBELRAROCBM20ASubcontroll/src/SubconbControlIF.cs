@@ -156,7 +156,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		{
 			// With overlap injection enabled, only a new method is downloaded; a re-download of
 			// the current method returns false and leaves the hardware untouched.
-			if (_cbm.EnableOverlapInjection && newMethod == false) { return false; }
+			if (_cbm == null || (_cbm.EnableOverlapInjection && newMethod == false)) { return false; }
 
 			// All properties are converted and sent in one batch, then written back into
 			// _methodData, so _methodData reflects what was sent rather than the incoming data
