@@ -309,7 +309,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// </summary>
         protected override bool OnDownloadMethod(MethodData data, bool newMethod)
         {
-            if (_cbm.EnableOverlapInjection && !newMethod)
+            if (_cbm == null || (_cbm.EnableOverlapInjection && !newMethod))
             {
                 return false;
             }
