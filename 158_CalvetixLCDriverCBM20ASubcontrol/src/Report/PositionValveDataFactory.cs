@@ -76,10 +76,10 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller.Report
                 // so it is treated like a missing one.
                 var rcValue = rcValueCollection.FirstOrDefault(onevalue => onevalue.ID == valvePositionId) as IUCKeyValueInt;
                 var rcId = rcIdCollection.FirstOrDefault(onevalue => onevalue.ID == valvePositionId);
-                // If both are missing for any valve, the whole section is dropped, along with the
-                // tables already built for the earlier valves. If only one is missing, the code
-                // continues.
-                if (rcValue == null && rcId == null)
+                // If the id is missing for any valve, the whole section is dropped, along with the
+                // tables already built for the earlier valves. If only the value is missing, the
+                // code continues.
+                if (rcId == null)
                 {
                     return null;
                 }
