@@ -1142,7 +1142,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpAName)
                 {
                     this._warmUpPumpAName = value;
-                    NotifyPropertyChanged("WarmUpPumpAName");
+                    NotifyPropertyChanged("WarmUpPump1Name");
                 }
             }
         }
@@ -1158,7 +1158,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpAFlow)
                 {
                     this._warmUpPumpAFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpAFlow");
+                    NotifyPropertyChanged("WarmUpPump1Flow");
                 }
             }
         }
@@ -1174,7 +1174,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpAVisible)
                 {
                     this._warmUpPumpAVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpAVisible");
+                    NotifyPropertyChanged("WarmUpPump1Visible");
                 }
             }
         }
@@ -1190,7 +1190,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpBName)
                 {
                     this._warmUpPumpBName = value;
-                    NotifyPropertyChanged("WarmUpPumpBName");
+                    NotifyPropertyChanged("WarmUpPump2Name");
                 }
             }
         }
@@ -1206,7 +1206,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpBFlow)
                 {
                     this._warmUpPumpBFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpBFlow");
+                    NotifyPropertyChanged("WarmUpPump2Flow");
                 }
             }
         }
@@ -1222,7 +1222,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpBVisible)
                 {
                     this._warmUpPumpBVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpBVisible");
+                    NotifyPropertyChanged("WarmUpPump2Visible");
                 }
             }
         }
@@ -1238,7 +1238,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpCName)
                 {
                     this._warmUpPumpCName = value;
-                    NotifyPropertyChanged("WarmUpPumpCName");
+                    NotifyPropertyChanged("WarmUpPump3Name");
                 }
             }
         }
@@ -1254,7 +1254,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpCFlow)
                 {
                     this._warmUpPumpCFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpCFlow");
+                    NotifyPropertyChanged("WarmUpPump3Flow");
                 }
             }
         }
@@ -1270,7 +1270,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpCVisible)
                 {
                     this._warmUpPumpCVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpCVisible");
+                    NotifyPropertyChanged("WarmUpPump3Visible");
                 }
             }
         }
@@ -1286,7 +1286,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpDName)
                 {
                     this._warmUpPumpDName = value;
-                    NotifyPropertyChanged("WarmUpPumpDName");
+                    NotifyPropertyChanged("WarmUpPump4Name");
                 }
             }
         }
@@ -1302,7 +1302,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpDFlow)
                 {
                     this._warmUpPumpDFlow = value;
-                    NotifyPropertyChanged("WarmUpPumpDFlow");
+                    NotifyPropertyChanged("WarmUpPump4Flow");
                 }
             }
         }
@@ -1318,7 +1318,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._warmUpPumpDVisible)
                 {
                     this._warmUpPumpDVisible = value;
-                    NotifyPropertyChanged("WarmUpPumpDVisible");
+                    NotifyPropertyChanged("WarmUpPump4Visible");
                 }
             }
         }
