@@ -589,7 +589,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             }
             catch (InvalidCastException)
             {
-                // InvalidCastException 以外のエラーは想定しにくいので検査しません
+                value = 0.0;
+            }
+            catch (NullReferenceException)
+            {
+                // An empty editor (null value) reads as 0.0 as well.
                 value = 0.0;
             }
 
