@@ -141,11 +141,18 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         protected StatusData(StatusData obj)
         {
             // SilStatus, IsBusy, IsReady, IsError, KeyLock, SystemCheckLastResult,
-            // SystemCheckLastDateChecked and ErrorDetail are not copied, so a clone holds their
-            // defaults.
+            // SystemCheckLastDateChecked and ErrorDetail are copied as well.
             this.Event = obj.Event;
             this.StopTime = obj.StopTime;
             this.RunTime = obj.RunTime;
+            this.SilStatus = obj.SilStatus;
+            this.IsBusy = obj.IsBusy;
+            this.IsReady = obj.IsReady;
+            this.IsError = obj.IsError;
+            this.KeyLock = obj.KeyLock;
+            this.SystemCheckLastResult = obj.SystemCheckLastResult;
+            this.SystemCheckLastDateChecked = obj.SystemCheckLastDateChecked;
+            this.ErrorDetail = obj.ErrorDetail;
             this.Status1 = obj.Status1;
             this.Status2 = obj.Status2;
             this.Status3 = obj.Status3;
@@ -160,11 +167,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             #region InlinePurge
             this.SystemCheckRunState = obj.SystemCheckRunState;
 
-            // Clone is called without a null check; if SystemCheckTimeTable or SystemCheckProgress
-            // is null, as after the default constructor, this throws NullReferenceException.
-            this.SystemCheckTimeTable = (SystemCheckTimeTable)obj.SystemCheckTimeTable.Clone();
+            // Null system-check members, as the default constructor leaves them, stay null in the
+            // copy.
+            this.SystemCheckTimeTable = obj.SystemCheckTimeTable == null ? null : (SystemCheckTimeTable)obj.SystemCheckTimeTable.Clone();
 
-            this.SystemCheckProgress = (SystemCheckProgress)obj.SystemCheckProgress.Clone();
+            this.SystemCheckProgress = obj.SystemCheckProgress == null ? null : (SystemCheckProgress)obj.SystemCheckProgress.Clone();
 
             this.AutoPurgeRunState = obj.AutoPurgeRunState;
 
@@ -188,8 +195,8 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <returns>作成したCopyオブジェクト</returns>
         public Object Clone()
         {
-            // Goes through the copy constructor, so the same fields are left out and the same null
-            // cases throw.
+            // Goes through the copy constructor, so every field is copied and null system-check
+            // members stay null.
             return new StatusData(this);
         }
 
