@@ -29,9 +29,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <param name="config"></param>
         public SystemControllerProperty(ConfigData config)
         {
-            // This constructor only stores the configuration; the warm-up label and format
-            // dictionaries are filled by the XML constructor alone.
+            // The warm-up label and format dictionaries are built here as in the XML constructor.
             this._configData = config;
+            this.CreateWarmupFlowDictionaries();
         }
 
         /// <summary>
