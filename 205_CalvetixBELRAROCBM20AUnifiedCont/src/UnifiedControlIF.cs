@@ -1108,11 +1108,15 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
         }
 
         /// <summary>
-        /// Both explicit disposal and finalization run TerminateDevice, which tears down the
-        /// modules and both connections.
+        /// Explicit disposal runs TerminateDevice, which tears down the modules and both
+        /// connections. Finalization touches no other object, since they may already be finalized.
         /// </summary>
         protected virtual void Dispose(bool disposing)
         {
+            if (!disposing)
+            {
+                return;
+            }
             TerminateDevice();
         }
 
