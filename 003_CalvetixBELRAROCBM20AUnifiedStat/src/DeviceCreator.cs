@@ -162,7 +162,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                         {
                             // Pumps read ModulePort only under ModuleConfig. The '//' axis still
                             // takes the first match in document order.
-                            string portNumber = document.DocumentElement.SelectSingleNode("//ModuleConfig//ModulePort").InnerText;
+                            XmlNode portNode = document.DocumentElement.SelectSingleNode("//ModuleConfig//ModulePort");
+                            string portNumber = portNode != null ? portNode.InnerText : string.Empty;
                             if (Enum.IsDefined(typeof(EnumModulePort), portNumber))
                             {
                                 port = (EnumModulePort)Enum.Parse(typeof(EnumModulePort), portNumber);
@@ -175,7 +176,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
                         {
                             // These units take the first ModulePort anywhere in the document, not
                             // only one under ModuleConfig.
-                            string portNumber = document.DocumentElement.SelectSingleNode("//ModulePort").InnerText;
+                            XmlNode portNode = document.DocumentElement.SelectSingleNode("//ModulePort");
+                            string portNumber = portNode != null ? portNode.InnerText : string.Empty;
                             if (Enum.IsDefined(typeof(EnumModulePort), portNumber))
                             {
                                 port = (EnumModulePort)Enum.Parse(typeof(EnumModulePort), portNumber);
