@@ -479,6 +479,26 @@ public class LCDriverCBM20AUVDTests
     }
 
     [Fact]
+    public void MethodFormKeepsItsConfigurationWhenAnUnreadableOneFollows()
+    {
+        string config = Config("UnitID", "UV-7");
+        IUCProcessIFMethod process = Process(config);
+        var ui = (Calvetix.UniversalControl.UI.MethodInterfaces.IUCUIMethodBase)Create("MethodUI");
+        ui.SetConfigSettings(config);
+        using (Form form = Show((Control)ui))
+        {
+            ui.SetMethodSettings(Method(process, "Response", "6"));
+            // An empty configuration is only logged; the form goes on with the one it had.
+            ui.SetConfigSettings(string.Empty);
+            Assert.True(ui.ValidateMethodSettings());
+            string back;
+            ui.GetMethodSettings(out back);
+            Assert.Equal("6", XElement.Parse(back).Element("Response").Value);
+            Assert.Equal("UV-7", XElement.Parse(XElement.Parse(back).Element("ConfigurationXml").Value).Element("UnitID").Value);
+        }
+    }
+
+    [Fact]
     public void MethodXmlWithAnotherRootLeavesTheMethodAsItWas()
     {
         IUCProcessIFMethod process = Process(Config());
