@@ -447,6 +447,30 @@ public class LCDriverCBM20ARIDTests
     }
 
     [Fact]
+    public void ReadOnlyMethodFormKeepsBothSamplingCombosLockedWhenAMethodIsLoaded()
+    {
+        string config = Configured(0);
+        var process = Process(config);
+        var ui = Create<Calvetix.UniversalControl.UI.MethodInterfaces.IUCUIMethodModifyState>("MethodUI");
+        ui.SetConfigSettings(config);
+        using (Show((Control)ui))
+        {
+            ui.SetMethodSettings(Edit(Method(process), "SamplingRateSelectMode", "0"));
+            ui.SetReadOnlyMode(true);
+            // A method that gives the sampling by time instead of by rate is opened in the locked form.
+            ui.SetMethodSettings(Edit(Method(process), "SamplingRateSelectMode", "1"));
+            Application.DoEvents();
+            Assert.Equal(new[] { true, true }, new[] { "_ultraComboSamplingHz", "_ultraComboSamplingTime" }
+                .Select(n => ((Infragistics.Win.UltraWinEditors.UltraComboEditor)Named((Control)ui, n)).ReadOnly));
+
+            // Unlocked, only the combo of the chosen input is editable.
+            ui.SetReadOnlyMode(false);
+            Assert.Equal(new[] { true, false }, new[] { "_ultraComboSamplingHz", "_ultraComboSamplingTime" }
+                .Select(n => ((Infragistics.Win.UltraWinEditors.UltraComboEditor)Named((Control)ui, n)).ReadOnly));
+        }
+    }
+
+    [Fact]
     public void ControlReadsTheDetectorStatusAndSendsSettingsAndCommandsThroughTheController()
     {
         using (var controller = new Controller(0))
