@@ -397,7 +397,10 @@ namespace Calvetix.LCDriver.CbmNet
 				{
 					// The event is raised asynchronously so that handlers cannot block or re-enter
 					// this call; EndInvoke is done in CommErrorCallback.
-					CommErrorEvent.BeginInvoke(errCode, CommErrorCallback, CommErrorEvent);
+					foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+					{
+						handler.BeginInvoke(errCode, CommErrorCallback, handler);
+					}
 				}
 			}
 
@@ -472,7 +475,10 @@ namespace Calvetix.LCDriver.CbmNet
 						//#51458 PDA機器の回線切断イベントを追加する、修正を取り込み。(2014/4/10)
 						if (CommErrorEvent != null)
 						{
-							CommErrorEvent.BeginInvoke(errCode, CommErrorCallback, CommErrorEvent);
+							foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+							{
+								handler.BeginInvoke(errCode, CommErrorCallback, handler);
+							}
 						}
 						// After a failure in mid-reply the link is closed, but the answer code
 						// below is still taken from the partial header, and ret carries the error.
@@ -506,7 +512,10 @@ namespace Calvetix.LCDriver.CbmNet
 				//#51458 PDA機器の回線切断イベントを追加する、修正を取り込み。(2014/4/10)
 				if (CommErrorEvent != null)
 				{
-					CommErrorEvent.BeginInvoke(errCode, CommErrorCallback, CommErrorEvent);
+					foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+					{
+						handler.BeginInvoke(errCode, CommErrorCallback, handler);
+					}
 				}
 			}
 			
@@ -577,7 +586,10 @@ namespace Calvetix.LCDriver.CbmNet
 						//#51458 PDA機器の回線切断イベントを追加する、修正を取り込み。(2014/4/10)
 						if (CommErrorEvent != null)
 						{
-							CommErrorEvent.BeginInvoke(errCode, CommErrorCallback, CommErrorEvent);
+							foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+							{
+								handler.BeginInvoke(errCode, CommErrorCallback, handler);
+							}
 						}
 						break;
 					}
@@ -600,7 +612,10 @@ namespace Calvetix.LCDriver.CbmNet
 				//#51458 PDA機器の回線切断イベントを追加する、修正を取り込み。(2014/4/10)
 				if (CommErrorEvent != null)
 				{
-					CommErrorEvent.BeginInvoke(errCode, CommErrorCallback, CommErrorEvent);
+					foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+					{
+						handler.BeginInvoke(errCode, CommErrorCallback, handler);
+					}
 				}
 			}
 
