@@ -302,7 +302,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 {
                     // The event is raised asynchronously so handlers cannot block or re-enter the
                     // failing call; CommErrorCallback ends the call.
-                    CommErrorEvent.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+                    foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+                    {
+                        handler.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), handler);
+                    }
                 }
             }
 
@@ -382,7 +385,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                         // ベントを発信
                         if (CommErrorEvent != null)
                         {
-                            CommErrorEvent.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+                            foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+                            {
+                                handler.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), handler);
+                            }
                         }
                         break;
                     }
@@ -414,7 +420,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 // ベントを発信
                 if (CommErrorEvent != null)
                 {
-                    CommErrorEvent.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+                    foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+                    {
+                        handler.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), handler);
+                    }
                 }
             }
 
@@ -485,7 +494,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                         // ベントを発信
                         if (CommErrorEvent != null)
                         {
-                            CommErrorEvent.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+                            foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+                            {
+                                handler.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), handler);
+                            }
                         }
                         break;
                     }
@@ -509,7 +521,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 // ベントを発信
                 if (CommErrorEvent != null)
                 {
-                    CommErrorEvent.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+                    foreach (CbmCommErrorEventHandler handler in CommErrorEvent.GetInvocationList())
+                    {
+                        handler.BeginInvoke(errCode, new AsyncCallback(CommErrorCallback), handler);
+                    }
                 }
             }
 
