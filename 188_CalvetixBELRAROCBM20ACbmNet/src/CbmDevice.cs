@@ -262,7 +262,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 {
                     // The handler is invoked asynchronously so that it cannot re-enter this call
                     // while the I/O path is failing.
-                    _commErrorHandler.BeginInvoke(er, new AsyncCallback(CommErrorCallback), _commErrorHandler);
+                    foreach (CbmCommErrorEventHandler handler in _commErrorHandler.GetInvocationList())
+                    {
+                        handler.BeginInvoke(er, new AsyncCallback(CommErrorCallback), handler);
+                    }
                 }
             }
 
@@ -324,7 +327,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 Close();
                 if (_commErrorHandler != null)
                 {
-                    _commErrorHandler.BeginInvoke(er, new AsyncCallback(CommErrorCallback), _commErrorHandler);
+                    foreach (CbmCommErrorEventHandler handler in _commErrorHandler.GetInvocationList())
+                    {
+                        handler.BeginInvoke(er, new AsyncCallback(CommErrorCallback), handler);
+                    }
                 }
             }
 
