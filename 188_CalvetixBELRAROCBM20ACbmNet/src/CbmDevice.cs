@@ -295,41 +295,40 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             lock (_device)
             {
                 _rcvBuf.Clear();
-                // The receive buffer is shared, so clearing it and reading into it stay under the
-                // device lock.
+                // The receive buffer is shared, so clearing it, reading into it and taking the
+                // answer and data out of it all stay under the device lock.
                 rt = _device.Read(_rcvBuf.Buffer, 0, count + ETHERNET_HDLEN, out size);
-            }
-
-            if (rt == 0)
-            {
-                // A nonzero answer code maps to an error even when the transport succeeded; the
-                // data is copied only on success.
-                switch (_rcvBuf.AnswerCode)
+                if (rt == 0)
                 {
-                    case ANS_NOERROR:
-                        _rcvBuf.CopyToByteArray(buffer, offset);
-                        actual = (int)(_rcvBuf.Length);
-                        break;
-                    case ANS_INVALIDFUNC:
-                        rt = E_NOTEXEC;
-                        break;
-                    case ANS_INVALIDVALUE:
-                        rt = E_RANGE;
-                        break;
-                    default:
-                        rt = E_COMM;
-                        break;
-                }
-            }
-            else
-            {
-                int er = _device.ErrorCode;
-                Close();
-                if (_commErrorHandler != null)
-                {
-                    foreach (CbmCommErrorEventHandler handler in _commErrorHandler.GetInvocationList())
+                    // A nonzero answer code maps to an error even when the transport succeeded;
+                    // the data is copied only on success.
+                    switch (_rcvBuf.AnswerCode)
                     {
-                        handler.BeginInvoke(er, new AsyncCallback(CommErrorCallback), handler);
+                        case ANS_NOERROR:
+                            _rcvBuf.CopyToByteArray(buffer, offset);
+                            actual = (int)(_rcvBuf.Length);
+                            break;
+                        case ANS_INVALIDFUNC:
+                            rt = E_NOTEXEC;
+                            break;
+                        case ANS_INVALIDVALUE:
+                            rt = E_RANGE;
+                            break;
+                        default:
+                            rt = E_COMM;
+                            break;
+                    }
+                }
+                else
+                {
+                    int er = _device.ErrorCode;
+                    Close();
+                    if (_commErrorHandler != null)
+                    {
+                        foreach (CbmCommErrorEventHandler handler in _commErrorHandler.GetInvocationList())
+                        {
+                            handler.BeginInvoke(er, new AsyncCallback(CommErrorCallback), handler);
+                        }
                     }
                 }
             }
