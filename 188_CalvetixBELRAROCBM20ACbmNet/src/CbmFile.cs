@@ -432,7 +432,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 _txBuf[0] = (byte)'I';
                 _txBuf[1] = (byte)'W';
                 _txBuf[2] = (byte)_fh;
-                Array.Copy(buff, i, _txBuf, 3, writeLen);
+                Array.Copy(buff, index + i, _txBuf, 3, writeLen);
                 if ((ret = PutGet(_txBuf, writeLen + 3, _rxBuf, 4)) != 0)
                 {
                     break;
