@@ -51,6 +51,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 			{
 				_isAverageMode = true;
 				_average = new PDAMultiChromatogram_Average(_wavelengthFrom - _bandwidth / 2, _wavelengthTo + _bandwidth / 2, _useReference);
+				_average.SetElementWavelengthTable(table);
 			}
 		}
 
