@@ -1785,9 +1785,16 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             int month = ((tmp2 >> 5) & 0x0F); // ビット後、月(4ビット)
             int day = ((tmp2) & 0x1F); // ビット後、日(5ビット)
             // A month or day of zero, or a field out of range such as hour 31 or second 62, makes
-            // the DateTime constructor throw ArgumentOutOfRangeException. That exception passes
-            // out through LEVT.FromByteArray, so one malformed record stops the whole parse.
-            devevent._date = new DateTime(year, month, day, hour, minute, second);
+            // the DateTime constructor throw, so such a record keeps its unit and code with
+            // DateTime.MinValue as its date.
+            try
+            {
+                devevent._date = new DateTime(year, month, day, hour, minute, second);
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                devevent._date = DateTime.MinValue;
+            }
 
             return devevent;
         }
