@@ -186,6 +186,9 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 			catch (SocketException)
 			{
 			}
+			catch (ObjectDisposedException)
+			{
+			}
 
 			// Close throws a NullReferenceException if Open was never called or Close has already
 			// run, because _socket is null then.
