@@ -126,6 +126,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 					time = new double[0];
 					data = new double[0];
 				}
+				PrependReserveData(ref time, ref data);
 			}
 
 			// End of data is reported to the reader once only; later calls return false until
@@ -305,6 +306,26 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 				_reserveTime.Enqueue(time);
 				_reserveData.Enqueue(data);
 			}
+		}
+
+		/// <summary>
+		/// Puts the reserved batches, oldest first, in front of the given points. Called under the
+		/// data lock.
+		/// </summary>
+		private void PrependReserveData(ref double[] time, ref double[] data)
+		{
+			if (_reserveData.Count == 0) return;
+			List<double> t = new List<double>();
+			List<double> d = new List<double>();
+			while (_reserveData.Count > 0)
+			{
+				t.AddRange(_reserveTime.Dequeue());
+				d.AddRange(_reserveData.Dequeue());
+			}
+			t.AddRange(time);
+			d.AddRange(data);
+			time = t.ToArray();
+			data = d.ToArray();
 		}
 		#endregion
 	}
