@@ -46,18 +46,21 @@ namespace Calvetix.LCDriver.CbmNet
         /// <param name="endTime"></param>
         public void Reset(int endTime = 0)
         {
-            _start = false;
-            _firstRT = 0;
-            _samplingPeriod = 100;
-            _endOfData = false;
-            _endOfDataAcquired = false;
-            _data.Clear();
-            _flag.Clear();
-            _reserveData.Clear();
-            _reserveTime.Clear();
-            // The end time is scaled by 600 into the same units as the RT values, so an end time
-            // of 5 becomes 3000; 0 turns the end-time check off.
-            _endTime = endTime * 600;
+            lock (_data)
+            {
+                _start = false;
+                _firstRT = 0;
+                _samplingPeriod = 100;
+                _endOfData = false;
+                _endOfDataAcquired = false;
+                _data.Clear();
+                _flag.Clear();
+                _reserveData.Clear();
+                _reserveTime.Clear();
+                // The end time is scaled by 600 into the same units as the RT values, so an end
+                // time of 5 becomes 3000; 0 turns the end-time check off.
+                _endTime = endTime * 600;
+            }
         }
 
         /// <summary>
@@ -557,19 +560,22 @@ namespace Calvetix.LCDriver.CbmNet
             /// </summary>
             public void Reset(int endTime = 0)
             {
-                _start = false;
-                _RT = 0;
-                _firstRT = 0;
-                _firstDataArrived = false;
-                _endOfData = false;
-                _endOfDataAcquired = false;
-                _time.Clear();
-                _data.Clear();
-                _startOffset = 0.0;
-                _samplingPeriod = 640;
-                _endTime = endTime * 600;
-                _lastTime = 0;
-                _lastData = 0.0;
+                lock (_data)
+                {
+                    _start = false;
+                    _RT = 0;
+                    _firstRT = 0;
+                    _firstDataArrived = false;
+                    _endOfData = false;
+                    _endOfDataAcquired = false;
+                    _time.Clear();
+                    _data.Clear();
+                    _startOffset = 0.0;
+                    _samplingPeriod = 640;
+                    _endTime = endTime * 600;
+                    _lastTime = 0;
+                    _lastData = 0.0;
+                }
             }
 
             /// <summary>
@@ -941,18 +947,21 @@ namespace Calvetix.LCDriver.CbmNet
             /// </summary>
             public void Reset(int endTime = 0)
             {
-                _start = false;
-                _RT = 0;
-                _firstDataArrived = false;
-                _endOfData = false;
-                _endOfDataAcquired = false;
-                _data.Clear();
-                _startOffset = 0.0;
-                _samplingPeriod = 640;
-                // Same scaling as in TraceDataBuffer: an end time of 5 becomes 3000.
-                _endTime = endTime * 600;
-                _lastTime = 0;
-                _lastData = null;
+                lock (_data)
+                {
+                    _start = false;
+                    _RT = 0;
+                    _firstDataArrived = false;
+                    _endOfData = false;
+                    _endOfDataAcquired = false;
+                    _data.Clear();
+                    _startOffset = 0.0;
+                    _samplingPeriod = 640;
+                    // Same scaling as in TraceDataBuffer: an end time of 5 becomes 3000.
+                    _endTime = endTime * 600;
+                    _lastTime = 0;
+                    _lastData = null;
+                }
             }
             /// <summary>
             /// Set Start
