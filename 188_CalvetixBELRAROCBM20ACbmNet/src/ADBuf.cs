@@ -49,17 +49,20 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 		/// </summary>
         public void Reset()
         {
-			_start = false;
-			_firstRT = 0;
-			_samplingPeriod = 100;
-			_endOfData = false;
+			lock (_data)
+			{
+				_start = false;
+				_firstRT = 0;
+				_samplingPeriod = 100;
+				_endOfData = false;
 
-			_endOfDataAcquired = false;
+				_endOfDataAcquired = false;
 
-			_data.Clear();
-			_flag.Clear();
-			_reserveData.Clear();
-			_reserveTime.Clear();
+				_data.Clear();
+				_flag.Clear();
+				_reserveData.Clear();
+				_reserveTime.Clear();
+			}
         }
 
 		/// <summary>
