@@ -450,15 +450,18 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 			/// </summary>
 			public void Reset()
 			{
-				_start = false;
-				_firstDataArrived = false;
-				_endOfData = false;
-				_endOfDataAcquired = false;
+				lock (_data)
+				{
+					_start = false;
+					_firstDataArrived = false;
+					_endOfData = false;
+					_endOfDataAcquired = false;
 
-				_time.Clear();
-				_data.Clear();
-				_startOffset = 0.0;
-				_samplingPeriod = 640;
+					_time.Clear();
+					_data.Clear();
+					_startOffset = 0.0;
+					_samplingPeriod = 640;
+				}
 			}
 
 			/// <summary>
@@ -745,14 +748,17 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 			/// </summary>
 			public void Reset()
 			{
-				_start = false;
-				_firstDataArrived = false;
-				_endOfData = false;
-				_endOfDataAcquired = false;
+				lock (_data)
+				{
+					_start = false;
+					_firstDataArrived = false;
+					_endOfData = false;
+					_endOfDataAcquired = false;
 
-				_data.Clear();
-				_startOffset = 0.0;
-				_samplingPeriod = 640;
+					_data.Clear();
+					_startOffset = 0.0;
+					_samplingPeriod = 640;
+				}
 			}
 
 			/// <summary>
