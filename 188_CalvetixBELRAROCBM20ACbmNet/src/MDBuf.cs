@@ -42,11 +42,14 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 		/// </summary>
 		public void Reset()
 		{
-			_startFlag = false;
-			_startIndex = 0;
-			_firstRT = 0;
-			_samplingPeriod = 1000;
-			_data.Clear();
+			lock (_data)
+			{
+				_startFlag = false;
+				_startIndex = 0;
+				_firstRT = 0;
+				_samplingPeriod = 1000;
+				_data.Clear();
+			}
 		}
 		/// <summary>
 		/// トレースデータ取り出し
