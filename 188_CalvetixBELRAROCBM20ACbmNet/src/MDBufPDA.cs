@@ -102,10 +102,13 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
             public void Reset()
             {
-                _startFlag = false;
-                _startIndex = 0;
-                _firstRT = 0;
-                _data.Clear();
+                lock (_data)
+                {
+                    _startFlag = false;
+                    _startIndex = 0;
+                    _firstRT = 0;
+                    _data.Clear();
+                }
             }
 
             public void SetStartFlag(bool flag)
