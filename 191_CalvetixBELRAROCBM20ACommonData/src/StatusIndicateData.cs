@@ -80,8 +80,9 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
                 // both folds.
                 _systemStatus = AddAutosamplerStatusInSystemStatus(this._autosamplerStatus, this._systemStatus);
                 _systemStatus = AddPdaStatusInSystemStatus(this._pdaStatus, this._systemStatus);
-                // Only IsConnect is raised here, because IsConnect is recomputed from SystemStatus
-                // on every read.
+                this.NotifyPropertyChanged("SystemStatus");
+                // IsConnect is recomputed from SystemStatus on every read, so its listeners are told
+                // here too.
                 this.NotifyPropertyChanged("IsConnect");
             }
         }
