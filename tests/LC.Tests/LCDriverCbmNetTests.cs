@@ -419,6 +419,27 @@ public class LCDriverCbmNetTests
     }
 
     [Fact]
+    public void PointsQueuedBeforeASamplingRateChangeStillReachTheReader()
+    {
+        // A detector's line buffer: factor 1.0, start at a 100 period, three points, a rate
+        // change to 200, two more points (each data byte adds 1 to the running value).
+        byte[] stream = new byte[] { 0xC5 }.Concat(BitConverter.GetBytes(1.0f)).Concat(BitConverter.GetBytes(1.0f))
+            .Concat(new byte[] { 0xC1, 100, 0, 0, 0, 1, 1, 1, 0xC4, 200, 0, 1, 1 }).ToArray();
+        var lbuf = new LBUF();
+        Array.Copy(stream, lbuf.Buffer, stream.Length);
+        lbuf.Update(stream.Length);
+        var buffer = new ADBuf();
+
+        Assert.True(buffer.SetData(lbuf));
+        double[] time, data;
+        bool end;
+        buffer.GetTraceData(out time, out data, out end);
+
+        Assert.Equal(new[] { 1.0, 2.0, 3.0, 4.0, 5.0 }, data);
+        Assert.Equal(new[] { 0.0, 0.1, 0.2, 0.4, 0.6 }, time.Select(t => Math.Round(t, 3)));
+    }
+
+    [Fact]
     public void ValueTextIsTheFloatsBitsInHex()
     {
         float value;
