@@ -211,6 +211,22 @@ public class LCDriverCBM20ASystemControllerTests
     }
 
     [Fact]
+    public void AStopStepOfTheTimeProgramIsKeptInTheMethod()
+    {
+        IUCProcessIFMethod process = Process(Config());
+        XElement method = XElement.Parse(Method(process));
+        XNamespace xsi = XSI;
+        method.Element("TimeProgram").Add(new XElement("TimeProgramData", new XElement("Time", 12.5),
+            new XElement("Command", new XAttribute(XNamespace.Xmlns + "xsi", XSI), new XAttribute(xsi + "type", "Syscon_Command_Stop"))));
+        process.SetMethodSettings(method.ToString());
+
+        string back;
+        process.GetMethodSettings(out back);
+        XElement step = XElement.Parse(back).Element("TimeProgram").Element("TimeProgramData");
+        Assert.Equal("Syscon_Command_Stop", step.Element("Command").Attribute(XName.Get("type", XSI)).Value);
+    }
+
+    [Fact]
     public void DemoControllerConnectsReportsStatusAndRunsCommands()
     {
         var demo = new DemoEngine();
