@@ -25,6 +25,7 @@ namespace Calvetix.LCDriver.CompactVirtualMode
 
             _model.DataChanged += new EventHandler(_model_DataChanged);
             _model.ReadOnlyChanged += new EventHandler(_model_ReadOnlyChanged);
+            _readOnly = _model.ReadOnly;
 
         }
 
@@ -38,8 +39,8 @@ namespace Calvetix.LCDriver.CompactVirtualMode
 
         private void _model_ReadOnlyChanged(object sender, EventArgs e)
         {
-            // Cached so AddButtonVisible can answer without reading the model; it starts false
-            // until the first ReadOnlyChanged event.
+            // Cached so AddButtonVisible can answer without reading the model; it starts from the
+            // model's flag when the view model is created.
             _readOnly = _model.ReadOnly;
             NotifyPropertyChanged("AddButtonVisible");
         }
