@@ -55,10 +55,8 @@ namespace Calvetix.LCDriver.CompactVirtualMode
             this.ultraComboEditorModel.DisplayMember = "Text";
             this.ultraComboEditorModel.ValueMember   = "ID";
             //ROM version.
+            // The ROM combo opens on the stored version, which its binding to ROMVersion selects.
             this.ultraComboEditorRomVersion.DataSource   = this._viewModel.ROMVerisions;
-            // This is set after DataSource so the list already holds its items. The ROM combo
-            // always opens on the first version.
-            this.ultraComboEditorRomVersion.SelectedIndex = 0;
 
             this._viewModel = viewModel;
         }
