@@ -274,15 +274,14 @@ namespace Calvetix.BELRARO.DataHelper
     /// Check if this section is empty.
     /// Empty table and section are skipped in circle process.
     /// </summary>
-    /// <returns>True = All list is null || all lists have no element.</returns>
+    /// <returns>True = no child section, no parameter and no table with rows.</returns>
     public bool IsEmpty()
     {
-      // Section, parameters and tables are empty
+      // Section and parameters are empty
       bool isSectionEmpty = ((null == Section) || (0 == Section.Count)) &&
-                            ((null == Parameter) || (0 == Parameter.Count)) &&
-                            ((null == Table) || (0 == Table.Count));
-      // A section with any children counts as non-empty, even if all of those children are
-      // themselves empty.
+                            ((null == Parameter) || (0 == Parameter.Count));
+      // A section with child sections or parameters counts as non-empty; tables count only
+      // when one of them has rows.
       if (!isSectionEmpty)
       {
         return false;
@@ -291,7 +290,7 @@ namespace Calvetix.BELRARO.DataHelper
       bool isTablesEmpty = true;
       if (null != Table)
       {
-        isTablesEmpty = !Table.Exists((one_table) => one_table.IsEmpty());
+        isTablesEmpty = !Table.Exists((one_table) => !one_table.IsEmpty());
       }
       return isSectionEmpty && isTablesEmpty;
     }
