@@ -95,7 +95,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 			// _ultraComboBegining
 			// 
 			this._ultraComboBegining.DataBindings.Add(new System.Windows.Forms.Binding("Value", this._bindingSource, "PretreatmentOverlapMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-			this._ultraComboBegining.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+			this._ultraComboBegining.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
 			resources.ApplyResources(this._ultraComboBegining, "_ultraComboBegining");
 			this._ultraComboBegining.Name = "_ultraComboBegining";
 			this._ultraComboBegining.ValueChanged += new System.EventHandler(this.Combo_ValueChanged);
