@@ -782,9 +782,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                     ushort overlapId = _lmon.OVERLAPID;
                     uint status2 = _lmon.STATUS2;
 
-                    // STOP is sent when the unit reports our overlap ID, or when no overlap ID was
-                    // assigned (65535) and STATUS2 has bit 0x00080000 set.
-                    if (overlapId == _overlapID || (_overlapID == 65535 && (status2 & 0x00080000U) == 0x00080000))
+                    // STOP is sent when the unit reports our overlap ID, or when the unit holds no
+                    // overlap ID yet (65535) and STATUS2 has bit 0x00080000 set.
+                    if (overlapId == _overlapID || (overlapId == 65535 && (status2 & 0x00080000U) == 0x00080000))
                     {
                         lock (_cbmDevice)
                         {
