@@ -929,8 +929,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
     /// <summary>
     /// The controller's overlap table is always cleared. The run is stopped only if the overlap
-    /// injection has started: either the monitor shows our overlap ID, or no ID is pending and the
-    /// pump-B bit is set. Local overlap state is reset in every case, and success is always
+    /// injection has started: either the monitor shows our overlap ID, or the monitor shows no ID
+    /// and the pump-B bit is set. Local overlap state is reset in every case, and success is always
     /// returned.
     /// </summary>
     private int CancelOverlap()
@@ -946,7 +946,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
           ushort overlapID = _lmon.OVERLAPID;
           uint status = _lmon.STATUS2;
           if (overlapID == _overlapID ||
-              (_overlapID == 65535 && (status & STATUS1_PUMPBON) == STATUS1_PUMPBON))
+              (overlapID == 65535 && (status & STATUS1_PUMPBON) == STATUS1_PUMPBON))
           {
             lock (_cbmDevice)
             {
