@@ -509,4 +509,28 @@ public class LCDriverCompactVirtualModeTests
         }
         finally { form.Dispose(); }
     }
+
+    [Fact]
+    public void PdaDialog_TextThatFailsItsCheckKeepsTheValueOnOK()
+    {
+        var model = new SystemModel();
+        model.Pda.PDASettings = new CVM.PDASettings { Use = true, IPAddress = "10.0.0.2" };
+        model.Pda.Info.DetailList.Add(DetailDataBase.Create<int>("TimeConstant", "Time constant", 1, 1, 8, null, null, "", new List<int> { 0 }));
+        CVM.AutoConfigurationIF config;
+        CVM.AutoConfigurationUI ui = Open(model, out config);
+        Form form = Show(ui);
+        try
+        {
+            var errors = OnModal(dialog =>
+            {
+                Field<UltraTextEditor>(Row(dialog, "Time constant"), "ultraTextEditor").Text = "long";
+                Field<UltraButton>(dialog, "ultraButtonOK").PerformClick();
+            });
+            Click(Field<Control>(ui, "pdaDetectorSettingsView"));
+            Check(errors);
+
+            Assert.Equal("1", Value(model.Pda.Info, "TimeConstant"));
+        }
+        finally { form.Dispose(); }
+    }
 }
