@@ -533,4 +533,21 @@ public class LCDriverCompactVirtualModeTests
         }
         finally { form.Dispose(); }
     }
+
+    [Fact]
+    public void ReadOnly_ModulesLoadedAfterwardsShowNoDeleteButton()
+    {
+        var model = new SystemModel();
+        CVM.AutoConfigurationIF config;
+        CVM.AutoConfigurationUI ui = Open(model, out config);
+        ui.SetReadOnly(true);
+        config.SetVirtualAutoConfigurationData(new VirtualAutoConfigurationData { ModuleList = new List<ModuleInformation> { Saved(1, 0, "L201"), Saved(2, 0, "P1") } });
+        Form form = Show(ui);
+        try
+        {
+            var row = Field<System.Collections.IList>(Field<Control>(ui, "lcModulesSettingsView"), "_summaryViews").Cast<Control>().Single();
+            Assert.False(Field<UltraButton>(row, "ultraButtonDelete").Visible);
+        }
+        finally { form.Dispose(); }
+    }
 }
