@@ -160,13 +160,13 @@ namespace Calvetix.LCDriver.LC2030.PDA
         {
             object obj = null;
             bool ret = XmlUtil.TryParse(settingsXml, ConfigData.Serializer, out obj);
-            // _data is assigned before the check, so a failed parse leaves it null and a later Get
-            // or GetModel would then dereference null.
-            _data = obj as ConfigData;
-            if ((!ret) || (null == obj))
+            // _data is replaced only when the XML can be read.
+            ConfigData data = obj as ConfigData;
+            if ((!ret) || (null == data))
             {
                 return;
             }
+            _data = data;
             ConfigPropertyManager propertyManager = new ConfigPropertyManager();
             propertyManager.Model = _data.Model;
             propertyManager.ComponentType = _data.Type;
