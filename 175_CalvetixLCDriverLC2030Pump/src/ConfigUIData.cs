@@ -590,13 +590,13 @@ namespace Calvetix.LCDriver.LC2030.Pump
             object settingsData = null;
             bool ret = XmlUtil.TryParse(settingsXml, LCBC.Serializer, out settingsData);
 
-            // On a parse failure _data becomes null and the method returns early. After that, Get,
-            // GetModel and the volume setters dereference a null reference.
-            _data = settingsData as LCBC;
-            if (ret == false || _data == null)
+            // _data is replaced only when the XML can be read.
+            LCBC data = settingsData as LCBC;
+            if (ret == false || data == null)
             {
                 return;
             }
+            _data = data;
 
             ConfigPropertyManager cfgPrm = new ConfigPropertyManager();
             cfgPrm.Model = _data.Model;
