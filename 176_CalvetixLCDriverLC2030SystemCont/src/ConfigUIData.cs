@@ -229,10 +229,11 @@ namespace Calvetix.LCDriver.LC2030.SystemController
         {
             object data;
             var result = XmlUtil.TryParse(settingsXml, ConfigData.Serializer, out data);
-            _data = data as ConfigData;
+            var newData = data as ConfigData;
 
-            if ((result == false) || (data == null))
+            if ((result == false) || (newData == null))
                 return;
+            _data = newData;
 
             // The backing fields are assigned directly, not through the properties, so loading
             // raises no change notification for these values.
