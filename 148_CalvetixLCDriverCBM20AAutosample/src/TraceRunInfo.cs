@@ -32,6 +32,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             // Arrays stay null when the new configuration has no aux or monitor traces, so later
             // code must not assume they exist.
             CreateTraceRunInfo();
+            UpdateRunTime();
         }
 
         public override void NotifyMethodChange()
