@@ -497,6 +497,12 @@ namespace Calvetix.LCDriver.LC2030.PDA
         /// </summary>
         private void UpdateRunTime()
         {
+            // Without method data it is skipped; the next method change sets the run time.
+            if (_methodData == null)
+            {
+                return;
+            }
+
             // Stop times are held in minutes and RunTime takes seconds, so 10 minutes becomes 600.
             // The method's acquisition stop time takes precedence over the shared stop time when
             // it is enabled.
