@@ -405,6 +405,28 @@ public class LCDriverLC2030PDATests
     }
 
     [Fact]
+    public void The3DRangeSetInOneBatchIsJudgedAgainstItselfNotTheStoredRange()
+    {
+        var process = Process(Configured(LCID.LC2030C3D));
+        IUCResources method = Resources(process, "method");
+        Func<double, double, bool> setRange = (from, to) =>
+        {
+            IUCResourceResult[] results;
+            return method.SetResourceProperties(new IUCKeyValue[]
+            {
+                new KeyValueDouble { ID = "FromWavelength3D", Value = from },
+                new KeyValueDouble { ID = "ToWavelength3D", Value = to },
+            }, true, out results);
+        };
+        Assert.True(setRange(200, 300));
+        Assert.True(setRange(400, 500));        // wholly above the stored 200-300
+        Assert.False(setRange(500, 400));       // From above To in the batch
+        string xml;
+        process.GetMethodSettings(out xml);
+        Assert.Equal(new[] { "400", "500" }, new[] { "FromWavelength3D", "ToWavelength3D" }.Select(e => Value(xml, e)));
+    }
+
+    [Fact]
     public void DirectControlTakesOnlyLampAndCellTemperatureAndReportsRefusals()
     {
         using (var device = new Pda())
