@@ -400,8 +400,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus {
         /// </summary>
         /// <param name="xmlStatus">The XML status.</param>
         internal void UpdatePdaDeviceStatus( string xmlStatus ) {
-            // Throws if no status view was ever added, since the dictionary is still null then.
-            if( !_statusUIList.ContainsKey( _pdaDetactorDeviceNum ) ) {
+            // Nothing to update when no status view has been added.
+            if( _statusUIList == null || !_statusUIList.ContainsKey( _pdaDetactorDeviceNum ) ) {
                 return;
             }
 
