@@ -107,9 +107,8 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             }
             SortByPriority();
             TileFrameData removedDataItem = null;
-            // When full, the lowest-ranked entry (index 3 with four tiles) is removed and returned
-            // to the caller.
-            int removePost = _tileList.Count - 1;
+            // When full, the lowest-ranked (last) entry is removed and returned to the caller.
+            int removePost = _tileFrameDataList.Count - 1;
             removedDataItem = _tileFrameDataList[removePost];
             _tileFrameDataList.RemoveAt(removePost);
             _tileFrameDataList.Add(replaceData);
@@ -117,7 +116,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             int newFocusIndex = _tileFrameDataList.IndexOf(replaceData);
             // After the re-sort the new data may land anywhere. Index 0 is excluded, so new data
             // at the front is not maximized.
-            if (0 < newFocusIndex)
+            if (0 < newFocusIndex && newFocusIndex < _tileList.Count)
             {
                 _tileList[newFocusIndex].TileState = EnumTileState.Detail;
                 tileFrameUI_ChangedTileState(_tileList[newFocusIndex], new ChangedTileStateEventArgs(_tileList[newFocusIndex].TileState));
