@@ -137,7 +137,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             }
             set
             {
-                _normalImageLargeSize = value;
+                _normalImageLargeSize = (value != null) ? (Image)value.Clone() : null;
                 UpdateControl();
             }
         }
@@ -153,7 +153,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             }
             set
             {
-                _disableImageLargeSize = value;
+                _disableImageLargeSize = (value != null) ? (Image)value.Clone() : null;
 
                 UpdateControl();
             }
@@ -170,7 +170,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             }
             set
             {
-                _statusOnImageLargeSize = value;
+                _statusOnImageLargeSize = (value != null) ? (Image)value.Clone() : null;
 
                 UpdateControl();
             }
@@ -188,7 +188,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             }
             set
             {
-                _normalImage = value;
+                _normalImage = (value != null) ? (Image)value.Clone() : null;
                 UpdateControl();
             }
         }
@@ -205,7 +205,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             }
             set
             {
-                _disableImage = value;
+                _disableImage = (value != null) ? (Image)value.Clone() : null;
 
                 UpdateControl();
             }
@@ -223,7 +223,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
             }
             set
             {
-                _statusOnImage = value;
+                _statusOnImage = (value != null) ? (Image)value.Clone() : null;
 
                 UpdateControl();
             }
@@ -247,8 +247,8 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
         /// </summary>
         ~SystemOperationButton()
         {
-            // Assigned images are disposed here, so this control owns them. An Image given to it
-            // must not be shared with another control or used after this control is finalized.
+            // The image properties keep copies of the images given to them, so only those copies
+            // are disposed here; an image shared with another control stays usable.
             if (_disableImage != null) _disableImage.Dispose();
             if (_disableImageLargeSize != null) _disableImageLargeSize.Dispose();
             if (_normalImage != null) _normalImage.Dispose();
