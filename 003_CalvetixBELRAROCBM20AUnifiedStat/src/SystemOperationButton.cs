@@ -154,7 +154,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             set
             {
-                this._normalImageLargeSize = value;
+                this._normalImageLargeSize = (value != null) ? (Image)value.Clone() : null;
                 this.UpdateControl();
             }
         }
@@ -179,7 +179,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             set
             {
-                this._disableImageLargeSize = value;
+                this._disableImageLargeSize = (value != null) ? (Image)value.Clone() : null;
                 this.UpdateControl();
             }
         }
@@ -204,7 +204,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             set
             {
-                this._statusOnImageLargeSize = value;
+                this._statusOnImageLargeSize = (value != null) ? (Image)value.Clone() : null;
                 this.UpdateControl();
             }
         }
@@ -229,7 +229,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             set
             {
-                this._normalImage = value;
+                this._normalImage = (value != null) ? (Image)value.Clone() : null;
                 this.UpdateControl();
             }
         }
@@ -254,7 +254,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             set
             {
-                this._disableImage = value;
+                this._disableImage = (value != null) ? (Image)value.Clone() : null;
                 this.UpdateControl();
             }
         }
@@ -279,7 +279,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
 
             set
             {
-                this._statusOnImage = value;
+                this._statusOnImage = (value != null) ? (Image)value.Clone() : null;
                 this.UpdateControl();
             }
         }
@@ -325,8 +325,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         /// </summary>
         ~SystemOperationButton()
         {
-            // Every image assigned through the image properties is disposed when this instance is
-            // finalized, so those images must not be shared with anything that outlives it.
+            // The image properties keep copies of the images given to them, so only those copies
+            // are disposed here; an image shared with anything that outlives this instance stays
+            // usable.
             if (this._disableImage != null)
             {
                 this._disableImage.Dispose();
