@@ -53,6 +53,8 @@ namespace Calvetix.LCDriver.LC2030.UVD
             this.ModelShortName = obj.ModelShortName;
             this.ModulePort = obj.ModulePort;
             this.RecycleValveInstalled = obj.RecycleValveInstalled;
+            this.SerialNumber = obj.SerialNumber;
+            this.ROMVersion = obj.ROMVersion;
 
             // When the source has no SystemCheckConfig the copy has none either, and its
             // SystemCheck_ properties would then throw.
