@@ -952,11 +952,11 @@ namespace Calvetix.LCDriver.LC2030.UVD
         {
             object obj = null;
             var parsed = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
-            _configData = obj as ConfigData;
+            var configData = obj as ConfigData;
             // On a parse failure, or when the result is not a ConfigData, the method returns with
-            // _configData set to whatever the cast produced (possibly null) and the limits left
-            // unchanged.
-            if (parsed == false || _configData == null) return;
+            // _configData and the limits left unchanged.
+            if (parsed == false || configData == null) return;
+            _configData = configData;
 
             _setConfiguartion = true;
             _configXml = configXml;
