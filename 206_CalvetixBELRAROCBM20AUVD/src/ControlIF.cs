@@ -1176,14 +1176,14 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             int lamp = data.Lamp;
             int mode = data.WavelengthMode;
 
-            double oldWavelength = (oldValue as IUCKeyValueDouble).Value;
             double newWavelength = (value as IUCKeyValueDouble).Value;
+            double otherWavelength = value.ID == PROP_ID_WAVELENGTH_1 ? data.Wavelength2 : data.Wavelength1;
 
-            // The new value is checked against the value it replaces. For example, in dual mode
-            // with the D2 lamp, changing 254 to 500 puts the new value in 371–700 while 254 is
-            // not, so the partner is reset to the default that GetAdjustedWavelengthDual picks for
-            // 500.
-            if (NeedsAdjustByChangingWavelength(newWavelength, mode, lamp, oldWavelength))
+            // The new value is checked against the partner's value. For example, in dual mode
+            // with the D2 lamp, changing Wavelength1 to 500 while Wavelength2 is 254 puts the new
+            // value in 371–700 while 254 is not, so the partner is reset to the default that
+            // GetAdjustedWavelengthDual picks for 500.
+            if (NeedsAdjustByChangingWavelength(newWavelength, mode, lamp, otherWavelength))
             {
                 KeyValueDouble wavelength2Value = new KeyValueDouble();
                 // In dual mode the partner of the edited wavelength is moved, not the edited one
