@@ -100,8 +100,10 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                 else
                     _chromTraceRunInfo[ch].Acquire = false;
 
-                // Unlike the Acquire check above, this line reads _methodData without a null test,
-                // so it needs method data whenever at least one chromatogram trace exists.
+                // Without method data the frequency and scale keep their earlier values.
+                if (_methodData == null)
+                    continue;
+
                 _chromTraceRunInfo[ch].SampleFreq = SamplingRate.GetFrequency(_methodData.SamplingRate);
                 _chromTraceRunInfo[ch].YAxisMult = GetScaleFactor();
             }
@@ -250,7 +252,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             {
                 // Chromatograms may use their own acquisition stop time; auxiliary traces always
                 // follow the general stop time.
-                if (_methodData.UseAcquisitionStopTime)
+                if (_methodData != null && _methodData.UseAcquisitionStopTime)
                 {
                     _chromTraceRunInfo[i].RunTime = _methodData.AcquisitionStopTime * 60.0;
                 }
