@@ -73,6 +73,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 // Acquisition is enabled for a leading run of traces only. Trace order must follow
                 // channel order.
                 this._chromTraceRunInfo[i].Acquire = (i < psNumberOfChannels);
+                // Without method data the frequency and scale keep their earlier values.
+                if (this._methodData == null)
+                {
+                    continue;
+                }
                 // The method's sampling rate setting is converted into a frequency for every
                 // trace, whether or not that trace is acquired.
                 this._chromTraceRunInfo[i].SampleFreq = SamplingRate.GetFrequency(this._methodData.SamplingRate);
@@ -239,7 +244,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             for (int i = 0; i < this.NumChromTraces; i++)
             {
-                if (this._methodData.UseAcquisitionStopTime == true)
+                if (this._methodData != null && this._methodData.UseAcquisitionStopTime == true)
                 {
                     // Stop times are in minutes, and RunTime is in seconds. For example, 30 min
                     // becomes 1800.
