@@ -83,9 +83,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         public override void NotifyMethodChange()
         {
-            Update2DTrace();
-            UpdateReferenceTrace();
-            UpdateSpectrumTrace();
+            // Without method data the traces keep the defaults from CreateTraceRunInfo.
+            if (_methodData != null)
+            {
+                Update2DTrace();
+                UpdateReferenceTrace();
+                UpdateSpectrumTrace();
+            }
             UpdateRunTime();
         }
         #endregion
@@ -386,7 +390,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </summary>
         private void UpdateRunTime()
         {
-            double runTime = (_methodData.UseAcquisitionStopTime ? (_methodData.AcquisitionStopTime * 60) : (_stopTime * 60));
+            double runTime = ((_methodData != null && _methodData.UseAcquisitionStopTime) ? (_methodData.AcquisitionStopTime * 60) : (_stopTime * 60));
 
             // The loop bounds come from NumChromTraces and NumSpectrumTraces, so both counts must
             // not exceed the lengths of their arrays.
