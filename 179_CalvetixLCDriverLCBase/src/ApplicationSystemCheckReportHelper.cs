@@ -28,7 +28,7 @@ namespace Calvetix.LCDriver.LCBase
                 XmlSerializer serializer = new ApplicationSystemCheckReportSerializer();
                 // FileMode.Open requires the file to exist, which is what raises
                 // FileNotFoundException below.
-                using (FileStream fs = new FileStream(fileName, FileMode.Open))
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     return (ApplicationSystemCheckReport)serializer.Deserialize(fs);
                 }
