@@ -29,7 +29,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
 
 				// FileMode.Open needs the file to exist already. The using block closes the stream
 				// before the deserialized object is returned.
-				using (FileStream fs = new FileStream(fileName, FileMode.Open))
+				using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
 				{
 					return (SystemCheckReportData)serializer.Deserialize(fs);
 				}
@@ -118,7 +118,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
 
 			// シリアライズ
 			using (MemoryStream ms = new MemoryStream())
-			using (StreamWriter writer = new StreamWriter(ms, Encoding.UTF8))
+			using (StreamWriter writer = new StreamWriter(ms, new UTF8Encoding(false)))
 			{
 				serializer.Serialize(writer, report, ns);
 				Encoding enc = Encoding.UTF8;
