@@ -29,7 +29,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
                 XmlSerializer serializer = new ApplicationSystemCheckReportSerializer();
                 // FileMode.Open never creates the file, so a wrong path takes the
                 // FileNotFoundException branch below.
-                using (FileStream fs = new FileStream(fileName, FileMode.Open))
+                using (FileStream fs = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
                 {
                     // The cast holds only if the root element matches what
                     // ApplicationSystemCheckReportSerializer expects; a different root makes
@@ -113,7 +113,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             xmlSerializerNamespaces.Add(string.Empty, string.Empty);
             using (MemoryStream ms = new MemoryStream())
             {
-                Encoding enc = Encoding.UTF8;
+                Encoding enc = new UTF8Encoding(false);
                 // The StreamWriter closes the MemoryStream when it is disposed, so the bytes must
                 // be read inside this block.
                 using (StreamWriter sw = new StreamWriter(ms, enc))
