@@ -918,7 +918,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     {
                         amountA = 0.0;
 
-                        if (total2 > amountB)
+                        if (-total2 > amountB)
                         {
                             amountB = 0.0;
                             if (total < amountD)
@@ -933,7 +933,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         }
                         else
                         {
-                            amountB = amountB - total2;
+                            amountB = amountB + total2;
                         }
                     }
                     else
@@ -1002,7 +1002,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     {
                         amountA = 0.0;
 
-                        if (total2 > amountB)
+                        if (-total2 > amountB)
                         {
                             amountB = 0.0;
                             if (total < amountD)
@@ -1017,7 +1017,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         }
                         else
                         {
-                            amountB = amountB - total2;
+                            amountB = amountB + total2;
                         }
                     }
                     else
