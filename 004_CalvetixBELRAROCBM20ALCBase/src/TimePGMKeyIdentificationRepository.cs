@@ -49,7 +49,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 				// must have unique IDs.
 				_timeProgramItemIDDictionary.Add(one_identifications.ID, one_identifications);
 				var childrenCollection = (one_identifications as IUCKeyIdentificationCollection);
-				if (childrenCollection != null)
+				if (childrenCollection != null && childrenCollection.Entries != null)
 				{
 					// Each collection entry overwrites the previous one, so only the last
 					// collection's children are searched by CreateReportDataOfCommand.
