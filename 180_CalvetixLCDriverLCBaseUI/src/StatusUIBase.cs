@@ -155,8 +155,11 @@ namespace Calvetix.LCDriver.LCBaseUI
 
             string helpKeyword = this._bindingData.GetHelpID();
             // _helpProcedure is only ever set by an override of CreateHelpProcedure. Without one,
-            // this call dereferences null once binding data exists.
-            this._helpProcedure.ShowHelp(this, helpKeyword);
+            // no help is shown.
+            if (this._helpProcedure != null)
+            {
+                this._helpProcedure.ShowHelp(this, helpKeyword);
+            }
         }
 
         #endregion
