@@ -55,8 +55,8 @@ namespace Calvetix.LCDriver.LCBaseUI
         protected IMethodUIData _bindingData;       // バインドデータ
         /// <summary>
         /// Assigned by CreateHelpProcedure overrides, which are called from this class's
-        /// constructor and so run before a derived constructor's body. ShowHelp needs this to be
-        /// non-null; the base method leaves it null.
+        /// constructor and so run before a derived constructor's body. The base method leaves it
+        /// null, and ShowHelp then shows no help.
         /// </summary>
         protected IHelpProcedure _helpProcedure;    // ヘルプ処理
         /// <summary>
@@ -239,7 +239,7 @@ namespace Calvetix.LCDriver.LCBaseUI
             if (!CheckBindingData()) return;
 
             string helpID = _bindingData.GetHelpID();
-            _helpProcedure.ShowHelp(this, helpID);
+            if (_helpProcedure != null) _helpProcedure.ShowHelp(this, helpID);
         }
 
         /// <summary>
