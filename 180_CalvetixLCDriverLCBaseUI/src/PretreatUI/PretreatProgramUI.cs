@@ -1239,6 +1239,10 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                     }
 
                     string saveData = GetClipboardText();
+                    if (saveData == null)
+                    {
+                        return;
+                    }
                     List<String> lineList = GetTextList(saveData);
                     for (int i = 0; i < lineList.Count; i++)
                     {
@@ -1298,6 +1302,10 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 else if (_ultraGridProgram.ActiveCell != null)
                 {
                     string saveData = GetClipboardText();
+                    if (saveData == null)
+                    {
+                        return;
+                    }
                     List<String> lineList = GetTextList(saveData);
                     string text = "";
                     // With only a cell active, just the first clipboard line is pasted, trimmed.
@@ -1543,7 +1551,15 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
         /// </summary>
         private static void GetClipboardTextData()
         {
-            _clipboardText = Clipboard.GetText();
+            try
+            {
+                _clipboardText = Clipboard.GetText();
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another process holds the clipboard; null tells the paste to change nothing.
+                _clipboardText = null;
+            }
         }
 
         /// <summary>
