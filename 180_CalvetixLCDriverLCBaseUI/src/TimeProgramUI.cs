@@ -1457,6 +1457,9 @@ namespace Calvetix.LCDriver.LCBaseUI {
 					}
 
 					string clipboardTextData = this.GetClipboardText();
+					if (clipboardTextData == null) {
+						return;
+					}
 
 					List<string> clipboardTexList = GetTextList(clipboardTextData);
 					// Paste Actionを使用しない場合は、固定グリッド行数内でペースト完了させる
@@ -1651,7 +1654,12 @@ namespace Calvetix.LCDriver.LCBaseUI {
 		}
 
 		private static void GetClipboardTextData() {
-			_clipboardText = Clipboard.GetText();
+			try {
+				_clipboardText = Clipboard.GetText();
+			} catch (System.Runtime.InteropServices.ExternalException) {
+				// Another process holds the clipboard; null tells the paste to change nothing.
+				_clipboardText = null;
+			}
 		}
 
 		/// <summary>
@@ -1670,7 +1678,10 @@ namespace Calvetix.LCDriver.LCBaseUI {
 			// Clipboard.SetText rejects an empty string. So a copy or cut with nothing collected
 			// leaves whatever the clipboard already held.
 			if (_clipboardText != string.Empty) {
-				Clipboard.SetText(_clipboardText);
+				try {
+					Clipboard.SetText(_clipboardText);
+				} catch (System.Runtime.InteropServices.ExternalException) {
+				}
 			}
 		}
 
