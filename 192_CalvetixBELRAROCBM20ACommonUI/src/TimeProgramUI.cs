@@ -1747,6 +1747,10 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                     }
 
                     String rowsString = this.GetClipboardText();
+                    if (rowsString == null)
+                    {
+                        return;
+                    }
                     List<String> rowList = GetTextList(rowsString);
 
                     // Each pasted line lands on row firstRowIndex + addIndex. For example, three
@@ -2019,7 +2023,15 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// </summary>
         private static void GetClipboardTextData()
         {
-            TimeProgramUI._clipboardText = System.Windows.Forms.Clipboard.GetText();
+            try
+            {
+                TimeProgramUI._clipboardText = System.Windows.Forms.Clipboard.GetText();
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another process holds the clipboard; null tells the paste to change nothing.
+                TimeProgramUI._clipboardText = null;
+            }
         }
 
         /// <summary>
@@ -2046,7 +2058,13 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // string.
             if (TimeProgramUI._clipboardText != string.Empty)
             {
-                System.Windows.Forms.Clipboard.SetText(TimeProgramUI._clipboardText);
+                try
+                {
+                    System.Windows.Forms.Clipboard.SetText(TimeProgramUI._clipboardText);
+                }
+                catch (System.Runtime.InteropServices.ExternalException)
+                {
+                }
             }
         }
         /// <summary>
