@@ -1844,6 +1844,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                     // ペースト数値行数分ループし、1行以上Gridにデータ追加
                     string clipboardText = GetClipboardText();
+                    if (clipboardText == null)
+                    {
+                        return;
+                    }
                     List<string> lines      = GetTextList(clipboardText);
 
                     for (int clipboardRowIndex = 0; clipboardRowIndex < lines.Count; clipboardRowIndex++)
@@ -2219,7 +2223,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         private static void GetClipboardTextData()
         {
-            _clipboardText = Clipboard.GetText();
+            try
+            {
+                _clipboardText = Clipboard.GetText();
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another process holds the clipboard; null tells the paste to change nothing.
+                _clipboardText = null;
+            }
         }
 
         private void SetClipboardText(string text)
@@ -2240,7 +2252,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // it was.
             if (_clipboardText != string.Empty)
             {
-                Clipboard.SetText(_clipboardText);
+                try
+                {
+                    Clipboard.SetText(_clipboardText);
+                }
+                catch (System.Runtime.InteropServices.ExternalException)
+                {
+                }
             }
         }
 
