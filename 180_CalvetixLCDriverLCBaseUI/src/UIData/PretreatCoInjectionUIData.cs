@@ -652,9 +652,8 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
         /// <returns>入力楲が正の場合はtrue</returns>
         private bool validateComment()
         {
-            // The limit is 200 characters. Assumes _comment is not null; a null comment from
-            // stored data would throw here.
-            if (_comment.Length > 200)
+            // The limit is 200 characters. A null comment from stored data passes.
+            if (_comment != null && _comment.Length > 200)
             {
                 SetError("Comment", string.Format(Resources.ErrorMessage_InvalidStringLength, "200"));
                 return false;
