@@ -972,9 +972,8 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
 
         private bool validateComment()
         {
-            // This throws if Comment is null, because Set copies data.Comment without any check
-            // and then validates.
-            if (_comment.Length > 200)
+            // A null comment, which Set copies from data.Comment without any check, passes.
+            if (_comment != null && _comment.Length > 200)
             {
                 SetError("Comment", string.Format(Resources.ErrorMessage_InvalidStringLength, "200"));
                 return false;
