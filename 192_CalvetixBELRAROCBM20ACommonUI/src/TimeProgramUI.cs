@@ -976,6 +976,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             else
             {
                 SetErrorProvider(row, row.Table.Columns["Command"], message);
+                ret = false;
             }
 
             return ret;
@@ -1342,7 +1343,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                     }
                     else
                     {
-                        command = e.Row.ItemArray.GetValue(2);
+                        command = e.Row.ItemArray.GetValue(COLUMN_COMMAND);
                     }
                 }
 
@@ -1800,6 +1801,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                                         if (valueList == null)
                                         {
                                             uCell.SetValue(cellValues[writeColumn], true);
+                                            writeColumn++;
                                             continue;
                                         }
 
@@ -1824,6 +1826,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                                         if (findItem == null)
                                         {
                                             uCell.SetValue(cellValues[writeColumn], true);
+                                            writeColumn++;
                                             continue;
                                         }
 
