@@ -643,4 +643,25 @@ public class LCDriverLCBaseTests
             Assert.Equal(3, notices);
         }
     }
+
+    [Fact]
+    public void SolventCalculator_ABinaryGradientStopsWithFlowOnlyOnItsTwoSolvents()
+    {
+        var calc = new SolventCalculator
+        {
+            ComponentID = EnumComponentID.BGE,
+            SystemStopTime = 10,
+            SolventCalculatorInfo = new SolventCalculatorInfo
+            {
+                Flow = 1.0, PercentB = 30, StopTime = 10,
+                FlowProgram = new List<FlowProgramData> { new FlowProgramData { Time = 5, Flow = 1.0, PercentB = 60 } },
+            },
+        };
+
+        // the pump mixes A and B only; at the stop 1.0 mL/min runs as 40 % A and 60 % B
+        Assert.Equal(0.4, calc.StopFlowA, 6);
+        Assert.Equal(0.6, calc.StopFlowB, 6);
+        Assert.Equal(0.0, calc.StopFlowC, 6);
+        Assert.Equal(0.0, calc.StopFlowD, 6);
+    }
 }
