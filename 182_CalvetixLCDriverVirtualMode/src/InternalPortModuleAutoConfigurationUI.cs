@@ -11,6 +11,9 @@ namespace Calvetix.LCDriver.VirtualMode
         private InternalPortInformation _internalPortInfo;
         private int _currentModuleID = 0;
         private int _currentType = 0;
+        // Modules made unavailable since the controller type was last set; a new type starts
+        // with none.
+        private HashSet<int> _unavailableModuleIDs = new HashSet<int>();
 
         /// <summary>
         /// コンストラクタ
@@ -115,6 +118,7 @@ namespace Calvetix.LCDriver.VirtualMode
         {
             InternalPortInformation.InternalPortModuleInformationList infoList = this._internalPortInfo.InternalPortList[type];
             this._ultraComboType.Items.Clear();
+            this._unavailableModuleIDs.Clear();
             if (infoList.InternalModuleList == null)
             {
                 return;
@@ -166,8 +170,17 @@ namespace Calvetix.LCDriver.VirtualMode
                 return;
             }
 
-            // The items are rebuilt from the full list each time, so a module made unavailable
-            // earlier comes back when isAvailable is true.
+            if (isAvailable)
+            {
+                this._unavailableModuleIDs.Remove(moduleID);
+            }
+            else
+            {
+                this._unavailableModuleIDs.Add(moduleID);
+            }
+
+            // The items are rebuilt from the full list, skipping every module still unavailable, so
+            // a module made unavailable earlier comes back when isAvailable is true.
             this._ultraComboType.Items.Clear();
             
             //コンボボックスにItemを装填しつつ、現在の値とコンボボックスの値が等しいかを競る
@@ -175,7 +188,7 @@ namespace Calvetix.LCDriver.VirtualMode
 
             foreach (InternalPortInformation.InternalPortModuleInformation temp in list)
             {
-                if (!isAvailable && (temp.ModuleData.ModuleID == moduleID))
+                if (this._unavailableModuleIDs.Contains(temp.ModuleData.ModuleID))
                 {
                     continue;
                 }
