@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
@@ -27,6 +28,12 @@ namespace Calvetix.BELRARO.VirtualMode
         /// </summary>
         private int _currentModuleID;
         private int _currentType;
+
+        /// <summary>
+        /// Modules made unavailable since the controller type was last set; a new type starts with
+        /// none.
+        /// </summary>
+        private HashSet<int> _unavailableModuleIDs = new HashSet<int>();
         #endregion fields
 
         #region Constructors
@@ -177,6 +184,7 @@ namespace Calvetix.BELRARO.VirtualMode
                 this._internalPortInfo.InternalPortList[type];
 
             this._ultraComboType.Items.Clear();
+            this._unavailableModuleIDs.Clear();
 
             if (moduleList.InternalModuleList == null)
             {
@@ -243,6 +251,15 @@ namespace Calvetix.BELRARO.VirtualMode
                 return;
             }
 
+            if (isAvailable)
+            {
+                this._unavailableModuleIDs.Remove(moduleID);
+            }
+            else
+            {
+                this._unavailableModuleIDs.Add(moduleID);
+            }
+
             _ultraComboType.Items.Clear();
             ValueListItem selectedItem = null;
             foreach (InternalPortInformation.InternalPortModuleInformation
@@ -250,11 +267,10 @@ namespace Calvetix.BELRARO.VirtualMode
                 .InternalPortList[systemControllerType]
                 .InternalModuleList)
             {
-                // Making a module unavailable drops every entry with that ID, whatever its type.
-                // For example, with A1, A2 and B1, selected B1, hiding A leaves only B1, still
-                // selected.
-                if (isAvailable ||
-                    item.ModuleData.ModuleID != moduleID)
+                // Every module still unavailable drops all entries with its ID, whatever their
+                // type. For example, with A1, A2 and B1, selected B1, hiding A leaves only B1,
+                // still selected.
+                if (!this._unavailableModuleIDs.Contains(item.ModuleData.ModuleID))
                 {
                     if (item.ModuleData.ModuleID == selectedID &&
                         item.ModuleData.TypeID == selectedType)
