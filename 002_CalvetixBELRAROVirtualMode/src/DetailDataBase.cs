@@ -137,19 +137,15 @@ namespace Calvetix.BELRARO.VirtualMode
 				return false;
 			}
 
-			// A null or empty list here accepts any source module type.
-			if (this.PossibleModuleTypes == null || this.PossibleModuleTypes.Count == 0)
+			// A null or empty list here accepts any source module type, and a null source list
+			// means all module types and is accepted too.
+			if (this.PossibleModuleTypes == null || this.PossibleModuleTypes.Count == 0
+				|| baseDetailData.PossibleModuleTypes == null)
 			{
 				return true;
 			}
 
-			// Example: this [1, 3] and source [3, 5] match on 3. Once this list has entries, a
-			// null source list does not match.
-			if (baseDetailData.PossibleModuleTypes == null)
-			{
-				return false;
-			}
-
+			// Example: this [1, 3] and source [3, 5] match on 3.
 			bool match = this.PossibleModuleTypes.Any((m) =>
 				{
 					return baseDetailData.PossibleModuleTypes.Contains(m);
