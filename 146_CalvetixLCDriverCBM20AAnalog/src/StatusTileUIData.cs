@@ -152,7 +152,12 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         private static string FormatSignal(double value)
         {
             // Rounds to one decimal first, so 9999.94 becomes 9999.9 and is shown, while 9999.96
-            // becomes 10000.0 and shows OVER.
+            // becomes 10000.0 and shows OVER. NaN, infinity and values beyond the decimal range
+            // show OVER too.
+            if (double.IsNaN(value) || value <= (double)decimal.MinValue || value >= (double)decimal.MaxValue)
+            {
+                return OverText;
+            }
             decimal d = decimal.Round((decimal)value, 1);
 
             if (d < -9999.0m)
