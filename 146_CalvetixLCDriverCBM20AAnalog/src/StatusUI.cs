@@ -618,11 +618,15 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         /// <summary>
         /// The value is rounded to one decimal before any range test, so the bounds apply to the
         /// shown value. decimal.Round rounds halves to even: 10000.05 gives "10000.0", 10000.06
-        /// gives OVER, and -9999.95 and -10000.04 both become -10000.0 and show "-10000". The cast
-        /// throws OverflowException for NaN, infinity or a value outside the decimal range.
+        /// gives OVER, and -9999.95 and -10000.04 both become -10000.0 and show "-10000". NaN,
+        /// infinity or a value outside the decimal range gives OVER.
         /// </summary>
         private string FormatSignal( double value )
         {
+            if( double.IsNaN( value ) || value <= (double)decimal.MinValue || value >= (double)decimal.MaxValue )
+            {
+                return OVER;
+            }
             decimal dec = decimal.Round( (decimal)value , 1 );
 
             // -10000.0未満
