@@ -744,6 +744,11 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         /// </summary>
         private string FormatSignal(double value)   // 7.9.2 add
         {
+            // NaN, infinity and values beyond the decimal range show OVER.
+            if (double.IsNaN(value) || value <= (double)decimal.MinValue || value >= (double)decimal.MaxValue)
+            {
+                return TileData.OVER;
+            }
             // 小数点以下３桁目四捨五入
             decimal roundValue = decimal.Round((decimal)value, 2);
 
