@@ -157,6 +157,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// </summary>
         private static string FormatSignal(double value)
         {
+            // NaN, infinity and values beyond the decimal range show OVER.
+            if (double.IsNaN(value) || value <= (double)decimal.MinValue || value >= (double)decimal.MaxValue)
+            {
+                return OVER;
+            }
             decimal roundValue = decimal.Round((decimal)value, 2, System.MidpointRounding.AwayFromZero);
             if (roundValue < -9999.00m || roundValue > 16000.0m)
             {
