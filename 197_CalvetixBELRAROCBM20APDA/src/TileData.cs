@@ -955,14 +955,19 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         }
 
         /// <summary>
-        /// The bands below apply to the rounded value. The decimal cast throws OverflowException
-        /// for NaN, infinity or values beyond the decimal range.
+        /// The bands below apply to the rounded value. NaN, infinity or values beyond the decimal
+        /// range show OVER.
         /// </summary>
         private string FormatSignal(double signal, bool acquire)
         {
             if (!acquire)
             {
                 return "";
+            }
+
+            if (double.IsNaN(signal) || signal <= (double)Decimal.MinValue || signal >= (double)Decimal.MaxValue)
+            {
+                return OverText;
             }
 
             //小数点第２位で四捨五入（小数点第１位で表示）
