@@ -247,6 +247,11 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             //同期注入
             int index = (_data.SynchronizeInjectionWithExternalInput == true) ? 1 : 0;
             if (_ultraOptionSetInjectionTrigger.CheckedIndex != index) return true;
+
+            //リンスポンプオプション
+            if ((_data.Model == Calvetix.LCDriver.CommonData.EnumSamplerType.SIL30AC ||
+                 _data.Model == Calvetix.LCDriver.CommonData.EnumSamplerType.SIL20AC) &&
+                _ultraCheckRinsePumpOption.Checked != _data.RinsePumpOption) return true;
             
             return false;
         }
