@@ -814,6 +814,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
 			Model = obj.Model;
 			ConfigurationXml = obj.ConfigurationXml;
 			UseAutosampler = obj.UseAutosampler;
+			NeedleStrokeRelativeMode = obj.NeedleStrokeRelativeMode;
+			NeedleStrokeOffsetValue = obj.NeedleStrokeOffsetValue;
+			StackA_NeedleStrokeOffsetValue = obj.StackA_NeedleStrokeOffsetValue;
+			StackB_NeedleStrokeOffsetValue = obj.StackB_NeedleStrokeOffsetValue;
+			StackC_NeedleStrokeOffsetValue = obj.StackC_NeedleStrokeOffsetValue;
+			StackD_NeedleStrokeOffsetValue = obj.StackD_NeedleStrokeOffsetValue;
 			if (obj.NeedleStrokeTable != null)
 			{
 				// Cloned so that later edits to the copy's tables do not change the source.
