@@ -188,6 +188,10 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             if (_configData.Model == EnumSamplerType.SIL30AC)
             {
                 _pretreatUI.SetConfigurationData(_configData);
+                // Any existing subscriptions, including those made in InitializeComponent, are
+                // removed first, so the pretreat panel raises each notification once per change.
+                _pretreatUI.DirtyEvent -= UserControlUI_DirtyEvent;
+                _pretreatUI.AddErrorEvent -= AddErrorEvent;
                 _pretreatUI.DirtyEvent += UserControlUI_DirtyEvent;
                 _pretreatUI.AddErrorEvent += AddErrorEvent;
                 _rinseSettingsUI.RefPretreatUI = _pretreatUI;
