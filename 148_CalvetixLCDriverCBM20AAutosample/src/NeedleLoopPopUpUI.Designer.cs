@@ -225,6 +225,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             this._ultraNumericAirGapVolumeFullLoop.ReadOnly = readOnly;
             this._ultraNumericLoopFillfactorFullLoop.ReadOnly = readOnly;
             this._ultraNumericExcessVolumeFullLoop.ReadOnly = readOnly;
+            this._ultraNumericAirGapVolumePartialLoop.ReadOnly = readOnly;
+            this._ultraNumericExcessVolumePartialLoop.ReadOnly = readOnly;
         }
 
         #endregion
