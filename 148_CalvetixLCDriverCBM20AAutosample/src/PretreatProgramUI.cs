@@ -21,7 +21,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         #region privateメンバー
         private const string ENTER_STRING = "\r\n";
         /// <summary>
-        /// This is the number of grid rows created at start. Pasting stops above it.
+        /// This is the number of grid rows created at start.
         /// </summary>
         private const int MAX_LINE = 200;
         /// <summary>
@@ -608,11 +608,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 return true;
             }
 
-            // Error lines are used directly as row indexes.
+            // Error lines are used as row indexes, with a line past the last row shown on the last row.
             foreach (PretreatProgramChecker.ErrorInfo info in errorList)
             {
                 retVal = false;
-                SetErrorProvider(_dataSet.Tables[0].Rows[info.Line], _dataSet.Tables[0].Columns[0], info.Message);
+                int line = Math.Min(info.Line, _dataSet.Tables[0].Rows.Count - 1);
+                SetErrorProvider(_dataSet.Tables[0].Rows[line], _dataSet.Tables[0].Columns[0], info.Message);
             }
             return retVal;
 
@@ -1149,8 +1150,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     List<string> tmpTextList = GetTextList(tmpText);
                     for (int i = 0; i < tmpTextList.Count; ++i)
                     {
-                        // Pasting stops once the grid has more than MAX_LINE rows.
-                        if (_ultraGridProgram.Rows.Count > MAX_LINE)
+                        // Pasting stops at the last row of the grid.
+                        if (currentRow + i >= _ultraGridProgram.Rows.Count)
                         {
                             break;
                         }
