@@ -66,7 +66,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
 
                     pretreatProgramTable = new TableData();
                     pretreatProgramTable.SetRelativeIndentIndex(1);
-                    pretreatProgramTable.ID = identification.ID;
+                    pretreatProgramTable.ID = oneKeyValue.ID;
                     pretreatProgramTable.Name = Resources.MethodReportStrings.Pretreat_Program_TableName;
 
                     // プレトリ処理のプログラムの番号
