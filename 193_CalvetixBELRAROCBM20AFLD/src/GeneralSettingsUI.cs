@@ -637,18 +637,19 @@ namespace Calvetix.BELRARO.CBM20A.FLD
 
         /// <summary>
         /// Index 0 means the rate is chosen in Hz. Only the combo of the chosen unit is editable,
-        /// matching the designer default where the time combo starts read-only.
+        /// matching the designer default where the time combo starts read-only; in read-only mode
+        /// neither is.
         /// </summary>
         private void OptionSetSampling_ValueChanged(object sender, EventArgs e)
         {
             FireDirtyEvent();
             if (this._ultraOptionSetSampling.CheckedIndex == SAMPLING_SETTING_HZ)
             {
-                this._ultraComboSamplingHz.ReadOnly = false;
+                this._ultraComboSamplingHz.ReadOnly = _isReadOnly;
                 this._ultraComboSamplingTime.ReadOnly = true;
             } else {
                 this._ultraComboSamplingHz.ReadOnly = true;
-                this._ultraComboSamplingTime.ReadOnly = false;
+                this._ultraComboSamplingTime.ReadOnly = _isReadOnly;
             }
         }
 
