@@ -220,6 +220,28 @@ public class BELRAROAnalogTests
     // ---- rules and error paths ----
 
     [Fact]
+    public void StatusTileShowsOverForASignalTheControllerReportsAsInfinite()
+    {
+        var control = Create<IUCControlIFBase>("ControlIF");
+        control.SetConfigSettings(ConfigXml(244));                           // AD2, demo
+        control.InitializeDevice();
+        var demo = new DemoEngine();
+        Assert.True(demo.ConnectInstrument());
+        ((ICbmModule)control).SetCbm(demo);
+        Array.Copy(BitConverter.GetBytes(0x44u), 0, demo.Mon.Buffer, 587, 4);
+        Array.Copy(BitConverter.GetBytes(float.PositiveInfinity), 0, demo.Mon.Buffer, 1419, 4);
+        typeof(DemoEngine).GetMethod("FireMonitorDataReceived", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(demo, null);
+        string xml;
+        ((IUCControlDeviceStatus)control).GetDeviceStatus(out xml);
+
+        var ui = Create<Calvetix.UniversalControl.UI.StatusInterfaces.IUCUIStatusControl>("StatusUI");
+        ui.SetConfigSettings(ConfigXml(244));
+        ui.SetDeviceStatus(xml);
+        object tile = Field<object>(ui, "_tileData");
+        Assert.Equal("OVER", tile.GetType().GetProperty("Signal").GetValue(tile));
+    }
+
+    [Fact]
     public void AutoConfigurationTakesTheModelFromTheDeviceIdAndKeepsAKnownName()
     {
         var config = Create<IUCConfigIFAutoCFGBase>("ConfigIF");
