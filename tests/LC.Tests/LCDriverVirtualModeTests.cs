@@ -258,6 +258,21 @@ public class LCDriverVirtualModeTests
     }
 
     [Fact]
+    public void DetailTextRow_RefusesANumberBeyondTheIntRangeWithTheSettingsRange()
+    {
+        var lines = (DetailDataType<int>)DetailDataBase.Create<int>("FlowLines", "Solvent lines", 1, 1, 4, null, null);
+        var row = new DetailSettingTextUI(lines);
+        Field<TextBox>(row, "_textBox").Text = "99999999999";
+        Assert.False(row.ValidateData());
+        object value;
+        string message;
+        Assert.False(lines.ValidateData("99999999999", out value, out message));
+        Assert.Equal("Enter a value from 1 to 4.", message);
+        row.GetData();
+        Assert.Equal("1", lines.GetValueText());
+    }
+
+    [Fact]
     public void DetailValues_AreTakenOverOnlyForTheSameIdTypeAndModel()
     {
         var target = (DetailDataType<int>)DetailDataBase.Create<int>("Mixer", "Mixer", 0, 0, 2, new List<int> { 0, 1, 2 }, new List<string> { "Standard", "Semi-micro", "High", "Extra" }, "", new List<int> { 0, 1 });
