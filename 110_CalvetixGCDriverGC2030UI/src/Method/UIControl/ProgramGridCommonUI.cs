@@ -894,7 +894,15 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 		/// </summary>
 		private static void GetClipboardTextData()
 		{
-			_clipboardText = Clipboard.GetText();
+			try
+			{
+				_clipboardText = Clipboard.GetText();
+			}
+			catch (System.Runtime.InteropServices.ExternalException)
+			{
+				// Another process holds the clipboard; null tells the paste to change nothing.
+				_clipboardText = null;
+			}
 		}
 
 		/// <summary>
@@ -906,7 +914,13 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 			// clipboard unchanged.
 			if (_clipboardText != string.Empty)
 			{
-				Clipboard.SetText(_clipboardText);
+				try
+				{
+					Clipboard.SetText(_clipboardText);
+				}
+				catch (System.Runtime.InteropServices.ExternalException)
+				{
+				}
 			}
 		}
 
@@ -1136,6 +1150,10 @@ namespace Calvetix.GCDriver.GC2030UI.Method.UIControl
 
 				UltraGridCell specialCell = _ultraGridProgram.Rows[0].Cells[COLNAME_RATE];
 				string pasteText = GetClipboardText();
+				if (pasteText == null)
+				{
+					return;
+				}
 				// Blank lines are dropped, and lines beyond the last grid row are ignored (see the
 				// check below).
 				string[] rows = pasteText.Split((new string[] { ENTER_STRING }), StringSplitOptions.RemoveEmptyEntries);
