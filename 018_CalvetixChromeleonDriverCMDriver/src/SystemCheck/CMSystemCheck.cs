@@ -412,7 +412,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
 				try
 				{
 					XmlSerializer deserializer = new XmlSerializer(typeof(ApplicationSystemCheckReport));
-					using (FileStream stream = new FileStream(latest, FileMode.Open))
+					using (FileStream stream = new FileStream(latest, FileMode.Open, FileAccess.Read, FileShare.Read))
 					{
 						report = (ApplicationSystemCheckReport)deserializer.Deserialize(stream);
 					}
