@@ -356,7 +356,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 				try
 				{
 					var serializer = new XmlSerializer(typeof(ApplicationSystemCheckReport));
-					using (var fileStream = new FileStream(latestFile, FileMode.Open))
+					using (var fileStream = new FileStream(latestFile, FileMode.Open, FileAccess.Read, FileShare.Read))
 					{
 						latestReport = serializer.Deserialize(fileStream) as ApplicationSystemCheckReport;
 					}
