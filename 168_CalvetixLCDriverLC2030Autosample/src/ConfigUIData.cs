@@ -427,14 +427,14 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             object configData;
             bool ret = XmlUtil.TryParse(settingsXml, ConfigData.Serializer, out configData);
-            // _data is replaced even when parsing fails. A failed Set then leaves _data null or
-            // unusable, and Get and GetModel depend on it.
-            _data = configData as ConfigData;
+            // _data is replaced only when the XML can be read.
+            var data = configData as ConfigData;
 
-            if (!ret || configData == null)
+            if (!ret || data == null)
             {
                 return;
             }
+            _data = data;
 
             var propertyManager = new ConfigPropertyManager();
             propertyManager.Model = this._data.Model;
