@@ -32,6 +32,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 this._monitorTraceDataInfo = null;
             }
             this.CreateTraceRunInfo();
+            this.UpdateRunTime();
         }
 
         public override void NotifyMethodChange()
