@@ -237,9 +237,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
     /// The value is rounded to 0.1 first. Within -9999.9 to 10000.0 it shows one decimal. Example:
     /// 12.345 -&gt; "12.3". Anything above that range is "OVER". Between -10000.0 and -9999.95 it
     /// shows no decimal: -9999.96 rounds to -10000.0 and shows "-10000". Below -10000.0 it is
-    /// "OVER".
+    /// "OVER", and so is NaN, infinity or a value beyond the decimal range.
     /// </summary>
     private static string FormatSignal(double value) {
+      if (double.IsNaN(value) || value <= (double) decimal.MinValue || value >= (double) decimal.MaxValue) {
+        return OverText;
+      }
       decimal valueDec = decimal.Round((decimal) value, 1);
       if (valueDec < -10000.0m) {
         return OverText;
