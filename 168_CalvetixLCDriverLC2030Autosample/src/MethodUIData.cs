@@ -938,12 +938,13 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             object obj;
             // If the XML is not valid or is not a ConfigData, the method returns early. Limits
-            // then keep their defaults and the configured flag is not set.
+            // and _configData then keep their values and the configured flag is not set.
             bool success = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
-            _configData = obj as ConfigData;
+            var configData = obj as ConfigData;
 
-            if (!success || _configData == null)
+            if (!success || configData == null)
                 return;
+            _configData = configData;
 
             _setConfiguartion = true;
             _configXml = configXml;
