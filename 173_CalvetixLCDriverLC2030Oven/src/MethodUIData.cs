@@ -488,15 +488,15 @@ namespace Calvetix.LCDriver.LC2030.Oven
         public void SetConfiguration( string configXml )
         {
             object configData;
-            // The parsed object is stored even on failure; the check below makes a failed parse
-            // leave the rest of the state unchanged.
+            // A failed parse leaves _configData and the rest of the state unchanged.
             bool bRet = XmlUtil.TryParse( configXml, ConfigData.Serializer, out configData );
-            this._configData = configData as ConfigData;
+            var data = configData as ConfigData;
 
-            if ( !bRet || this._configData == null )
+            if ( !bRet || data == null )
             {
                 return;
             }
+            this._configData = data;
 
             // The flag and XML are kept only after a successful parse.
             this._setConfiguartion = true;
