@@ -1045,13 +1045,13 @@ namespace Calvetix.LCDriver.LC2030.PDA
             object dataObj = null;
             bool success = XmlUtil.TryParse(configXml, ConfigData.Serializer, out dataObj);
 
-            // On failure _configData becomes null. WLampEnabled then reports true, TabLabel
-            // returns "", and GetLampItems drops the W lamp entries.
-            this._configData = dataObj as ConfigData;
-            if (!success || this._configData == null)
+            // On failure _configData keeps its value.
+            ConfigData configData = dataObj as ConfigData;
+            if (!success || configData == null)
             {
                 return;
             }
+            this._configData = configData;
 
             this._setConfiguartion = true;
 
