@@ -2464,11 +2464,12 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             object result = null;
             bool convert = XmlUtil.TryParse(configXml, ConfigData.Serializer, out result);
-            _configData = result as ConfigData;
-            if (!convert || _configData == null)
+            ConfigData configData = result as ConfigData;
+            if (!convert || configData == null)
             {
                 return;
             }
+            _configData = configData;
 
             _setConfiguartion = true;
 
