@@ -461,19 +461,19 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
       #region IBindingMethodUIData メンバ
       /// <summary>
-      /// On a parse failure the flag and the stored XML are left as they were, but _configData is
-      /// still replaced by the failed result.
+      /// On a parse failure the flag, the stored XML and _configData are left as they were.
       /// </summary>
       public void SetConfiguration(string configXml)
       {
          object result;
          bool isSucceeded = XmlUtil.TryParse(configXml, ConfigData.Serializer, out result);
-         _configData = result as ConfigData;
+         var configData = result as ConfigData;
 
-         if (!isSucceeded || _configData == null)
+         if (!isSucceeded || configData == null)
          {
             return;
          }
+         _configData = configData;
 
          _setConfiguartion = true;
          _configXml = configXml;
