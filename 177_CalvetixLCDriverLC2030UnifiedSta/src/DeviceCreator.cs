@@ -114,8 +114,9 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                     case Calvetix.LCDriver.CommonData.EnumComponentID.RID:
                         {
                             // UVD, FLD and RID each name their own slot, so the port comes from
-                            // ModulePort and stays none if that text is not a defined name.
-                            string portItem = xmlDocument.DocumentElement.SelectSingleNode("//ModulePort").InnerText;
+                            // ModulePort and stays none if it is missing or not a defined name.
+                            XmlNode portNode = xmlDocument.DocumentElement.SelectSingleNode("//ModulePort");
+                            string portItem = portNode != null ? portNode.InnerText : string.Empty;
                             if (Enum.IsDefined(typeof(Calvetix.LCDriver.CommonData.EnumModulePort), portItem))
                             {
                                 port = (Calvetix.LCDriver.CommonData.EnumModulePort)Enum.Parse(typeof(EnumModulePort), portItem);
