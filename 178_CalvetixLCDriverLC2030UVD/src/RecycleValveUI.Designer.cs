@@ -102,7 +102,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
             // _ultraComboRecycleMode
             // 
             this._ultraComboRecycleMode.DataBindings.Add(new System.Windows.Forms.Binding("Value", this._bindingSource, "RecycleMode", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
-            this._ultraComboRecycleMode.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this._ultraComboRecycleMode.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             resources.ApplyResources(this._ultraComboRecycleMode, "_ultraComboRecycleMode");
             this._ultraComboRecycleMode.Name = "_ultraComboRecycleMode";
             this._ultraComboRecycleMode.ValueChanged += new System.EventHandler(this._ultraComboRecycleMode_ValueChanged);
