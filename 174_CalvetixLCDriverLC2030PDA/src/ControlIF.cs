@@ -907,7 +907,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
 
         private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
-            if (!_pda.Connected)
+            if (_pda == null || !_pda.Connected)
                 return UCResourceResult.Unavailable;
 
             // Changes are refused while the front panel is locked or a run is in progress.
