@@ -1483,6 +1483,9 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 					}
 
 					string clipStr = GetClipboardText();
+					if (clipStr == null) {
+						return;
+					}
 					List<string> pasteList = GetTextList(clipStr);
 
 					//貼り付け行が、次の行数を超える場合には、行を追加する
@@ -1685,7 +1688,12 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 		}
 
 		private static void GetClipboardTextData() {
-			_clipboardText = Clipboard.GetText();
+			try {
+				_clipboardText = Clipboard.GetText();
+			} catch (System.Runtime.InteropServices.ExternalException) {
+				// Another process holds the clipboard; null tells the paste to change nothing.
+				_clipboardText = null;
+			}
 		}
 
 		private void SetClipboardText(string text) {
@@ -1701,7 +1709,10 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 			// Empty text is never written, so copying nothing keeps the previous clipboard
 			// content.
 			if (_clipboardText != String.Empty) {
-				Clipboard.SetText(_clipboardText);
+				try {
+					Clipboard.SetText(_clipboardText);
+				} catch (System.Runtime.InteropServices.ExternalException) {
+				}
 			}
 		}
 
