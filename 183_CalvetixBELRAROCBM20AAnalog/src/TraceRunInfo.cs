@@ -132,7 +132,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// </summary>
         private void UpdateRunTime()
         {
-            if (_methodData.UseAcquisitionStopTime == true)
+            if (_methodData != null && _methodData.UseAcquisitionStopTime == true)
             {
                 _chromTraceRunInfo[0].RunTime = _methodData.AcquisitionStopTime * 60;
             }
