@@ -67,8 +67,8 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         /// <param name="obj">コンフィグデータ</param>
         protected ConfigData(ConfigData obj)
         {
-            // DemoMode is not copied, so a clone always has DemoMode false.
             Version = obj.Version;
+            DemoMode = obj.DemoMode;
             Type = obj.Type;
             // ConnectionInfo is cloned rather than shared, so editing the copy leaves the source
             // alone. A null source stays null.
