@@ -317,6 +317,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             // Version is copied from the source rather than reset to VERSION, so a copy keeps the
             // version of the file it was loaded from.
             this.Version = obj.Version;
+            this.DemoMode = obj.DemoMode;
 
             this.Type = obj.Type;
             // ConnectionInfo, the two valve configs and SystemCheckConfig are cloned rather than
