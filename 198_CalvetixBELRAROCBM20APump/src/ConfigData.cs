@@ -201,6 +201,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			// バージョン
 			this.Version = obj.Version;
 
+			// デモモードか否か
+			this.DemoMode = obj.DemoMode;
+
 			// 最上位コンポーネントの種別
 			this.Type = obj.Type;
 
