@@ -380,9 +380,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // エラーチェック
             int returnLine      = 0;
             advancedFlowProgram.TimeProgramLine = this.GetTimeProgramLine();
-            // From here the result is that of ValidateFlowProgram on _timeProgramList, or true
-            // when isCheckMaxLine is false. The input-check result above does not carry over.
-            isValidate          = advancedFlowProgram.ValidateFlowProgram(this.FastLC, this.PumpOperationMode, out infoMessage, out returnLine);
+            // From here the result is that of ValidateFlowProgram on _timeProgramList together
+            // with the input check above, or true when isCheckMaxLine is false.
+            isValidate          = advancedFlowProgram.ValidateFlowProgram(this.FastLC, this.PumpOperationMode, out infoMessage, out returnLine) && isValidate;
 
             this.UpdateFlowProgramLine(returnLine);
 
