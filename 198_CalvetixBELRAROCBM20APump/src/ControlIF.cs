@@ -457,7 +457,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         {
             // While overlap injection is enabled, only a new method may be downloaded; returning
             // false rejects an edit to the current one.
-            if (this._cbm.EnableOverlapInjection && (newMethod == false))
+            if (this._cbm == null || (this._cbm.EnableOverlapInjection && (newMethod == false)))
             {
                 return false;
             }
