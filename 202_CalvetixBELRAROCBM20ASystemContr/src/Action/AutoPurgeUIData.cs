@@ -1042,7 +1042,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 if (value != this._initConcProgress)
                 {
                     this._initConcProgress = value;
-                    NotifyPropertyChanged("InidtConcProgress");
+                    NotifyPropertyChanged("InitConcProgress");
                 }
             }
         }
