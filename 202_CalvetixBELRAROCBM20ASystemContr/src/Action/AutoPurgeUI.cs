@@ -27,6 +27,11 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         private static readonly int PANEL_DEFAULT_LOC_Y = 27;
         private static readonly int PANEL_LOC_OFFSET = 1;
 
+        /// <summary>パージ後ポンプONパネルの初期表示位置</summary>
+        private Point _turnPumpOnDefaultLocation;
+        /// <summary>パージ後実行グループの初期サイズ</summary>
+        private Size _executeAfterDefaultSize;
+
         #region event
 
         /// <summary>
@@ -45,6 +50,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
         {
             // インスタンスを生成する場合は、InitializeComponent() の呼び出しが必要です。
             InitializeComponent();
+
+            this._turnPumpOnDefaultLocation = this._ultraPanelTurnPumpOn.Location;
+            this._executeAfterDefaultSize = this._ultraGroupBoxExecuteAfter.Size;
 
             //データ描画用のデータソースを設定
             this._autoPurgeUIDatabindingSource.DataSource = this._autoPurgeUIData;            
@@ -591,11 +599,16 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Action
                 //PumpOnパネルは不可視なので、単にGroupBoxの縦幅をOvenパネルライン + GroupSize にする
                 int groupWidth = this._ultraGroupBoxExecuteAfter.Size.Width;
                 // One line (23) plus the header allowance (32) gives 55. When both lines are
-                // shown, or neither, the designer size is kept.
+                // shown, or neither, the designer position and size are restored.
                 int groupHeight = LINE_SIZE_HEIGHT + GROUPBOX_SIZE_OFFSET;
                
                 Size s = new Size(groupWidth, groupHeight);
                 this._ultraGroupBoxExecuteAfter.Size = s;
+            }
+            else
+            {
+                this._ultraPanelTurnPumpOn.Location = this._turnPumpOnDefaultLocation;
+                this._ultraGroupBoxExecuteAfter.Size = this._executeAfterDefaultSize;
             }
         }
         #endregion
