@@ -96,8 +96,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         internal void GetData(out MethodData.EnumRinseMode rinseMode, out int dipTime)
         {
             // SelectedItem is null when no list item is selected, and reading Tag then throws, so
-            // a mode must be selected before this call. The enum is read from Tag, not from the
-            // typed text.
+            // a mode must be selected before this call; the list allows no typed text.
             rinseMode = (MethodData.EnumRinseMode)_ultraCombo.SelectedItem.Tag;
             // This unboxing cast assumes the editor's Value holds an int.
             dipTime = (int)_ultraNumeric.Value;
@@ -281,7 +280,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             // 
             // _ultraCombo
             // 
-            this._ultraCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this._ultraCombo.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             resources.ApplyResources(this._ultraCombo, "_ultraCombo");
             this._ultraCombo.Name = "_ultraCombo";
             // 
