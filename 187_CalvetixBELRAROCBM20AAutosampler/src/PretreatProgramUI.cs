@@ -1136,6 +1136,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     }
                     // テキストをクリップボードから取得
                     string tmpText = GetClipboardText();
+                    if (tmpText == null)
+                    {
+                        return;
+                    }
                     // 改行で分割
                     List<string> tmpTextList = GetTextList(tmpText);
                     for (int i = 0; i < tmpTextList.Count; ++i)
@@ -1191,6 +1195,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     if (_ultraGridProgram.ActiveCell != null)
                     {
                         string tmpText = GetClipboardText();
+                        if (tmpText == null)
+                        {
+                            return;
+                        }
                         List<string> tmpTextList = GetTextList(tmpText);
                         string tmpStr = "";
                         // With no row selected, only the first clipboard line is pasted, trimmed.
@@ -1413,7 +1421,15 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         static void GetClipboardTextData()
         {
-            _clipboardText = Clipboard.GetText();
+            try
+            {
+                _clipboardText = Clipboard.GetText();
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another process holds the clipboard; null tells the paste to change nothing.
+                _clipboardText = null;
+            }
         }
 
         /// <summary>
@@ -1427,7 +1443,13 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 return;
             }
-            Clipboard.SetText(_clipboardText);
+            try
+            {
+                Clipboard.SetText(_clipboardText);
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+            }
         }
         #endregion
 
