@@ -322,6 +322,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 return;
             }
+            // Pages that the new text does not reach are left empty.
+            Array.Clear(_programPage, 0, _programPage.Length);
             // Saved text uses CRLF, which is reduced to LF before splitting. A text with no line
             // break at all is split after each "end" so that each page still ends up on its own.
             command = command.Replace(ENTER_STRING, "\n");
