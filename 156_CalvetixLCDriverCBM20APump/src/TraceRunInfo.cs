@@ -26,6 +26,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 _monitorTraceDataInfo = null;
             }
             CreateTraceRunInfo();
+            UpdateRunTime();
         }
 
         /// <summary>
