@@ -66,8 +66,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         /// </summary>
         public override void NotifyMethodChange()
         {
-            // Acquisition flags are updated before run times; both need method data and the trace
-            // arrays.
+            // Acquisition flags are updated before run times; both need the trace arrays.
             this.UpdateTraceRunInfo();
             this.UpdateRunTime();
         }
@@ -77,8 +76,8 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         #region [ Private method ]
 
         /// <summary>
-        /// This reads _methodData for sample rate and names even when acquisition is off, so method
-        /// data must be set before it runs.
+        /// This reads _methodData for sample rate and names even when acquisition is off; without
+        /// method data they keep their earlier values.
         /// </summary>
         private void UpdateTraceRunInfo()
         {
@@ -115,6 +114,11 @@ namespace Calvetix.LCDriver.CBM20A.UVD
                 {
                     // 取得しない。
                     this._chromTraceRunInfo[i].Acquire = false;
+                }
+
+                if (this._methodData == null)
+                {
+                    continue;
                 }
 
                 // サンプリング周波数[Hz]
@@ -277,7 +281,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             for (int i = 0; i < this.NumChromTraces; i++)
             {
                 // ランタイム
-                if (this._methodData.UseAcquisitionStopTime)
+                if (this._methodData != null && this._methodData.UseAcquisitionStopTime)
                 {
                     // Stop times are in minutes and run times in seconds; 10 min becomes 600 s.
                     this._chromTraceRunInfo[i].RunTime =
