@@ -428,6 +428,11 @@ namespace Calvetix.LCDriver.CBM20A.RID
 
 		private string FormatSignal(double value)
 		{
+			// NaN, infinity and values beyond the decimal range show "OVER".
+			if (double.IsNaN(value) || value <= (double)decimal.MinValue || value >= (double)decimal.MaxValue)
+			{
+				return "OVER";
+			}
 			// Bounds are inclusive after rounding: 9999.004 shows "9999.00", while 9999.006 rounds
 			// to 9999.01 and gives "OVER". Both ends give "OVER".
 			decimal d = decimal.Round((decimal)value, 2);
