@@ -533,8 +533,11 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         {
             // Rounding comes before the range checks, so the bands apply to the shown value. For
             // example, 999.96 rounds to 1000.0 and shows "1000", and -4000.04 rounds to -4000.0
-            // and shows "-4000" instead of OVER. The cast throws OverflowException for NaN,
-            // infinity or values outside the decimal range.
+            // and shows "-4000" instead of OVER. NaN, infinity or values outside the decimal range
+            // show OVER.
+            if (double.IsNaN(value) || value <= (double)decimal.MinValue || value >= (double)decimal.MaxValue)
+                return OVER;
+
             decimal result = decimal.Round((decimal)value, 1);
 
             if (result < (decimal)-4000.0)
