@@ -1100,15 +1100,15 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
 			int lamp = data.Lamp;
 			int mode = data.WavelengthMode;
-			double oldWavelength = (oldValue as IUCKeyValueDouble).Value;
 			double newWavelength = (value as IUCKeyValueDouble).Value;
+			double otherWavelength = value.ID == "Wavelength1" ? data.Wavelength2 : data.Wavelength1;
 
 			// Only in dual mode (mode other than 1) with a lamp on: if the new wavelength falls in
-			// a different band than the current Wavelength1, the other wavelength is moved to that
+			// a different band than the other wavelength, the other wavelength is moved to that
 			// band's default before the edited one is sent. Example: lamp 3, Wavelength1 250,
 			// Wavelength2 set to 600; 600 lies in 371-700 and 250 does not, so Wavelength1 becomes
 			// 500.
-			if(NeedsAdjustByChangingWavelength(newWavelength, mode, lamp, oldWavelength))
+			if(NeedsAdjustByChangingWavelength(newWavelength, mode, lamp, otherWavelength))
 			{
 				KeyValueDouble otherWavelength2 = new KeyValueDouble();
 				otherWavelength2.ID = value.ID == "Wavelength1" ? "Wavelength2" : "Wavelength1";				
@@ -1148,8 +1148,8 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 		}
 
 		/// <summary>
-		/// Both bands are checked against the wavelength passed in as wavelength1, which is the old
-		/// value of the edited property, whichever of the two it is. Lamp 0 or single mode needs no
+		/// Both bands are checked against the wavelength passed in as wavelength1, which is the
+		/// other channel's wavelength, whichever of the two is edited. Lamp 0 or single mode needs no
 		/// change, and a wavelength outside 190-900 returns false.
 		/// </summary>
 		private bool NeedsAdjustByChangingWavelength(double newWavelength, int mode, int lamp, double wavelength1)
