@@ -284,8 +284,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // A parse failure and a parse that yields another type are treated the same: the event
             // is logged and the current configuration is kept.
             bool isParsed = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out objData);
-            this._configData = objData as ConfigData;
-            if (!isParsed || this._configData == null)
+            ConfigData newConfigData = objData as ConfigData;
+            if (!isParsed || newConfigData == null)
             {
                 //invalid format or object
                 this.NotifyLogEntry("error configuration XML", "error configuration XML");
@@ -293,6 +293,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 // exactly as it was.
                 return;
             }
+            this._configData = newConfigData;
             // 構成設定へ反映
             this.HeaderText = this.GetModelName();
             this.UpdateHeaderSubText();
