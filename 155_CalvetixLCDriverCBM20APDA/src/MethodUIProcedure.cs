@@ -469,14 +469,14 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			}
 			object obj;
 			bool flag = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
-			// The field is assigned before the check, so a failed parse leaves _configData null
-			// rather than keeping the previous configuration.
-			this._configData = (obj as ConfigData);
-			if (!flag || this._configData == null)
+			// A failed parse keeps the previous configuration (null until a valid one is set).
+			ConfigData configData = obj as ConfigData;
+			if (!flag || configData == null)
 			{
 				DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "SetConfigSettings is Fail.\n" + configXml);
 				return false;
 			}
+			this._configData = configData;
 			if (this._data == null)
 			{
 				try
