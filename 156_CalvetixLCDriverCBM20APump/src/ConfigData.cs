@@ -156,6 +156,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // Copy constructor used by Clone; ConnectionInfo and each module entry are cloned so
             // the copy shares no mutable child objects with the source.
             this.Version = obj.Version;
+            this.DemoMode = obj.DemoMode;
             this.Type = obj.Type;
 
             if (obj.ConnectionInfo != null)
@@ -163,9 +164,11 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 this.ConnectionInfo = (ConnectionInfo)obj.ConnectionInfo.Clone();
             }
 
-            // DemoMode, ModelShortName, SystemPumpMode and FastLC are not copied here, so a clone
-            // gets their default values.
+            // DemoMode, ModelShortName, SystemPumpMode and FastLC are copied as well.
             this.ModelName = obj.ModelName;
+            this.ModelShortName = obj.ModelShortName;
+            this.SystemPumpMode = obj.SystemPumpMode;
+            this.FastLC = obj.FastLC;
             this.OperationMode
 
                 = obj.OperationMode;
