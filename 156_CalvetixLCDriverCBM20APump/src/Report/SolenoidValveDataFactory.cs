@@ -105,9 +105,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Report
                     string valueID = "SolenoidValve" + pumpID;
                     var value = listUCKeyValue.FirstOrDefault(onevalue => onevalue.ID == valueID) as IUCKeyValueString;
                     var identification = listUCKeyValueIdintification.FirstOrDefault(onevalue => onevalue.ID == valueID);
-                    // A parameter is added when either the value or the identification is found,
-                    // so CreateByRCValue can receive one of them as null.
-                    if (value != null || identification != null)
+                    // A parameter is added when the identification is found; CreateByRCValue
+                    // returns null without it. The value may be missing.
+                    if (identification != null)
                     {
                         var parameterPosition = _parameterDataFactory.CreateByRCValue(identification, value);
                         if (!_property.IsRinsePumpExsists(pumpID) || value == null || value.Value == null)
