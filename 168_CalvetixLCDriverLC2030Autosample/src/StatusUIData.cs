@@ -201,19 +201,20 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
         #region IStatusUIData メンバ
         /// <summary>
-        /// On a parse failure _configData is still overwritten (possibly with null), but no
-        /// notification is raised and the model name and limits are not refreshed.
+        /// On a parse failure _configData keeps its previous value, no notification is raised
+        /// and the model name and limits are not refreshed.
         /// </summary>
         public void SetConfiguration(string configXml)
         {
             object configData = null;
             bool conversionResult = XmlUtil.TryParse(configXml, ConfigData.Serializer, out configData);
-            _configData = configData as ConfigData;
+            ConfigData data = configData as ConfigData;
 
-            if (!conversionResult || _configData == null)
+            if (!conversionResult || data == null)
             {
                 return;
             }
+            _configData = data;
 
             // A null property name tells bindings that every property may have changed, because
             // visibility depends on the model.
