@@ -371,16 +371,16 @@ namespace Calvetix.LCDriver.LC2030.Oven
         public void SetConfiguration(string configXml)
         {
             object obj = null;
-            // The field is overwritten even when parsing fails, so a bad configuration XML leaves
-            // _configData null and the properties fall back to their "no configuration" results.
+            // A configuration XML that cannot be read leaves _configData as it was.
             bool ret = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
 
-            this._configData = obj as ConfigData;
+            ConfigData configData = obj as ConfigData;
 
-            if (ret == false || null == this._configData)
+            if (ret == false || null == configData)
             {
                 return;
             }
+            this._configData = configData;
 
             // A null property name tells bound controls that every property may have changed, so
             // they refresh all values that depend on the new configuration.
