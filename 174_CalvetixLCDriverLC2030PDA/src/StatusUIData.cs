@@ -166,11 +166,13 @@ namespace Calvetix.LCDriver.LC2030.PDA
         {
             object obj = null;
             bool ret = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
-            this._configData = obj as ConfigData;
-            if (ret == false || null == this._configData)
+            // A configuration XML that cannot be read leaves _configData as it was.
+            ConfigData configData = obj as ConfigData;
+            if (ret == false || null == configData)
             {
                 return;
             }
+            this._configData = configData;
 
             this._modelName = this._configData.ModelShortName;
             this.UpdateKeyDescriptions();
