@@ -604,15 +604,15 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             object config = null;
             bool convSucceed = XmlUtil.TryParse(configXml, ConfigData.Serializer, out config);
-            // A failed parse still overwrites _configData, with null, so earlier configuration is
-            // lost and getters that guard on null fall back to defaults.
-            this._configData = config as ConfigData;
+            // A failed parse leaves _configData as it was.
+            ConfigData configData = config as ConfigData;
 
             // 変換に失敗、nullの場合、何もしない。
-            if (!convSucceed || this._configData == null)
+            if (!convSucceed || configData == null)
             {
                 return;
             }
+            this._configData = configData;
 
             // イベント通知対象となるプロパティを変更
             this.UpdateConfigurationProperty();
