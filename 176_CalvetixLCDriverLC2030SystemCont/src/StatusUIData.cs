@@ -47,16 +47,17 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
     #region IBindingStatusUIData の実装
 
     /// <summary>
-    /// On a parse failure or wrong type, the model name and valve flags stay unchanged. _configData
-    /// is still overwritten with the failed result, which can be null.
+    /// On a parse failure or wrong type, _configData, the model name and valve flags stay
+    /// unchanged.
     /// </summary>
     public void SetConfiguration(string configXml) {
       object obj;
       bool rc = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
-      _configData = obj as ConfigData;
-      if (!rc || _configData == null) {
+      ConfigData configData = obj as ConfigData;
+      if (!rc || configData == null) {
         return;
       }
+      _configData = configData;
       _modelName = _configData.ModelShortName;
       // A null property name tells bindings that every property may have changed.
       NotifyPropertyChanged(null);
