@@ -236,7 +236,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         protected override bool OnDownloadMethod(MethodData data, bool newMethod)
         {
             // InjOvl-ON時はTargetモードの変更を受け付けない
-            if (_cbm.EnableOverlapInjection && !newMethod) return false;
+            if (_cbm == null || (_cbm.EnableOverlapInjection && !newMethod)) return false;
 
             // Only the acquisition fields are copied; other members of data are not applied.
             _methodData.DataAcquisition = data.DataAcquisition;
