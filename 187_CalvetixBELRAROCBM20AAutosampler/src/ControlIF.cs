@@ -242,8 +242,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         protected override bool OnDownloadMethod(MethodData data, bool newMethod)
         {
             // Overlap実行中はメソッドダウンロードしない
-            if (this._cbm.EnableOverlapInjection == true &&
-                newMethod == false)
+            if (this._cbm == null || (this._cbm.EnableOverlapInjection == true &&
+                newMethod == false))
             {
                 return false;
             }
