@@ -272,8 +272,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             // While overlap injection is enabled, only a new method upload is sent to the device;
             // any other download is refused by returning false, and nothing is sent or merged.
-            if (this._cbm.EnableOverlapInjection == true &&
-               newMethod == false)
+            if (this._cbm == null || (this._cbm.EnableOverlapInjection == true &&
+               newMethod == false))
             {
                 return false;
             }
