@@ -271,7 +271,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 			// A method that is not new cannot be downloaded while overlap injection is on;
 			// returning false here happens before anything is sent, so the controller keeps the
 			// previous parameters.
-			if (this._cbm.EnableOverlapInjection && !newMethod)
+			if (this._cbm == null || (this._cbm.EnableOverlapInjection && !newMethod))
 			{
 				return false;
 			}
