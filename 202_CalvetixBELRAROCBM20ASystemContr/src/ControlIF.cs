@@ -153,7 +153,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // While overlap injection is enabled, only a new method is downloaded. Returning false
             // here leaves both the controller and _methodData unchanged.
-            if (_cbm.EnableOverlapInjection && !newMethod)
+            if (_cbm == null || (_cbm.EnableOverlapInjection && !newMethod))
             {
                 return false; // 途中送りの最中の flow change は送らない
             }
