@@ -2913,7 +2913,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         private IUCResourceResult SetMethodProperty(IUCKeyValue value)
         {
             // Nothing is written while disconnected or key-locked.
-            if (this._cbm.Connected == false)
+            if (this._cbm == null || this._cbm.Connected == false)
             {
                 return RCResourceResult.Unavailable;
             }
