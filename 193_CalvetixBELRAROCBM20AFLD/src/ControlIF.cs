@@ -762,7 +762,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             // A disconnected device rejects every change, and key lock returns AccessDenied. Both
             // checks run before the clone, so nothing is altered in those cases.
-            if (!this._cbm.Connected)
+            if (this._cbm == null || !this._cbm.Connected)
             {
                 return RCResourceResult.Unavailable;
             }
