@@ -716,7 +716,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 		/// </summary>
 		private IUCResourceResult SetMethodProperty(IUCKeyValue value)
 		{
-			if (!this._cbm.Connected)
+			if (this._cbm == null || !this._cbm.Connected)
 			{
 				return RCResourceResult.Unavailable;
 			}
