@@ -392,7 +392,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 		{
 			// A disconnected unit reports Unavailable and a key-locked front panel reports
 			// AccessDenied before any value is touched.
-			if (!_cbm.Connected)
+			if (_cbm == null || !_cbm.Connected)
 			{
 				return RCResourceResult.Unavailable;
 			}
