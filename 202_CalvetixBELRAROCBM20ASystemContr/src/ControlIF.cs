@@ -997,7 +997,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         {
             // A method property can only be changed while connected and not key-locked, including
             // through direct control.
-            if (!_cbm.Connected)
+            if (_cbm == null || !_cbm.Connected)
             {
                 //モジュールが接続できないとき
                 return RCResourceResult.Unavailable;
