@@ -707,7 +707,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         {
             // Both checks come before the clone. A disconnected or key-locked unit rejects the
             // change without any side effects.
-            if (!_cbm.Connected)
+            if (_cbm == null || !_cbm.Connected)
             {
                 return RCResourceResult.Unavailable;
             }
