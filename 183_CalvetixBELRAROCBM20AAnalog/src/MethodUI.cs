@@ -93,15 +93,14 @@ namespace Calvetix.BELRARO.CBM20A.Analog
                                                    ConfigData.Serializer,
                                                    out config);
 
-            this._configData = config as ConfigData;
-            // A failed parse still overwrites _configData with null, so a bad config XML also
-            // discards any configuration loaded earlier. This path only logs and returns; it never
-            // throws.
-            if (!parseSucceeded || this._configData == null)
+            // _configData is set only after the check, so a bad config XML keeps any
+            // configuration loaded earlier. This path only logs and returns; it never throws.
+            if (!parseSucceeded || config as ConfigData == null)
             {
                 this.NotifyLogEntry("error configuration XML", "error configuration XML");
                 return;
             }
+            this._configData = config as ConfigData;
 
             this.HeaderText = this._configData.ModelName;
             this.HeaderSubText = string.Empty;
@@ -139,7 +138,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             bool parseSucceeded = XmlUtil
                 .TryParse(xmlMethodSettings, MethodData.Serializer, out methodData);
 
-            // As with the config, a failed parse leaves _data null rather than keeping the
+            // Unlike the config, a failed parse leaves _data null rather than keeping the
             // previous method. It is logged and the call returns without throwing.
             this._data = methodData as MethodData;
             if (!parseSucceeded || this._data == null)
