@@ -119,15 +119,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             object objConfigData;
             bool isSuccessed = (XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out objConfigData));
-            this._configData = objConfigData as ConfigData;
 
             // コンフィグデータ取得
-            if (!isSuccessed || this._configData == null)
+            // _configData is set only after the check, so a failed parse keeps the configuration
+            // set earlier.
+            if (!isSuccessed || objConfigData as ConfigData == null)
             {
                 this.NotifyLogEntry("error configuration XML",
                     "error configuration XML");
                 return;
             }
+            this._configData = objConfigData as ConfigData;
 
             // The header text is taken from the configuration, replacing the "SIL-30AC" text set
             // in InitializeComponent.
