@@ -102,17 +102,17 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <param name="xmlConfigSettings"></param>
         public void SetConfigSettings(string xmlConfigSettings)
         {
-            // If parsing fails, _configData becomes null and the method returns after logging.
-            // Later calls to SetMethodSettings then see the configuration as unset.
+            // If parsing fails, the method returns after logging and _configData keeps the
+            // configuration set earlier (null if none was set).
             object data;
             bool ret = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out data);
-            _configData = data as ConfigData;
-            if (!ret || _configData == null)
+            if (!ret || data as ConfigData == null)
             {
                 NotifyLogEntry("error configuration XML",
                     "error configuration XML");
                 return;
             }
+            _configData = data as ConfigData;
 
             base.HeaderText = _configData.ModelName;
             base.HeaderSubText = _configData.GetTabLabel();
