@@ -232,18 +232,16 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             object parsedObj = null;
             bool isSucess = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out parsedObj);
 
-            this._configData = parsedObj as ConfigData;
-
             // On bad configuration XML the error is logged and the panel is left unchanged.
-            // _configData may now be null, and later calls that dereference it depend on a valid
-            // configuration having been set.
-            if (!isSucess || this._configData == null)
+            // _configData is set only after the check, so it keeps the configuration set earlier.
+            if (!isSucess || parsedObj as ConfigData == null)
             {
                 this.NotifyLogEntry(
                     "error configuration XML",
                     "error configuration XML");
                 return;
             }
+            this._configData = parsedObj as ConfigData;
 
             this.HeaderText = GetModelName();
             this.UpdateHeaderSubText();
