@@ -220,6 +220,16 @@ public class BELRAROAnalogTests
     // ---- rules and error paths ----
 
     [Fact]
+    public void DemoMethodDownloadBeforeTheControllerLinkIsAttachedIsRefusedWithoutAnError()
+    {
+        string config = ConfigXml(244);                                      // AD2, demo
+        var control = Create<IUCControlIFBase>("ControlIF");
+        control.SetConfigSettings(config);
+        Assert.Null(Record.Exception(() =>
+            ((IUCControlRun)control).DownloadSettings(DefaultMethod(config), new Download())));
+    }
+
+    [Fact]
     public void StatusTileShowsOverForASignalTheControllerReportsAsInfinite()
     {
         var control = Create<IUCControlIFBase>("ControlIF");
