@@ -92,16 +92,16 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         public void SetConfigSettings(string xmlConfigSettings)
         {
             // Parses the host's configuration XML. On a parse failure or a non-ConfigData result,
-            // the failure is logged and the method returns without throwing, so _configData is
-            // left null and later calls report that the configuration is missing.
+            // the failure is logged and the method returns without throwing; _configData keeps the
+            // configuration set earlier, and if none was set later calls report it missing.
             object data = null;
             bool isOk = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out data);
-            _configData = data as ConfigData;
-            if (!isOk || _configData == null)
+            if (!isOk || data as ConfigData == null)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 return;
             }
+            _configData = data as ConfigData;
 
             this.HeaderText = _configData.ModelName;
             this.HeaderSubText = _configData.GetTabLabel();
