@@ -21,7 +21,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         #region privateメンバー
         private const string ENTER_STRING = "\r\n";
         /// <summary>
-        /// This is the number of grid rows created at start. Pasting stops above it.
+        /// This is the number of grid rows created at start.
         /// </summary>
         private const int MAX_LINE = 200;
         /// <summary>
@@ -326,6 +326,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 return;
             }
+            // Pages that the new text does not reach are left empty.
+            Array.Clear(_programPage, 0, _programPage.Length);
             // Saved text uses CRLF, which is reduced to LF before splitting. A text with no line
             // break at all is split after each "end" so that each page still ends up on its own.
             command = command.Replace(ENTER_STRING, "\n");
@@ -606,11 +608,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 return true;
             }
 
-            // Error lines are used directly as row indexes.
+            // Error lines are used as row indexes, with a line past the last row shown on the last row.
             foreach (PretreatProgramChecker.ErrorInfo info in errorList)
             {
                 retVal = false;
-                SetErrorProvider(_dataSet.Tables[0].Rows[info.Line], _dataSet.Tables[0].Columns[0], info.Message);
+                int line = Math.Min(info.Line, _dataSet.Tables[0].Rows.Count - 1);
+                SetErrorProvider(_dataSet.Tables[0].Rows[line], _dataSet.Tables[0].Columns[0], info.Message);
             }
             return retVal;
 
@@ -1139,12 +1142,16 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     }
                     // テキストをクリップボードから取得
                     string tmpText = GetClipboardText();
+                    if (tmpText == null)
+                    {
+                        return;
+                    }
                     // 改行で分割
                     List<string> tmpTextList = GetTextList(tmpText);
                     for (int i = 0; i < tmpTextList.Count; ++i)
                     {
-                        // Pasting stops once the grid has more than MAX_LINE rows.
-                        if (_ultraGridProgram.Rows.Count > MAX_LINE)
+                        // Pasting stops at the last row of the grid.
+                        if (currentRow + i >= _ultraGridProgram.Rows.Count)
                         {
                             break;
                         }
@@ -1194,6 +1201,10 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                     if (_ultraGridProgram.ActiveCell != null)
                     {
                         string tmpText = GetClipboardText();
+                        if (tmpText == null)
+                        {
+                            return;
+                        }
                         List<string> tmpTextList = GetTextList(tmpText);
                         string tmpStr = "";
                         // With no row selected, only the first clipboard line is pasted, trimmed.
@@ -1416,7 +1427,15 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// </summary>
         static void GetClipboardTextData()
         {
-            _clipboardText = Clipboard.GetText();
+            try
+            {
+                _clipboardText = Clipboard.GetText();
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another process holds the clipboard; null tells the paste to change nothing.
+                _clipboardText = null;
+            }
         }
 
         /// <summary>
@@ -1430,7 +1449,13 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             {
                 return;
             }
-            Clipboard.SetText(_clipboardText);
+            try
+            {
+                Clipboard.SetText(_clipboardText);
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+            }
         }
         #endregion
 

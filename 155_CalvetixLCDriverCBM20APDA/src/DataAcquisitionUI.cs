@@ -102,7 +102,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             base.SetReadOnlyMode(isReadOnly);
             // Read-only disables the choice and locks the end time.
             this._ultraOptionDataAcquisitionTime.Enabled = !isReadOnly;
-            this._ultraNumericEndTime.ReadOnly = isReadOnly;
+            this._ultraNumericEndTime.ReadOnly = isReadOnly
+                || this._ultraOptionDataAcquisitionTime.CheckedIndex == 0;
         }
 
         /// <summary>
@@ -170,9 +171,10 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         /// <param name="e"></param>
         private void ultraOptionDataAcquisitionTime_ValueChanged(object sender, EventArgs e)
         {
-            // The end time is editable only while index 1 is selected.
+            // The end time is editable only while index 1 is selected and the panel is not
+            // read-only.
             this._ultraNumericEndTime.ReadOnly = 
-                this._ultraOptionDataAcquisitionTime.CheckedIndex == 0;
+                this._ultraOptionDataAcquisitionTime.CheckedIndex == 0 || this._isReadOnly;
             this.ValidateStopTime();
             base.control_ValueChanged(sender, e);
         }

@@ -46,18 +46,21 @@ namespace Calvetix.LCDriver.CbmNet
         /// <param name="endTime"></param>
         public void Reset(int endTime = 0)
         {
-            _start = false;
-            _firstRT = 0;
-            _samplingPeriod = 100;
-            _endOfData = false;
-            _endOfDataAcquired = false;
-            _data.Clear();
-            _flag.Clear();
-            _reserveData.Clear();
-            _reserveTime.Clear();
-            // The end time is scaled by 600 into the same units as the RT values, so an end time
-            // of 5 becomes 3000; 0 turns the end-time check off.
-            _endTime = endTime * 600;
+            lock (_data)
+            {
+                _start = false;
+                _firstRT = 0;
+                _samplingPeriod = 100;
+                _endOfData = false;
+                _endOfDataAcquired = false;
+                _data.Clear();
+                _flag.Clear();
+                _reserveData.Clear();
+                _reserveTime.Clear();
+                // The end time is scaled by 600 into the same units as the RT values, so an end
+                // time of 5 becomes 3000; 0 turns the end-time check off.
+                _endTime = endTime * 600;
+            }
         }
 
         /// <summary>
@@ -107,6 +110,7 @@ namespace Calvetix.LCDriver.CbmNet
                     time = new double[0];
                     data = new double[0];
                 }
+                PrependReserveData(ref time, ref data, 1.0);
             }
 
             // End of data is reported only once; later calls return false even while _endOfData
@@ -153,6 +157,7 @@ namespace Calvetix.LCDriver.CbmNet
                     time = new double[0];
                     data = new double[0];
                 }
+                PrependReserveData(ref time, ref data, gainFact);
             }
 
             if (_endOfData && !_endOfDataAcquired) endOfData = true;
@@ -332,6 +337,25 @@ namespace Calvetix.LCDriver.CbmNet
                 _reserveTime.Enqueue(time);
                 _reserveData.Enqueue(data);
             }
+        }
+        /// <summary>
+        /// Puts the reserved batches, oldest first, in front of the given points. Reserved values
+        /// are raw, so they are multiplied by gainFact here. Called under the data lock.
+        /// </summary>
+        private void PrependReserveData(ref double[] time, ref double[] data, double gainFact)
+        {
+            if (_reserveData.Count == 0) return;
+            List<double> t = new List<double>();
+            List<double> d = new List<double>();
+            while (_reserveData.Count > 0)
+            {
+                t.AddRange(_reserveTime.Dequeue());
+                foreach (double v in _reserveData.Dequeue()) d.Add(v * gainFact);
+            }
+            t.AddRange(time);
+            d.AddRange(data);
+            time = t.ToArray();
+            data = d.ToArray();
         }
         /// <summary>
         /// Is this buffer has endOfData?
@@ -536,19 +560,22 @@ namespace Calvetix.LCDriver.CbmNet
             /// </summary>
             public void Reset(int endTime = 0)
             {
-                _start = false;
-                _RT = 0;
-                _firstRT = 0;
-                _firstDataArrived = false;
-                _endOfData = false;
-                _endOfDataAcquired = false;
-                _time.Clear();
-                _data.Clear();
-                _startOffset = 0.0;
-                _samplingPeriod = 640;
-                _endTime = endTime * 600;
-                _lastTime = 0;
-                _lastData = 0.0;
+                lock (_data)
+                {
+                    _start = false;
+                    _RT = 0;
+                    _firstRT = 0;
+                    _firstDataArrived = false;
+                    _endOfData = false;
+                    _endOfDataAcquired = false;
+                    _time.Clear();
+                    _data.Clear();
+                    _startOffset = 0.0;
+                    _samplingPeriod = 640;
+                    _endTime = endTime * 600;
+                    _lastTime = 0;
+                    _lastData = 0.0;
+                }
             }
 
             /// <summary>
@@ -920,18 +947,21 @@ namespace Calvetix.LCDriver.CbmNet
             /// </summary>
             public void Reset(int endTime = 0)
             {
-                _start = false;
-                _RT = 0;
-                _firstDataArrived = false;
-                _endOfData = false;
-                _endOfDataAcquired = false;
-                _data.Clear();
-                _startOffset = 0.0;
-                _samplingPeriod = 640;
-                // Same scaling as in TraceDataBuffer: an end time of 5 becomes 3000.
-                _endTime = endTime * 600;
-                _lastTime = 0;
-                _lastData = null;
+                lock (_data)
+                {
+                    _start = false;
+                    _RT = 0;
+                    _firstDataArrived = false;
+                    _endOfData = false;
+                    _endOfDataAcquired = false;
+                    _data.Clear();
+                    _startOffset = 0.0;
+                    _samplingPeriod = 640;
+                    // Same scaling as in TraceDataBuffer: an end time of 5 becomes 3000.
+                    _endTime = endTime * 600;
+                    _lastTime = 0;
+                    _lastData = null;
+                }
             }
             /// <summary>
             /// Set Start

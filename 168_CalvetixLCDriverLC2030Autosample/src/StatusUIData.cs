@@ -201,19 +201,20 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
         #region IStatusUIData メンバ
         /// <summary>
-        /// On a parse failure _configData is still overwritten (possibly with null), but no
-        /// notification is raised and the model name and limits are not refreshed.
+        /// On a parse failure _configData keeps its previous value, no notification is raised
+        /// and the model name and limits are not refreshed.
         /// </summary>
         public void SetConfiguration(string configXml)
         {
             object configData = null;
             bool conversionResult = XmlUtil.TryParse(configXml, ConfigData.Serializer, out configData);
-            _configData = configData as ConfigData;
+            ConfigData data = configData as ConfigData;
 
-            if (!conversionResult || _configData == null)
+            if (!conversionResult || data == null)
             {
                 return;
             }
+            _configData = data;
 
             // A null property name tells bindings that every property may have changed, because
             // visibility depends on the model.
@@ -238,12 +239,9 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
                 return;
             }
 
-            // Must run before _data is replaced, because UpdateStatusData compares against the
-            // previous snapshot and picks initial versus incremental update by whether _data is
-            // null.
+            // UpdateStatusData stores the snapshot itself, and only while online and not powered
+            // down, so an offline snapshot is never kept and reconnecting takes the initial path.
             UpdateStatusData(data);
-
-            _data = data;
         }
 
         public string GetTabLabel()
@@ -370,7 +368,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             NotifyPropertyChanged(null);
 
-            // Assigned after the notification, mirroring Set, which assigns the same object again.
+            // Assigned after the notification.
             _data = data;
         }
 

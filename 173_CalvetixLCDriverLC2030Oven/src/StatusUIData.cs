@@ -371,16 +371,16 @@ namespace Calvetix.LCDriver.LC2030.Oven
         public void SetConfiguration(string configXml)
         {
             object obj = null;
-            // The field is overwritten even when parsing fails, so a bad configuration XML leaves
-            // _configData null and the properties fall back to their "no configuration" results.
+            // A configuration XML that cannot be read leaves _configData as it was.
             bool ret = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
 
-            this._configData = obj as ConfigData;
+            ConfigData configData = obj as ConfigData;
 
-            if (ret == false || null == this._configData)
+            if (ret == false || null == configData)
             {
                 return;
             }
+            this._configData = configData;
 
             // A null property name tells bound controls that every property may have changed, so
             // they refresh all values that depend on the new configuration.
@@ -409,9 +409,8 @@ namespace Calvetix.LCDriver.LC2030.Oven
             }
 
             // UpdateStatusData compares against the previous _data to tell the first update from
-            // later ones, so _data must be replaced only after it returns.
+            // later ones, and stores the new status itself only while online and not powered down.
             this.UpdateStatusData(data);
-            this._data = data;
         }
 
         /// <summary>
@@ -559,8 +558,7 @@ namespace Calvetix.LCDriver.LC2030.Oven
             this._valve_Position = data.Valve_Position;
 
             base.NotifyPropertyChanged(null);
-            // Also set by the caller; setting it here too leaves the next status taking the
-            // change-only path.
+            // Stored here, so the next status takes the change-only path.
             this._data = data;
         }
 

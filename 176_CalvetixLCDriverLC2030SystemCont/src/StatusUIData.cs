@@ -47,16 +47,17 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
     #region IBindingStatusUIData の実装
 
     /// <summary>
-    /// On a parse failure or wrong type, the model name and valve flags stay unchanged. _configData
-    /// is still overwritten with the failed result, which can be null.
+    /// On a parse failure or wrong type, _configData, the model name and valve flags stay
+    /// unchanged.
     /// </summary>
     public void SetConfiguration(string configXml) {
       object obj;
       bool rc = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
-      _configData = obj as ConfigData;
-      if (!rc || _configData == null) {
+      ConfigData configData = obj as ConfigData;
+      if (!rc || configData == null) {
         return;
       }
+      _configData = configData;
       _modelName = _configData.ModelShortName;
       // A null property name tells bindings that every property may have changed.
       NotifyPropertyChanged(null);
@@ -76,8 +77,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
         return;
       }
       UpdateStatusData(newData);
+      bool cleared = _data == null;
       _data = newData;
       UpdateSystemStatus();
+      if (cleared) {
+        _data = null;
+      }
     }
 
     public string GetTabLabel() {
@@ -233,9 +238,12 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
     /// The value is rounded to 0.1 first. Within -9999.9 to 10000.0 it shows one decimal. Example:
     /// 12.345 -&gt; "12.3". Anything above that range is "OVER". Between -10000.0 and -9999.95 it
     /// shows no decimal: -9999.96 rounds to -10000.0 and shows "-10000". Below -10000.0 it is
-    /// "OVER".
+    /// "OVER", and so is NaN, infinity or a value beyond the decimal range.
     /// </summary>
     private static string FormatSignal(double value) {
+      if (double.IsNaN(value) || value <= (double) decimal.MinValue || value >= (double) decimal.MaxValue) {
+        return OverText;
+      }
       decimal valueDec = decimal.Round((decimal) value, 1);
       if (valueDec < -10000.0m) {
         return OverText;

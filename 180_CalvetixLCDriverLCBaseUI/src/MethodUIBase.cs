@@ -55,8 +55,8 @@ namespace Calvetix.LCDriver.LCBaseUI
         protected IMethodUIData _bindingData;       // バインドデータ
         /// <summary>
         /// Assigned by CreateHelpProcedure overrides, which are called from this class's
-        /// constructor and so run before a derived constructor's body. ShowHelp needs this to be
-        /// non-null; the base method leaves it null.
+        /// constructor and so run before a derived constructor's body. The base method leaves it
+        /// null, and ShowHelp then shows no help.
         /// </summary>
         protected IHelpProcedure _helpProcedure;    // ヘルプ処理
         /// <summary>
@@ -239,7 +239,7 @@ namespace Calvetix.LCDriver.LCBaseUI
             if (!CheckBindingData()) return;
 
             string helpID = _bindingData.GetHelpID();
-            _helpProcedure.ShowHelp(this, helpID);
+            if (_helpProcedure != null) _helpProcedure.ShowHelp(this, helpID);
         }
 
         /// <summary>
@@ -593,7 +593,12 @@ namespace Calvetix.LCDriver.LCBaseUI
             AppStyleProcedure.SetStyle( this);
             Infragistics.Win.AppStyling.StyleManager styleManager = Infragistics.Win.AppStyling.StyleManager.FromName("Default", Calvetix.LCDriver.CommonData.OptionalSettings.Settings.StyleName);
 
-            // Returning here leaves the footer with its designer colours and leaves _loaded false.
+            // Set before the footer is restyled, so the screen counts as loaded whether or not the
+            // style manager is found; restyling raises no dirty event. Until then IsDirty returns
+            // false, ValidateMethodSettings returns true and dirty events are dropped.
+            _loaded = true;
+
+            // Returning here leaves the footer with its designer colours.
             if (styleManager == null) return;
 
 
@@ -637,10 +642,6 @@ namespace Calvetix.LCDriver.LCBaseUI
 
             this._ultraLabelError.Appearance.FontData.Name = font.FontFamily.Name;
             this._ultraLabelError.Appearance.FontData.SizeInPoints = font.SizeInPoints;
-
-            // _loaded is set only here, after the style manager is found. Until then IsDirty
-            // returns false, ValidateMethodSettings returns true and dirty events are dropped.
-            _loaded = true;
         }
         /// <summary>
         /// 再描写しな処理

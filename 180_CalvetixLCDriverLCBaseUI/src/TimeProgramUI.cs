@@ -184,6 +184,8 @@ namespace Calvetix.LCDriver.LCBaseUI {
 				// Commits the grid's pending cell edit into the DataTable before the data is read.
 				this._ultraGridTimeProgram.UpdateData();
 
+				// ValidateData only marks failing rows; data is rebuilt below whatever it returns,
+				// since the method pages serialise this data whenever the host reads the settings.
 				if (!this.ValidateData(isSortOnUI)) {
 					data = null;
 				}
@@ -824,6 +826,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 				SetErrorProvider(row, row.Table.Columns["Command"], string.Empty);
 			} else {
 				SetErrorProvider(row, row.Table.Columns["Command"], message);
+				isValid = false;
 			}
 			return isValid;
 		}
@@ -1143,7 +1146,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 							SelectedItem as Infragistics.Win.ValueListItem).DataValue;				
 					}
 					else {
-						type = e.Row.ItemArray.GetValue(COLUMN_VALUE);
+						type = e.Row.ItemArray.GetValue(COLUMN_COMMAND);
 					}
 				}
 
@@ -1454,6 +1457,9 @@ namespace Calvetix.LCDriver.LCBaseUI {
 					}
 
 					string clipboardTextData = this.GetClipboardText();
+					if (clipboardTextData == null) {
+						return;
+					}
 
 					List<string> clipboardTexList = GetTextList(clipboardTextData);
 					// Paste Actionを使用しない場合は、固定グリッド行数内でペースト完了させる
@@ -1491,6 +1497,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
 										ValueList valueList = aCell.ValueListResolved as ValueList;
 										if (valueList == null) {
 											aCell.SetValue(values[writeColumn], true);
+											writeColumn++;
 											continue;
 										}
 
@@ -1505,6 +1512,7 @@ namespace Calvetix.LCDriver.LCBaseUI {
                                                 .FirstOrDefault();
 										if (itemTest == null) {
 											aCell.SetValue(values[writeColumn], true);
+											writeColumn++;
 											continue;
 										}
 
@@ -1646,7 +1654,12 @@ namespace Calvetix.LCDriver.LCBaseUI {
 		}
 
 		private static void GetClipboardTextData() {
-			_clipboardText = Clipboard.GetText();
+			try {
+				_clipboardText = Clipboard.GetText();
+			} catch (System.Runtime.InteropServices.ExternalException) {
+				// Another process holds the clipboard; null tells the paste to change nothing.
+				_clipboardText = null;
+			}
 		}
 
 		/// <summary>
@@ -1665,7 +1678,10 @@ namespace Calvetix.LCDriver.LCBaseUI {
 			// Clipboard.SetText rejects an empty string. So a copy or cut with nothing collected
 			// leaves whatever the clipboard already held.
 			if (_clipboardText != string.Empty) {
-				Clipboard.SetText(_clipboardText);
+				try {
+					Clipboard.SetText(_clipboardText);
+				} catch (System.Runtime.InteropServices.ExternalException) {
+				}
 			}
 		}
 

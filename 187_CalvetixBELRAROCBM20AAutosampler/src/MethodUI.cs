@@ -119,15 +119,17 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             object objConfigData;
             bool isSuccessed = (XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out objConfigData));
-            this._configData = objConfigData as ConfigData;
 
             // コンフィグデータ取得
-            if (!isSuccessed || this._configData == null)
+            // _configData is set only after the check, so a failed parse keeps the configuration
+            // set earlier.
+            if (!isSuccessed || objConfigData as ConfigData == null)
             {
                 this.NotifyLogEntry("error configuration XML",
                     "error configuration XML");
                 return;
             }
+            this._configData = objConfigData as ConfigData;
 
             // The header text is taken from the configuration, replacing the "SIL-30AC" text set
             // in InitializeComponent.
@@ -247,9 +249,10 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 // advanced rinse panels use these references to keep their settings consistent
                 // with the pretreatment settings.
                 this._pretreatUI.SetConfigurationData(_configData);
-                // These subscriptions add to the ones made in InitializeComponent. The
-                // pretreatment panel can therefore raise dirty and error notifications more than
-                // once per change.
+                // Any existing subscriptions, including those made in InitializeComponent, are
+                // removed first, so the pretreatment panel raises each notification once per change.
+                this._pretreatUI.DirtyEvent -= new CommonUI.DirtyEventHandler(UserControlUI_DirtyEvent);
+                this._pretreatUI.AddErrorEvent -= this.AddErrorEvent;
                 this._pretreatUI.DirtyEvent += new CommonUI.DirtyEventHandler(UserControlUI_DirtyEvent);
                 this._pretreatUI.AddErrorEvent += this.AddErrorEvent;
                 this._rinseSettingsUI.RefPretreatUI = _pretreatUI;

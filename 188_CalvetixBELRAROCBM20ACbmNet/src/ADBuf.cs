@@ -49,17 +49,20 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 		/// </summary>
         public void Reset()
         {
-			_start = false;
-			_firstRT = 0;
-			_samplingPeriod = 100;
-			_endOfData = false;
+			lock (_data)
+			{
+				_start = false;
+				_firstRT = 0;
+				_samplingPeriod = 100;
+				_endOfData = false;
 
-			_endOfDataAcquired = false;
+				_endOfDataAcquired = false;
 
-			_data.Clear();
-			_flag.Clear();
-			_reserveData.Clear();
-			_reserveTime.Clear();
+				_data.Clear();
+				_flag.Clear();
+				_reserveData.Clear();
+				_reserveTime.Clear();
+			}
         }
 
 		/// <summary>
@@ -126,6 +129,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 					time = new double[0];
 					data = new double[0];
 				}
+				PrependReserveData(ref time, ref data);
 			}
 
 			// End of data is reported to the reader once only; later calls return false until
@@ -305,6 +309,26 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 				_reserveTime.Enqueue(time);
 				_reserveData.Enqueue(data);
 			}
+		}
+
+		/// <summary>
+		/// Puts the reserved batches, oldest first, in front of the given points. Called under the
+		/// data lock.
+		/// </summary>
+		private void PrependReserveData(ref double[] time, ref double[] data)
+		{
+			if (_reserveData.Count == 0) return;
+			List<double> t = new List<double>();
+			List<double> d = new List<double>();
+			while (_reserveData.Count > 0)
+			{
+				t.AddRange(_reserveTime.Dequeue());
+				d.AddRange(_reserveData.Dequeue());
+			}
+			t.AddRange(time);
+			d.AddRange(data);
+			time = t.ToArray();
+			data = d.ToArray();
 		}
 		#endregion
 	}

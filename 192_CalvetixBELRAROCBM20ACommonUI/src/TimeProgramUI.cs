@@ -976,6 +976,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             else
             {
                 SetErrorProvider(row, row.Table.Columns["Command"], message);
+                ret = false;
             }
 
             return ret;
@@ -1342,7 +1343,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                     }
                     else
                     {
-                        command = e.Row.ItemArray.GetValue(2);
+                        command = e.Row.ItemArray.GetValue(COLUMN_COMMAND);
                     }
                 }
 
@@ -1747,6 +1748,10 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                     }
 
                     String rowsString = this.GetClipboardText();
+                    if (rowsString == null)
+                    {
+                        return;
+                    }
                     List<String> rowList = GetTextList(rowsString);
 
                     // Each pasted line lands on row firstRowIndex + addIndex. For example, three
@@ -1796,6 +1801,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                                         if (valueList == null)
                                         {
                                             uCell.SetValue(cellValues[writeColumn], true);
+                                            writeColumn++;
                                             continue;
                                         }
 
@@ -1820,6 +1826,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
                                         if (findItem == null)
                                         {
                                             uCell.SetValue(cellValues[writeColumn], true);
+                                            writeColumn++;
                                             continue;
                                         }
 
@@ -2019,7 +2026,15 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// </summary>
         private static void GetClipboardTextData()
         {
-            TimeProgramUI._clipboardText = System.Windows.Forms.Clipboard.GetText();
+            try
+            {
+                TimeProgramUI._clipboardText = System.Windows.Forms.Clipboard.GetText();
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another process holds the clipboard; null tells the paste to change nothing.
+                TimeProgramUI._clipboardText = null;
+            }
         }
 
         /// <summary>
@@ -2046,7 +2061,13 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             // string.
             if (TimeProgramUI._clipboardText != string.Empty)
             {
-                System.Windows.Forms.Clipboard.SetText(TimeProgramUI._clipboardText);
+                try
+                {
+                    System.Windows.Forms.Clipboard.SetText(TimeProgramUI._clipboardText);
+                }
+                catch (System.Runtime.InteropServices.ExternalException)
+                {
+                }
             }
         }
         /// <summary>

@@ -272,8 +272,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             // While overlap injection is enabled, only a new method upload is sent to the device;
             // any other download is refused by returning false, and nothing is sent or merged.
-            if (this._cbm.EnableOverlapInjection == true &&
-               newMethod == false)
+            if (this._cbm == null || (this._cbm.EnableOverlapInjection == true &&
+               newMethod == false))
             {
                 return false;
             }
@@ -762,7 +762,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             // A disconnected device rejects every change, and key lock returns AccessDenied. Both
             // checks run before the clone, so nothing is altered in those cases.
-            if (!this._cbm.Connected)
+            if (this._cbm == null || !this._cbm.Connected)
             {
                 return RCResourceResult.Unavailable;
             }

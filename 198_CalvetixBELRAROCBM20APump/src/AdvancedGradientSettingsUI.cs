@@ -380,9 +380,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // エラーチェック
             int returnLine      = 0;
             advancedFlowProgram.TimeProgramLine = this.GetTimeProgramLine();
-            // From here the result is that of ValidateFlowProgram on _timeProgramList, or true
-            // when isCheckMaxLine is false. The input-check result above does not carry over.
-            isValidate          = advancedFlowProgram.ValidateFlowProgram(this.FastLC, this.PumpOperationMode, out infoMessage, out returnLine);
+            // From here the result is that of ValidateFlowProgram on _timeProgramList together
+            // with the input check above, or true when isCheckMaxLine is false.
+            isValidate          = advancedFlowProgram.ValidateFlowProgram(this.FastLC, this.PumpOperationMode, out infoMessage, out returnLine) && isValidate;
 
             this.UpdateFlowProgramLine(returnLine);
 
@@ -1844,6 +1844,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                     // ペースト数値行数分ループし、1行以上Gridにデータ追加
                     string clipboardText = GetClipboardText();
+                    if (clipboardText == null)
+                    {
+                        return;
+                    }
                     List<string> lines      = GetTextList(clipboardText);
 
                     for (int clipboardRowIndex = 0; clipboardRowIndex < lines.Count; clipboardRowIndex++)
@@ -2219,7 +2223,15 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         private static void GetClipboardTextData()
         {
-            _clipboardText = Clipboard.GetText();
+            try
+            {
+                _clipboardText = Clipboard.GetText();
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another process holds the clipboard; null tells the paste to change nothing.
+                _clipboardText = null;
+            }
         }
 
         private void SetClipboardText(string text)
@@ -2240,7 +2252,13 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // it was.
             if (_clipboardText != string.Empty)
             {
-                Clipboard.SetText(_clipboardText);
+                try
+                {
+                    Clipboard.SetText(_clipboardText);
+                }
+                catch (System.Runtime.InteropServices.ExternalException)
+                {
+                }
             }
         }
 

@@ -105,19 +105,19 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Report
                     string valueID = "SolenoidValve" + pumpID;
                     var value = listUCKeyValue.FirstOrDefault(onevalue => onevalue.ID == valueID) as IUCKeyValueString;
                     var identification = listUCKeyValueIdintification.FirstOrDefault(onevalue => onevalue.ID == valueID);
-                    // A parameter is added when either the value or the identification is found,
-                    // so CreateByRCValue can receive one of them as null.
-                    if (value != null || identification != null)
+                    // A parameter is added when the identification is found; CreateByRCValue
+                    // returns null without it. The value may be missing.
+                    if (identification != null)
                     {
                         var parameterPosition = _parameterDataFactory.CreateByRCValue(identification, value);
-                        if (!_property.IsRinsePumpExsists(pumpID))
+                        if (!_property.IsRinsePumpExsists(pumpID) || value == null || value.Value == null)
                         {
                             rowValve.Add(parameterPosition);
                         }
                         else
                         {
-                            // This branch reads value.Value directly, so it relies on the string
-                            // value being present whenever a rinse pump exists.
+                            // This branch reads value.Value directly; it is reached only when a
+                            // rinse pump exists and the string value is present.
                             string valuestring = value.Value;
                             // The position is taken as the single character just before the first
                             // "(", e.g. "2(xxx)" has "(" at index 1, so index 0 gives "2" and the

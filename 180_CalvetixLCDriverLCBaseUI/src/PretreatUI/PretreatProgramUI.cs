@@ -394,6 +394,8 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 return;
             }
 
+            Array.Clear(_programPage, 0, _programPage.Length);
+
             // Text is normalised to LF before splitting, and the split discards empty lines, so
             // blank lines never reach a page.
             command = command.Replace(ENTER_STRING, "\n");
@@ -412,7 +414,7 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 lineString = s.Trim();
                 programList.Add(lineString);
                 // Every end line closes the current page and starts the next, and lines after the
-                // last end are not stored. Slots not reached keep what _programPage already held.
+                // last end are not stored. Slots not reached are left empty.
                 if (lineString == PretreatProgramCommand.COMMAND_END)
                 {
                     _programPage[page] = programList;
@@ -1237,6 +1239,10 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                     }
 
                     string saveData = GetClipboardText();
+                    if (saveData == null)
+                    {
+                        return;
+                    }
                     List<String> lineList = GetTextList(saveData);
                     for (int i = 0; i < lineList.Count; i++)
                     {
@@ -1296,6 +1302,10 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 else if (_ultraGridProgram.ActiveCell != null)
                 {
                     string saveData = GetClipboardText();
+                    if (saveData == null)
+                    {
+                        return;
+                    }
                     List<String> lineList = GetTextList(saveData);
                     string text = "";
                     // With only a cell active, just the first clipboard line is pasted, trimmed.
@@ -1541,7 +1551,15 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
         /// </summary>
         private static void GetClipboardTextData()
         {
-            _clipboardText = Clipboard.GetText();
+            try
+            {
+                _clipboardText = Clipboard.GetText();
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+                // Another process holds the clipboard; null tells the paste to change nothing.
+                _clipboardText = null;
+            }
         }
 
         /// <summary>
@@ -1570,7 +1588,13 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 return;
             }
 
-            Clipboard.SetText(_clipboardText);
+            try
+            {
+                Clipboard.SetText(_clipboardText);
+            }
+            catch (System.Runtime.InteropServices.ExternalException)
+            {
+            }
         }
 
         #endregion
