@@ -340,14 +340,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             data.RinsingPortSolution = (EnumRinsePortLiquid)_ultraComboRinseLiquid.SelectedItem.Tag;
             data.ExternalRinse = new MethodData.ExternalRinseData();
             data.ExternalRinse.RinseMode = _data.ExternalRinse.RinseMode;
-            // DipTime is taken only while its field is shown, and the pump method likewise;
-            // otherwise they keep what a new ExternalRinseData holds. RinseMode and RinseTime are
-            // always copied.
-            if (_ultraTextRinseMode.Visible)
+            // DipTime is taken only when the model or the rinse type shows its field (SIL-20A
+            // models always do), and the pump method likewise, also following the pump option for
+            // them; otherwise they keep what a new ExternalRinseData holds. RinseMode and RinseTime
+            // are always copied.
+            bool isSIL20A = (_model == EnumSamplerType.SIL20A) || (_model == EnumSamplerType.SIL20AC);
+            bool rinseFieldsShown = isSIL20A
+                || ((data.RinseType != EnumRinseType.Off) && (data.RinseType != EnumRinseType.Off_FastLC));
+            if (rinseFieldsShown)
             {
                 data.ExternalRinse.DipTime = _data.ExternalRinse.DipTime;
             }
-            if (_ultraTextRinsePumpMethod.Visible)
+            if (rinseFieldsShown && (this.RinsePumpOption || !isSIL20A))
             {
                 data.ExternalRinse.RinsePumpMethod = _data.ExternalRinse.RinsePumpMethod;
             }
