@@ -87,15 +87,20 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         }
         protected SystemCheckData(SystemCheckData obj)
         {
-            // Only the six current values are copied; the min/max/init arrays stay all zero in the
-            // copy, so a clone validates everything but 0 as out of range until SetSamplerType is
-            // called on it.
+            // The six current values and copies of the min/max/init arrays are carried over, so a
+            // clone validates against the same limits as the original.
             this.Injection = obj.Injection;
             this.HighPressureValveRotations = obj.HighPressureValveRotations;
             this.HighPressureValveStatorUsed = obj.HighPressureValveStatorUsed;
             this.LowPressureValveRotations = obj.LowPressureValveRotations;
             this.LowPressureValveStatorUsed = obj.LowPressureValveStatorUsed;
             this.RinsePumpOperatingTime = obj.RinsePumpOperatingTime;
+            this._injection = (int[])obj._injection.Clone();
+            this._highPressureValveRotations = (int[])obj._highPressureValveRotations.Clone();
+            this._highPressureValveStatorUsed = (int[])obj._highPressureValveStatorUsed.Clone();
+            this._lowPressureValveRotations = (int[])obj._lowPressureValveRotations.Clone();
+            this._lowPressureValveStatorUsed = (int[])obj._lowPressureValveStatorUsed.Clone();
+            this._rinsePumpOperatingTime = (int[])obj._rinsePumpOperatingTime.Clone();
         }
         #endregion
 
