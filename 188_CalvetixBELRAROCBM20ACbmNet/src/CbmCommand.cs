@@ -499,8 +499,8 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 size--;
             }
             ByteRxBuf[size] = 0x00;
-            // The trailing 'H' marks the 16-bit form; the hex value is not sign-extended, so FFFF
-            // reads as 65535.
+            // The trailing 'H' marks the 16-bit form; the hex value is sign-extended from 16 bits,
+            // so FFFF reads as -1.
             if (ByteRxBuf[size - 1] != (byte)'H')
             {
                 return E_COMM;
@@ -514,7 +514,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 return E_COMM;
             }
 
-            int g = ivalue;
+            int g = (Int16)ivalue;
             value = g;
             return 0;
         }
@@ -571,9 +571,8 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
             ByteRxBuf[size - 1] = 0x00;
 
-            // size - 6 leaves out the 3 header bytes, both quotes and the stripped terminator
-            // position.
-            value = Encoding.ASCII.GetString(ByteRxBuf, 4, size - 6);
+            // size - 5 leaves out the 3 header bytes and both quotes.
+            value = Encoding.ASCII.GetString(ByteRxBuf, 4, size - 5);
 
             return 0;
         }
@@ -822,7 +821,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
             ByteRxBuf[size - 1] = 0x00;
 
-            value = Encoding.ASCII.GetString(ByteRxBuf, 4, size - 6);
+            value = Encoding.ASCII.GetString(ByteRxBuf, 4, size - 5);
 
             return 0;
         }
