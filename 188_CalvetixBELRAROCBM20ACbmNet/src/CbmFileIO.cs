@@ -1002,10 +1002,9 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
         public ushort GetSmpRate(int chNo)
         {
-            // Channel numbers run from 0 to 10 here, because IDX_FRAC is 10 and it is the value
-            // used as the upper bound. Any number outside that range reads as 0 and is ignored on
-            // write.
-            if (chNo < 0 || IDX_FRAC < chNo)
+            // Channel numbers run from 0 to 13 here, covering CH1-14. Any number outside that
+            // range reads as 0 and is ignored on write.
+            if (chNo < 0 || 13 < chNo)
             {
                 return 0;
             }
@@ -1014,7 +1013,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
             // Channels 0-6 are stored as 2-byte rates from IDX_SMPRATE, so channel 6 is at offset
             // 42 + 12 = 54. Channels 7 and up are stored from IDX_SMPRATE2, so channel 7 is at 71
-            // and channel 10 is at 77, which is still inside the 90-byte buffer.
+            // and channel 13 is at 83, which is still inside the 90-byte buffer.
             if (chNo < 7)
             {
                 // CH1-7
@@ -1034,7 +1033,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         /// </summary>
         public void SetSmpRate(int chNo, ushort rate)
         {
-            if (chNo < 0 || IDX_FRAC < chNo)
+            if (chNo < 0 || 13 < chNo)
             {
                 return;
             }
