@@ -94,101 +94,101 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet {
             switch (lcevent.Code) {
             case 0x01:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.PumpOn;
-                // This uses the installed UI culture rather than the invariant culture, so the
-                // "English" text follows the machine's OS language.
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpOn", System.Globalization.CultureInfo.InstalledUICulture);
+                // This uses the invariant culture, so the "English" text does not follow the
+                // machine's OS language.
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpOn", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x02:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.PumpPurge;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpPurge", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpPurge", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x03:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.PumpOnInput;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpOnInput", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpOnInput", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x0B:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.PumpOff;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpOff", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpOff", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x0D:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.PumpOffInput;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpOffInput", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("PumpOffInput", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x15:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.DetZero;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("DetZero", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("DetZero", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x16:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.RidBalance;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("RidBalance", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("RidBalance", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x17:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.RidRflowOn;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("RidRflowOn", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("RidRflowOn", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x18:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.RidRflowOff;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("RidRflowOff", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("RidRflowOff", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x1F:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.OvenOn;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("OvenOn", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("OvenOn", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x20:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.DoorOpen;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("DoorOpen", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("DoorOpen", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x21:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.OvenOnInput;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("OvenOnInput", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("OvenOnInput", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x29:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.OvenOff;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("OvenOff", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("OvenOff", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x2A:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.DoorClose;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("DoorClose", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("DoorClose", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x2B:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.OvenOffInput;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("OvenOffInput", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("OvenOffInput", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x33:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.RinseStart;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("RinseStart", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("RinseStart", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x34:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.SilPurge;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilPurge", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilPurge", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x35:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.SilDoorOpen;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilDoorOpen", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilDoorOpen", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x36:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.SilPanelOpen;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilPanelOpen", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilPanelOpen", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x37:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.SilRackDoorOpen;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilRackDoorOpen", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilRackDoorOpen", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x3E:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.SilPurgeOff;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilPurgeOff", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilPurgeOff", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x3F:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.SilDoorClose;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilDoorClose", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilDoorClose", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x40:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.SilPanelClose;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilPanelClose", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilPanelClose", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             case 0x41:
                 keyOpStr = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.SilRackDoorClose;
-                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilRackDoorClose", System.Globalization.CultureInfo.InstalledUICulture);
+                keyOpStrEnglish = Calvetix.BELRARO.CBM20A.CbmNet.Resources.MessageString.ResourceManager.GetString("SilRackDoorClose", System.Globalization.CultureInfo.InvariantCulture);
                 break;
             // Unknown codes leave the operation name empty while the hex code still shows.
             default:
