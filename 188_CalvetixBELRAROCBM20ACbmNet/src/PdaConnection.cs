@@ -331,14 +331,14 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         #region Control Properties
 
         /// <summary>
-        /// SystemKeyLock overrides the user lock: the getter returns true while either is set, and
-        /// the setter changes only the user lock.
+        /// SystemKeyLock and a running system check override the user lock: the getter returns true
+        /// while any is set, and the setter changes only the user lock.
         /// </summary>
         public bool KeyLock
         {
             get
             {
-                return (_keyLock || SystemKeyLock);
+                return (_keyLock || SystemKeyLock || _systemCheckRunning);
             }
             set
             {
@@ -1620,8 +1620,6 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 {
                     // start of system check operation
 
-                    this.KeyLock = true;
-
                     this._systemCheckRunning = true;
                     this._systemCheckRunState = EnumSystemCheckState.Running;
                     // Notification codes used by the system check: -1 start, -2 aborted, -3
@@ -1656,9 +1654,6 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                                                     EnumSystemCheckState.Error : EnumSystemCheckState.Idle;
 
                     this._systemCheckRunning = false;
-
-                    // ロックの解除。
-                    this.KeyLock = false;
 
                     // end of system check operation
                 }
