@@ -115,6 +115,22 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                     time = new double[0];
                     data = new double[0];
                 }
+
+                // Samples held back at a period change come first, in the order they were held.
+                if (_reserveData.Count > 0)
+                {
+                    List<double> allTime = new List<double>();
+                    List<double> allData = new List<double>();
+                    while (_reserveData.Count > 0)
+                    {
+                        allTime.AddRange(_reserveTime.Dequeue());
+                        allData.AddRange(_reserveData.Dequeue());
+                    }
+                    allTime.AddRange(time);
+                    allData.AddRange(data);
+                    time = allTime.ToArray();
+                    data = allData.ToArray();
+                }
             }
 
             // 波形取得終了
