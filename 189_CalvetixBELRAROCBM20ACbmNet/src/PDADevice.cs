@@ -240,7 +240,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         {
           // Raised asynchronously so a handler that reopens or blocks cannot stall or re-enter
           // this call.
-          CommErrorEvent.BeginInvoke(err, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+          RaiseCommError(err);
         }
       }
 
@@ -307,7 +307,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             this.Close();
             if (CommErrorEvent != null)
             {
-              CommErrorEvent.BeginInvoke(err, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+              RaiseCommError(err);
             }
             return ret;
           }
@@ -329,7 +329,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         this.Close();
         if (CommErrorEvent != null)
         {
-          CommErrorEvent.BeginInvoke(err, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+          RaiseCommError(err);
         }
       }
       
@@ -391,7 +391,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             this.Close();
             if (CommErrorEvent != null)
             {
-              CommErrorEvent.BeginInvoke(err, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+              RaiseCommError(err);
             }
             return ret;
           }
@@ -408,7 +408,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         this.Close();
         if (CommErrorEvent != null)
         {
-          CommErrorEvent.BeginInvoke(err, new AsyncCallback(CommErrorCallback), CommErrorEvent);
+          RaiseCommError(err);
         }
       }
       
@@ -440,6 +440,21 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
       // Every other nonzero code, including the already-started code, falls through to this
       // general error.
       return -2147199720;
+    }
+
+    /// <summary>
+    /// 通信エラーイベントを各ハンドラへ非同期で発火する
+    /// </summary>
+    /// <param name="err">エラーコード</param>
+    private void RaiseCommError(int err)
+    {
+      CbmCommErrorEventHandler handlers = CommErrorEvent;
+      if (handlers == null)
+        return;
+      foreach (CbmCommErrorEventHandler h in handlers.GetInvocationList())
+      {
+        h.BeginInvoke(err, new AsyncCallback(CommErrorCallback), h);
+      }
     }
 
     /// <summary>
