@@ -60,6 +60,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             {
                 wavelengthFrom = table.Wave[0];
             }
+            if (wavelengthFrom > table.Wave[eleCount - 1])
+            {
+                wavelengthFrom = table.Wave[eleCount - 1];
+            }
             if (wavelengthTo > table.Wave[eleCount - 1])
             {
                 wavelengthTo = table.Wave[eleCount - 1];
