@@ -60,14 +60,14 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             {
                 // 求めた配列要素の波長と指定波長を比較して補間が必要かどうか調べる
                 int dataWavelength = table.Wave[this._elementFrom];
-                if (dataWavelength < this._wavelengthFrom)
+                if (dataWavelength < this._wavelengthFrom && this._elementTo + 1 < table.Wave.Length)
                 {
                     this._isInterpolationMode = true;
-                    // Assumes a neighbour exists; at the table end this index would go out of
-                    // range.
+                    // Interpolates only when a neighbour exists; at the table end the element is
+                    // used as is.
                     this._elementTo++;
                 }
-                else if (dataWavelength > this._wavelengthTo)
+                else if (dataWavelength > this._wavelengthTo && this._elementFrom > 0)
                 {
                     this._isInterpolationMode = true;
                     this._elementFrom--;
