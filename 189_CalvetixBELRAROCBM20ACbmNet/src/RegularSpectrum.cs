@@ -21,8 +21,8 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         public RegularSpectrum(int step)
         {
             this._step = step * 100;
-            // Number of grid points for a step of `step` nm; a step of 2 gives 510 points.
-            this._stepCount = (PDA_SLIT1_DATA_NUM - 2) / step;
+            // Number of grid points for a step of `step` nm; a step of 2 gives 256 points.
+            this._stepCount = (PDA_SLIT1_DATA_NUM - 3) / (step * 2) + 1;
             this._indexFrom = 0;
             this._indexTo = this._stepCount - 1;
             this._elementFrom = new int[this._stepCount];
