@@ -561,8 +561,8 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             // Passing the stored instance itself is a no-op.
             if (value == baseItem) return;
 
-            // Only Bool, Int and Double are copied across; for any other stored type, such as
-            // string, the call changes nothing and SetResourceProperty still reports success. If
+            // Only Bool, Int, Double and String are copied across; for any other stored type the
+            // call changes nothing and SetResourceProperty still reports success. If
             // the incoming value is a different type from the stored one, the cast throws
             // InvalidCastException.
             if (baseItem is KeyValueBool)
@@ -576,6 +576,10 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             else if (baseItem is KeyValueDouble)
             {
                 ((KeyValueDouble)baseItem).Value = ((KeyValueDouble)value).Value;
+            }
+            else if (baseItem is KeyValueString)
+            {
+                ((KeyValueString)baseItem).Value = ((KeyValueString)value).Value;
             }
         }
 
