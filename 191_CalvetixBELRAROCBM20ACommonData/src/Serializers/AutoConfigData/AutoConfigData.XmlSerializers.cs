@@ -111,7 +111,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData.Serializers.AutoConfigData {
             }
             if ((checkType 
                         && (xsiType != null))) {
-                if (((xsiType.Name != this.id2_Item) 
+                if (((xsiType.Name != this.id1_AutoConfigData) 
                             || (xsiType.Namespace != this.id2_Item))) {
                     throw this.CreateUnknownTypeException(xsiType);
                 }
