@@ -67,9 +67,9 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             for (int i = 0; i < IPV; i++)
             {
                 // Each part must parse as a byte in the range 0 to 255, so "256" or "" fails. The
-                // length check short-circuits before indexing, so fewer than four parts gives
+                // length check short-circuits before indexing, so any number of parts but four gives
                 // false instead of throwing. Once the result is false, it stays false.
-                result = result && i < addressStringList.Length && byte.TryParse(addressStringList[i], out addr[i]);
+                result = result && addressStringList.Length == IPV && byte.TryParse(addressStringList[i], out addr[i]);
             }
 
             IPAddress ipAddress = null;
