@@ -487,9 +487,10 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
         /// </summary>
         private void SetText()
         {
-            // A null value leaves Text as it is, so assigning null does not blank the box.
+            // A null value blanks the box.
             if (_value == null)
             {
+                Text = string.Empty;
                 return;
             }
 
@@ -564,12 +565,12 @@ namespace Calvetix.BELRARO.CBM20A.CommonUI
             {
                 case NumericType.Decimal:
                     decimal decValue = new decimal();
-                    // AllowDecimalPoint alone rejects signs and surrounding spaces, so negative
-                    // decimals never parse and clear the value.
+                    // A leading sign and a decimal point are accepted; surrounding spaces are
+                    // rejected and clear the value.
                     bool isConverted =
                         decimal.TryParse(
                             Text,
-                            NumberStyles.AllowDecimalPoint,
+                            NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign,
                             null,
                             out decValue);
 
