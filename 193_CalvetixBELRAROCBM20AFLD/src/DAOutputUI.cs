@@ -115,6 +115,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             try
             {
                 _ultraComboOutputSignal1.Value = data.AnalogOutput1Mode;
+                if (_ultraComboOutputSignal1.SelectedItem == null)
+                {
+                    _ultraComboOutputSignal1.Value = OUTPUT_SIGNAL_CH1_INTEGRATOR;
+                    data.AnalogOutput1Mode = OUTPUT_SIGNAL_CH1_INTEGRATOR;
+                }
             }
             catch (NullReferenceException)
             {
@@ -124,6 +129,11 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             try
             {
                 _ultraComboOutputSignal2.Value = data.AnalogOutput2Mode;
+                if (_ultraComboOutputSignal2.SelectedItem == null)
+                {
+                    _ultraComboOutputSignal2.Value = OUTPUT_SIGNAL_CH1_INTEGRATOR;
+                    data.AnalogOutput2Mode = OUTPUT_SIGNAL_CH1_INTEGRATOR;
+                }
             }
             catch (NullReferenceException)
             {
