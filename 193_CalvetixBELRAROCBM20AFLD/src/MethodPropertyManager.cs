@@ -361,7 +361,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     {
                         // Modes above 2 share the description with suffix 2, so mode 3 reads "_2".
                         // A negative mode has no such clamp, and its key would be missing.
-                        int index = this._wavelengthMode;
+                        int index = dst.WavelengthMode;
                         if (index > 2)
                         {
                             index = 2;
