@@ -168,13 +168,20 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         #region AuditTrail
         /// <summary>
         /// Uses a separate ProcessIF so parsing old or new settings does not disturb this
-        /// instance's configuration and method. It always uses the current method's configuration
-        /// XML, so _methodData must be set.
+        /// instance's configuration and method. It uses the current method's configuration XML, so
+        /// old and new settings are reported against the same one, or with no method loaded the
+        /// configuration XML carried by the given settings.
         /// </summary>
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
             ProcessIF processIF = new ProcessIF();
-            processIF.SetConfigSettings(_methodData.ConfigurationXml);
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            processIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             processIF.SetMethodSettings(settingXML);
             return processIF.GetReportDataForAuditTrail();
         }
