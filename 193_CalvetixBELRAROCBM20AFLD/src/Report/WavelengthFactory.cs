@@ -126,7 +126,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Report
                     // wavelength is reported as "0" in place of the stored number. This applies in
                     // basic reports too, even though the zero-order row itself is added only in
                     // advanced mode.
-                    if (value2 != null && id2 != null && value2.Value && wlModeValue.Value == 1)
+                    if (value2 != null && id2 != null && value2.Value && (wlModeValue == null ? wavelengthNum : wlModeValue.Value) == 1)
                     {
                         pd.Value = "0";
                     }
