@@ -142,7 +142,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                                                              methodData.EmissionWavelength4 };
             if (methodData.EmissionWavelength1_ZeroOrder)
             {
-                methodData.EmissionWavelength1 = 0.0;
+                expectedTraceParameter.EmWavelength[Ch1] = 0.0;
             }
 
             // The list is shared, not copied, so CreateFLDCommandList reads the method's own time
