@@ -246,12 +246,12 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         /// <param name="wavelengthMode"></param>
         private void ChangeCh1Cell( int wavelengthMode )
         {
-            int cell_em = (int) this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].Value;
+            int cell_em = ( this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].Value as int? ) ?? 0;
 
             //--------------------
             if ( wavelengthMode == 1 )
             {
-                this._currentEm = (int) this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].Value;
+                this._currentEm = cell_em;
                 
                 this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
                 this._ultraGridWavelength.Rows[ WAVELENGTH_1CH_INDEX ].Cells[ WAVELENGTH_EM ].ValueList = this._valueList;
@@ -336,32 +336,32 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             ex = new double[MAX_WAVELENGTH_MODE];
             em = new double[MAX_WAVELENGTH_MODE];
             wavelengthMode = 1;
-            ex[WAVELENGTH_1CH_INDEX] = (int)table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_1CH_INDEX] = (int)table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            ex[WAVELENGTH_1CH_INDEX] = (table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? 0;
+            em[WAVELENGTH_1CH_INDEX] = (table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? 0;
 
             if ((bool)table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(0) &&
                 this._ultraGridWavelength.Rows[WAVELENGTH_2CH_INDEX].Activation == Activation.AllowEdit)
             {
                 wavelengthMode += 1;
             }
-            ex[WAVELENGTH_2CH_INDEX] = (int)table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_2CH_INDEX] = (int)table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            ex[WAVELENGTH_2CH_INDEX] = (table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? 0;
+            em[WAVELENGTH_2CH_INDEX] = (table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? 0;
 
             if ((bool)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(0) &&
                 this._ultraGridWavelength.Rows[WAVELENGTH_3CH_INDEX].Activation == Activation.AllowEdit)
             {
                 wavelengthMode += 1;
             }
-            ex[WAVELENGTH_3CH_INDEX] = (int)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_3CH_INDEX] = (int)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            ex[WAVELENGTH_3CH_INDEX] = (table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? 0;
+            em[WAVELENGTH_3CH_INDEX] = (table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? 0;
 
             if ((bool)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(0) &&
                 this._ultraGridWavelength.Rows[WAVELENGTH_4CH_INDEX].Activation == Activation.AllowEdit)
             {
                 wavelengthMode += 1;
             }
-            ex[WAVELENGTH_4CH_INDEX] = (int)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_4CH_INDEX] = (int)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            ex[WAVELENGTH_4CH_INDEX] = (table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? 0;
+            em[WAVELENGTH_4CH_INDEX] = (table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? 0;
 
             return wavelengthMode;
         }
@@ -391,14 +391,14 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             //  波長設定データを処理用に配列に直す
             int[] ex = new int[MAX_WAVELENGTH_MODE];
             int[] em = new int[MAX_WAVELENGTH_MODE];
-            ex[WAVELENGTH_1CH_INDEX] = (int)table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            ex[WAVELENGTH_2CH_INDEX] = (int)table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            ex[WAVELENGTH_3CH_INDEX] = (int)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            ex[WAVELENGTH_4CH_INDEX] = (int)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_1CH_INDEX] = (int)table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
-            em[WAVELENGTH_2CH_INDEX] = (int)table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
-            em[WAVELENGTH_3CH_INDEX] = (int)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
-            em[WAVELENGTH_4CH_INDEX] = (int)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            ex[WAVELENGTH_1CH_INDEX] = (table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? -1;
+            ex[WAVELENGTH_2CH_INDEX] = (table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? -1;
+            ex[WAVELENGTH_3CH_INDEX] = (table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? -1;
+            ex[WAVELENGTH_4CH_INDEX] = (table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? -1;
+            em[WAVELENGTH_1CH_INDEX] = (table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? -1;
+            em[WAVELENGTH_2CH_INDEX] = (table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? -1;
+            em[WAVELENGTH_3CH_INDEX] = (table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? -1;
+            em[WAVELENGTH_4CH_INDEX] = (table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? -1;
             //
             bool isArrowZero = false;
             //
