@@ -85,12 +85,12 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         {
             // use same model, for changing descriptions
             _propManager.Model = data.Model;
-            // Valve state is taken from the current config, not from the incoming data, so only
-            // the model comes from data before descriptions reload.
-            _propManager.ValveL_Installed = _configData.ValveL_Installed;
-            _propManager.ValveL_Model = _configData.ValveL_Model;
-            _propManager.ValveR_Installed = _configData.ValveR_Installed;
-            _propManager.ValveR_Model = _configData.ValveR_Model;
+            // Valve state is taken from the incoming data, like the model, before descriptions
+            // reload.
+            _propManager.ValveL_Installed = data.ValveL_Installed;
+            _propManager.ValveL_Model = data.ValveL_Model;
+            _propManager.ValveR_Installed = data.ValveR_Installed;
+            _propManager.ValveR_Model = data.ValveR_Model;
 
             _propManager.LoadPropertyDescription();
         }
