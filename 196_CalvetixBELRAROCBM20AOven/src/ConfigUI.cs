@@ -757,6 +757,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 				_data.SystemCheck_RotaryValveL_Rotations = initData.RotaryValveL_Rotations;
 			}
 
+			_isDirty = true;
 			// The dirty event fires only when the selection differs from what was loaded. That
 			// means choosing None where a valve was installed, or choosing a model that differs
 			// from the stored config.
