@@ -913,11 +913,15 @@ namespace Calvetix.BELRARO.CBM20A.Oven
             double TemperatureProgram = 0;
             try
             {
-                // A null Value throws InvalidCastException when unboxed to int, and that case ends
+                // A null or non-int Value throws when unboxed to int, and that case ends
                 // the update.
                 TemperatureProgram = (int)(this._ultraNumericOvenTemperature.Value);
             }
             catch (InvalidCastException)
+            {
+                return;
+            }
+            catch (NullReferenceException)
             {
                 return;
             }
@@ -955,6 +959,10 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 
             }
             catch (IndexOutOfRangeException)
+            {
+                return;
+            }
+            catch (ArgumentOutOfRangeException)
             {
                 return;
             }
