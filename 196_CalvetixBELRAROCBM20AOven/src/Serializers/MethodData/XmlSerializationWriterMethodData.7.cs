@@ -164,7 +164,9 @@ namespace Calvetix.BELRARO.CBM20A.Oven.Serializers.MethodData {
                 // Reached only when the runtime type is derived from UVD_Command but matches none
                 // of the branches above. A new subclass must get its own branch, or writing it
                 // throws here instead of being written as a bare base element.
-                throw CreateUnknownTypeException(o);
+                else {
+                    throw CreateUnknownTypeException(o);
+                }
             }
             // Only a plain UVD_Command reaches this point, or a caller that already asked for the
             // type attribute. The base type writes no child content, just the start and end tags.
