@@ -135,6 +135,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             this._ultraComboPorality.ReadOnly = isReadOnly;
 
             this._ultraComboSlitWidth.ReadOnly = isReadOnly;
+
+            this._ultraCheckUVCutFilter.Enabled = !isReadOnly;
         }
 
         /// <summary>
