@@ -32,7 +32,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 {
                     return true;
                 }
-                return Data.HasDeviceConfig;
+                return HasDeviceConfig;
             }
         }
 
@@ -193,7 +193,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             {
                 return true;
             }
-            if (!ValidateDeviceName(Data.DetectorName))
+            if (Data == null || !ValidateDeviceName(Data.DetectorName))
             {
                 return false;
             }
