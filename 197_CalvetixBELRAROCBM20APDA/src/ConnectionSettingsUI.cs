@@ -208,8 +208,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             _requestResponseState = CalvetixPDAConfigUI.EnumRequestResponseState.Sucess;
             ChangeUIState(true);
 
-            this.DialogResult = DialogResult.OK;
-            this.Close();
+            this.Invoke((MethodInvoker)delegate
+            {
+                this.DialogResult = DialogResult.OK;
+                this.Close();
+            });
         }
 
         private delegate void DelegateChangeUITtate(bool enabled);
