@@ -188,6 +188,11 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             }
 
             this._cbm = cbm;
+
+            if(this._pda != null)
+            {
+                this._cbm.SetPda(this._pda);
+            }
         }
 
         bool ICbmModule.IsSyscon { get { return false; } }
