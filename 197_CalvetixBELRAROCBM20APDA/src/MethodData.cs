@@ -326,6 +326,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             SamplingRateSelectMode = obj.SamplingRateSelectMode;
             SamplingRate = obj.SamplingRate;
             TimeConstantModeType = obj.TimeConstantModeType;
+            TimeConstant_NoFilter = obj.TimeConstant_NoFilter;
             TimeConstant = obj.TimeConstant;
             Acquire3D = obj.Acquire3D;
             FromWavelength3D = obj.FromWavelength3D;
@@ -333,6 +334,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             StepType = obj.StepType;
             ReferenceWavelength = obj.ReferenceWavelength;
             ReferenceBandwidth = obj.ReferenceBandwidth;
+            OutputReferenceChannel = obj.OutputReferenceChannel;
+            AnalogUseReference = obj.AnalogUseReference;
 
             AnalogSettingList = new List<MethodWavelengthSettingAnalog>();
             foreach (MethodWavelengthSettingAnalog analog in obj.AnalogSettingList)
@@ -341,7 +344,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             LampType = obj.LampType;
             SlitWidthType = obj.SlitWidthType;
             UseUVCutFilter = obj.UseUVCutFilter;
-            Polarity = EnumPolarity.Positive;
+            Polarity = obj.Polarity;
 
             UseTemperatureControl = obj.UseTemperatureControl;
             CellTemperature = obj.CellTemperature;
