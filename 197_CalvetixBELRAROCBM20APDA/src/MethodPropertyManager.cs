@@ -518,8 +518,9 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             // Index is derived from the ID suffix, e.g. "_Ch1" maps to index 0; the list must
             // already hold Max2DChannel entries, which SetDefaultPropertyValue sets up.
             int channelNumber = int.Parse(value.ID.Replace(MethodPropertyManager.IDWavelengthSetting2DPrifix, "")) - 1;
-            // The whole channel object is replaced, and ChannelNumber is not set on the new
-            // object, so it keeps its default value rather than the channel's number.
+            // The whole channel object is replaced, so ChannelNumber is set on the new object
+            // to keep the channel's number.
+            wavelengthSetting.ChannelNumber = channelNumber + 1;
             dst.WavelengthSetting2DList[channelNumber] = wavelengthSetting;
             base.NotifyPropertyChanged(dst, value.ID);
 
@@ -622,6 +623,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             int channelNumber = int.Parse(value.ID.Replace(MethodPropertyManager.IDWavelengthSettingAnalogPrifix, "")) - 1;
             // The replacement object comes from CreateWavelengthAnalogSettingData, which does not
             // set ChannelNumber.
+            wavelengthSetting.ChannelNumber = channelNumber + 1;
             dst.AnalogSettingList[channelNumber] = wavelengthSetting;
             base.NotifyPropertyChanged(dst, value.ID);
 
@@ -734,6 +736,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                         // keeping results aligned with values by index.
                         continue;
                     }
+                    listResult.Add(base.CheckSetValue(dst, value));
+                    continue;
                 }
                 else if( value.ID == ID_ToWavelength3D && fromWavelength3d != null )
                 {
@@ -743,6 +747,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                         listResult.Add(RCResourceResult.InvalidValue);
                         continue;
                     }
+                    listResult.Add(base.CheckSetValue(dst, value));
+                    continue;
                 }
 
                 listResult.Add(CheckSetValue(dst, value));
