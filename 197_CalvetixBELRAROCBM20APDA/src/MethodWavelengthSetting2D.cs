@@ -262,6 +262,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (source2D != null)
             {
                 this.UseReference = source2D.UseReference;
+                this.Acquire = source2D.Acquire;
             }
             else
             {
