@@ -66,8 +66,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// </returns>
         public object Clone()
         {
-            // MemberwiseClone copies every property, ChromatogramType included; the copy
-            // constructor below does not copy ChromatogramType.
+            // MemberwiseClone copies every property, ChromatogramType included.
             return this.MemberwiseClone();
         }
 
@@ -94,8 +93,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         /// <param name="source">The source.</param>
         public MethodWavelengthSettingBase(MethodWavelengthSettingBase source)
         {
-            // ChromatogramType is not copied here, so a copy starts with the enum's default value
-            // rather than the source's type.
+            // ChromatogramType is copied so the copy keeps the source's type.
+            this.ChromatogramType = source.ChromatogramType;
             this.ChannelNumber = source.ChannelNumber;
             this.Wavelength = source.Wavelength;
             this.FromWavelength = source.FromWavelength;
