@@ -165,17 +165,25 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (this.DriverRequest != null)
             {
                 // Handlers get a copy of the array. The results are then written back into the
-                // caller's own array element by element, up to its original length, so the caller
-                // keeps the same array reference.
+                // caller's own array element by element, so the caller keeps the same array
+                // reference. If a handler returns an array of another length, that array is
+                // passed back instead.
                 IUCDriverRequest[] newDriverRequestList = new IUCDriverRequest[driverRequestList.Length];
                 for (int i = 0; i < driverRequestList.Length; i++)
                 {
                     newDriverRequestList[i] = driverRequestList[i];
                 }
                 DriverRequest(identifiers, ref newDriverRequestList);
-                for (int i = 0; i < driverRequestList.Length; i++)
+                if (newDriverRequestList.Length != driverRequestList.Length)
                 {
-                    driverRequestList[i] = newDriverRequestList[i];
+                    driverRequestList = newDriverRequestList;
+                }
+                else
+                {
+                    for (int i = 0; i < driverRequestList.Length; i++)
+                    {
+                        driverRequestList[i] = newDriverRequestList[i];
+                    }
                 }
             }
         }
