@@ -459,7 +459,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (_statusData.Lamp != statusData.Lamp)
             {
                 _lampMode = statusData.Lamp;
-                NotifyPropertyChanged("LampMode");
+                NotifyPropertyChanged("Lamp");
             }
 
             //ランプ点灯制御
@@ -481,6 +481,13 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             {
                 _cellTemperatureActual = FormatCellTemperatureActual(statusData.CellTemperature_Actual);
                 NotifyPropertyChanged("CellTemperatureActual");
+            }
+
+            //セル温度制御状態
+            if (_statusData.UseTemperatureControl != statusData.UseTemperatureControl)
+            {
+                _celllTemperatureOn = statusData.UseTemperatureControl;
+                NotifyPropertyChanged("CellTemperatureOn");
             }
 
             if (_statusData.ReferenceSignal != statusData.ReferenceSignal)
@@ -568,7 +575,12 @@ namespace Calvetix.BELRARO.CBM20A.PDA
                 // check reads data.
                 if (!data[_currentChannel].Acquire)
                 {
+                    // NextChannel searches the stored snapshot, so the new status is stored while
+                    // it runs and the previous one is put back for the comparisons that follow.
+                    var previousStatusData = _statusData;
+                    _statusData = statusData;
                     NextChannel();
+                    _statusData = previousStatusData;
                 }
             }
 
