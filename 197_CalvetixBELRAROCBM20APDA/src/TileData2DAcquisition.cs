@@ -55,7 +55,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (SubChannel != subChannel)
             {
                 SubChannel = subChannel;
-                NotifyPropertyChanged("SubSignal");
+                NotifyPropertyChanged("SubChannel");
             }
 
             if (AcquisitionSetting != acquisitionSetting)
@@ -67,7 +67,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
             if (IsShowSubSignal != isShowSubSignal)
             {
                 IsShowSubSignal = isShowSubSignal;
-                NotifyPropertyChanged("IsShowAcquisitionSetting");
+                NotifyPropertyChanged("IsShowSubSignal");
             }
         }
 
