@@ -1126,10 +1126,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                         // ActiveノードのプロパティをGridに反映する(しないとイベントが呼ばれない)
                         _ultraGridTimeProgram.PerformAction(Infragistics.Win.UltraWinGrid.UltraGridAction.ExitEditMode, false, false);
 
-                        // A row is appended only when Enter is pressed on the grid's last row. The
-                        // new row copies the last table row with its time one greater and is also
-                        // added to _timeProgramList, so list and table indices stay in step.
-                        if (_ultraGridTimeProgram.ActiveRow.Index + 1 == _ultraGridTimeProgram.Rows.Count)
+                        // A row is appended only when Enter is pressed on the grid's last row and
+                        // the last table row holds typed values in every cell. The new row copies
+                        // the last table row with its time one greater and is also added to
+                        // _timeProgramList, so list and table indices stay in step.
+                        if (_ultraGridTimeProgram.ActiveRow.Index + 1 == _ultraGridTimeProgram.Rows.Count
+                            && this.CheckRowData(_dataSet.Tables[0].Rows[_dataSet.Tables[0].Rows.Count - 1]))
                         {
                             DataRow newRow = _dataSet.Tables[0].NewRow();
                             DataRow oldRow = _dataSet.Tables[0].Rows[_dataSet.Tables[0].Rows.Count - 1];
@@ -1852,6 +1854,20 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
                     for (int clipboardRowIndex = 0; clipboardRowIndex < lines.Count; clipboardRowIndex++)
                     {
+                        // A line that lands on the trailing blank row first makes it a program
+                        // line, as activating that row does, and a new blank row follows it.
+                        if (startRowCount + clipboardRowIndex == _ultraGridTimeProgram.Rows.Count - 1)
+                        {
+                            this.AddNewRow(startRowCount + clipboardRowIndex + 1, true);
+
+                            // At the line limit AddNewRow has warned and locked the row; stop here.
+                            if (_ultraGridTimeProgram.Rows[startRowCount + clipboardRowIndex].Cells[ROW_TIME].Activation
+                                == Infragistics.Win.UltraWinGrid.Activation.NoEdit)
+                            {
+                                return;
+                            }
+                        }
+
                         // numRows以上の場合、次の行を足してデータ編集できるようにしておく
                         if (_ultraGridTimeProgram.Rows.Count <= startRowCount + clipboardRowIndex)
                         {
@@ -1875,6 +1891,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                             }
 
                             this.AddNewRow(startRowCount + clipboardRowIndex, false);
+                            _dataSet.Tables[0].Rows.Add(_dataSet.Tables[0].NewRow());
                         }
                         else
                         {
@@ -1954,8 +1971,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                     // 編集した行を合わせると最初の行と同じだった場合は1行を補てんしておく
                     if (_ultraGridTimeProgram.Rows.Count == startRowCount + lines.Count)
                     {
-                        // This is reached when the last pasted line landed on the grid's final
-                        // row.
+                        // This is reached only when the last pasted line filled the grid's final
+                        // row. AddNewRow with false adds no row; it only checks the line limit and
+                        // sets that row's activation.
                         this.AddNewRow(_ultraGridTimeProgram.Rows.Count, false);
                     }
                 }
