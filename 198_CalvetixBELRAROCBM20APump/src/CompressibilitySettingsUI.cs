@@ -429,13 +429,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 return true;
             }
-            var valid = true;
-
-            valid = valid && _pumpCompressibilityA.ValidateData();
-            valid = valid && _pumpCompressibilityB.ValidateData();
-            valid = valid && _pumpCompressibilityC.ValidateData();
-
-            return valid;
+            return _pumpCompressibilityA.IsDirty || _pumpCompressibilityB.IsDirty
+                || _pumpCompressibilityC.IsDirty;
         }
 
         /// <summary>
