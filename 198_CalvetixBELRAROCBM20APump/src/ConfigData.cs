@@ -215,6 +215,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			// 運転状態
 			this.OperationMode = obj.OperationMode;
 
+			// システム運転状態
+			this.SystemPumpMode = obj.SystemPumpMode;
+
+			// 高速対応(フォーカスポンプのみ)
+			this.FastLC = obj.FastLC;
+
 			// モジュール情報
 			if (obj.ModuleConfigDataList != null)
 			{
