@@ -5,7 +5,6 @@ using System.Drawing;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using System.Xml;
 using System.Xml.Serialization;
 using Calvetix.UniversalControl;
 using Calvetix.UniversalControl.DataInterfaces;
@@ -60,8 +59,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         #region IUCUIConfigBase メンバ
         /// <summary>
-        /// The string is encoded as UTF-16 bytes before deserializing. Only XmlException is caught
-        /// and logged; other failures propagate unlogged. When deserializing fails, _data keeps its
+        /// The string is encoded as UTF-16 bytes before deserializing. Only
+        /// InvalidOperationException, which the serializer uses to wrap XML errors, is caught and
+        /// logged; other failures propagate unlogged. When deserializing fails, _data keeps its
         /// previous value and the UI is not refreshed.
         /// </summary>
         public void SetConfigSettings(string xmlConfigSettings)
@@ -74,7 +74,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             {
                 _data = (ConfigData)xmls.Deserialize(ms);
             }
-            catch (XmlException e)
+            catch (InvalidOperationException e)
             {
                 NotifyLogEntry("error configuration XML",
                                 "error configuration XML"
