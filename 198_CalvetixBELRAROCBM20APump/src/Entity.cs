@@ -12,6 +12,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
     [XmlInclude(typeof(TimeProgramPercentD))]
     [XmlInclude(typeof(TimeProgramCurveB))]
     [XmlInclude(typeof(TimeProgramCurveC))]
+    [XmlInclude(typeof(TimeProgramCurveD))]
     public class TimeProgram
     {
         /// <summary>時間</summary>
