@@ -1553,7 +1553,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // them.
             if (PUMP_B < data.PumpDataList.Count && PUMP_B < this._configData.ModuleConfigDataList.Count)
             {
-                if (!this._configData.ModuleConfigDataList[PUMP_B].ValveConfig.MobilePhaseMixingEnabled)
+                if (!this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpB)
                 {
                     this._data.PumpB_CompressA_Type = data.PumpDataList[PUMP_B].MobilePhase.Composition;
                     this._data.PumpB_CompressA_Value = data.PumpDataList[PUMP_B].MobilePhase.UserDefinedCompressibilityValue;
@@ -1573,7 +1573,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             if (PUMP_C < data.PumpDataList.Count && PUMP_C < this._configData.ModuleConfigDataList.Count)
             {
-                if (!this._configData.ModuleConfigDataList[PUMP_C].ValveConfig.MobilePhaseMixingEnabled)
+                if (!this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpC)
                 {
                     this._data.PumpC_CompressA_Type = data.PumpDataList[PUMP_C].MobilePhase.Composition;
                     this._data.PumpC_CompressA_Value = data.PumpDataList[PUMP_C].MobilePhase.UserDefinedCompressibilityValue;
