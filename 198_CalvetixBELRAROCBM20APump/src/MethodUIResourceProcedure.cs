@@ -78,8 +78,12 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 			}
 			else
 			{
-				// The _sv fields keep their values between calls, so a port that is missing from
-				// this list keeps the command built on an earlier call.
+				// The _sv fields are reset first, so a port that is missing from this list gets
+				// no command.
+				_svA = null;
+				_svB = null;
+				_svC = null;
+				_svD = null;
 				foreach (ModuleConfigData config in configData.ModuleConfigDataList)
 				{
 					switch (config.ModulePort)
