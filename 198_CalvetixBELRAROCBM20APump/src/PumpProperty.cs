@@ -71,9 +71,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 stringReader.Close();
             }
 
-            // After a failed deserialization the configuration is null here, so this dereference
-            // throws; the null-guarded queries are only reached after a successful parse.
-            if (this._configData.ModuleConfigDataList != null && 0 < this._configData.ModuleConfigDataList.Count)
+            // After a failed deserialization the configuration is null here, so the flow format
+            // stays "f4" and the null-guarded queries report false or empty.
+            if (this._configData != null && this._configData.ModuleConfigDataList != null
+                && 0 < this._configData.ModuleConfigDataList.Count)
             {
                 ModuleConfigData baseConfig = this._configData.ModuleConfigDataList.First();
                 // Only the first module decides the flow format; models of later modules are not
