@@ -196,6 +196,11 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // entries with equal Time may swap order.
             timeProgram.Sort(delegate(FlowProgramData m, FlowProgramData n)
             {
+                if (m == null || n == null)
+                {
+                    return (m == null ? 0 : 1) - (n == null ? 0 : 1);
+                }
+
                 if (0 < m.Time - n.Time)
                 {
                     return 1;
