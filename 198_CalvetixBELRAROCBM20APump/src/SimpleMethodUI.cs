@@ -598,6 +598,10 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             flowProgramData.CurveD = _data.CurveD;
             _advancedTimeProgram.Insert(0, flowProgramData);
 
+            // The checkbox is the inverse of UseAdvancedGradientSetting, matching
+            // GetRetentionTimePanel.
+            this._ultraCheckGradient.Checked = !_data.UseAdvancedGradientSetting;
+
             // The sheet is hidden while it reloads and shown again once the load has finished.
             _simpleGradientSettingsUI.Visible = false;
             _simpleGradientSettingsUI.UpdateUI(this._configData.OperationMode, this._data.StopTime, _advancedTimeProgram, false);
@@ -636,6 +640,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 _data.MaximumPressureLimit = (int)_ultraNumericMaxPressure.Value;
                 _data.MinimumPressureLimit = (int)_ultraNumericMinPressure.Value;
             }
+            _data.PressureUnit = _pressureUnit;
 
             _stopTime = (double)_ultraNumericLCStopTime.Value;
             _data.StopTime = _stopTime;
