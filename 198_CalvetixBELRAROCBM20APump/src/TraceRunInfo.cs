@@ -63,9 +63,9 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				for (int j = 0; j < _auxTraceRunInfo.Length; j++)	{
 					IUCAuxTraceRunInfo traceInfo = DataFactory.CreateAuxTraceRunInfo ();
 					traceInfo.AdjustRunTime = true;
-					// The run time starts at zero and is set from the stop time only when the
+					// The run time is set from the stop time here and again when the
 					// method or the stop time changes.
-					traceInfo.RunTime = 0.0;
+					traceInfo.RunTime = _stopTime * 60.0;
 					traceInfo.SampleFreq = 1.0;
 					traceInfo.TraceName = _traceInfo.AuxTraceInfo[j].TraceName;
 					traceInfo.YAxisMult = _traceInfo.AuxTraceInfo[j].YAxisMult;
