@@ -12,6 +12,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 	[XmlInclude(typeof(TimeProgramFlow))]
 	[XmlInclude(typeof(TimeProgramPercentC))]
 	[XmlInclude(typeof(TimeProgramCurveC))]
+	[XmlInclude(typeof(TimeProgramCurveD))]
 	[XmlInclude(typeof(TimeProgramPercentB))]
 	public class TimeProgram
 	{
