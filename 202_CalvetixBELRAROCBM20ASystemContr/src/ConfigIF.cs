@@ -78,11 +78,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 			LENV lenv;
 			lenv = LENV.FromByteArray(data.EnvPar);
 
-			// Descriptions depend on the model, so they are reloaded only when the reported model
-			// differs from the loaded one.
-			if (model != _propManager.Model)
+			// Descriptions depend on the model and the unit, so they are reloaded only when the
+			// reported model or unit differs from the loaded one.
+			if (model != _propManager.Model || data.PressureUnit != _propManager.PressureUnitType)
 			{
 				_propManager.Model = model;
+				_propManager.PressureUnitType = data.PressureUnit;
 				_propManager.LoadPropertyDescription();
 			}
  
@@ -542,6 +543,10 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
 
 				case DEVICEID_CTO20AC:
 					type = EnumOvenType.CTO20AC;
+					break;
+
+				case DEVICEID_CTO30A:
+					type = EnumOvenType.CTO30A;
 					break;
 
 				case DEVICEID_CTO30AS:
