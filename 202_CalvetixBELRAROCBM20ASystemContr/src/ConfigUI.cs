@@ -441,7 +441,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
                 default:
                     _ultraComboRelaysEvent3.Visible = true;  // F014
                     _ultraComboRelaysEvent4.Visible = true;  // F014
-                    heightGroupRelays = _ultraComboRelaysEvent2.Top + _ultraComboRelaysEvent2.Height + 9;
+                    heightGroupRelays = _ultraComboRelaysEvent4.Top + _ultraComboRelaysEvent4.Height + 9;
                     break;
             }
 
