@@ -79,7 +79,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             ParameterDataFactory paramFactory = new ParameterDataFactory(provider);
 
             // ネストしたセクションを持つセクション用のファクトリを作成
-            ReportItemFilter filter = new ReportItemFilter(methodData);
+            ReportItemFilter filter = new ReportItemFilter(data);
             SectionReportDataFactory sectionFactory = new SectionReportDataFactory(paramFactory, ReportSection.ResourceManager, filter);
 
             // レポートデータの作成
