@@ -953,6 +953,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
                 return; // Retry, Cancel など lpif.には保存しない
             }
 
+            if (_lpif == null)
+            {
+                return;
+            }
+
             // 保存する日付を決定する
             _lpif.SystemCheckLastResult = (byte)systemCheckLastResult;
             DateTime dateChecked;
