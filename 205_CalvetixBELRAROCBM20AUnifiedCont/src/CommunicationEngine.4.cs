@@ -127,8 +127,12 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 					System.Threading.Thread.Sleep(500);
 				}
 				// Only a plain user cancel that finished within the time limit returns the state
-				// to Ready. Timeouts and aborts leave it Abnormal.
-				if(!saveCanceling && _systemCheckRunState == EnumSystemCheckState.Canceling)
+				// to Ready. Timeouts and aborts set it back to Abnormal.
+				if(saveCanceling)
+				{
+					_systemCheckRunState = EnumSystemCheckState.Abnormal;
+				}
+				else if(_systemCheckRunState == EnumSystemCheckState.Canceling)
 				{
 					_systemCheckRunState = EnumSystemCheckState.Ready;
 				}
