@@ -820,8 +820,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
             {
                 return;
             }
-            // _lpif must be non-null here; unlike LoadSystemCheckLastResult, this method does not
-            // check it.
+            // Like LoadSystemCheckLastResult, nothing is stored when _lpif was never loaded.
+            if (_lpif == null)
+            {
+                return;
+            }
             _lpif.SystemCheckLastResult = (byte)result;
             DateTime dateChecked;
             if (VPReport.TryParseDateChecked(_systemCheckLastDateChecked, out dateChecked))
