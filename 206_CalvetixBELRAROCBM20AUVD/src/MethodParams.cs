@@ -235,8 +235,6 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// <param name="cbm"></param>
         protected override void UpdateComplexValues(MethodData dst, ICbmConnection cbm)
         {
-            // The recycle value is not read back from the controller here, so RecycleMode and
-            // RecycleThresholdLevel keep their current values.
             dst.Dual = (int)cbm.Par.GetValue(_idxDUAL);
 
             dst.PolarityValue = (int)cbm.Par.GetValue(_idxPOL);
@@ -251,6 +249,23 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             {
                 dst.UseTemperatureControl = true;
                 dst.CellTemperature = TempCode;
+            }
+
+            // The recycle value is read back the same way as in SetComplexParam.
+            float RecycleCode = cbm.Par.GetValue(_idxSVLVL);
+
+            if (RecycleCode == 0F)
+            {
+                dst.RecycleMode = MethodData.EnumRecycleMode.Recycle;
+            }
+            else if (RecycleCode == 1F)
+            {
+                dst.RecycleMode = MethodData.EnumRecycleMode.Drain;
+            }
+            else
+            {
+                dst.RecycleMode = MethodData.EnumRecycleMode.RecycleDrain;
+                dst.RecycleThresholdLevel = RecycleCode;
             }
 
         }
