@@ -120,7 +120,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// <summary>
         /// レスポンス（応答速度）KHコントロール
         /// </summary>
-        private KeyValueInt_Identification_Default_PossibleValue _response = new KeyValueInt_Identification_Default_PossibleValue(id.ID_TIME_PROGRAM_FLD_RESPONSE,
+        private KeyValueInt_Identification_Default_PossibleValue _response = new KeyValueInt_Identification_Default_PossibleValue(id.ID_TIME_PROGRAM_UVD_RESPONSE,
                                                               INIT_RESPONSE,
                                                               Properties.Resources.TimeProgram_Response,
                                                               INIT_RESPONSE,
