@@ -167,12 +167,10 @@ namespace Calvetix.BELRARO.DataHelper.AuditTrail
                 string result = string.Empty;
                 try
                 {
-                    // Any serialization failure is swallowed, and an empty string is returned.
+                    // Any serialization failure is passed on to the caller.
                     serializer.Serialize(writer, array);
                     result = writer.ToString();
                 }
-                catch
-                { }
                 finally
                 {
                     writer.Close();
