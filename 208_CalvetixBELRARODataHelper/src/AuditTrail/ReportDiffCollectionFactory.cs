@@ -75,8 +75,8 @@ namespace Calvetix.BELRARO.DataHelper.AuditTrail
             if (tableID == "NeedleStrokeTable")
             {
                 // A trailing '@' selects specify mode. The stripped title stays local, so the '@'
-                // still reaches the text creator. An empty title throws here.
-                if (titleName.Last() == '@')
+                // still reaches the text creator. An empty title selects the default mode.
+                if (!string.IsNullOrEmpty(titleName) && titleName.Last() == '@')
                 {
                     titleName = titleName.Substring(0, titleName.Length - 1);
                     return new RowCheckList(textCreator, comparator, newSectionRows, new NeedleStrokeCheckModifiedSame(true));
