@@ -179,8 +179,8 @@ namespace Calvetix.BELRARO.DataHelper
                 DriverLogger.LogException(DriverLogger.LogLevel.Error, string.Format(LOG_FORMAT, message, GetCallerMethodName(1)), returnException);
             }
 
-            //Returned exception is inner exception - so it will be thrown, not the parent exception
-            return exception;
+            //Returned exception is the created exception, which wraps the inner exception
+            return returnException;
         }
 
         /// <summary>
