@@ -586,6 +586,8 @@ namespace Calvetix.BELRARO.DataHelper
 
 		public void Dispose()
 		{
+			Dispose(true);
+			GC.SuppressFinalize(this);
 		}
 
 		#region [virtual methods]
@@ -1238,6 +1240,11 @@ namespace Calvetix.BELRARO.DataHelper
 			{
 				_notifyRunStateThread.Abort();
 				_notifyRunStateThread = null;
+			}
+			if (_logErrorThread != null)
+			{
+				_logErrorThread.Abort();
+				_logErrorThread = null;
 			}
 		}
 
