@@ -68,6 +68,8 @@ namespace Calvetix.BELRARO.DataHelper
       ModuleDisplayName = displayModuleName;
 
       Name = moduleType;
+
+      SchemaVersion = FixedSchemaVersion;
     }
 
     /// <summary>
