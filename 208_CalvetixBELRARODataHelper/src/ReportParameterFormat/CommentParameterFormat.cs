@@ -24,7 +24,7 @@ namespace Calvetix.BELRARO.DataHelper.ReportParameterFormat
             if (useSubIndentText)
             {
                 // レベルを1上げる
-                indent.CreateIndent(1);
+                indent = indent.CreateIndent(1);
             }
 
             // 文字列折り返し用インデント
