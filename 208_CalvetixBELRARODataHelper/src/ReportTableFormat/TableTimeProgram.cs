@@ -161,9 +161,8 @@ namespace Calvetix.BELRARO.DataHelper.ReportTableFormat
             // フォーマットを決定する
             var reportRowFormat = GetFormat(tableData, NUMBER_OF_CELLS, indent);
 
-            // reportRowFormat always holds NUMBER_OF_CELLS formats, so the Count test never stops
-            // output; only a null row list does.
-            if (tableData.Row == null || reportRowFormat.Count == 0)
+            // A null or empty row list gives empty text.
+            if (tableData.Row == null || tableData.Row.Count == 0)
             {
                 return string.Empty;
             }
