@@ -45,9 +45,8 @@ namespace Calvetix.BELRARO.DataHelper.ReportTableFormat
     /// <returns>テーブルのデータ</returns>
     public string GetTextReport(TableData tableData)
     {
-      // Only a null table or null row list leads to an empty result. An empty row list still
-      // reaches First() below and throws.
-      if (tableData == null || tableData.Row == null)
+      // A null table, a null row list or an empty row list leads to an empty result.
+      if (tableData == null || tableData.Row == null || !tableData.Row.Any())
       {
         return string.Empty;
       }
