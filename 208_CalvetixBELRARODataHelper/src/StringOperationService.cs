@@ -122,7 +122,8 @@ namespace Calvetix.BELRARO.DataHelper
             }
 
             // A double-byte character cut at its lead byte does not decode to a full character;
-            // the character count of this text then chooses how many characters to return.
+            // the character count of this text is then reduced until the characters fit the
+            // bytes taken.
             string returnString = encoding.GetString(bytesSubString, 0, endByte_frombytesSubString);
 
             int returnString_Length = returnString.Length;
@@ -135,6 +136,14 @@ namespace Calvetix.BELRARO.DataHelper
                 // target.
                 string startString = encoding.GetString(allBytes, 0, startByte);
                 endString_offset = startString.Length;
+            }
+
+            while (returnString_Length > 0
+                && (endString_offset + returnString_Length > target.Length
+                    || encoding.GetByteCount(target.Substring(endString_offset, returnString_Length))
+                        > endByte_frombytesSubString))
+            {
+                returnString_Length--;
             }
 
             // endByte is the index of the last byte used, which is one less than the byte count of

@@ -74,9 +74,9 @@ namespace Calvetix.BELRARO.DataHelper
 
 
             int offset = 0;     // SubStringの切り出し開始位置
-            // Upper bound only: for 25 bytes at width 10 this is 3 passes, and the loop breaks
-            // earlier once the rest fits.
-            for (int i = 0; i < s.GetByteLength(sourceData) / _wrappedlength + 1; i++)
+            // Upper bound only: a piece may stop short of the width before a double-byte
+            // character, and the loop breaks once the rest fits. No width gives no text.
+            for (int i = 0; _wrappedlength > 0 && i < wholeSize; i++)
             {
                 // 切り出し終了位置
                 int actualEnd = 0;
