@@ -156,7 +156,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             data = new GeneralMethodData();
-            if (this._ultraNumericSamplingSpeed.Visible == true)
+            if (this._ultraNumericSamplingSpeed.Value != null)
             {
                 data.SamplingSpeed = (double)this._ultraNumericSamplingSpeed.Value;
             }
@@ -165,10 +165,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 data.SamplingSpeed = MethodData.INIT_SAMPLING_SPEED;
             }
 
-            // When the discharge editor is hidden under Direct injection, SampleDischargeSpeed
-            // keeps the double default of 0. Only a hidden editor under Loop gets the initial
+            // Under Direct injection, which hides the discharge editor, SampleDischargeSpeed
+            // keeps the double default of 0. Only an empty editor under Loop gets the initial
             // discharge speed.
-            if (this._ultraNumericDischarge.Visible == true)
+            if ((this._injectionType == ConfigData.EnumInjectionType.Loop)
+                && (this._ultraNumericDischarge.Value != null))
             {
                 data.SampleDischargeSpeed = (double)this._ultraNumericDischarge.Value;
             }
