@@ -192,6 +192,30 @@ public class BELRAROAutosamplerTests
         Assert.Contains("Sampling", audit);
     }
 
+    [Fact]
+    public void GeneralPanelNotShownGivesBackTheSamplingAndDischargeSpeedsItWasGiven()
+    {
+        // The panel is read while it is not displayed, as when the user is on another tab.
+        var panel = Create<Control>("GeneralSettingsUI");
+        var tab = new Panel { Visible = false };
+        tab.Controls.Add(panel);
+        Type type = panel.GetType();
+        BindingFlags any = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+        PropertyInfo injection = type.GetProperty("InjectionType");
+        injection.SetValue(panel, Enum.Parse(injection.PropertyType, "Loop"));
+        Type dataType = type.GetNestedType("GeneralMethodData", BindingFlags.NonPublic);
+        object data = Activator.CreateInstance(dataType, true);
+        dataType.GetProperty("SamplingSpeed").SetValue(data, 5.0);
+        dataType.GetProperty("SampleDischargeSpeed").SetValue(data, 4.0);
+        PropertyInfo temperature = dataType.GetProperty("TemperatrureSettings");
+        temperature.SetValue(data, Activator.CreateInstance(temperature.PropertyType, true));
+        type.GetMethod("UpdateUI", any).Invoke(panel, new[] { data });
+
+        object[] args = { null };
+        type.GetMethod("GetData", any).Invoke(panel, args);
+        Assert.Equal(new[] { 5.0, 4.0 }, new[] { "SamplingSpeed", "SampleDischargeSpeed" }.Select(n => (double)dataType.GetProperty(n).GetValue(args[0])));
+    }
+
     /// <summary>A system controller (CBM20A) with its link address, in demo mode, as the unified control's device 0.</summary>
     static string Syscon()
     {
