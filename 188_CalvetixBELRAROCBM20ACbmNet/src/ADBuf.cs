@@ -130,18 +130,18 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 					data = new double[0];
 				}
 				PrependReserveData(ref time, ref data);
-			}
 
-			// End of data is reported to the reader once only; later calls return false until
-			// Reset.
-			if (_endOfData && !_endOfDataAcquired)
-			{
-				endOfData = true;
-				_endOfDataAcquired = true;
-			}
-			else
-			{
-				endOfData = false;
+				// End of data is reported to the reader once only; later calls return false until
+				// Reset. It is read under the lock, so no points queued before it are left behind.
+				if (_endOfData && !_endOfDataAcquired)
+				{
+					endOfData = true;
+					_endOfDataAcquired = true;
+				}
+				else
+				{
+					endOfData = false;
+				}
 			}
 		}
 
@@ -302,6 +302,11 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 			// Drains the live queue into the reserve queues before the period changes, so samples
 			// already queued keep times computed with the old period.
 			GetTraceData(out time, out data, out endOfData);
+			// The end of data stays for the reader.
+			if (endOfData)
+			{
+				_endOfDataAcquired = false;
+			}
 
 			// 吐き出したデータを調整用バッファへ積む
 			if (data != null)
