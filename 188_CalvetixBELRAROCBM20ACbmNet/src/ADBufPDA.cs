@@ -503,16 +503,16 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 						time = new double[0];
 						data = new double[0];
 					}
-				}
 
-				if (_endOfData && !_endOfDataAcquired)
-				{
-					endOfData = true;
-					_endOfDataAcquired = true;
-				}
-				else
-				{
-					endOfData = false;
+					if (_endOfData && !_endOfDataAcquired)
+					{
+						endOfData = true;
+						_endOfDataAcquired = true;
+					}
+					else
+					{
+						endOfData = false;
+					}
 				}
 			}
 
@@ -693,16 +693,16 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 					{
 						data.Add(_data.Dequeue());
 					}
-				}
 
-				if (_endOfData && !_endOfDataAcquired)
-				{
-					endOfData = true;
-					_endOfDataAcquired = true;
-				}
-				else
-				{
-					endOfData = false;
+					if (_endOfData && !_endOfDataAcquired)
+					{
+						endOfData = true;
+						_endOfDataAcquired = true;
+					}
+					else
+					{
+						endOfData = false;
+					}
 				}
 			}
 
