@@ -113,16 +113,19 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
             public void SetStartFlag(bool flag)
             {
-                _startFlag = flag;
-                if (_data.Count < 1)
+                lock (_data)
                 {
-                    _startIndex = 0;
-                }
-                else
-                {
-                    // The start marks the last sample already queued, not the next one to arrive.
-                    // Via SetStart the queue is empty, so this is 0.
-                    _startIndex = _data.Count - 1;
+                    _startFlag = flag;
+                    if (_data.Count < 1)
+                    {
+                        _startIndex = 0;
+                    }
+                    else
+                    {
+                        // The start marks the last sample already queued, not the next one to
+                        // arrive. Via SetStart the queue is empty, so this is 0.
+                        _startIndex = _data.Count - 1;
+                    }
                 }
             }
 
