@@ -59,6 +59,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 			{
 				wavelengthFrom = table.Wave[0];
 			}
+			if (wavelengthFrom > table.Wave[d - 1])
+			{
+				wavelengthFrom = table.Wave[d - 1];
+			}
 			if (wavelengthTo > table.Wave[d - 1])
 			{
 				wavelengthTo = table.Wave[d - 1];
