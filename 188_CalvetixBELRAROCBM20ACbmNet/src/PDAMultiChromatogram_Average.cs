@@ -40,17 +40,17 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 			_isInterpolationMode = false;
 			GetElementIndex(_wavelengthFrom, _wavelengthTo, table, out _elementFrom, out _elementTo);
 			// A single resolved element that lies outside the requested range means the band falls
-			// between two elements. In that case the value is interpolated from its neighbours at
-			// the band centre.
+			// between two elements. In that case the value is interpolated from its neighbour, where
+			// the table has one, at the band centre.
 			if (_elementFrom == _elementTo)
 			{
 				int e = table.Wave[_elementFrom];
-				if (e < _wavelengthFrom)
+				if (e < _wavelengthFrom && _elementTo + 1 < table.Element)
 				{
 					_isInterpolationMode = true;
 					_elementTo += 1;
 				}
-				else if (e > _wavelengthTo)
+				else if (e > _wavelengthTo && _elementFrom > 0)
 				{
 					_isInterpolationMode = true;
 					_elementFrom -= 1;
