@@ -457,6 +457,23 @@ public class BELRAROPDATests
         Assert.Equal("true", XElement.Parse(method).Element("UseAcquisitionStopTime").Value);
     }
 
+    [Fact]
+    public void ChannelWavelengthsPastEitherEndOfTheTableReadTheEndElement()
+    {
+        // Elements at 250.00, 251.00 and 252.00 nm; channels at 253 and 249 nm fall outside.
+        byte[] bytes = new byte[] { 3, 0 }.Concat(new[] { 25000, 25100, 25200 }.SelectMany(BitConverter.GetBytes)).ToArray();
+        PdaEleToWaveTable table = PdaEleToWaveTable.FromByteArray(bytes);
+        PdaSpectrum spectrum = new PdaSpectrum();
+        new[] { 10, 20, 30 }.CopyTo(spectrum.Data, 0);
+
+        var above = PDAMultiChromatogram.CreateAbsorbance(253, 0, false);
+        above.SetElementWavelengthTable(table);
+        Assert.Equal(30.0, above.GetData(spectrum));
+        var below = PDAMultiChromatogram.CreateAbsorbance(249, 0, false);
+        below.SetElementWavelengthTable(table);
+        Assert.Equal(10.0, below.GetData(spectrum));
+    }
+
     static IUCProcessIFMethod WithDefault(string config)
     {
         IUCProcessIFMethod process = Process(config);
