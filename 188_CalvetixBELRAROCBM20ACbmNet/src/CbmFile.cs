@@ -208,7 +208,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             ret = PutGet(_txBuf, len + 5, _rxBuf, 5, out rxLen);
             if (ret == 0)
             {
-                // A 4-byte reply is accepted, but the handle is read from byte 4 either way.
+                // A 4-byte reply carries no handle, so it is accepted only as an error reply.
                 if (rxLen != 4 && rxLen != 5)
                 {
                     ret = unchecked((Int32)0x8000FFFF);
@@ -216,6 +216,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 else
                 {
                     ret = GetFDERR(_rxBuf);
+                    if (ret == 0 && rxLen == 4)
+                    {
+                        ret = unchecked((Int32)0x8000FFFF);
+                    }
                     if (ret == 0)
                     {
                         // Only the low byte of the reply is kept as the handle, so a valid handle
