@@ -205,14 +205,15 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             int rt = 0;
 
             // 既にCBMデバイスが開かれていなかったら終了
-            if (Opened == false)
+            IDeviceNET device = _device;
+            if (Opened == false || device == null)
             {
                 return rt;
             }
 
-            lock (_device)
+            lock (device)
             {
-                rt = _device.Close();
+                rt = device.Close();
             }
 
             _maxPacket = 0;
@@ -234,7 +235,8 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         {
             actual = 0;
 
-            if (Opened == false)
+            IDeviceNET device = _device;
+            if (Opened == false || device == null)
             {
                 return E_COMM;
             }
@@ -242,11 +244,11 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             int rt, size;
 
             SNDBLOCK sendBuf = new SNDBLOCK(DEVINFO_LCSCL, COMMAND_LCSCL, (uint)count, buffer, offset);
-            lock (_device)
+            lock (device)
             {
                 // The sent length includes the header, and the header is subtracted from the count
                 // that is reported back.
-                rt = _device.Write(sendBuf.ToByteArray(), 0, count + ETHERNET_HDLEN, out size);
+                rt = device.Write(sendBuf.ToByteArray(), 0, count + ETHERNET_HDLEN, out size);
             }
 
             if (rt == 0)
@@ -256,7 +258,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             else
             {
                 // The error code is read before Close, which nulls _device.
-                int er = _device.ErrorCode;
+                int er = device.ErrorCode;
                 Close();
                 if (_commErrorHandler != null)
                 {
@@ -285,19 +287,20 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         {
             actual = 0;
 
-            if (Opened == false)
+            IDeviceNET device = _device;
+            if (Opened == false || device == null)
             {
                 return E_COMM;
             }
 
             int rt, size;
 
-            lock (_device)
+            lock (device)
             {
                 _rcvBuf.Clear();
                 // The receive buffer is shared, so clearing it, reading into it and taking the
                 // answer and data out of it all stay under the device lock.
-                rt = _device.Read(_rcvBuf.Buffer, 0, count + ETHERNET_HDLEN, out size);
+                rt = device.Read(_rcvBuf.Buffer, 0, count + ETHERNET_HDLEN, out size);
                 if (rt == 0)
                 {
                     // A nonzero answer code maps to an error even when the transport succeeded;
@@ -321,7 +324,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
                 }
                 else
                 {
-                    int er = _device.ErrorCode;
+                    int er = device.ErrorCode;
                     Close();
                     if (_commErrorHandler != null)
                     {
@@ -351,7 +354,8 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         {
             actual = 0;
 
-            if (Opened == false)
+            IDeviceNET device = _device;
+            if (Opened == false || device == null)
             {
                 return E_COMM;
             }
@@ -360,7 +364,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
             // Holding the lock across write and read keeps a request paired with its reply; the
             // monitor is reentrant, so the inner locks are allowed.
-            lock (_device)
+            lock (device)
             {
                 rt = Write(txBuf, 0, txLen, out actual);
                 // An rxLen of 0 makes this a send-only call.
