@@ -102,9 +102,15 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         {
             // A separate instance builds the report, so this instance's loaded config and method
             // data are left untouched. The configuration comes from the current method's
-            // ConfigurationXml.
+            // ConfigurationXml, or with no method loaded from the settings' own.
             ProcessIF prococess = new ProcessIF();
-            prococess.SetConfigSettings(this._methodData.ConfigurationXml);
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            prococess.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             prococess.SetMethodSettings(settingXML);
             return prococess.GetReportDataForAuditTrail();
         }
@@ -117,8 +123,8 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <returns>メソッド変更情報</returns>
         public override string GetMethodSettingsAuditTrail(string oldSettings, string newSettings)
         {
-            // Both the old and new settings are rendered against the same current configuration,
-            // so the audit compares only method changes.
+            // With a method loaded, both the old and new settings are rendered against the same
+            // current configuration, so the audit compares only method changes.
             ReportData oldData = this.ConvertSettitngToReprotForAuditTrail(oldSettings);
             ReportData newData = this.ConvertSettitngToReprotForAuditTrail(newSettings);
 
