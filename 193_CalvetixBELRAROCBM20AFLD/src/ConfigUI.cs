@@ -75,12 +75,12 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 settings.XmlResolver = null;
                 using (XmlReader reader = XmlReader.Create(stream, settings))
                 {
-                    // _data is replaced only if deserialization succeeds; after an XmlException
+                    // _data is replaced only if deserialization succeeds; after a failed read
                     // the previous data and UI stay unchanged.
                     _data = (ConfigData)serializer.Deserialize(reader);
                 }
             }
-            catch (XmlException ex)
+            catch (InvalidOperationException ex)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 // The log entry is written before throwing, so the failure is recorded even if the
