@@ -66,10 +66,11 @@ namespace Calvetix.BELRARO.CBM20A.Oven
 				// デシリアライズ
 				_data = (ConfigData)serializer.Deserialize(strm);
 			}
-			catch (System.Xml.XmlException ex)
+			catch (InvalidOperationException ex)
 			{
-				// Only malformed XML is logged and rethrown here as an argument exception. If that
-				// happens, _data keeps its previous contents and the UI is not refreshed.
+				// Only a failed read (malformed or unexpected XML) is logged and rethrown here as an
+				// argument exception. If that happens, _data keeps its previous contents and the UI is
+				// not refreshed.
 				NotifyLogEntry("error configuration XML", "error configuration XML");
 				
 				throw ExceptionHelper.CreateArgumentException("error configuration XML", ex, true);
