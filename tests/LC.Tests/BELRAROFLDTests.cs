@@ -289,6 +289,17 @@ public class BELRAROFLDTests
     }
 
     [Fact]
+    public void SamplingRateIsCheckedUnderTheWavelengthModeBeingSet()
+    {
+        IUCResources method = Resources(ProcessWithDefaultMethod(ConfigXml()), "method");
+        Assert.Equal(EResourceResult.OK, Set(method, With(Get(method, "WavelengthMode"), 1)));
+        Assert.Equal(EResourceResult.OK, Set(method, With(Get(method, "SamplingRate"), 0)));   // one channel only
+
+        Assert.Equal(EResourceResult.InvalidValue, Set(method, With(Get(method, "WavelengthMode"), 2)));
+        Assert.Equal(1, ((IUCKeyValueInt)Get(method, "WavelengthMode")).Value);
+    }
+
+    [Fact]
     public void TimeProgramCommandsKeepTheirTypeThroughTheMethodXml()
     {
         var process = Create<IUCProcessIFMethod>("ProcessIF");
