@@ -440,6 +440,26 @@ public class BELRAROPDATests
     }
 
     [Fact]
+    public void BothThreeDimensionalRangeEndsSetTogetherAreCheckedAgainstEachOther()
+    {
+        IUCProcessIFMethod process = Process(Config());
+        process.SetMethodSettings(Replace(DefaultMethod(process), "Acquire3D", "true",
+            "FromWavelength3D", "190", "ToWavelength3D", "400"));
+        // 500-600 is a valid range, though its From lies beyond the stored To.
+        var range = new IUCKeyValue[]
+        {
+            new KeyValueDouble { ID = "FromWavelength3D", Value = 500 },
+            new KeyValueDouble { ID = "ToWavelength3D", Value = 600 },
+        };
+        IUCResourceResult[] results;
+        Assert.True(Resources(process, "method").SetResourceProperties(range, true, out results));
+        string stored;
+        process.GetMethodSettings(out stored);
+        Assert.Equal("500", XElement.Parse(stored).Element("FromWavelength3D").Value);
+        Assert.Equal("600", XElement.Parse(stored).Element("ToWavelength3D").Value);
+    }
+
+    [Fact]
     public void InstalledOptionsAndStandAloneUseChangeWhatTheMethodDescribes()
     {
         IUCResources plain = Resources(WithDefault(Config()), "method");
