@@ -1107,8 +1107,12 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 				{
 					this._systemCheckRunState = EnumSystemCheckState.Idle;
 				}
-				// A cancelled detector check always returns false. The state goes back to None
-				// only for a cancel that was not an error and that ended cleanly.
+				else
+				{
+					this._systemCheckRunState = EnumSystemCheckState.Error;
+				}
+				// A cancelled detector check always returns false. The state goes back to Idle only
+				// for a cancel that was not an error and that ended cleanly; else it ends as Error.
 				return false;
 			}
 
