@@ -452,9 +452,9 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             double max = 0;
             int step = 0;
             double init = 0;
-            // The limits are looked up for the unit stored on this object, while the switch below
-            // picks the comparison style from the unitType argument.
-            GetSystemPMax_MinMax(this.PressureUnitType, out min, out max, out step, out init);
+            // The limits are looked up for the unitType argument, and the switch below picks the
+            // comparison style from the same argument.
+            GetSystemPMax_MinMax(unitType, out min, out max, out step, out init);
 
             bool result = false;
             // The whole-number units compare a truncated copy of the value, so the fractional part
