@@ -63,7 +63,7 @@ namespace Calvetix.BELRARO.DataHelper.ReportTableFormat
         /// <returns></returns>
         public string GetTextReport(TableData tableData)
         {
-            if (tableData == null || tableData.Row == null)
+            if (tableData == null || tableData.Row == null || tableData.Row.Count == 0)
             {
                 return string.Empty;
             }
