@@ -43,8 +43,8 @@ namespace Calvetix.BELRARO.DataHelper.ReportTableFormat
     public string GetTextReport(TableData tableData)
     {
 
-      // Only null is handled here. An empty row list throws at First() further down.
-      if (tableData == null || tableData.Row == null)
+      // A null table, a null row list or an empty row list leads to an empty result.
+      if (tableData == null || tableData.Row == null || tableData.Row.Count == 0)
       {
         return string.Empty;
       }
