@@ -449,6 +449,18 @@ public class BELRARODataHelperTests
     }
 
     [Fact]
+    public void AWrappedCommentKeepsEachLineWithinItsBytesAndLosesNoCharacter()
+    {
+        string comment = new string('\u3042', 40);
+
+        string[] lines = new WrappedTextFactory(10).Create(comment)
+            .Split(new[] { Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries);
+
+        Assert.All(lines, line => Assert.True(new StringOperationService().GetByteLength(line) <= 10, line));
+        Assert.Equal(comment, string.Concat(lines));
+    }
+
+    [Fact]
     public void AReportIsWrittenAsXml()
     {
         var report = Report(P("Temperature", "40", "C"));
