@@ -59,11 +59,10 @@ namespace Calvetix.BELRARO.CBM20A.Analog
             XmlSerializer reader = ConfigData.Serializer;
             try
             {
-                // Only XmlException is caught here; any other failure from Deserialize propagates
-                // unlogged and _data keeps its previous value.
+                // A text that cannot be read is logged and refused; _data keeps its previous value.
                 _data = (ConfigData)reader.Deserialize(mstream);
             }
-            catch (System.Xml.XmlException exp)
+            catch (System.InvalidOperationException exp)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
 
