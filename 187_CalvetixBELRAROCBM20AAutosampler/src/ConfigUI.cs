@@ -84,7 +84,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                     _data = (ConfigData)serializer.Deserialize(reader);
                 }
             }
-            catch (XmlException ex)
+            catch (InvalidOperationException ex)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 throw ExceptionHelper.CreateArgumentException("error configuration XML", ex, true);
