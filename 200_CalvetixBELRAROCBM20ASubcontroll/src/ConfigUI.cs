@@ -64,7 +64,16 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         public void SetConfigSettings(string xmlConfigSettings)
         {
             /// 機種がA構成かB構成かを特定する。
-            EnumSubControllerType model = CheckModelType(xmlConfigSettings);
+            EnumSubControllerType model;
+            try
+            {
+                model = CheckModelType(xmlConfigSettings);
+            }
+            catch (System.Xml.XmlException xmlEx)
+            {
+                NotifyLogEntry("error configuration XML", "error configuration XML");
+                throw ExceptionHelper.CreateArgumentException("error configuration XML", xmlEx, true);
+            }
 
             // The XML string is turned into UTF-16 bytes so the serializer can read it as a
             // stream. CheckModelType does the same conversion, so both passes see the same bytes.
@@ -86,13 +95,12 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     // works on one type for both variants.
                     this._data.SetConfigDataB(tempF);
                 }
-                catch (System.Xml.XmlException xmlEx)
+                catch (InvalidOperationException xmlEx)
                 {
                     //互換不可の場合、エラーメッセージをログ表示する
                     NotifyLogEntry("error configuration XML", "error configuration XML");
-                    // Only XmlException is logged and turned into an argument exception here. Any
-                    // other exception from Deserialize passes up to the caller unchanged, and
-                    // _data keeps its previous content.
+                    // A text that cannot be read is logged and turned into an argument exception
+                    // here, and _data keeps its previous content.
                     throw ExceptionHelper.CreateArgumentException("error configuration XML", xmlEx, true);
                 }
             }
@@ -106,7 +114,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     // before this call is lost.
                     this._data = (ConfigData)xs.Deserialize(ms);
                 }
-                catch (System.Xml.XmlException xmlEx)
+                catch (InvalidOperationException xmlEx)
                 {
                     //互換不可の場合、エラーメッセージをログ表示する
                     NotifyLogEntry("error configuration XML", "error configuration XML");
@@ -123,7 +131,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
                     // or B, so this branch covers future enum values.
                     this._data = (ConfigData)xs.Deserialize(ms);
                 }
-                catch (System.Xml.XmlException xmlEx)
+                catch (InvalidOperationException xmlEx)
                 {
                     //互換不可の場合、エラーメッセージをログ表示する
                     NotifyLogEntry("error configuration XML", "error configuration XML");
@@ -880,8 +888,7 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
             // entities while it is being parsed.
             xmlFile.XmlResolver = null;
             MemoryStream ms = new MemoryStream(Encoding.Unicode.GetBytes(xmlConfigSettings));
-            // Malformed XML throws here, before SetConfigSettings reaches its own try blocks, so
-            // no log entry is written for it.
+            // Malformed XML throws here; SetConfigSettings logs it and refuses it.
             xmlFile.Load(ms);
 
             // Any root name other than the B one is treated as the A variant.
