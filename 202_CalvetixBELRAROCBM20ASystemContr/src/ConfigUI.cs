@@ -87,7 +87,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
             {
                 _data = (ConfigData)xmlSerializer.Deserialize(stream);
             }
-            catch (XmlException xmlEx)
+            catch (InvalidOperationException xmlEx)
             {
                 // The error goes to the driver log and to LogEntry subscribers before the
                 // exception leaves, so the host sees why the configuration was rejected.
