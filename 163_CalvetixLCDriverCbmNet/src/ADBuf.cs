@@ -111,15 +111,16 @@ namespace Calvetix.LCDriver.CbmNet
                     data = new double[0];
                 }
                 PrependReserveData(ref time, ref data, 1.0);
-            }
 
-            // End of data is reported only once; later calls return false even while _endOfData
-            // stays set.
-            if (_endOfData && !_endOfDataAcquired) endOfData = true;
-            else endOfData = false;
-            if (endOfData)
-            {
-                _endOfDataAcquired = true;
+                // End of data is reported only once; later calls return false even while
+                // _endOfData stays set. It is read under the lock, so no points queued before it
+                // are left behind.
+                if (_endOfData && !_endOfDataAcquired) endOfData = true;
+                else endOfData = false;
+                if (endOfData)
+                {
+                    _endOfDataAcquired = true;
+                }
             }
         } // GetTraceData()
         /// <summary>
@@ -158,13 +159,13 @@ namespace Calvetix.LCDriver.CbmNet
                     data = new double[0];
                 }
                 PrependReserveData(ref time, ref data, gainFact);
-            }
 
-            if (_endOfData && !_endOfDataAcquired) endOfData = true;
-            else endOfData = false;
-            if (endOfData)
-            {
-                _endOfDataAcquired = true;
+                if (_endOfData && !_endOfDataAcquired) endOfData = true;
+                else endOfData = false;
+                if (endOfData)
+                {
+                    _endOfDataAcquired = true;
+                }
             }
         } // GetTraceData()
 
@@ -321,8 +322,8 @@ namespace Calvetix.LCDriver.CbmNet
 
         /// <summary>
         /// This calls the public GetTraceData under the lock the caller already holds. Monitor
-        /// locks are re-entrant, so this does not block. If end of data was pending, the call also
-        /// marks it as acquired.
+        /// locks are re-entrant, so this does not block. A pending end of data stays for the
+        /// reader.
         /// </summary>
         private void EnqueueReserveData()
         {
@@ -330,6 +331,7 @@ namespace Calvetix.LCDriver.CbmNet
             double[] data;
             bool endOfData;
             GetTraceData(out time, out data, out endOfData);
+            if (endOfData) _endOfDataAcquired = false;
             // GetTraceData always assigns arrays, possibly empty ones, so an empty batch is still
             // queued here.
             if (data != null)
@@ -625,13 +627,13 @@ namespace Calvetix.LCDriver.CbmNet
                         time = new double[0];
                         data = new double[0];
                     }
-                }
 
-                if (_endOfData && !_endOfDataAcquired) endOfData = true;
-                else endOfData = false;
-                if (endOfData)
-                {
-                    _endOfDataAcquired = true;
+                    if (_endOfData && !_endOfDataAcquired) endOfData = true;
+                    else endOfData = false;
+                    if (endOfData)
+                    {
+                        _endOfDataAcquired = true;
+                    }
                 }
             } // GetTraceData()
             /// <summary>
@@ -667,13 +669,13 @@ namespace Calvetix.LCDriver.CbmNet
                         time = new double[0];
                         data = new double[0];
                     }
-                }
 
-                if (_endOfData && !_endOfDataAcquired) endOfData = true;
-                else endOfData = false;
-                if (endOfData)
-                {
-                    _endOfDataAcquired = true;
+                    if (_endOfData && !_endOfDataAcquired) endOfData = true;
+                    else endOfData = false;
+                    if (endOfData)
+                    {
+                        _endOfDataAcquired = true;
+                    }
                 }
             } // GetTraceData()
 
@@ -882,13 +884,13 @@ namespace Calvetix.LCDriver.CbmNet
                     {
                         data.Add(_data.Dequeue());
                     }
-                }
 
-                if (_endOfData && !_endOfDataAcquired) endOfData = true;
-                else endOfData = false;
-                if (endOfData)
-                {
-                    _endOfDataAcquired = true;
+                    if (_endOfData && !_endOfDataAcquired) endOfData = true;
+                    else endOfData = false;
+                    if (endOfData)
+                    {
+                        _endOfDataAcquired = true;
+                    }
                 }
             } // GetTraceData()
 
