@@ -142,16 +142,19 @@ namespace Calvetix.LCDriver.CbmNet
             /// <param name = "flag" > 開始点なら true </param>
             public void SetStartFlag(bool flag)
             {
-                _startFlag = flag;
-                // On an empty queue the start index is 0; otherwise it points at the last queued
-                // sample.
-                if (_data.Count < 1)
+                lock (_data)
                 {
-                    _startIndex = 0;
-                }
-                else
-                {
-                    _startIndex = _data.Count - 1;
+                    _startFlag = flag;
+                    // On an empty queue the start index is 0; otherwise it points at the last
+                    // queued sample.
+                    if (_data.Count < 1)
+                    {
+                        _startIndex = 0;
+                    }
+                    else
+                    {
+                        _startIndex = _data.Count - 1;
+                    }
                 }
             }
 #endregion
@@ -307,14 +310,17 @@ namespace Calvetix.LCDriver.CbmNet
             /// <param name = "flag" > 開始点なら true </param>
             public void SetStartFlag(bool flag)
             {
-                _startFlag = flag;
-                if (_data.Count < 1)
+                lock (_data)
                 {
-                    _startIndex = 0;
-                }
-                else
-                {
-                    _startIndex = _data.Count - 1;
+                    _startFlag = flag;
+                    if (_data.Count < 1)
+                    {
+                        _startIndex = 0;
+                    }
+                    else
+                    {
+                        _startIndex = _data.Count - 1;
+                    }
                 }
             }
 #endregion
