@@ -215,8 +215,7 @@ namespace Calvetix.LCDriver.CbmNet
 			retVal = PutGet( _txBuf, nameLen+5, _rxBuf, 5, out recvSize );
 			if (retVal == ERR_NO_ERROR)
 			{
-				// A 4-byte reply is accepted here. In that case byte 4 is left over from an
-				// earlier reply, so the handle is only new in a 5-byte reply.
+				// A 4-byte reply carries no handle, so it is accepted only as an error reply.
 				if ( recvSize != 4 && recvSize != 5)
 				{
 					retVal = ERR_CONNECTION;
@@ -224,6 +223,10 @@ namespace Calvetix.LCDriver.CbmNet
 				else
 				{
 					retVal = this.GetFDERR(_rxBuf);
+					if ( retVal == ERR_NO_ERROR && recvSize == 4)
+					{
+						retVal = ERR_CONNECTION;
+					}
 					if ( retVal == ERR_NO_ERROR)
 					{
 						// Only one byte of handle is kept, so handles range from 0 to 255 and can
