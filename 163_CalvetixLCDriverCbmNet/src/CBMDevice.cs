@@ -89,13 +89,14 @@ namespace Calvetix.LCDriver.CbmNet
         public int Close()
         {
             int errcode = ERR_NO_ERROR;
-            if ( !Opened )
+            IDeviceNET device = _device;
+            if ( !Opened || device == null )
             {
                 return errcode;
             }
-            lock (_device)
+            lock (device)
             {
-                errcode = _device.Close();
+                errcode = device.Close();
             }
             _maxPacket = 0;
             _device = null;
@@ -106,7 +107,8 @@ namespace Calvetix.LCDriver.CbmNet
         {
             int errcode;
             actual = 0;
-            if ( !Opened )
+            IDeviceNET device = _device;
+            if ( !Opened || device == null )
             {
                 return ERR_CONNECTION;
             }
@@ -115,9 +117,9 @@ namespace Calvetix.LCDriver.CbmNet
             // The payload is wrapped with the device-info and command words and its length, so the
             // wire length is count + 8.
             SNDBLOCK sndblock = new SNDBLOCK((ushort)DEVINFO_LCSCL, (ushort)COMMAND_LCSCL,(uint)count,buffer,offset);
-            lock (_device)
+            lock (device)
             {
-                errcode = _device.Write( sndblock.ToByteArray(), 0, count + ETHERNET_HDLEN, out returnlength );
+                errcode = device.Write( sndblock.ToByteArray(), 0, count + ETHERNET_HDLEN, out returnlength );
             }
             if ( errcode == ERR_NO_ERROR )
             {
@@ -129,7 +131,7 @@ namespace Calvetix.LCDriver.CbmNet
             {
                 int _errcode;
                 // The error code is read before Close drops the device reference.
-                _errcode = _device.ErrorCode;
+                _errcode = device.ErrorCode;
                 this.Close();
                 if ( CommErrorEvent != null )
                 {
@@ -148,18 +150,19 @@ namespace Calvetix.LCDriver.CbmNet
         {
             int errcode;
             actual = 0;
-            if ( !Opened )
+            IDeviceNET device = _device;
+            if ( !Opened || device == null )
             {
                 return ERR_CONNECTION;
             }
 
             int returnlength;
 
-            lock (_device)
+            lock (device)
             {
                 _rcvBuf.Clear();
                 // The caller's count is the payload size, and 8 bytes are added for the header.
-                errcode = _device.Read( _rcvBuf.Buffer, 0, count + ETHERNET_HDLEN, out returnlength );
+                errcode = device.Read( _rcvBuf.Buffer, 0, count + ETHERNET_HDLEN, out returnlength );
                 if ( errcode == ERR_NO_ERROR )
                 {
                     // The answer code in the header decides the result; for any code other than the
@@ -186,7 +189,7 @@ namespace Calvetix.LCDriver.CbmNet
                 else
                 {
                     int _errcode;
-                    _errcode = _device.ErrorCode;
+                    _errcode = device.ErrorCode;
                     this.Close();
                     if ( CommErrorEvent != null )
                     {
@@ -204,7 +207,8 @@ namespace Calvetix.LCDriver.CbmNet
         {
             int errcode;
             actual = 0;
-            if ( !Opened )
+            IDeviceNET device = _device;
+            if ( !Opened || device == null )
             {
                 return ERR_CONNECTION;
             }
@@ -212,7 +216,7 @@ namespace Calvetix.LCDriver.CbmNet
             // Holding the device lock across both calls keeps another thread's packet from
             // slipping between the request and its reply; Write and Read lock the same object
             // again, which Monitor allows.
-            lock (_device)
+            lock (device)
             {
                 errcode = Write(txBuf, 0, txLen, out actual);
                 // An rxLen of 0 makes this a send-only exchange.
