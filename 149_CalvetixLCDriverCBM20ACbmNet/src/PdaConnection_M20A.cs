@@ -898,9 +898,9 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
         {
             get
             {
-                // Either the local lock or the device key lock blocks operation; the setter
-                // changes only the local one.
-                return _keyLock || SystemKeyLock;
+                // The local lock, the device key lock or a running system check blocks
+                // operation; the setter changes only the local one.
+                return _keyLock || SystemKeyLock || _systemCheckRunning;
             }
             set
             {
@@ -2177,9 +2177,8 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 
                 if(which == 1)
                 {
-                    // KeyLock is held for the whole check, which makes SetLamp and SetCellTemp
-                    // refuse. It is released at the end of this block on every path.
-                    KeyLock = true;
+                    // KeyLock reads true for the whole check, which makes SetLamp and SetCellTemp
+                    // refuse; the user's lock is left as it is.
                     _systemCheckRunning = true;
                     _systemCheckRunState = CommonData.EnumSystemCheckState.Running;
 
@@ -2213,7 +2212,6 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
 						_systemCheckRunState = CommonData.EnumSystemCheckState.Idle;
                     }
                     _systemCheckRunning = false;
-                    KeyLock = false;
                  }
                 else if(which == 0){
                     continue;
