@@ -128,13 +128,14 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             }
         }
         /// <summary>
-        /// The getter ORs in the system lock; the setter changes only the user lock.
+        /// The getter ORs in the system lock and a running system check; the setter changes only
+        /// the user lock.
         /// </summary>
         public bool KeyLock
         {
             get
             {
-                return (_keyLock || SystemKeyLock);
+                return (_keyLock || SystemKeyLock || _systemCheckRunning);
             }
             set
             {
@@ -1868,9 +1869,8 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 if (ev == 1)
                 {
                     // 自己診断結果取得
-                    KeyLock = true;
-                    // KeyLock blocks SetLamp and SetCellTemp, and _systemCheckRunning makes IsBusy
-                    // true for the whole check.
+                    // _systemCheckRunning makes KeyLock, which blocks SetLamp and SetCellTemp, and
+                    // IsBusy true for the whole check.
                     _systemCheckRunning = true;
                     _systemCheckRunState = EnumSystemCheckState.Running;
 
@@ -1911,7 +1911,6 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                     // An Aborting state is kept after the check, so result and report stay null
                     // until the next check starts or a reconnect resets the state.
                     _systemCheckRunning = false;
-                    KeyLock = false;
                 }
             }
         }
