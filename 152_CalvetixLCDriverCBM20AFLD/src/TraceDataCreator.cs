@@ -135,10 +135,8 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 
             // EmissionWavelength1_ZeroOrder が True の場合は発光波長1に0を指定する
             if (methodData.EmissionWavelength1_ZeroOrder)
-                methodData.EmissionWavelength1 = 0;
+                expectedTraceParameter.EmWavelength[Ch1] = 0;
 
-            // The wavelengths were already copied into expectedTraceParameter above, so the
-            // zero-order override on methodData is not part of this prediction.
             return CreateExpectedTraceData(configData, expectedTraceParameter, traceInfo, out time, out data);
         }
 
