@@ -152,6 +152,11 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             try
             {
                 _ultraComboOutputSignal1.Value = data.AnalogOutput1Mode;
+                if (_ultraComboOutputSignal1.SelectedItem == null)
+                {
+                    _ultraComboOutputSignal1.Value = OUTPUT_SIGNAL_CH1_INTEGRATOR;
+                    data.AnalogOutput1Mode = OUTPUT_SIGNAL_CH1_INTEGRATOR;
+                }
             }
             catch(NullReferenceException)
             {
@@ -166,6 +171,11 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             try
             {
                 _ultraComboOutputSignal2.Value = data.AnalogOutput2Mode;
+                if (_ultraComboOutputSignal2.SelectedItem == null)
+                {
+                    _ultraComboOutputSignal2.Value = OUTPUT_SIGNAL_CH1_INTEGRATOR;
+                    data.AnalogOutput2Mode = OUTPUT_SIGNAL_CH1_INTEGRATOR;
+                }
             }
             catch(NullReferenceException)
             {
@@ -213,8 +223,8 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         {
             data = new DAOutputData();
 
-            // Requires an item to be selected in each signal combo; SelectedItem is read without a
-            // check.
+            // UpdateUI leaves an item selected in each signal combo, so SelectedItem is read
+            // without a check.
             data.AnalogOutput1Mode = (int)_ultraComboOutputSignal1.SelectedItem.DataValue;
             data.AnalogOutput1Range = (int)_ultraComboRecorderRange1.Value;
             data.AnalogOutput2Mode = (int)_ultraComboOutputSignal2.SelectedItem.DataValue;
