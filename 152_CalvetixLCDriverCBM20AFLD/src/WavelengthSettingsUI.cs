@@ -325,9 +325,9 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             // Ch1 is always active, so counting starts at 1.
             wavelengthMode = 1;
 
-            // Every Ex and Em cell must hold an int here; an empty cell makes the cast throw.
-            ex[WAVELENGTH_1CH_INDEX] = (int)table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_1CH_INDEX] = (int)table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            // A blank Ex or Em cell is read as 0.
+            ex[WAVELENGTH_1CH_INDEX] = (table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? 0;
+            em[WAVELENGTH_1CH_INDEX] = (table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? 0;
 
             // A channel counts only when its Use signal is on and its grid row is editable.
             // Example: ch2 and ch3 on, ch4 off gives mode 3. Ex and Em are read for every channel,
@@ -336,22 +336,22 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             {
                 wavelengthMode++;
             }
-            ex[WAVELENGTH_2CH_INDEX] = (int)table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_2CH_INDEX] = (int)table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            ex[WAVELENGTH_2CH_INDEX] = (table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? 0;
+            em[WAVELENGTH_2CH_INDEX] = (table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? 0;
 
             if ((bool)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(0) && (_ultraGridWavelength.Rows[WAVELENGTH_3CH_INDEX].Activation == Infragistics.Win.UltraWinGrid.Activation.AllowEdit))
             {
                 wavelengthMode++;
             }
-            ex[WAVELENGTH_3CH_INDEX] = (int)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_3CH_INDEX] = (int)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            ex[WAVELENGTH_3CH_INDEX] = (table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? 0;
+            em[WAVELENGTH_3CH_INDEX] = (table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? 0;
 
             if ((bool)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(0) && (_ultraGridWavelength.Rows[WAVELENGTH_4CH_INDEX].Activation == Infragistics.Win.UltraWinGrid.Activation.AllowEdit))
             {
                 wavelengthMode++;
             }
-            ex[WAVELENGTH_4CH_INDEX] = (int)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_4CH_INDEX] = (int)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            ex[WAVELENGTH_4CH_INDEX] = (table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? 0;
+            em[WAVELENGTH_4CH_INDEX] = (table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? 0;
 
             return wavelengthMode;
         }
@@ -380,14 +380,14 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             int[] ex = new int[MAX_WAVELENGTH_MODE];
             int[] em = new int[MAX_WAVELENGTH_MODE];
 
-            ex[WAVELENGTH_1CH_INDEX] = (int)table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            ex[WAVELENGTH_2CH_INDEX] = (int)table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            ex[WAVELENGTH_3CH_INDEX] = (int)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            ex[WAVELENGTH_4CH_INDEX] = (int)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX);
-            em[WAVELENGTH_1CH_INDEX] = (int)table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
-            em[WAVELENGTH_2CH_INDEX] = (int)table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
-            em[WAVELENGTH_3CH_INDEX] = (int)table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
-            em[WAVELENGTH_4CH_INDEX] = (int)table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM);
+            ex[WAVELENGTH_1CH_INDEX] = (table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? -1;
+            ex[WAVELENGTH_2CH_INDEX] = (table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? -1;
+            ex[WAVELENGTH_3CH_INDEX] = (table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? -1;
+            ex[WAVELENGTH_4CH_INDEX] = (table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EX) as int?) ?? -1;
+            em[WAVELENGTH_1CH_INDEX] = (table.Rows[WAVELENGTH_1CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? -1;
+            em[WAVELENGTH_2CH_INDEX] = (table.Rows[WAVELENGTH_2CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? -1;
+            em[WAVELENGTH_3CH_INDEX] = (table.Rows[WAVELENGTH_3CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? -1;
+            em[WAVELENGTH_4CH_INDEX] = (table.Rows[WAVELENGTH_4CH_INDEX].ItemArray.GetValue(WAVELENGTH_EM) as int?) ?? -1;
 
             // Ch1 Em may be 0 (zero order) only while ch2 is off.
             bool isArrowedZero = false;
@@ -712,14 +712,14 @@ namespace Calvetix.LCDriver.CBM20A.FLD
         private void ChangeCh1Cell(int wavelengthMode)
         {
             //--- チャンネル選択でCh1の表記を編集可能⇔編集不可に変更
-            var beforeValue = (int)_ultraGridWavelength.Rows[WAVELENGTH_1CH_INDEX].Cells[WAVELENGTH_EM].Value;
+            var beforeValue = (_ultraGridWavelength.Rows[WAVELENGTH_1CH_INDEX].Cells[WAVELENGTH_EM].Value as int?) ?? 0;
             // In mode 1 the ch1 Em cell becomes a dropdown offering 0, and an Em of 0 is valid
             // there, so its error is cleared.
             if (wavelengthMode == 1)
             {
                 // _currentEm keeps ch1's emission wavelength so it can be restored when leaving
                 // mode 1.
-                _currentEm = (int)_ultraGridWavelength.Rows[WAVELENGTH_1CH_INDEX].Cells[WAVELENGTH_EM].Value;
+                _currentEm = beforeValue;
 
                 _ultraGridWavelength.Rows[WAVELENGTH_1CH_INDEX].Cells[WAVELENGTH_EM].Style = Infragistics.Win.UltraWinGrid.ColumnStyle.DropDown;
                 _ultraGridWavelength.Rows[WAVELENGTH_1CH_INDEX].Cells[WAVELENGTH_EM].ValueList = _valueList;
