@@ -160,11 +160,10 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         {
             base.SetReadOnlyMode(isReadOnly);
 
-            // The UV cut filter checkbox is not switched here, so it stays editable in read-only
-            // mode.
             _ultraComboLamp.ReadOnly = isReadOnly;
             _ultraComboPorality.ReadOnly = isReadOnly;
             _ultraComboSlitWidth.ReadOnly = isReadOnly;
+            _ultraCheckUVCutFilter.Enabled = !isReadOnly;
         }
 
         /// <summary>
