@@ -117,6 +117,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             if (source2D != null)
             {
                 this.UseReference = source2D.UseReference;
+                this.Acquire = source2D.Acquire;
             }
             else
             {
