@@ -553,9 +553,9 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             double min, max;
             int step;
             double init;
-            // The min and max come from the stored PressureUnitType, while unitType only chooses
-            // how the comparison is done. The step and init outputs are not used here.
-            GetSystemPMax_MinMax(PressureUnitType, out min, out max, out step, out init);
+            // The min and max come from unitType, which also chooses how the comparison is done.
+            // The step and init outputs are not used here.
+            GetSystemPMax_MinMax(unitType, out min, out max, out step, out init);
 
             bool result = false;
             // Truncation toward zero applies to kgf, psi and bar. With a max of 400, an entry of
