@@ -65,11 +65,12 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             global::Calvetix.LCDriver.CommonData.EnumSysconType sType = global::Calvetix.LCDriver.CbmNet.LCID.GetSysconType(syscon.ID);
             LENV Lenv = LENV.FromByteArray(data.EnvPar);
 
-            // Descriptions are reloaded only when the detected model differs, because the model
-            // picks which description resource is used.
-            if (sType != _propManager.Model)
+            // Descriptions are reloaded only when the detected model or unit differs, because
+            // they depend on both.
+            if (sType != _propManager.Model || data.PressureUnit != _propManager.PressureUnitType)
             {
                 _propManager.Model = sType;
+                _propManager.PressureUnitType = data.PressureUnit;
                 _propManager.LoadPropertyDescription();
             }
 
