@@ -448,7 +448,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                     this._ultraComboRelaysEvent3.Visible = true;
                     this._ultraComboRelaysEvent4.Visible = true;
 
-                    relayGroupBoxHeight = this._ultraComboRelaysEvent2.Top + this._ultraComboRelaysEvent2.Height + 9;
+                    relayGroupBoxHeight = this._ultraComboRelaysEvent4.Top + this._ultraComboRelaysEvent4.Height + 9;
                     break;
             }
 
