@@ -54,7 +54,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
 
 			SystemControllerProperty deviceProperty = new SystemControllerProperty(data.ConfigurationXml);
 			ParameterDataFactory paramDataFactory = new ParameterDataFactory(new Report.ControllerStringValueProvider(new NamedValueResoucreHelper(NamedValues.ResourceManager), deviceProperty));
-			ReportItemFilter reportFilter = new ReportItemFilter(methodData);
+			ReportItemFilter reportFilter = new ReportItemFilter(data);
 			SectionReportDataFactory sectionDataFactory = new SectionReportDataFactory(paramDataFactory, ReportSection.ResourceManager, reportFilter);
 
 			// The report ID, module type and model name all come from the configuration, so the
