@@ -246,8 +246,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         /// <param name="cbm">CbmConnection</param>
         protected override void UpdateComplexValues(MethodData dst, ICbmConnection cbm)
         {
-            // The recycle code is not read back here, so RecycleMode and RecycleThresholdLevel
-            // keep their current values.
+            // The recycle code is read back the same way as in SetComplexParam.
             dst.Dual = (int)cbm.Par.GetValue(_idxDUAL);
             dst.PolarityValue = (int)cbm.Par.GetValue(_idxPOL);
             float cellt = cbm.Par.GetValue(_idxCELLT);
@@ -261,6 +260,20 @@ namespace Calvetix.LCDriver.CBM20A.UVD
             {
                 dst.UseTemperatureControl = true;
                 dst.CellTemperature = cellt;
+            }
+            float svlvl = cbm.Par.GetValue(_idxSVLVL);
+            if (svlvl == 0)
+            {
+                dst.RecycleMode = MethodData.EnumRecycleMode.Recycle;
+            }
+            else if (svlvl == 1)
+            {
+                dst.RecycleMode = MethodData.EnumRecycleMode.Drain;
+            }
+            else
+            {
+                dst.RecycleMode = MethodData.EnumRecycleMode.RecycleDrain;
+                dst.RecycleThresholdLevel = svlvl;
             }
         }
     }
