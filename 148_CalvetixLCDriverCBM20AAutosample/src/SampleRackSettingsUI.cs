@@ -1110,8 +1110,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             }
             else
             {
-                // A valid value unlocks the combo again, whatever _isReadOnly is.
-                combo.ReadOnly = false;
+                // A valid value unlocks the combo again, unless read-only mode is set.
+                combo.ReadOnly = this._isReadOnly;
             }
 
             return res;
@@ -1150,7 +1150,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             }
             else
             {
-                combo.ReadOnly = false;
+                combo.ReadOnly = this._isReadOnly;
             }
 
             // With ChangerRack selected, the sample rack combo stays locked while any stack combo
@@ -1172,7 +1172,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
                 }
                 else
                 {
-                    this._ultraComboSampleRack.ReadOnly = false;
+                    this._ultraComboSampleRack.ReadOnly = this._isReadOnly;
                 }
             }
 
