@@ -93,13 +93,20 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <param name="obj">コピー元</param>
         protected SystemCheckData(SystemCheckData obj)
         {
-            // The limit arrays are not copied; the copy's arrays are freshly created and all zero.
+            // The six current values and copies of the min/max/init arrays are carried over, so a
+            // clone validates against the same limits as the original.
             this.Injection = obj.Injection;
             this.HighPressureValveRotations = obj.HighPressureValveRotations;
             this.HighPressureValveStatorUsed = obj.HighPressureValveStatorUsed;
             this.LowPressureValveRotations = obj.LowPressureValveRotations;
             this.LowPressureValveStatorUsed = obj.LowPressureValveStatorUsed;
             this.RinsePumpOperatingTime = obj.RinsePumpOperatingTime;
+            this._injection = (int[])obj._injection.Clone();
+            this._highPressureValveRotations = (int[])obj._highPressureValveRotations.Clone();
+            this._highPressureValveStatorUsed = (int[])obj._highPressureValveStatorUsed.Clone();
+            this._lowPressureValveRotations = (int[])obj._lowPressureValveRotations.Clone();
+            this._lowPressureValveStatorUsed = (int[])obj._lowPressureValveStatorUsed.Clone();
+            this._rinsePumpOperatingTime = (int[])obj._rinsePumpOperatingTime.Clone();
         }
         #endregion
 
@@ -323,9 +330,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// <returns>SystemCheckData</returns>
         public object Clone()
         {
-            // Only the six counter values are copied; the new object's limit arrays stay at 0, so
-            // a clone needs SetSamplerType before its Validete methods or GetInitializeData give
-            // real ranges.
+            // The six counter values and the limit arrays are copied by the clone constructor.
             return new SystemCheckData(this);
         }
         #endregion
