@@ -40,11 +40,11 @@ namespace Calvetix.LCDriver.CommonData
         {
             byte[] bAddress = new byte[IPV];
             string[] bValue = addressString.Split('.');
-            bool isIP = bValue.Length >= IPV;
+            bool isIP = bValue.Length == IPV;
             for (int i = 0; i < IPV; i++)
             {
                 // The && short-circuits once isIP is false, so bValue is never indexed past its
-                // length when there are fewer than four parts.
+                // length when there are not exactly four parts.
                 isIP = isIP && byte.TryParse(bValue[i], out bAddress[i]);
             }
             IPAddress address = null;
