@@ -39,13 +39,13 @@ namespace Calvetix.BELRARO.VirtualMode
         {
             bool result = true;
             byte[] ipv4 = new byte[IPV];
-            // Only the first four dot-separated parts are read.
+            // Exactly four dot-separated parts are accepted.
             string[] strs = addressString.Split('.');
             for (int i = 0; i < IPV; i++)
             {
-                // The length check comes before strs[i], so a short input fails instead of
-                // throwing. For example, "10.0.0" gives three parts and fails at i = 3.
-                result = result && i < strs.Length && Byte.TryParse(strs[i], out ipv4[i]);
+                // The length check comes before strs[i], so any number of parts but four fails
+                // instead of throwing. For example, "10.0.0" gives three parts and fails.
+                result = result && strs.Length == IPV && Byte.TryParse(strs[i], out ipv4[i]);
             }
 
             IPAddress address = null;
