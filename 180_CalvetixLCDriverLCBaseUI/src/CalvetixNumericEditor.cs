@@ -138,12 +138,13 @@ namespace Calvetix.LCDriver.LCBaseUI
         }
 
         /// <summary>
-        /// テキストに値を設定します。nullならテキストはそのままです。
+        /// テキストに値を設定します。nullならテキストは空です。
         /// </summary>
         private void SetText()
         {
             if (_value == null)
             {
+                Text = string.Empty;
                 return;
             }
 
@@ -178,7 +179,8 @@ namespace Calvetix.LCDriver.LCBaseUI
             {
                 case NumericType.Decimal:
                     decimal decValue;
-                    if (decimal.TryParse(Text, NumberStyles.AllowDecimalPoint, null, out decValue))
+                    if (decimal.TryParse(Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowLeadingSign,
+                            null, out decValue))
                     {
                         _errorProvider.SetError(this, string.Empty);
                         _value = decValue;
