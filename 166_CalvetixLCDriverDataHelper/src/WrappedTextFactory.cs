@@ -52,9 +52,9 @@ namespace Calvetix.LCDriver.DataHelper
             var lastbyte = ss.GetByteLength(sourceData);
             StringBuilder resultString = new StringBuilder();
             int endByte = 0;
-            // The loop bound is the most chunks that can be needed. Example: 25 bytes at width 10
-            // gives 3 passes. A width of 0 throws DivideByZeroException.
-            for (int i = 0; i < (ss.GetByteLength(sourceData) / _wrappedlength + 1); i++)
+            // Upper bound only: a chunk may stop short of the width before a double-byte
+            // character, and the loop breaks once the rest fits or no progress is made.
+            for (int i = 0; i < lastbyte; i++)
             {
                 int byteSize = 0;
                 string str = ss.GetSubStringBybyte(sourceData, endByte, _wrappedlength, out byteSize);
