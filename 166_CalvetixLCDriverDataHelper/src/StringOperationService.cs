@@ -101,6 +101,14 @@ namespace Calvetix.LCDriver.DataHelper
                 // characters.
                 startstrByte = enc.GetString(strByte, 0, startByte).Length;
             }
+            // A character cut by the byte limit decodes as a replacement character; the count is
+            // reduced until the characters fit the bytes taken.
+            while (length > 0
+                && (startstrByte + length > target.Length
+                    || enc.GetByteCount(target.Substring(startstrByte, length)) > count))
+            {
+                length--;
+            }
             // endByte is the index of the last byte taken, re-measured from the characters
             // actually returned, so it is inclusive.
             endByte = (enc.GetByteCount(target.Substring(0, startstrByte + length)) - 1);
