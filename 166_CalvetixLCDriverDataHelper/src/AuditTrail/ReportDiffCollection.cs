@@ -84,15 +84,11 @@ namespace Calvetix.LCDriver.DataHelper.AuditTrail
             XmlSerializer serializer = ArrayOfAuditTrailEntryType.Serializer;
             StringWriter writer = new StringWriter();
             string result = string.Empty;
-            // Any serialization failure is swallowed, and the empty string is returned.
+            // Any serialization failure is passed on to the caller.
             try
             {
                 serializer.Serialize(writer, xmlCollector);
                 result = writer.ToString();
-            }
-            catch
-            {
-                // do nothing.
             }
             finally
             {
