@@ -92,8 +92,8 @@ namespace Calvetix.LCDriver.DataHelper.AuditTrail
             if (tableID == "NeedleStrokeTable")
             {
                 // A title ending in '@' turns on specify mode, where a RackCode difference still
-                // matches; titleName must not be empty here, or Last throws.
-                return titleName.Last() == '@' ?
+                // matches; an empty title selects the default mode.
+                return !string.IsNullOrEmpty(titleName) && titleName.Last() == '@' ?
                     new RowCheckList(textCreator, parameterComparator, newSectionRows, new NeedleStrokeCheckModifiedSame(true)) :
                     new RowCheckList(textCreator, parameterComparator, newSectionRows, new NeedleStrokeCheckModifiedSame(false));
             }
