@@ -19,11 +19,10 @@ namespace Calvetix.LCDriver.DataHelper.ReportParameterFormat
         public string GetReportLine(ParameterData parameterData, 
             TextReportIndent indent, bool useSubIndentText)
         {
-            // The indent returned by CreateIndent is discarded, so this flag does not change the
-            // output here.
+            // With the sub indent the comment is written one level deeper.
             if (useSubIndentText)
             {
-                indent.CreateIndent(1);
+                indent = indent.CreateIndent(1);
             }
 
             // The wrap width is whatever room is left on the line after the indent.
