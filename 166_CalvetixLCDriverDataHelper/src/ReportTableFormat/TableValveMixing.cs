@@ -24,7 +24,7 @@ namespace Calvetix.LCDriver.DataHelper.ReportTableFormat
         /// <returns>文字列</returns>
         public string GetTextReport(TableData tableData)
         {
-            if (tableData == null || tableData.Row == null)
+            if (tableData == null || tableData.Row == null || tableData.Row.Count == 0)
             {
                 return string.Empty;
             }
