@@ -33,7 +33,7 @@ namespace Calvetix.LCDriver.DataHelper.ReportTableFormat
         /// <returns>文字列</returns>
         public string GetTextReport(TableData tableData)
         {
-            if (tableData == null || tableData.Row == null)
+            if (tableData == null || tableData.Row == null || tableData.Row.Count == 0)
             {
                 return string.Empty;
             }
@@ -49,7 +49,7 @@ namespace Calvetix.LCDriver.DataHelper.ReportTableFormat
             // under it.
             TextReportRowFormat valveStateFormat = new TextReportRowFormat(line.GetLeft(stringBuilder.ToString()));
 
-            // Only the first row is read; this throws if Row is empty.
+            // Only the first row is read.
             var parameters = tableData.Row.First().Parameter;
             // バルブの状態を作る
             ParameterData valveModel = parameters.FirstOrDefault(oneParameter => oneParameter.ID == "Model");
