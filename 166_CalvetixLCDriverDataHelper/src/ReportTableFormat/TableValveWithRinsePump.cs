@@ -29,7 +29,7 @@ namespace Calvetix.LCDriver.DataHelper.ReportTableFormat
         /// <returns></returns>
         public string GetTextReport(TableData tableData)
         {
-            if (tableData == null || tableData.Row == null)
+            if (tableData == null || tableData.Row == null || tableData.Row.Count == 0)
             {
                 return string.Empty;
             }
@@ -47,8 +47,7 @@ namespace Calvetix.LCDriver.DataHelper.ReportTableFormat
             TextReportRowFormat wantedFormat = new TextReportRowFormat(
                 currentIndent.GetLeft(textBuilder.ToString()));
 
-            // Only the first row is read, and it must exist: an empty Row list throws here rather
-            // than returning empty.
+            // Only the first row is read; an empty Row list has returned empty above.
             var paramCollection = tableData.Row.First().Parameter;
 
             ParameterData modelParamData = paramCollection
