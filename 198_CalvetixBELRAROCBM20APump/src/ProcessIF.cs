@@ -185,7 +185,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
             switch (id)
             {
-                // Only changes that alter flow or composition over time clear the cached solvent
+                // Only changes that alter flow, composition or run length clear the cached solvent
                 // amounts. Other properties leave the cache in place.
                 case "Flow":
                 case "PercentB":
@@ -195,6 +195,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
                 case "CurveC":
                 case "CurveD":
                 case "FlowProgram":
+                case "StopTime":
                     _solventCalculator.Reset();
                     break;
             }
