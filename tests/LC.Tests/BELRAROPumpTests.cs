@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using Calvetix.BELRARO.CBM20A.CbmNet;
@@ -18,6 +19,7 @@ using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
 using Calvetix.UniversalControl.Types;
 using Calvetix.UniversalControl.UI.ConfigInterfaces;
+using Calvetix.UniversalControl.UI.MethodInterfaces;
 using Calvetix.UniversalControl.UnifiedControlInterfaces;
 using Xunit;
 using P = Calvetix.BELRARO.CBM20A.Pump;
@@ -401,5 +403,42 @@ public class BELRAROPumpTests
         Assert.Equal("BgeNormalTile/L_BgeDetailTile", tiles(BgeConfig()));
         Assert.Equal("TgeNormalTile/L_TgeDetailTile", tiles(tge));
         Assert.Equal("QgeNormalTile/L_QgeDetailTile", tiles(LpgeConfig()));
+    }
+
+    [Fact]
+    public void LinesPastedOntoTheTrailingBlankRowAllJoinTheTimeProgram()
+    {
+        var clip = new Thread(() => Clipboard.SetText("2.00\t1.5\t\t30\t1\r\n3.00\t2.0\t\t40\t2\r\n4.00\t2.5\t\t50\t3"));
+        clip.SetApartmentState(ApartmentState.STA);
+        clip.Start();
+        clip.Join();
+
+        string method;
+        Process(BgeConfig()).GetMethodSettings(out method);
+        var data = (P.MethodData)P.MethodData.Serializer.Deserialize(new StringReader(method));
+        data.UseAdvancedGradientSetting = true;
+        var writer = new StringWriter();
+        P.MethodData.Serializer.Serialize(writer, data);
+
+        var ui = Create<IUCUIMethodBase>("MethodUI");
+        ui.SetConfigSettings(BgeConfig());
+        ui.SetMethodSettings(writer.ToString());
+        using (var form = new Form { Width = 900, Height = 700 })
+        {
+            form.Controls.Add((Control)ui);
+            form.Show();
+            Application.DoEvents();
+            object gradient = Field<object>(ui, "_advancedGradientSettingsUI");
+            var grid = Field<Infragistics.Win.UltraWinGrid.UltraGrid>(gradient, "_ultraGridTimeProgram");
+            grid.ActiveCell = null;
+            grid.Rows[grid.Rows.Count - 1].Selected = true;
+
+            gradient.GetType().GetMethod("_menuPaste_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(gradient, new object[] { null, EventArgs.Empty });
+
+            ui.GetMethodSettings(out method);
+        }
+        var program = ((P.MethodData)P.MethodData.Serializer.Deserialize(new StringReader(method))).FlowProgram;
+        Assert.Equal(new[] { "2:1.5:30", "3:2:40", "4:2.5:50" },
+            program.Select(p => p.Time + ":" + p.Flow + ":" + p.PercentB).ToArray());
     }
 }
