@@ -85,9 +85,12 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             }
             else
             {
-                // A port absent from ModuleConfigDataList keeps the command built on an earlier
-                // call, so a removed port can still show up until it is listed again or the system
-                // is Preparative.
+                // The _sv fields are reset first, so a port that is missing from this list gets
+                // no command.
+                _svA = null;
+                _svB = null;
+                _svC = null;
+                _svD = null;
                 foreach (ModuleConfigData pConfig in configData.ModuleConfigDataList)
                 {
                     switch (pConfig.ModulePort)
