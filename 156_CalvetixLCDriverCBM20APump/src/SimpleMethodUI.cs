@@ -603,6 +603,9 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             // only times above 0.
             _advancedTimeProgram.Insert(0, flowProgramData);
 
+            // The checkbox is the inverse of UseAdvancedGradientSetting, matching GetRetentionTimePanel.
+            this._ultraCheckGradient.Checked = !_data.UseAdvancedGradientSetting;
+
             // The panel is hidden while its rows are rebuilt and shown again afterwards.
             this._simpleGradientSettingsUI.Visible = false;
             this._simpleGradientSettingsUI.UpdateUI(this._configData.OperationMode
@@ -641,6 +644,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 this._data.MaximumPressureLimit = (int)this._ultraNumericMaxPressure.Value;
                 this._data.MinimumPressureLimit = (int)this._ultraNumericMinPressure.Value;
             }
+            this._data.PressureUnit = this._pressureUnit;
             this._stopTime = (double)this._ultraNumericLCStopTime.Value;
             this._data.StopTime = this._stopTime;
 
