@@ -241,6 +241,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 case "CurveC":
                 case "CurveD":
                 case "FlowProgram":
+                case "StopTime":
                     var creator = new SolventCalculatorInfoCreator();
                     _solventCalculator.SolventCalculatorInfo = creator.Create(this.Method);
                     break;
