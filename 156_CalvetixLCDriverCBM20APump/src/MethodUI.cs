@@ -1765,7 +1765,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if ((PUMP_B < compressData.PumpDataList.Count) && (PUMP_B < this._configData.ModuleConfigDataList.Count))
             {
                 // PumpB
-                if (!this._configData.ModuleConfigDataList[PUMP_B].ValveConfig.MobilePhaseMixingEnabled)
+                if (!this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpB)
                 {
                     this._data.PumpB_CompressA_Type = compressData.PumpDataList[PUMP_B].MobilePhase.Composition;
                     this._data.PumpB_CompressA_Value = compressData.PumpDataList[PUMP_B].MobilePhase.UserDefinedCompressibilityValue;
@@ -1786,7 +1786,7 @@ namespace Calvetix.LCDriver.CBM20A.Pump
             if ((PUMP_C < compressData.PumpDataList.Count) && (PUMP_C < this._configData.ModuleConfigDataList.Count))
             {
                 // PumpC
-                if (!this._configData.ModuleConfigDataList[PUMP_C].ValveConfig.MobilePhaseMixingEnabled)
+                if (!this._compressibilitySettingsUI.UseMobilePhaseMixing_PumpC)
                 {
                     this._data.PumpC_CompressA_Type = compressData.PumpDataList[PUMP_C].MobilePhase.Composition;
                     this._data.PumpC_CompressA_Value = compressData.PumpDataList[PUMP_C].MobilePhase.UserDefinedCompressibilityValue;
