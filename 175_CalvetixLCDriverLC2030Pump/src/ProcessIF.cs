@@ -86,7 +86,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
         protected override void OnNotfyMethodPropertyChanged(string id)
         {
-            // Only flow and composition properties affect solvent consumption, so only these
+            // Flow, composition and stop time properties affect solvent consumption, so only these
             // rebuild the calculator input. Other properties are ignored.
             switch (id)
             {
@@ -98,6 +98,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 case "CurveC":
                 case "CurveD":
                 case "FlowProgram":
+                case "StopTime":
                     SolventCalculatorInfoCreator creator = new SolventCalculatorInfoCreator();
                     this._solventCalculator.SolventCalculatorInfo = creator.Create(this.Method);
                     break;
