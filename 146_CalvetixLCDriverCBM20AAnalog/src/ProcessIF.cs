@@ -75,7 +75,13 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
             ProcessIF processIF = new ProcessIF();
-            processIF.SetConfigSettings(_methodData.ConfigurationXml);
+            object parsed = _methodData;
+        if (parsed == null)
+        {
+            XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+        }
+        processIF.SetConfigSettings(parsed is MethodData
+            ? ((MethodData)parsed).ConfigurationXml : null);
             processIF.SetMethodSettings(settingXML);
             return processIF.GetReportDataForAuditTrail();
         }
