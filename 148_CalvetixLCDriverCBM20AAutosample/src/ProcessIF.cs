@@ -379,7 +379,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
         /// This builds a separate ProcessIF so the old and new settings can be parsed without
         /// touching this instance's config or method. It pairs the current method's configuration
         /// XML with the given method XML, so both sides of an audit diff are read against the same
-        /// configuration.
+        /// configuration; with no method loaded, the configuration XML the settings carry.
         /// </summary>
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
@@ -387,7 +387,13 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler
             var processIF = new ProcessIF();
 
             //Configの取得する
-            processIF.SetConfigSettings(_methodData.ConfigurationXml);
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            processIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             //Methodの取得する
             processIF.SetMethodSettings(settingXML);
             //ReportData取得する
