@@ -272,8 +272,15 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             ProcessIF tmpProcessIF = new ProcessIF();
 
             // Both the old and the new settings are paired with the current method's configuration
-            // XML, so any configuration change is not part of the comparison.
-            tmpProcessIF.SetConfigSettings(_methodData.ConfigurationXml);
+            // XML, so any configuration change is not part of the comparison. With no method
+            // loaded, each uses the configuration XML it carries.
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            tmpProcessIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             tmpProcessIF.SetMethodSettings(settingXML);
 
             return tmpProcessIF.GetReportDataForAuditTrail();
