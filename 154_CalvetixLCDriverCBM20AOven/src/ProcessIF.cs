@@ -158,9 +158,15 @@ namespace Calvetix.LCDriver.CBM20A.Oven
         {
             // A separate instance builds the report, so this instance's loaded config and method
             // data are left untouched. The configuration comes from the current method's
-            // ConfigurationXml.
+            // ConfigurationXml, or with no method loaded from the settings' own.
             ProcessIF prococess = new ProcessIF();
-            prococess.SetConfigSettings(this._methodData.ConfigurationXml);
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            prococess.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             prococess.SetMethodSettings(settingXML);
             return prococess.GetReportDataForAuditTrail();
         }
