@@ -97,7 +97,13 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         private ReportData ConvertSettingToReportForAuditTrail(string settingXML)
         {
             ProcessIF proc = new ProcessIF();
-            proc.SetConfigSettings(this._methodData.ConfigurationXml);
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            proc.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             proc.SetMethodSettings(settingXML);
             return proc.GetReportDataForAuditTrail();
         }
