@@ -584,9 +584,16 @@ namespace Calvetix.LCDriver.CBM20A.Pump
         {
             // A separate instance parses the settings, so this instance's config and method are
             // never replaced. Both the old and the new settings are read against this method's
-            // ConfigurationXml, so the two reports share the same configuration.
+            // ConfigurationXml, so the two reports share the same configuration; with no method
+            // loaded, each uses the ConfigurationXml it carries.
             ProcessIF processIF = new ProcessIF();
-            processIF.SetConfigSettings(this._methodData.ConfigurationXml);
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            processIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             processIF.SetMethodSettings(settingXML);
 
             ReportData reportData = processIF.GetReportDataForAuditTrail();
