@@ -170,8 +170,15 @@ namespace Calvetix.LCDriver.CBM20A.RID
             // data stay unchanged.
             var tempProcessIF = new ProcessIF();
             // The current method's configuration XML is applied to both old and new settings, so
-            // both are reported against the same configuration.
-            tempProcessIF.SetConfigSettings(_methodData.ConfigurationXml);
+            // both are reported against the same configuration; with no method loaded, each uses
+            // the configuration XML it carries.
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            tempProcessIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             tempProcessIF.SetMethodSettings(settingXML);
             return tempProcessIF.GetReportDataForAuditTrail();
         }
