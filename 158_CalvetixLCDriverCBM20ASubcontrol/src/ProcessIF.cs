@@ -107,10 +107,16 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             ProcessIF procIF = new ProcessIF();
 
             // ProcceseIFへ設定データ、メソッドデータを設定する
-            procIF.SetConfigSettings(this._methodData.ConfigurationXml);
-            // Applies the current configuration before the method settings, so the settings are
-            // interpreted against this unit's hardware. The separate instance keeps this object's
-            // own data unchanged.
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            procIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
+            // Applies the current configuration (with no method loaded, the one the settings
+            // carry) before the method settings, so the settings are interpreted against this
+            // unit's hardware. The separate instance keeps this object's own data unchanged.
             procIF.SetMethodSettings(settingXML);
 
             // ドライバのNonVerPropを取得
