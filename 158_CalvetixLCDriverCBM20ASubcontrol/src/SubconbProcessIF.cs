@@ -100,8 +100,15 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
             var pif = new SubconbProcessIF();
 
             // The new instance is given the config stored in this method, so both old and new
-            // settings are read against the same configuration.
-            pif.SetConfigSettings(this._methodData.ConfigurationXml);
+            // settings are read against the same configuration; with no method loaded, each is
+            // read against the config it carries.
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodDataB.Serializer, out parsed);
+            }
+            pif.SetConfigSettings(parsed is MethodDataB
+                ? ((MethodDataB)parsed).ConfigurationXml : null);
 
             pif.SetMethodSettings(settingXML);
 
