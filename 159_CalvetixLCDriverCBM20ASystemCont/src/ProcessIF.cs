@@ -100,7 +100,13 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             var proc = new ProcessIF();
 
             //コンフィグからタイトルを生成し、メソッドの情報を合成する
-            proc.SetConfigSettings(_methodData.ConfigurationXml);
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            proc.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             proc.SetMethodSettings(settingXML);
 
             return proc.GetReportDataForAuditTrail();
