@@ -252,12 +252,19 @@ namespace Calvetix.LCDriver.CBM20A.UVD
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
             // A separate instance parses the settings, so this instance's config, method and trace
-            // state are left untouched. It relies on _methodData being set.
+            // state are left untouched.
             ProcessIF processIF = new ProcessIF();
 
             // Both old and new settings are read against the current method's configuration XML,
-            // so the two reports differ only in method values.
-            processIF.SetConfigSettings(_methodData.ConfigurationXml);
+            // so the two reports differ only in method values; with no method loaded, each is read
+            // against the configuration XML it carries.
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            processIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
 
             processIF.SetMethodSettings(settingXML);
 
