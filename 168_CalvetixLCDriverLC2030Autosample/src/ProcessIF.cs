@@ -362,11 +362,17 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
             // A separate ProcessIF parses the XML, so this instance's loaded config and method are
-            // not overwritten. It uses the current method's configuration XML, so _methodData must
-            // be set.
+            // not overwritten. It uses the current method's configuration XML, or with no method
+            // loaded the configuration XML carried by the settings.
             ProcessIF processIF = new ProcessIF();
 
-            processIF.SetConfigSettings(_methodData.ConfigurationXml);
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            processIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             processIF.SetMethodSettings(settingXML);
 
             return processIF.GetReportDataForAuditTrail();
@@ -386,8 +392,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
         {
             ReportData oldData, newData;
 
-            // Old and new settings are both parsed against the current configuration, so the two
-            // reports differ only in method settings.
+            // With a method loaded, old and new settings are both parsed against the current
+            // configuration, so the two reports differ only in method settings.
             oldData = ConvertSettitngToReprotForAuditTrail(oldSettings);
             newData = ConvertSettitngToReprotForAuditTrail(newSettings);
 
