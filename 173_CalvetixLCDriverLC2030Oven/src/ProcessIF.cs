@@ -214,7 +214,13 @@ namespace Calvetix.LCDriver.LC2030.Oven
             // 初期化
             ProcessIF proIf = new ProcessIF();
             // 設定値Setting
-            proIf.SetConfigSettings( this._methodData.ConfigurationXml );
+            object parsed = this._methodData;
+            if ( parsed == null )
+            {
+                XmlUtil.TryParse( settingXML, MethodData.Serializer, out parsed );
+            }
+            proIf.SetConfigSettings( parsed is MethodData
+                ? ( (MethodData)parsed ).ConfigurationXml : null );
             proIf.SetMethodSettings( settingXML );
 
             return proIf.GetReportDataForAuditTrail();
