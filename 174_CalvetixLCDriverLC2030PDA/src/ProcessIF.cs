@@ -204,9 +204,16 @@ namespace Calvetix.LCDriver.LC2030.PDA
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
             // A separate instance parses the XML, so this instance's configuration and method data
-            // stay untouched. The configuration comes from the XML stored in the current method.
+            // stay untouched. The configuration comes from the XML stored in the current method,
+            // or with no method loaded from the settings' own.
             var temp = new ProcessIF();
-            temp.SetConfigSettings(this._methodData.ConfigurationXml);
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            temp.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             temp.SetMethodSettings(settingXML);
             return temp.GetReportDataForAuditTrail();
         }
@@ -218,8 +225,8 @@ namespace Calvetix.LCDriver.LC2030.PDA
         /// <returns>The text of the audit trail.</returns>
         public override string GetMethodSettingsAuditTrail(string oldSettings, string newSettings)
         {
-            // Both sides go through the same configuration, so only method differences appear in
-            // the audit trail.
+            // With a method loaded, both sides go through the same configuration, so only method
+            // differences appear in the audit trail.
             var oldData = ConvertSettitngToReprotForAuditTrail(oldSettings);
             var newData = ConvertSettitngToReprotForAuditTrail(newSettings);
 
