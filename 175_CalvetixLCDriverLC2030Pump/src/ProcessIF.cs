@@ -371,8 +371,15 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // depends on.
             ProcessIF auditProcessIF = new ProcessIF();
             // The configuration comes from the current method's ConfigurationXml, so both old and
-            // new settings are reported against the same configuration.
-            auditProcessIF.SetConfigSettings(this._methodData.ConfigurationXml);
+            // new settings are reported against the same configuration; with no method loaded,
+            // from the ConfigurationXml the settings carry.
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            auditProcessIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             auditProcessIF.SetMethodSettings(settingXML);
 
             return auditProcessIF.GetReportDataForAuditTrail();
