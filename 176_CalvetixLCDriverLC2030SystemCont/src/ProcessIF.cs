@@ -132,13 +132,20 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 
       /// <summary>
       /// A separate ProcessIF is built so that parsing the old or new settings does not change this
-      /// instance. It is always paired with the current method's configuration.
+      /// instance. It is paired with the current method's configuration, or with no method
+      /// loaded with the configuration the settings carry.
       /// </summary>
       private ReportData ConvertSettitngToReprotForAuditTrail(string  settingXML)
       {
          var processIF = new ProcessIF();
 
-         processIF.SetConfigSettings(_methodData.ConfigurationXml);
+         object parsed = _methodData;
+         if (parsed == null)
+         {
+            XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+         }
+         processIF.SetConfigSettings(parsed is MethodData
+            ? ((MethodData)parsed).ConfigurationXml : null);
          processIF.SetMethodSettings(settingXML);
 
          return processIF.GetReportDataForAuditTrail();
