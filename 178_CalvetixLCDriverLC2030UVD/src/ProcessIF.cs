@@ -197,14 +197,20 @@ namespace Calvetix.LCDriver.LC2030.UVD
         }
 
         /// <summary>
-        /// A separate ProcessIF is loaded with the current method's configuration and then the
-        /// given settings, so the report reflects those settings without touching this instance's
-        /// state.
+        /// A separate ProcessIF is loaded with the current method's configuration (with no method
+        /// loaded, the one the settings carry) and then the given settings, so the report reflects
+        /// those settings without touching this instance's state.
         /// </summary>
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
             var targetMethod = new ProcessIF();
-            targetMethod.SetConfigSettings(_methodData.ConfigurationXml);
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            targetMethod.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             targetMethod.SetMethodSettings(settingXML);
             ReportData report = targetMethod.GetReportDataForAuditTrail();
             return report;
