@@ -87,8 +87,15 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 			// data are left untouched while building audit reports.
 			ProcessIF processIF = new ProcessIF();
 			// Config goes in before method settings, since config change reloads the property
-			// descriptions for the model that the method report depends on.
-			processIF.SetConfigSettings(_methodData.ConfigurationXml);
+			// descriptions for the model that the method report depends on. It is the current
+			// method's, or with no method loaded the one carried by the settings.
+			object parsed = _methodData;
+			if (parsed == null)
+			{
+				XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+			}
+			processIF.SetConfigSettings(parsed is MethodData
+				? ((MethodData)parsed).ConfigurationXml : null);
 			processIF.SetMethodSettings(settingXML);
 			return processIF.GetReportDataForAuditTrail();
 		}
