@@ -418,9 +418,15 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             // A separate instance is loaded with the settings so that parsing old or new XML never
             // replaces the live config and method data of this instance. The configuration XML
-            // comes from the current method data, so _methodData must already be set.
+            // comes from the current method data, or with no method loaded from the settings' own.
             ProcessIF process = new ProcessIF(); // Work on a copy of the data - thread safety
-            process.SetConfigSettings(_methodData.ConfigurationXml);
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                DataHelper.XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            process.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             process.SetMethodSettings(settingXML);
 
             return process.GetReportDataForAuditTrail();
@@ -431,8 +437,8 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             DataHelper.ReportData oldReport;
             DataHelper.ReportData newReport;
 
-            // Both old and new settings are parsed against the same configuration, so the audit
-            // trail only shows method differences.
+            // With a method loaded, both old and new settings are parsed against the same
+            // configuration, so the audit trail only shows method differences.
             oldReport = ConvertSettitngToReprotForAuditTrail(oldSettings);
             newReport = ConvertSettitngToReprotForAuditTrail(newSettings);
 
