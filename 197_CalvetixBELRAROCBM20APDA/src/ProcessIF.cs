@@ -99,20 +99,26 @@ namespace Calvetix.BELRARO.CBM20A.PDA
 
         /// <summary>
         /// Uses a separate ProcessIF so that parsing the given XML leaves this instance's config
-        /// and method untouched. The config comes from the current method, so old and new settings
-        /// are reported against the same configuration.
+        /// and method untouched. The config comes from the current method (with none loaded, from
+        /// the settings), so old and new settings are reported against the same configuration.
         /// </summary>
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
             var proc = new ProcessIF();
-            proc.SetConfigSettings(this._methodData.ConfigurationXml);
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            proc.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             proc.SetMethodSettings(settingXML);
             return proc.GetReportDataForAuditTrail();
         }
 
         /// <summary>
-        /// Both sides are converted the same way before being compared, so a difference reflects
-        /// the settings and not the configuration.
+        /// Both sides are converted the same way before being compared, so with a method loaded a
+        /// difference reflects the settings and not the configuration.
         /// </summary>
         public override string GetMethodSettingsAuditTrail(string oldSettings, string newSettings)
         {
