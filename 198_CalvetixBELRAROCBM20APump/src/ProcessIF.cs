@@ -504,8 +504,14 @@ namespace Calvetix.BELRARO.CBM20A.Pump
             // this object are left as they are.
             ProcessIF pif = new ProcessIF();
             // The config must be loaded before the method settings, because the method is read
-            // against that config. This call needs _methodData to be non-null.
-            pif.SetConfigSettings(_methodData.ConfigurationXml);
+            // against that config: the current method's, or with none loaded the settings' own.
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            pif.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             pif.SetMethodSettings(settingXML);
 
             return pif.GetReportDataForAuditTrail();
@@ -519,8 +525,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <returns>監査証跡メッセージに必要な情報をXML形式の文字列</returns>
         public override string GetMethodSettingsAuditTrail(string oldSettings, string newSettings)
         {
-            // Both old and new settings go through the same conversion, so the comparison sees
-            // like-for-like report data.
+            // Both old and new settings go through the same conversion (with a method loaded, under
+            // the same config), so the comparison sees like-for-like report data.
             ReportData oldData = ConvertSettitngToReprotForAuditTrail(oldSettings);
             ReportData newData = ConvertSettitngToReprotForAuditTrail(newSettings);
 
