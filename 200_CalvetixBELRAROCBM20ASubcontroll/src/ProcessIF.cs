@@ -77,13 +77,18 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         /// <returns>レポートデータ</returns>
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
-            // Requires _methodData to be set already, because its configuration XML is read here.
             ProcessIF module = new ProcessIF();
 
-            // A new instance is loaded with this method's configuration and then with the given
-            // settings, so the report is built from the settings without changing this instance's
-            // data.
-            module.SetConfigSettings(this._methodData.ConfigurationXml);
+            // A new instance is loaded with this method's configuration (with no method loaded,
+            // the one carried by the settings) and then with the given settings, so the report is
+            // built from the settings without changing this instance's data.
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            module.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             module.SetMethodSettings(settingXML);
 
             return module.GetReportDataForAuditTrail();
