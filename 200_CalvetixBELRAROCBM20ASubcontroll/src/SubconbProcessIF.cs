@@ -58,8 +58,14 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			// old and new settings never overwrites this instance's own method data.
 			SubconbProcessIF processIF = new SubconbProcessIF();
 			// Both reports use the current method's configuration XML, so old and new settings are
-			// compared under the same configuration.
-			processIF.SetConfigSettings(_methodData.ConfigurationXml);
+			// compared under the same configuration; with no method loaded, the settings' own.
+			object parsed = _methodData;
+			if (parsed == null)
+			{
+				XmlUtil.TryParse(settingXML, MethodDataB.Serializer, out parsed);
+			}
+			processIF.SetConfigSettings(parsed is MethodDataB
+				? ((MethodDataB)parsed).ConfigurationXml : null);
 			processIF.SetMethodSettings(settingXML);
 
 			return processIF.GetReportDataForAuditTrail();
