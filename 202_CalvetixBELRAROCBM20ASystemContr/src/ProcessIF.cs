@@ -65,21 +65,27 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <summary>
         /// Builds a separate ProcessIF so that loading the compared settings leaves this instance's
         /// method data untouched. Both versions are read against the current method's configuration
-        /// XML.
+        /// XML, or with no method loaded against the one carried by the settings.
         /// </summary>
         private ReportData ConvertSettitngToReprotForAuditTrail(string settingXML)
         {
             var processIF = new ProcessIF();
 
-            processIF.SetConfigSettings(_methodData.ConfigurationXml);
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            processIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             processIF.SetMethodSettings(settingXML);
 
             return processIF.GetReportDataForAuditTrail();
         }
 
         /// <summary>
-        /// Both old and new settings go through the same conversion, so only the method values
-        /// differ between the reports being compared.
+        /// Both old and new settings go through the same conversion (with a method loaded, under
+        /// the same configuration), so only the method values differ between the reports compared.
         /// </summary>
         public override string GetMethodSettingsAuditTrail(string oldSettings, string newSettings)
         {
