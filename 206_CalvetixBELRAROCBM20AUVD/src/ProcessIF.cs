@@ -214,9 +214,16 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         {
             // A separate instance parses the given XML so this instance's loaded config and method
             // are not replaced. It uses the current method's configuration XML, so both old and
-            // new settings are reported against the same configuration.
+            // new settings are reported against the same configuration; with no method loaded,
+            // the configuration XML carried by the settings.
             ProcessIF process = new ProcessIF();
-            process.SetConfigSettings(_methodData.ConfigurationXml);
+            object parsed = _methodData;
+            if (parsed == null)
+            {
+                DataHelper.XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            process.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             process.SetMethodSettings(settingXML);
             return process.GetReportDataForAuditTrail();
         }
