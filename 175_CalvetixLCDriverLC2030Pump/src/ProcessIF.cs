@@ -86,7 +86,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
         protected override void OnNotfyMethodPropertyChanged(string id)
         {
-            // Only flow and composition properties affect solvent consumption, so only these
+            // Flow, composition and stop time properties affect solvent consumption, so only these
             // rebuild the calculator input. Other properties are ignored.
             switch (id)
             {
@@ -98,6 +98,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 case "CurveC":
                 case "CurveD":
                 case "FlowProgram":
+                case "StopTime":
                     SolventCalculatorInfoCreator creator = new SolventCalculatorInfoCreator();
                     this._solventCalculator.SolventCalculatorInfo = creator.Create(this.Method);
                     break;
@@ -370,8 +371,15 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // depends on.
             ProcessIF auditProcessIF = new ProcessIF();
             // The configuration comes from the current method's ConfigurationXml, so both old and
-            // new settings are reported against the same configuration.
-            auditProcessIF.SetConfigSettings(this._methodData.ConfigurationXml);
+            // new settings are reported against the same configuration; with no method loaded,
+            // from the ConfigurationXml the settings carry.
+            object parsed = this._methodData;
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            auditProcessIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             auditProcessIF.SetMethodSettings(settingXML);
 
             return auditProcessIF.GetReportDataForAuditTrail();

@@ -440,6 +440,26 @@ public class BELRAROPDATests
     }
 
     [Fact]
+    public void BothThreeDimensionalRangeEndsSetTogetherAreCheckedAgainstEachOther()
+    {
+        IUCProcessIFMethod process = Process(Config());
+        process.SetMethodSettings(Replace(DefaultMethod(process), "Acquire3D", "true",
+            "FromWavelength3D", "190", "ToWavelength3D", "400"));
+        // 500-600 is a valid range, though its From lies beyond the stored To.
+        var range = new IUCKeyValue[]
+        {
+            new KeyValueDouble { ID = "FromWavelength3D", Value = 500 },
+            new KeyValueDouble { ID = "ToWavelength3D", Value = 600 },
+        };
+        IUCResourceResult[] results;
+        Assert.True(Resources(process, "method").SetResourceProperties(range, true, out results));
+        string stored;
+        process.GetMethodSettings(out stored);
+        Assert.Equal("500", XElement.Parse(stored).Element("FromWavelength3D").Value);
+        Assert.Equal("600", XElement.Parse(stored).Element("ToWavelength3D").Value);
+    }
+
+    [Fact]
     public void InstalledOptionsAndStandAloneUseChangeWhatTheMethodDescribes()
     {
         IUCResources plain = Resources(WithDefault(Config()), "method");
@@ -455,6 +475,23 @@ public class BELRAROPDATests
         string method;
         process.GetDefaultMethodSettings(out method);
         Assert.Equal("true", XElement.Parse(method).Element("UseAcquisitionStopTime").Value);
+    }
+
+    [Fact]
+    public void ChannelWavelengthsPastEitherEndOfTheTableReadTheEndElement()
+    {
+        // Elements at 250.00, 251.00 and 252.00 nm; channels at 253 and 249 nm fall outside.
+        byte[] bytes = new byte[] { 3, 0 }.Concat(new[] { 25000, 25100, 25200 }.SelectMany(BitConverter.GetBytes)).ToArray();
+        PdaEleToWaveTable table = PdaEleToWaveTable.FromByteArray(bytes);
+        PdaSpectrum spectrum = new PdaSpectrum();
+        new[] { 10, 20, 30 }.CopyTo(spectrum.Data, 0);
+
+        var above = PDAMultiChromatogram.CreateAbsorbance(253, 0, false);
+        above.SetElementWavelengthTable(table);
+        Assert.Equal(30.0, above.GetData(spectrum));
+        var below = PDAMultiChromatogram.CreateAbsorbance(249, 0, false);
+        below.SetElementWavelengthTable(table);
+        Assert.Equal(10.0, below.GetData(spectrum));
     }
 
     static IUCProcessIFMethod WithDefault(string config)
