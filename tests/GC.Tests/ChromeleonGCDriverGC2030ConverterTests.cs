@@ -312,7 +312,7 @@ public class ChromeleonGCDriverGC2030ConverterTests : IDisposable
             "Inj1.Mode=2", "Inj1.Pressure.Nominal@0=100", "Inj1.SplitRatioProgram@0=30" }, Describe(result.GetResult()));
     }
 
-    // Issue 8: on the GC2030 module itself (101) an oven temperature program reaches its own keys
+    // On the GC2030 module itself (101) an oven temperature program reaches its own keys
     // (Oven_Temp, OvenTempProgram_Elements) and comes back, with the module listing its keys under
     // every logical device.
     [Fact]

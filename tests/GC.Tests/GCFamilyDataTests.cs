@@ -9,7 +9,7 @@ using Dionex.Chromeleon.Hosting;
 using Dionex.Chromeleon.Symbols;
 using Xunit;
 
-// Issue 8, the GC2030 family's data files (051's GC2030ConfigPropertyMap.xml / GC2030StatusPropertyMap.xml,
+// The GC2030 family's data files (051's GC2030ConfigPropertyMap.xml / GC2030StatusPropertyMap.xml,
 // 050's GC2030MethodPropertyMap.xml) as the host uses them: the driver (051) on the GC2030 module (101) and
 // the demo GC shows the module's configuration and actual values, and the method editor (052) opened on
 // the driver's device saves a changed value into the method.
