@@ -2194,14 +2194,14 @@ namespace Calvetix.TalleDex.GCInstTool2
                     switch (nNextUnit)
                     {
                         case (int)PressUnit.bar: // kPa -> bar
-                            dPressure = dPressure / (double)100.0;
+                            dPressure = dPressure / 100.0;
                             break;
                         case (int)PressUnit.psi: // kPa -> psi
                             // The psi factor 6.894999980926514 is used in every psi conversion,
                             // both forward and back. A round trip therefore returns the starting
                             // value except for floating-point rounding. Example: 300 kPa gives
                             // about 43.5 psi.
-                            dPressure = dPressure / (double)6.894999980926514;
+                            dPressure = dPressure / 6.894999980926514;
                             break;
                     }
                     break;
@@ -2209,12 +2209,12 @@ namespace Calvetix.TalleDex.GCInstTool2
                     switch (nNextUnit)
                     {
                         case (int)PressUnit.kPa: // bar -> kPa
-                            dPressure = dPressure * (double)100.0;
+                            dPressure = dPressure * 100.0;
                             break;
                         case (int)PressUnit.psi: // bar -> psi
                             // Converting bar to psi goes through kPa (× 100) and then divides by
                             // the psi factor. Example: 1 bar gives about 14.50 psi.
-                            dPressure = dPressure * (double)100.0 / (double)6.894999980926514;
+                            dPressure = dPressure * 100.0 / 6.894999980926514;
                             break;
                     }
                     break;
@@ -2222,10 +2222,10 @@ namespace Calvetix.TalleDex.GCInstTool2
                     switch (nNextUnit)
                     {
                         case (int)PressUnit.kPa: // psi -> kPa
-                            dPressure = dPressure * (double)6.894999980926514;
+                            dPressure = dPressure * 6.894999980926514;
                             break;
                         case (int)PressUnit.bar: // psi -> bar
-                            dPressure = dPressure * (double)6.894999980926514 / (double)100.0;
+                            dPressure = dPressure * 6.894999980926514 / 100.0;
                             break;
                     }
                     break;

@@ -92,7 +92,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property {
             _property = device.CreateProperty(name, helpList.Get(_id), type);
             _property.Writeable = true;
             // Starts at 0 (Off, or NC for relays 91 to 94) until the first status update.
-            _property.Update((int)0);
+            _property.Update(0);
             _property.OnPreflightSetProperty += _property_OnPreflightSetProperty;
             _property.OnSetProperty += _property_OnSetProperty;
 
@@ -109,8 +109,8 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property {
             var nameOFF = IsNONC(relayNo) ? PropertyResource.NC : PropertyResource.Off;
             var nameON  = IsNONC(relayNo) ? PropertyResource.NO : PropertyResource.On;
 
-            intType.AddNamedValue(nameOFF, (int)0);
-            intType.AddNamedValue(nameON, (int)1);
+            intType.AddNamedValue(nameOFF, 0);
+            intType.AddNamedValue(nameON, 1);
 
         }
 

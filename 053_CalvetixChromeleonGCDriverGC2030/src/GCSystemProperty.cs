@@ -51,8 +51,8 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property {
 
             /* type定義 */
             var type = ddkIF.CreateInt(0, 1);
-            type.AddNamedValue(PropertyResource.Off, (int)0);
-            type.AddNamedValue(PropertyResource.On, (int)1);
+            type.AddNamedValue(PropertyResource.Off, 0);
+            type.AddNamedValue(PropertyResource.On, 1);
 
             // The same name keys the property, its help entry and its status value ID, so these
             // must stay in step.
@@ -67,7 +67,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Property {
             // Starts at 0 (Off) so the symbol has a value before the first status update arrives
             // from the instrument.
             _property.Writeable = true;
-            _property.Update((int)0);
+            _property.Update(0);
             // Both handlers are attached before the actions exist. The null checks in the handlers
             // cover a set arriving in between.
             _property.OnPreflightSetProperty += _property_OnPreflightSetProperty;

@@ -1013,7 +1013,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
                 // そのプロパティの値の初期化を行う値を決定
 
-                var initValue = (double)identification.GetCurrentValue((double)0.0);
+                var initValue = (double)identification.GetCurrentValue(0.0);
 
                 // DDKのpropertyを作成して返す
 
@@ -1039,7 +1039,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
                 // The upper limit is capped at 10000000 and the lower limit at short.MinValue
                 // (-32768), including when no limits are given.
-                int maxval = intRange != null && intRange.MaxValue <= (int)10000000 ? intRange.MaxValue : (int)10000000;
+                int maxval = intRange != null && intRange.MaxValue <= 10000000 ? intRange.MaxValue : 10000000;
 
                 int minval = intRange != null && (int)short.MinValue <= intRange.MinValue ? intRange.MinValue : (int)short.MinValue;
 
@@ -1091,7 +1091,7 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 
                 // そのプロパティの値の初期化を行う値を決定
 
-                var initValue = (int)identification.GetCurrentValue((int)0);
+                var initValue = (int)identification.GetCurrentValue(0);
 
                 var prop = HS20CustomPropertyFactory.CreateProperty(ownerSymbol, name, helpId, cti, initValue);
 

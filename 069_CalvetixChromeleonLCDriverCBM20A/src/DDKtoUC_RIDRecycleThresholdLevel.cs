@@ -11,7 +11,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
     /// </summary>
     public class DDKtoUC_RIDRecycleThresholdLevel : IPropertyConverter
     {
-        static readonly double _epsilon = (double)0.0001;
+        static readonly double _epsilon = 0.0001;
         static readonly double _drainValue = (double)0;
         /// <summary>
         /// A level of 0 means drain only and 9999 means recycle only; any other level means

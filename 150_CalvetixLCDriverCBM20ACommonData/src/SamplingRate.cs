@@ -148,7 +148,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonData
             // Converts Hz to a rounded period in ms, e.g. 50 Hz gives 20.5 and so 20, and 49 Hz
             // gives 20.9 and so 20; periods that round to none of the four values fall back to 100
             // ms, as do 0 Hz (infinity) and NaN, whose int casts are unspecified.
-            return GetRate((int)((double)1000.0 / samplingFrequency + 0.5));
+            return GetRate((int)(1000.0 / samplingFrequency + 0.5));
         }
     }
 }

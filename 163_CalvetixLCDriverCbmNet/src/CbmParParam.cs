@@ -160,11 +160,11 @@ namespace Calvetix.LCDriver.CbmNet
                 // Any nonzero value, including a fraction or a negative number, reads as true.
                 if (par.Value == 0.0)
                 {
-                    info.SetValue(dst, (bool)false, null);
+                    info.SetValue(dst, false, null);
                 }
                 else
                 {
-                    info.SetValue(dst, (bool)true, null);
+                    info.SetValue(dst, true, null);
                 }
             }
         }

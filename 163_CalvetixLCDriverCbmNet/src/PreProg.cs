@@ -639,8 +639,8 @@ namespace Calvetix.LCDriver.CbmNet {
 
         // Compile
         public int Compile(string pText, byte[] pProg, int lSize, out int pActual, out int plLine) {
-            int result = (int)0;
-            int index = (int)0;
+            int result = 0;
+            int index = 0;
             Int16 i;
             PCode ppc = new PCode();
             Int16 nForCount = 0;
@@ -650,8 +650,8 @@ namespace Calvetix.LCDriver.CbmNet {
             byte cStat = (byte)0;
             long lspLine = (long)0;
 
-            pActual = (int)0;
-            plLine = (int)0;
+            pActual = 0;
+            plLine = 0;
 
             // The added NUL marks the end of the text for the tokenizer.
             pText = pText + "\0";

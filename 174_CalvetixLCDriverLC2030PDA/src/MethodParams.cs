@@ -53,7 +53,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
             int cellTemp = pdaMethod.CellTemp;
             // A cell temperature of 0 turns control off and leaves CellTemperature at its previous
             // value.
-            if (cellTemp == (int) 0)
+            if (cellTemp == 0)
             {
                 dst.UseTemperatureControl = false;
             }
@@ -105,7 +105,7 @@ namespace Calvetix.LCDriver.LC2030.PDA
             dst.AnalogSettingList[index].ToWavelength = pdaMethod.AnalogWaveEnd[index];
             // For mode 2 the width comes from the max-plot band, otherwise from the normal band;
             // both are doubled back, so 8 becomes 16.
-            if (chromatogramMode == (int)2)
+            if (chromatogramMode == 2)
             {
                 dst.AnalogSettingList[index].Bandwidth = pdaMethod.AnalogMaxPlotBand[index] * 2;
             }
