@@ -229,15 +229,15 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 			_configData.UseFastInjectionMode = (lenv.FastInj == 1);
 
 			for(int i = 0;i < data.AuxEnv.Length;i++) {
-				float num2;
+				float parsedValue;
 				if(data.AuxEnv[i].Command == "SLOOP.V") {
 					//最大注入量
-					CBMCommand.ParseText(data.AuxEnv[i].Value, out num2);
-					_configData.MaximumInjectionVolume = num2;
+					CBMCommand.ParseText(data.AuxEnv[i].Value, out parsedValue);
+					_configData.MaximumInjectionVolume = parsedValue;
 				} else if(data.AuxEnv[i].Command == "RACKODR") {
 					//ラックドア試料位置
-					CBMCommand.ParseText(data.AuxEnv[i].Value, out num2);
-					_configData.RackOrderValue = (int)num2;
+					CBMCommand.ParseText(data.AuxEnv[i].Value, out parsedValue);
+					_configData.RackOrderValue = (int)parsedValue;
 				}
 			}
 
