@@ -1741,8 +1741,7 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 
             if(!string.IsNullOrEmpty(this._pretreatViewModel.ErrorText))
             {
-                string pretreatError = this.AddSectionName(this._pretreatViewModel.ErrorText, Properties.Resources.Section_Pretreatment);
-                return pretreatError;
+                return this.AddSectionName(this._pretreatViewModel.ErrorText, Properties.Resources.Section_Pretreatment);
             }
 
 
