@@ -996,7 +996,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             var request = new string[2, 2] { { "AR.FLOW", "AR.CLOS" }, { "BR.FLOW", "BR.CLOS" } };
             // Both entries read the same RIDSTATUS word, because purge bits for detectors A and B
             // live in one register and the mask tells them apart.
-            var flag = new uint[2] { _lmon.RIDSTATUS, _lmon.RIDSTATUS };
+            var status = new uint[2] { _lmon.RIDSTATUS, _lmon.RIDSTATUS };
             var mask = new uint[2] { RIDSTATUS_DETAPURGE, RIDSTATUS_DETBPURGE };
             var retry = 0;
 
@@ -1005,7 +1005,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
                 // Picks the FLOW command when this detector's purge bit in RIDSTATUS is clear and
                 // the CLOS command when it is set, so each call toggles the purge. Only port 0 or
                 // 1 is valid, and any other value throws IndexOutOfRangeException.
-                retry = _cbmCommand.Exec(request[port, (flag[port] & mask[port]) != mask[port] ? 0 : 1]);
+                retry = _cbmCommand.Exec(request[port, (status[port] & mask[port]) != mask[port] ? 0 : 1]);
             }
             return (retry == 0);
         }
@@ -1018,7 +1018,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
 
             // Unlike the manual purge, auto-purge state comes from each detector's own alarm
             // status word.
-            var flag = new uint[2] { _lmon.RIDASTATUS, _lmon.RIDBSTATUS };
+            var status = new uint[2] { _lmon.RIDASTATUS, _lmon.RIDBSTATUS };
             var mask = new uint[2] { RIDASTATUS_DETAAUTOPURGE, RIDBSTATUS_DETBAUTOPURGE };
             var request = new string[2] { "ARIDPRG", "BRIDPRG" };
             var retry = 0;
@@ -1027,7 +1027,7 @@ namespace Calvetix.LCDriver.LC2030.CbmNet
             {
                 // Sends 1 to turn auto-purge on when this detector's auto-purge alarm bit is clear
                 // and 0 when it is set, so each call toggles it. Only port 0 or 1 is valid.
-                retry = _cbmCommand.Set(request[port], (flag[port] & mask[port]) != mask[port] ? 1f : 0f);
+                retry = _cbmCommand.Set(request[port], (status[port] & mask[port]) != mask[port] ? 1f : 0f);
             }
             return (retry == 0);
         }
