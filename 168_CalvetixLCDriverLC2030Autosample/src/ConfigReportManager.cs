@@ -25,9 +25,9 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
 			AutosamplerProperty autoSamplerProperty = new AutosamplerProperty(data);
 			ReportData reportData = new ReportData(autoSamplerProperty.GetReportID(), autoSamplerProperty.GetModuleType(), autoSamplerProperty.GetModelName());
 
-			ParameterDataFactory f = new ParameterDataFactory(new DefaultStringValueProvider(new NamedValueResoucreHelper(NamedValues.ResourceManager)));
+			ParameterDataFactory parameterDataFactory = new ParameterDataFactory(new DefaultStringValueProvider(new NamedValueResoucreHelper(NamedValues.ResourceManager)));
 			ConfigReportItemFilter filter = new ConfigReportItemFilter(data);
-			SectionReportDataFactory sectionReportDataFactory = new SectionReportDataFactory(f, ConfigReportSection.ResourceManager, filter);
+			SectionReportDataFactory sectionReportDataFactory = new SectionReportDataFactory(parameterDataFactory, ConfigReportSection.ResourceManager, filter);
 
 			// These section names have to match keys in ConfigReportSection. Sections are added in
 			// this order: General, then SystemCheckSettings.
