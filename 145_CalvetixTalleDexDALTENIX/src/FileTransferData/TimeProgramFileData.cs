@@ -35,7 +35,7 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
     {
       get
       {
-        return new List<TimeProgramFileData.TimeProgramLineData>((IEnumerable<TimeProgramFileData.TimeProgramLineData>) this._list);
+        return new List<TimeProgramFileData.TimeProgramLineData>(this._list);
       }
     }
 
@@ -72,7 +72,7 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
 
     public void Append(List<TimeProgramFileData.TimeProgramLineData> listData)
     {
-      this._list.AddRange((IEnumerable<TimeProgramFileData.TimeProgramLineData>) listData);
+      this._list.AddRange(listData);
       this._programRowCount = (uint) this._list.Count;
       if (this._programRowCount != 0U)
         return;
@@ -85,7 +85,7 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
     public bool SetBytes(byte[] bytes)
     {
       this._valid = false;
-      this._bytes = (byte[]) null;
+      this._bytes = null;
       this._programRowCount = 0U;
       this._list.Clear();
       if (bytes == null)
@@ -99,7 +99,7 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
       TimeProgramFileData.TimeProgramLineData.GetDataSize();
       // Reads past the buffer end throw if the count exceeds the records present, before IsValid
       // is set.
-      for (uint index = 0; (long) index < (long) this._programRowCount; ++index)
+      for (uint index = 0; index < this._programRowCount; ++index)
       {
         // Each record is float Time, int Code, float Value and int LineNo, four bytes each.
         float num2 = BitConverter.ToSingle(this._bytes, num1);
@@ -139,11 +139,11 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
         byte[] bytes3 = BitConverter.GetBytes(0);
         byte[] bytes4 = BitConverter.GetBytes(0);
         byte[] bytes5 = BitConverter.GetBytes(1);
-        Buffer.BlockCopy((Array) bytes1, 0, (Array) destinationArray, 0, bytes1.Length);
-        Buffer.BlockCopy((Array) bytes2, 0, (Array) destinationArray, 4, bytes2.Length);
-        Buffer.BlockCopy((Array) bytes3, 0, (Array) destinationArray, 8, bytes3.Length);
-        Buffer.BlockCopy((Array) bytes4, 0, (Array) destinationArray, 12, bytes4.Length);
-        Buffer.BlockCopy((Array) bytes5, 0, (Array) destinationArray, 16, bytes5.Length);
+        Buffer.BlockCopy(bytes1, 0, destinationArray, 0, bytes1.Length);
+        Buffer.BlockCopy(bytes2, 0, destinationArray, 4, bytes2.Length);
+        Buffer.BlockCopy(bytes3, 0, destinationArray, 8, bytes3.Length);
+        Buffer.BlockCopy(bytes4, 0, destinationArray, 12, bytes4.Length);
+        Buffer.BlockCopy(bytes5, 0, destinationArray, 16, bytes5.Length);
         return destinationArray;
       }
       // For example 3 rows give 4 + 3 * 16 = 52 bytes.
@@ -152,21 +152,21 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
       this._bytes = new byte[length1];
       int dstOffset = 0;
       byte[] bytes6 = BitConverter.GetBytes(this._programRowCount);
-      Buffer.BlockCopy((Array) bytes6, 0, (Array) this._bytes, dstOffset, bytes6.Length);
+      Buffer.BlockCopy(bytes6, 0, this._bytes, dstOffset, bytes6.Length);
       int num2 = dstOffset + 4;
       foreach (TimeProgramFileData.TimeProgramLineData data in this._list)
       {
         byte[] bytes1 = BitConverter.GetBytes(data.Time);
-        Buffer.BlockCopy((Array) bytes1, 0, (Array) this._bytes, num2, bytes1.Length);
+        Buffer.BlockCopy(bytes1, 0, this._bytes, num2, bytes1.Length);
         int num3 = num2 + bytes1.Length;
         byte[] bytes2 = BitConverter.GetBytes((int) data.Code);
-        Buffer.BlockCopy((Array) bytes2, 0, (Array) this._bytes, num3, bytes2.Length);
+        Buffer.BlockCopy(bytes2, 0, this._bytes, num3, bytes2.Length);
         int num4 = num3 + bytes2.Length;
         byte[] bytes3 = BitConverter.GetBytes(data.Value);
-        Buffer.BlockCopy((Array) bytes3, 0, (Array) this._bytes, num4, bytes3.Length);
+        Buffer.BlockCopy(bytes3, 0, this._bytes, num4, bytes3.Length);
         int num5 = num4 + bytes3.Length;
         byte[] bytes4 = BitConverter.GetBytes(data.LineNo);
-        Buffer.BlockCopy((Array) bytes4, 0, (Array) this._bytes, num5, bytes4.Length);
+        Buffer.BlockCopy(bytes4, 0, this._bytes, num5, bytes4.Length);
         num2 = num5 + bytes4.Length;
       }
       return this._bytes;
@@ -184,7 +184,7 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
     /// </summary>
     public bool HasWriteData()
     {
-      if ((long) this._programRowCount == 0L)
+      if (this._programRowCount == 0U)
         return this._requestHWClearProgram;
       return true;
     }
