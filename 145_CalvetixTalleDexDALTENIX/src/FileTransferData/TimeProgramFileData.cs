@@ -249,8 +249,7 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
       /// </summary>
       public static int GetDataSize()
       {
-        int num = 16;
-        return num;
+        return 16;
       }
     }
 
