@@ -95,29 +95,29 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
       // BitConverter uses machine byte order; GetBytes writes the same order, so the two
       // round-trip.
       this._programRowCount = BitConverter.ToUInt32(this._bytes, startIndex);
-      int num1 = startIndex + 4;
+      int offset = startIndex + 4;
       TimeProgramFileData.TimeProgramLineData.GetDataSize();
       // Reads past the buffer end throw if the count exceeds the records present, before IsValid
       // is set.
       for (uint index = 0; index < this._programRowCount; ++index)
       {
         // Each record is float Time, int Code, float Value and int LineNo, four bytes each.
-        float num2 = BitConverter.ToSingle(this._bytes, num1);
-        int num3 = num1 + 4;
-        int num4 = BitConverter.ToInt32(this._bytes, num3);
-        int num5 = num3 + 4;
-        float num6 = BitConverter.ToSingle(this._bytes, num5);
-        int num7 = num5 + 4;
-        int num8 = BitConverter.ToInt32(this._bytes, num7);
-        num1 = num7 + 4;
+        float time = BitConverter.ToSingle(this._bytes, offset);
+        int codeOffset = offset + 4;
+        int code = BitConverter.ToInt32(this._bytes, codeOffset);
+        int valueOffset = codeOffset + 4;
+        float value = BitConverter.ToSingle(this._bytes, valueOffset);
+        int lineNoOffset = valueOffset + 4;
+        int lineNo = BitConverter.ToInt32(this._bytes, lineNoOffset);
+        offset = lineNoOffset + 4;
         // Enum.ToObject accepts codes with no named member, so unknown values are kept as raw
         // numbers.
         this._list.Add(new TimeProgramFileData.TimeProgramLineData()
         {
-          Time = num2,
-          Code = (TimeProgramFileData.TimeProgramFuncCode) Enum.ToObject(typeof (TimeProgramFileData.TimeProgramFuncCode), num4),
-          Value = num6,
-          LineNo = num8
+          Time = time,
+          Code = (TimeProgramFileData.TimeProgramFuncCode) Enum.ToObject(typeof (TimeProgramFileData.TimeProgramFuncCode), code),
+          Value = value,
+          LineNo = lineNo
         });
       }
       this._valid = true;
@@ -126,48 +126,48 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
 
     public byte[] GetBytes()
     {
-      int num1 = TimeProgramFileData.TimeProgramLineData.GetDataSize();
+      int recordSize = TimeProgramFileData.TimeProgramLineData.GetDataSize();
       // An empty program is still sent as one placeholder record: count 0, then time 0, code 0,
       // value 0 and line number 1.
       if (this._programRowCount == 0U)
       {
         // 4 + 16 = 20 bytes, matching the five writes at offsets 0, 4, 8, 12 and 16.
-        int length = 4 + num1;
+        int length = 4 + recordSize;
         byte[] destinationArray = new byte[length];
-        byte[] bytes1 = BitConverter.GetBytes(0);
-        byte[] bytes2 = BitConverter.GetBytes(0.0f);
-        byte[] bytes3 = BitConverter.GetBytes(0);
-        byte[] bytes4 = BitConverter.GetBytes(0);
-        byte[] bytes5 = BitConverter.GetBytes(1);
-        Buffer.BlockCopy(bytes1, 0, destinationArray, 0, bytes1.Length);
-        Buffer.BlockCopy(bytes2, 0, destinationArray, 4, bytes2.Length);
-        Buffer.BlockCopy(bytes3, 0, destinationArray, 8, bytes3.Length);
-        Buffer.BlockCopy(bytes4, 0, destinationArray, 12, bytes4.Length);
-        Buffer.BlockCopy(bytes5, 0, destinationArray, 16, bytes5.Length);
+        byte[] countBytes = BitConverter.GetBytes(0);
+        byte[] timeBytes = BitConverter.GetBytes(0.0f);
+        byte[] codeBytes = BitConverter.GetBytes(0);
+        byte[] valueBytes = BitConverter.GetBytes(0);
+        byte[] lineNoBytes = BitConverter.GetBytes(1);
+        Buffer.BlockCopy(countBytes, 0, destinationArray, 0, countBytes.Length);
+        Buffer.BlockCopy(timeBytes, 0, destinationArray, 4, timeBytes.Length);
+        Buffer.BlockCopy(codeBytes, 0, destinationArray, 8, codeBytes.Length);
+        Buffer.BlockCopy(valueBytes, 0, destinationArray, 12, valueBytes.Length);
+        Buffer.BlockCopy(lineNoBytes, 0, destinationArray, 16, lineNoBytes.Length);
         return destinationArray;
       }
       // For example 3 rows give 4 + 3 * 16 = 52 bytes.
-      int length1 = 4 + (int) this._programRowCount * num1;
+      int fileLength = 4 + (int) this._programRowCount * recordSize;
       // The result is cached in _bytes, so FileSize reflects the last encode or decode.
-      this._bytes = new byte[length1];
+      this._bytes = new byte[fileLength];
       int dstOffset = 0;
-      byte[] bytes6 = BitConverter.GetBytes(this._programRowCount);
-      Buffer.BlockCopy(bytes6, 0, this._bytes, dstOffset, bytes6.Length);
-      int num2 = dstOffset + 4;
+      byte[] rowCountBytes = BitConverter.GetBytes(this._programRowCount);
+      Buffer.BlockCopy(rowCountBytes, 0, this._bytes, dstOffset, rowCountBytes.Length);
+      int offset = dstOffset + 4;
       foreach (TimeProgramFileData.TimeProgramLineData data in this._list)
       {
-        byte[] bytes1 = BitConverter.GetBytes(data.Time);
-        Buffer.BlockCopy(bytes1, 0, this._bytes, num2, bytes1.Length);
-        int num3 = num2 + bytes1.Length;
-        byte[] bytes2 = BitConverter.GetBytes((int) data.Code);
-        Buffer.BlockCopy(bytes2, 0, this._bytes, num3, bytes2.Length);
-        int num4 = num3 + bytes2.Length;
-        byte[] bytes3 = BitConverter.GetBytes(data.Value);
-        Buffer.BlockCopy(bytes3, 0, this._bytes, num4, bytes3.Length);
-        int num5 = num4 + bytes3.Length;
-        byte[] bytes4 = BitConverter.GetBytes(data.LineNo);
-        Buffer.BlockCopy(bytes4, 0, this._bytes, num5, bytes4.Length);
-        num2 = num5 + bytes4.Length;
+        byte[] timeBytes = BitConverter.GetBytes(data.Time);
+        Buffer.BlockCopy(timeBytes, 0, this._bytes, offset, timeBytes.Length);
+        int codeOffset = offset + timeBytes.Length;
+        byte[] codeBytes = BitConverter.GetBytes((int) data.Code);
+        Buffer.BlockCopy(codeBytes, 0, this._bytes, codeOffset, codeBytes.Length);
+        int valueOffset = codeOffset + codeBytes.Length;
+        byte[] valueBytes = BitConverter.GetBytes(data.Value);
+        Buffer.BlockCopy(valueBytes, 0, this._bytes, valueOffset, valueBytes.Length);
+        int lineNoOffset = valueOffset + valueBytes.Length;
+        byte[] lineNoBytes = BitConverter.GetBytes(data.LineNo);
+        Buffer.BlockCopy(lineNoBytes, 0, this._bytes, lineNoOffset, lineNoBytes.Length);
+        offset = lineNoOffset + lineNoBytes.Length;
       }
       return this._bytes;
     }
