@@ -436,13 +436,13 @@ namespace Calvetix.TalleDex.DALTENIX.Def
         {
             // Finds the lowest set bit among bits 0 to 8. For example, 0x0C gives index 2. It
             // returns false with index 0 when none of those bits is set.
-            int num = (int)port;
+            int flags = (int)port;
             index = 0;
             bool result = false;
             int chk = 1;
             for ( int i = 0; i < 9; i++ )
             {
-                if ( 0 != ( chk & num) )
+                if ( 0 != ( chk & flags) )
                 {
                     index = i;
                     result = true;
@@ -469,13 +469,13 @@ namespace Calvetix.TalleDex.DALTENIX.Def
         {
             // Finds the lowest set bit among the first MaxCAR_Z bits. Higher bits are ignored, and
             // false is returned when none of the low bits is set.
-            int num = (int)port;
+            int flags = (int)port;
             index = 0;
             bool result = false;
             int chk = 1;
             for (int i = 0; i < MaxCAR_Z; i++)
             {
-                if (0 != (chk & num))
+                if (0 != (chk & flags))
                 {
                     index = i;
                     result = true;
@@ -495,13 +495,13 @@ namespace Calvetix.TalleDex.DALTENIX.Def
         {
             // Finds the lowest set bit among the first MaxDet_Z bits. It returns false with index
             // 0 when none is set.
-            int num = (int)port;
+            int flags = (int)port;
             index = 0;
             bool result = false;
             int chk = 1;
             for (int i = 0; i < MaxDet_Z; i++)
             {
-                if (0 != (chk & num))
+                if (0 != (chk & flags))
                 {
                     index = i;
                     result = true;
@@ -521,13 +521,13 @@ namespace Calvetix.TalleDex.DALTENIX.Def
         {
             // Only the first MaxAuxAPC_Z (18) bits of the packed value are scanned. That covers
             // all 16 IAP1 bits plus the first two IAP2 bits.
-            int num = (int)port;
+            int flags = (int)port;
             index = 0;
             bool result = false;
             int chk = 1;
             for (int i = 0; i < MaxAuxAPC_Z; i++)
             {
-                if (0 != (chk & num))
+                if (0 != (chk & flags))
                 {
                     index = i;
                     result = true;

@@ -227,14 +227,14 @@ namespace Calvetix.TalleDex.DALTENIX.FileTransferData
             /// </summary>
             public byte[] GetBytes()
             {
-                byte[] b1 = BitConverter.GetBytes(_paramID);
-                byte[] b2 = BitConverter.GetBytes(_value);
+                byte[] idBytes = BitConverter.GetBytes(_paramID);
+                byte[] valueBytes = BitConverter.GetBytes(_value);
 
-                int len = b1.Length + b2.Length;
+                int len = idBytes.Length + valueBytes.Length;
                 byte[] retVal = new byte[len];
 
-                Buffer.BlockCopy(b1, 0, retVal, 0, b1.Length);
-                Buffer.BlockCopy(b2, 0, retVal, b1.Length, b2.Length);
+                Buffer.BlockCopy(idBytes, 0, retVal, 0, idBytes.Length);
+                Buffer.BlockCopy(valueBytes, 0, retVal, idBytes.Length, valueBytes.Length);
 
                 return retVal;
             }
