@@ -31,7 +31,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
       UCPropertiyManager<MethodData> propertyManager,
       MethodData methodData)
     {
-      SectionReportDataCollector dataCollector = new SectionReportDataCollector(sectionID, this._resourceReportSection, (IReportItemFilter) null);
+      SectionReportDataCollector dataCollector = new SectionReportDataCollector(sectionID, this._resourceReportSection, null);
       List<IUCKeyValue> keyValueCollection = dataCollector.GetRCValueCollection<MethodData>(propertyManager, methodData);
       List<IUCKeyIdentification> identificationCollection = dataCollector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
       SectionData emptySection = dataCollector.CreateEmptySection();
@@ -47,8 +47,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
       };
       List<string> reagentNames = new List<string>();
       for (int reagentID = 1; reagentID <= 3; ++reagentID)
-        reagentNames.Add(string.Format(MethodReportStrings.Pretreat_Reagent_Reagent + "{0}", (object) reagentID.ToString()));
-      tableData1.SetTabelFormat((IReportTableFormat) new DataHelper.ReportTableFormat.TableChart_ColumnRowName(stringList, MethodReportStrings.Pretreat_Reagent_Reagent, reagentNames, true));
+        reagentNames.Add(string.Format(MethodReportStrings.Pretreat_Reagent_Reagent + "{0}", reagentID.ToString()));
+      tableData1.SetTabelFormat(new DataHelper.ReportTableFormat.TableChart_ColumnRowName(stringList, MethodReportStrings.Pretreat_Reagent_Reagent, reagentNames, true));
       emptySection.Add(tableData1);
       for (int reagentID = 1; reagentID <= 3; ++reagentID)
       {
@@ -57,8 +57,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
         // Key IDs are built as prefix + reagent number + suffix, for example
         // "Pretreat_Reagent_Reagent2Use"; renaming a method property breaks this match and the row
         // silently disappears.
-        IUCKeyValue oneValue = keyValueCollection.FirstOrDefault<IUCKeyValue>((Func<IUCKeyValue, bool>) (oneID => oneID.ID == this.PRETREAT_REAGENT_REAGENT + reagentID.ToString() + "Use"));
-        IUCKeyIdentification oneIdentification = identificationCollection.FirstOrDefault<IUCKeyIdentification>((Func<IUCKeyIdentification, bool>) (oneID => oneID.ID == this.PRETREAT_REAGENT_REAGENT + reagentID.ToString() + "Use"));
+        IUCKeyValue oneValue = keyValueCollection.FirstOrDefault<IUCKeyValue>(oneID => oneID.ID == this.PRETREAT_REAGENT_REAGENT + reagentID.ToString() + "Use");
+        IUCKeyIdentification oneIdentification = identificationCollection.FirstOrDefault<IUCKeyIdentification>(oneID => oneID.ID == this.PRETREAT_REAGENT_REAGENT + reagentID.ToString() + "Use");
         // A reagent whose Use value or identification is missing gets no row at all, so the table
         // can hold fewer than three rows.
         if (oneValue != null && oneIdentification != null)
@@ -75,8 +75,8 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
             "Volume"
           })
           {
-            IUCKeyValue oneValue1 = keyValueCollection.FirstOrDefault<IUCKeyValue>((Func<IUCKeyValue, bool>) (oneID => oneID.ID == this.PRETREAT_REAGENT_REAGENT + reagentID.ToString() + reagentParameterName));
-            IUCKeyIdentification oneIdentification1 = identificationCollection.FirstOrDefault<IUCKeyIdentification>((Func<IUCKeyIdentification, bool>) (oneID => oneID.ID == this.PRETREAT_REAGENT_REAGENT + reagentID.ToString() + reagentParameterName));
+            IUCKeyValue oneValue1 = keyValueCollection.FirstOrDefault<IUCKeyValue>(oneID => oneID.ID == this.PRETREAT_REAGENT_REAGENT + reagentID.ToString() + reagentParameterName);
+            IUCKeyIdentification oneIdentification1 = identificationCollection.FirstOrDefault<IUCKeyIdentification>(oneID => oneID.ID == this.PRETREAT_REAGENT_REAGENT + reagentID.ToString() + reagentParameterName);
             // A column is added only when its identification exists, so a missing identification
             // shifts later cells left under the wrong headers.
             if (oneIdentification1 != null)
@@ -85,7 +85,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
               // its four columns.
               if (!iucKeyValueBool.Value)
               {
-                ParameterData parameterData2 = this._parameterDataFactory.CreateByPrimitive(oneIdentification1, (object) "-");
+                ParameterData parameterData2 = this._parameterDataFactory.CreateByPrimitive(oneIdentification1, "-");
                 rowData.Add(parameterData2);
               }
               else

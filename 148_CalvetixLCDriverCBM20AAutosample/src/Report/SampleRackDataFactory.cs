@@ -33,12 +33,12 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
       UCPropertiyManager<MethodData> propertyManager,
       MethodData methodData)
     {
-      SectionReportDataCollector dataCollector = new SectionReportDataCollector(sectionID, this._resourceReportSection, (IReportItemFilter) null);
+      SectionReportDataCollector dataCollector = new SectionReportDataCollector(sectionID, this._resourceReportSection, null);
       List<IUCKeyValue> keyValueCollection = dataCollector.GetRCValueCollection<MethodData>(propertyManager, methodData);
       List<IUCKeyIdentification> identificationCollection = dataCollector.GetIdentificationCollection<MethodData>(propertyManager, methodData);
       SectionData emptySection = dataCollector.CreateEmptySection();
-      IUCKeyValueBool checkRackValue = keyValueCollection.FirstOrDefault<IUCKeyValue>((Func<IUCKeyValue, bool>) (oneValue => oneValue.ID == "CheckRackInAnalysis")) as IUCKeyValueBool;
-      IUCKeyIdentification checkRackIdentification = identificationCollection.FirstOrDefault<IUCKeyIdentification>((Func<IUCKeyIdentification, bool>) (oneValue => oneValue.ID == "CheckRackInAnalysis"));
+      IUCKeyValueBool checkRackValue = keyValueCollection.FirstOrDefault<IUCKeyValue>(oneValue => oneValue.ID == "CheckRackInAnalysis") as IUCKeyValueBool;
+      IUCKeyIdentification checkRackIdentification = identificationCollection.FirstOrDefault<IUCKeyIdentification>(oneValue => oneValue.ID == "CheckRackInAnalysis");
       // Returns null instead of an empty section when the rack check value or its identification
       // is missing, so callers must handle a null section.
       if (checkRackValue == null || checkRackIdentification == null)
@@ -47,7 +47,7 @@ namespace Calvetix.LCDriver.CBM20A.Autosampler.Report
       List<IUCKeyIdentification> keyIdentifications = identificationCollection.FindAll((Predicate<IUCKeyIdentification>) (oneValue => oneValue.ID == "CheckRackInAnalysis"));
       if (keyValues1 == null || keyIdentifications == null)
         return (SectionData) null;
-      ParameterData parameterData = this._parameterDataFactory.CreateByRCValue(checkRackIdentification, (IUCKeyValue) checkRackValue);
+      ParameterData parameterData = this._parameterDataFactory.CreateByRCValue(checkRackIdentification, checkRackValue);
       emptySection.Add(parameterData);
       if (methodData.Model == EnumSamplerType.SIL30ACMP)
       {
