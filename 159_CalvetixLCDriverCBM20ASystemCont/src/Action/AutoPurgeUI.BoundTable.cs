@@ -32,17 +32,17 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             this.Text = Properties.Resources.Caption_AutoPurgeUI;
 
             Row(null, "RemainTime", "RemainProgressBarValue", null, null, null);
-            Row("PumpFirstPurgeName", "PumpFirstPurgeTime", "PumpFirstPurgeProgress", "PumpFirstLineVisible", "PumpFirstCancelButtonEnable", (s, e) => Cancel(0));
-            Row("PumpSecondPurgeName", "PumpSecondPurgeTime", "PumpSecondPurgeProgress", "PumpSecondLineVisible", "PumpSecondCancelButtonEnable", (s, e) => Cancel(1));
-            Row("PumpThirdPurgeName", "PumpThirdPurgeTime", "PumpThirdPurgeProgress", "PumpThirdLineVisible", "PumpThirdCancelButtonEnable", (s, e) => Cancel(2));
-            Row("PumpFourthPurgeName", "PumpFourthPurgeTime", "PumpFourthPurgeProgress", "PumpFourthLineVisible", "PumpFourthCancelButtonEnable", (s, e) => Cancel(3));
-            Row(null, "AutoSamplerOffPurgeTime", "AutoSamplerOffProgress", "AutoSamplerOffVisible", "AutoSamplerOffCancelButtonEnable", (s, e) => Cancel(4));
-            Row("AutoSamplerOnMeasuringLineName", "AutoSamplerOnMeasuringPurgeTime", "AutoSamplerOnMeasuringProgress", "AutoSamplerOnMeasuringVisible", "AutoSamplerOnCancelButtonEnable", (s, e) => Cancel(4));
+            Row("PumpFirstPurgeName", "PumpFirstPurgeTime", "PumpFirstPurgeProgress", "PumpFirstLineVisible", "PumpFirstCancelButtonEnable", (s, e) => Cancel(AutoPurgeLine.LINE1));
+            Row("PumpSecondPurgeName", "PumpSecondPurgeTime", "PumpSecondPurgeProgress", "PumpSecondLineVisible", "PumpSecondCancelButtonEnable", (s, e) => Cancel(AutoPurgeLine.LINE2));
+            Row("PumpThirdPurgeName", "PumpThirdPurgeTime", "PumpThirdPurgeProgress", "PumpThirdLineVisible", "PumpThirdCancelButtonEnable", (s, e) => Cancel(AutoPurgeLine.LINE3));
+            Row("PumpFourthPurgeName", "PumpFourthPurgeTime", "PumpFourthPurgeProgress", "PumpFourthLineVisible", "PumpFourthCancelButtonEnable", (s, e) => Cancel(AutoPurgeLine.LINE4));
+            Row(null, "AutoSamplerOffPurgeTime", "AutoSamplerOffProgress", "AutoSamplerOffVisible", "AutoSamplerOffCancelButtonEnable", (s, e) => Cancel(AutoPurgeLine.SAMPLER));
+            Row("AutoSamplerOnMeasuringLineName", "AutoSamplerOnMeasuringPurgeTime", "AutoSamplerOnMeasuringProgress", "AutoSamplerOnMeasuringVisible", "AutoSamplerOnCancelButtonEnable", (s, e) => Cancel(AutoPurgeLine.SAMPLER));
             Row("AutoSamplerOnRinse1Name", "AutoSamplerOnRinse1PurgeTime", "AutoSamplerOnRinse1Progress", "AutoSamplerOnRinse1Visible", "AutoSamplerOnSkipButtonEnable", (s, e) => Skip());
             Row("AutoSamplerOnRinse2Name", "AutoSamplerOnRinse2PurgeTime", "AutoSamplerOnRinse2Progress", "AutoSamplerOnRinse2Visible", null, null);
             Row("AutoSamplerOnRinse3Name", "AutoSamplerOnRinse3PurgeTime", "AutoSamplerOnRinse3Progress", "AutoSamplerOnRinse3Visible", null, null);
-            Row(null, "InitConcTime", "InitConcProgress", "InitConcGroupBoxVisible", "InitConcCancelButtonEnable", (s, e) => Cancel(5));
-            Row(null, "WarmUpWaitTime", "WarmUpProgress", "WarmUpGroupBoxVisible", "WarmUpCancelButtonEnable", (s, e) => Cancel(6));
+            Row(null, "InitConcTime", "InitConcProgress", "InitConcGroupBoxVisible", "InitConcCancelButtonEnable", (s, e) => Cancel(AutoPurgeLine.INITCONC));
+            Row(null, "WarmUpWaitTime", "WarmUpProgress", "WarmUpGroupBoxVisible", "WarmUpCancelButtonEnable", (s, e) => Cancel(AutoPurgeLine.WARMUP));
             Row(null, "RIDetectorA_PurgeTime", "RIDetectorA_PurgeProgress", "RIDetectorA_PurgeVisible", "RIDetectorA_PurgeCancelButtonEnabled", ultraButtonRIDetectorAPurgeOnCancel_Click);
             Row(null, "RIDetectorB_PurgeTime", "RIDetectorB_PurgeProgress", "RIDetectorB_PurgeVisible", "RIDetectorB_PurgeCancelButtonEnabled", ultraButtonRIDetectorBPurgeOnCancel_Click);
 
@@ -53,7 +53,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
                     _provider.DoAutoPurge();
                 }
             });
-            Button cancelAll = AddButton(Properties.Resources.AutoPurgeUI_Cancel, "CancelAllButtonEnable", (s, e) => Cancel(-2));
+            Button cancelAll = AddButton(Properties.Resources.AutoPurgeUI_Cancel, "CancelAllButtonEnable", (s, e) => Cancel(AutoPurgeLine.ALL_LINE));
             Button close = AddButton("Close", null, (s, e) =>
             {
                 if (Close != null)
@@ -156,7 +156,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
         {
             if (_provider != null)
             {
-                _provider.CancelAutoPurge(-3);
+                _provider.CancelAutoPurge(AutoPurgeLine.AS_SKIP);
             }
         }
 

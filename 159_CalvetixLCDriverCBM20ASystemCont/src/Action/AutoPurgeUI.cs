@@ -165,7 +165,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             {
                 // Index 7 selects RI detector A for cancellation; the two RI buttons differ only
                 // in this index, so it must stay paired with the detector the button shows.
-                _provider.CancelAutoPurge(7);
+                _provider.CancelAutoPurge(AutoPurgeLine.RIDA);
             }
         }
 
@@ -175,7 +175,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
             {
                 // Index 8 selects RI detector B; keep it one above the detector A index used by
                 // the other cancel button.
-                _provider.CancelAutoPurge(8);
+                _provider.CancelAutoPurge(AutoPurgeLine.RIDB);
             }
         }
 

@@ -360,7 +360,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController.Action
         /// <summary>-3 (skip) is also shown at once on the open window.</summary>
         public void CancelAutoPurge(int cancelLine)
         {
-            if (cancelLine == -3 && _autoPurgeUI != null)
+            if (cancelLine == AutoPurgeLine.AS_SKIP && _autoPurgeUI != null)
             {
                 _autoPurgeUI.SkipButtonTriggered(_status);
             }
