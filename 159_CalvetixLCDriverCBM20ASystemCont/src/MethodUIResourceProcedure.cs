@@ -70,7 +70,7 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
             this.KeyValueFlow = new KeyValueDouble();
             KeyValueTimeProgramLine = new KeyValueInt(ResourcePropertyConst.ID_TIME_PROGRAM_LINE, 0);
             KeyValueFlow.ID = ResourcePropertyConst.ID_FLOW;
-            KeyValueModuleType.Value = (int)Calvetix.LCDriver.CommonData.ResourcePropertyConst.MODULE_TYPE_SYSTEM_CONTROLLER;
+            KeyValueModuleType.Value = Calvetix.LCDriver.CommonData.ResourcePropertyConst.MODULE_TYPE_SYSTEM_CONTROLLER;
             FldA_WavelengthMode = new KeyValueInt(ResourcePropertyConst.ID_FLD_A_WAVELENGTH_MODE, 0);
             FldB_WavelengthMode = new KeyValueInt(ResourcePropertyConst.ID_FLD_B_WAVELENGTH_MODE, 0);
             UvdA_WavelengthMode = new KeyValueInt(ResourcePropertyConst.ID_UVD_A_WAVELENGTH_MODE, 0);
