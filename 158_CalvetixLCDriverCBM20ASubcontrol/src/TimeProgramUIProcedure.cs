@@ -5,12 +5,12 @@ using Calvetix.LCDriver.LCBaseUI;
 using Calvetix.LCDriver.CommonData;
 using Calvetix.LCDriver.LCBase;
 
-using U3 = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule;
-using U4 = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumSubconCommand;
-using U5 = Calvetix.LCDriver.CommonData.TimeProgramData.CommandBase;
-using U6 = Calvetix.LCDriver.CommonData.ResourcePropertyConst;
-using U1 = Calvetix.UniversalControl.ResourceInterfaces.IUCResources;
-using U2 = Calvetix.LCDriver.CBM20A.Subcontroller.Properties.Resources;
+using EnumModule = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule;
+using EnumSubconCommand = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumSubconCommand;
+using CommandBase = Calvetix.LCDriver.CommonData.TimeProgramData.CommandBase;
+using ResourcePropertyConst = Calvetix.LCDriver.CommonData.ResourcePropertyConst;
+using IUCResources = Calvetix.UniversalControl.ResourceInterfaces.IUCResources;
+using SubconResources = Calvetix.LCDriver.CBM20A.Subcontroller.Properties.Resources;
 #endregion
 
 namespace Calvetix.LCDriver.CBM20A.Subcontroller
@@ -25,7 +25,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		/// コンストラクタ
 		/// </summary>
 		internal TimeProgramUIProcedure()
-			: base(U3.Subcon)
+			: base(EnumModule.Subcon)
 		{
 		}
 		#endregion
@@ -38,25 +38,25 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		/// <param name="command">コマンド名</param>
 		/// <param name="value">値</param>
 		/// <returns>コマンド</returns>
-		protected override U5 CreateTimeProgramCommand(object module, object command, object value)
+		protected override CommandBase CreateTimeProgramCommand(object module, object command, object value)
 		{
 			// Stays null when the module is neither Subcon nor SubconB, so callers must handle a
 			// null command.
-			U5 result = null;
+			CommandBase result = null;
 
 			// モジュールで分岐
-			U3 moduleType = U3.Unknown;
-			// A module argument that is not a U3 falls back to None and so yields no command
+			EnumModule moduleType = EnumModule.Unknown;
+			// A module argument that is not an EnumModule falls back to None and so yields no command
 			// instead of throwing.
-			if (module is U3) moduleType = (U3)module;
+			if (module is EnumModule) moduleType = (EnumModule)module;
 			switch (moduleType)
 			{
-				case U3.Subcon:
+				case EnumModule.Subcon:
 					// Port A and port B build distinct command types from the same command enum,
 					// so the port decides which controller receives the step.
 					result = this.CreateCommand_Subcon(command, value);
 					break;
-				case U3.SubconB:
+				case EnumModule.SubconB:
 					result = this.CreateCommand_SubconB(command, value);
 					break;
 			}
@@ -69,18 +69,18 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		/// <param name="command">コマンドの文字列</param>
 		/// <param name="value">コマンドに対応する値</param>
 		/// <returns>作成されたコマンド、又は、null:対応するコマンドが無い場合</returns>
-		private U5 CreateCommand_Subcon(object command, object value)
+		private CommandBase CreateCommand_Subcon(object command, object value)
 		{
 			// Null is returned for Unlisted, None and any command this port does not handle.
-			U5 result = null;
+			CommandBase result = null;
 
-			U4 enumCommand = U4.Unknown;
-			// A command argument that is not a U4 is treated as None, giving a null result.
-			if (command is U4) enumCommand = (U4)command;
+			EnumSubconCommand enumCommand = EnumSubconCommand.Unknown;
+			// A command argument that is not an EnumSubconCommand is treated as None, giving a null result.
+			if (command is EnumSubconCommand) enumCommand = (EnumSubconCommand)command;
 			switch (enumCommand)
 			{
-				case U4.Unknown: break;
-				case U4.ValvePositionA:
+				case EnumSubconCommand.Unknown: break;
+				case EnumSubconCommand.ValvePositionA:
 					{
 						TimeProgramData.SubconA_Command_ValveA_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveA_Position();
 						// A value of the wrong type is ignored and the command keeps its own
@@ -90,7 +90,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.ValvePositionB:
+				case EnumSubconCommand.ValvePositionB:
 					{
 						TimeProgramData.SubconA_Command_ValveB_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveB_Position();
 						if (value is int)
@@ -98,7 +98,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.ValvePositionC:
+				case EnumSubconCommand.ValvePositionC:
 					{
 						TimeProgramData.SubconA_Command_ValveC_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveC_Position();
 						if (value is int)
@@ -106,7 +106,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.ValvePositionD:
+				case EnumSubconCommand.ValvePositionD:
 					{
 						TimeProgramData.SubconA_Command_ValveD_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_ValveD_Position();
 						if (value is int)
@@ -114,7 +114,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.SolenoidValve:
+				case EnumSubconCommand.SolenoidValve:
 					{
 						TimeProgramData.SubconA_Command_SolenoidValve_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_SolenoidValve_Position();
 						// The solenoid valve setting is a string, unlike the integer valve and
@@ -124,7 +124,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.DegassingUnitState:
+				case EnumSubconCommand.DegassingUnitState:
 					{
 						TimeProgramData.SubconA_Command_DegassingUnitMode cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconA_Command_DegassingUnitMode();
 						if (value is int)
@@ -143,18 +143,18 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		/// <param name="command">コマンドの文字列</param>
 		/// <param name="value">コマンドに対応する値</param>
 		/// <returns>作成されたコマンド、又は、null:対応するコマンドが無い場合</returns>
-		private U5 CreateCommand_SubconB(object command, object value)
+		private CommandBase CreateCommand_SubconB(object command, object value)
 		{
 			// Port B supports only the four valve position commands; solenoid valve and degassing
 			// unit commands return null here.
-			U5 result = null;
+			CommandBase result = null;
 
-			U4 enumCommand = U4.Unknown;
-			if (command is U4) enumCommand = (U4)command;
+			EnumSubconCommand enumCommand = EnumSubconCommand.Unknown;
+			if (command is EnumSubconCommand) enumCommand = (EnumSubconCommand)command;
 			switch (enumCommand)
 			{
-				case U4.Unknown: break;
-				case U4.ValvePositionA:
+				case EnumSubconCommand.Unknown: break;
+				case EnumSubconCommand.ValvePositionA:
 					{
 						TimeProgramData.SubconB_Command_ValveA_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveA_Position();
 						if (value is int)
@@ -162,7 +162,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.ValvePositionB:
+				case EnumSubconCommand.ValvePositionB:
 					{
 						TimeProgramData.SubconB_Command_ValveB_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveB_Position();
 						if (value is int)
@@ -170,7 +170,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.ValvePositionC:
+				case EnumSubconCommand.ValvePositionC:
 					{
 						TimeProgramData.SubconB_Command_ValveC_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveC_Position();
 						if (value is int)
@@ -178,7 +178,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 						result = cmd;
 						break;
 					}
-				case U4.ValvePositionD:
+				case EnumSubconCommand.ValvePositionD:
 					{
 						TimeProgramData.SubconB_Command_ValveD_Position cmd = new Calvetix.LCDriver.CommonData.TimeProgramData.SubconB_Command_ValveD_Position();
 						if (value is int)
@@ -202,9 +202,9 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		/// <param name="moduleText">モジュールのタイトル表示</param>
 		/// <param name="resourceObject">モジュールが持っているパラメータをリソースから取得するための情報</param>
 		/// <returns>タイムプログラム情報</returns>
-		protected override TimeProgramCommandInformationBase CreateCommnadInfoarmation(U3 moduleType, string moduleText, object resourceObject)
+		protected override TimeProgramCommandInformationBase CreateCommnadInfoarmation(EnumModule moduleType, string moduleText, object resourceObject)
 		{
-			U1 resource = resourceObject as U1;
+			IUCResources resource = resourceObject as IUCResources;
 			// Without the resource interface no command information can be built, so null is
 			// returned instead of throwing.
 			if (resource == null)
@@ -225,7 +225,7 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		/// <param name="moduleName">モジュール名</param>
 		/// <param name="moduleType">モジュールの種類</param>
 		/// <param name="moduleText">モジュールのタイトル表示</param>
-		protected override void GetModuleType(int moduleID, int port, string moduleName, out U3 moduleType, out string moduleText)
+		protected override void GetModuleType(int moduleID, int port, string moduleName, out EnumModule moduleType, out string moduleText)
 		{
 			// The base result is always overwritten below; the call is kept for whatever else the
 			// base does.
@@ -233,28 +233,28 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 
 			// Only the subcontroller module ID maps to a module; any other ID gives None with
 			// empty text.
-			if (moduleID == U6.MODULE_TYPE_SUBCON)
+			if (moduleID == ResourcePropertyConst.MODULE_TYPE_SUBCON)
 			{
-				if( port == U6.MODULE_PORT_A )
+				if( port == ResourcePropertyConst.MODULE_PORT_A )
 				{
-					moduleType = U3.Subcon;
-					moduleText = U2.TimeProgram_Module_Subcon;
+					moduleType = EnumModule.Subcon;
+					moduleText = SubconResources.TimeProgram_Module_Subcon;
 				}
-				else if( port == U6.MODULE_PORT_B )
+				else if( port == ResourcePropertyConst.MODULE_PORT_B )
 				{
-					moduleType = U3.SubconB;
-					moduleText = U2.TimeProgram_Module_SubconB;
+					moduleType = EnumModule.SubconB;
+					moduleText = SubconResources.TimeProgram_Module_SubconB;
 				}
                 else
                 {
                     // A port other than A or B is treated as port A.
-                    moduleType = U3.Subcon;
-                    moduleText = U2.TimeProgram_Module_Subcon;
+                    moduleType = EnumModule.Subcon;
+                    moduleText = SubconResources.TimeProgram_Module_Subcon;
                 }
 			}
 			else
 			{
-				moduleType = U3.Unknown;
+				moduleType = EnumModule.Unknown;
 				moduleText = string.Empty;
 			}
 		}
@@ -267,13 +267,13 @@ namespace Calvetix.LCDriver.CBM20A.Subcontroller
 		/// <param name="type">モジュールの種類</param>
 		/// <param name="command">コマンドの種類</param>
 		/// <returns>初期値</returns>
-		public override object GetInitialValue(U3 type, object command)
+		public override object GetInitialValue(EnumModule type, object command)
 		{
 			object result = null;
-			// A non-U4 command has no initial value and yields null.
-			if (command is U4)
+			// A non-EnumSubconCommand command has no initial value and yields null.
+			if (command is EnumSubconCommand)
 			{
-				result = _timeProgramCommnadMap.GetInitialValue((U4)command);
+				result = _timeProgramCommnadMap.GetInitialValue((EnumSubconCommand)command);
 			}
 			return result;
 		}
