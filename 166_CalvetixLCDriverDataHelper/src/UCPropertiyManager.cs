@@ -1447,7 +1447,7 @@ namespace Calvetix.LCDriver.DataHelper
 		/// <returns></returns>
         public virtual bool CheckSetValues(TDataObject dst, IUCKeyValue[] values, out IUCResourceResult[] results)
         {
-            bool flag = true;
+            bool allOk = true;
             
             List<IUCResourceResult> retval = new List<IUCResourceResult>();
             // Checking does not stop at the first failure. results holds one entry per input in
@@ -1458,12 +1458,12 @@ namespace Calvetix.LCDriver.DataHelper
 
                 if (resourceresult.ResourceResult != EResourceResult.OK)
                 {
-                    flag = false;
+                    allOk = false;
                 }
                 retval.Add(resourceresult);
             }
             results = retval.ToArray();
-            return flag;
+            return allOk;
         }//CheckSetValues
 
         /// <summary>

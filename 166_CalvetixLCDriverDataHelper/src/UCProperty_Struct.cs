@@ -86,17 +86,17 @@ namespace Calvetix.LCDriver.DataHelper
 			if(entry == null)
 				throw ExceptionHelper.CreateArgumentException();
 
-			bool flag = false;
+			bool isDefined = false;
 
 			foreach (IUCKeyIdentification entryDesc in _entryDescs)
 			{
 				if(entryDesc.ID == entry.ID)
 				{
-					flag = true;
+					isDefined = true;
 					break;
 				}
 			}
-			return flag;
+			return isDefined;
 		}
 
 		/// <summary>
