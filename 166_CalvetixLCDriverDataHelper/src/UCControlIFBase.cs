@@ -773,15 +773,15 @@ namespace Calvetix.LCDriver.DataHelper
 			// Parameter names come from resources keyed "DESC_" plus the descriptor ID. A missing
 			// key gives an empty name rather than null, so the format calls that follow always get
 			// a string.
-			string s = resourceManger.GetString("DESC_" + desc.ID);
-			string e = resourceManger.GetString("DESC_" + desc.ID, CultureInfo.InvariantCulture);
-			if (s == null)
-				s = string.Empty;
-			if (e == null)
-				e = string.Empty;
+			string localizedName = resourceManger.GetString("DESC_" + desc.ID);
+			string englishName = resourceManger.GetString("DESC_" + desc.ID, CultureInfo.InvariantCulture);
+			if (localizedName == null)
+				localizedName = string.Empty;
+			if (englishName == null)
+				englishName = string.Empty;
 
-			name = s;
-			engName = e;
+			name = localizedName;
+			engName = englishName;
 		}
 		#endregion
 
