@@ -123,11 +123,11 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
                 exIndex++;
             }
 
-            var temp      = new IUCKeyIdentification[ result.Length + exResult.Length ];
-            result.CopyTo( temp, 0 );
-            exResult.CopyTo( temp, result.Length );
+            var allDescriptions      = new IUCKeyIdentification[ result.Length + exResult.Length ];
+            result.CopyTo( allDescriptions, 0 );
+            exResult.CopyTo( allDescriptions, result.Length );
 
-            return temp;
+            return allDescriptions;
         }
 
         /// <inheritdoc />

@@ -280,13 +280,13 @@ namespace Calvetix.LCDriver.CBM20A.SystemController
         /// </summary>
         public string GetWarmUpFlowFormatString(string rcWamupflowID)
         {
-            string temp;
+            string formatString;
             // An unknown ID gives an empty string rather than throwing.
-            if (_warmupFlowFormatDicionary.TryGetValue(rcWamupflowID, out temp) == false)
+            if (_warmupFlowFormatDicionary.TryGetValue(rcWamupflowID, out formatString) == false)
             {
                 return string.Empty;
             }
-            return temp;
+            return formatString;
         }
 
         /// <summary>
