@@ -226,7 +226,6 @@ namespace Calvetix.LCDriver.LC2030.Pump
 			_configData.ConnectionInfo = GetConnectionInfo( data );
 			_configData.Model = deviceModel;
 			_configData.ModelName = mainConfig.Name;
-			//== TASK-721 ==
 			if( !string.IsNullOrEmpty( mainConfig.ShortName ))
 			{
 				_configData.ModelShortName = mainConfig.ShortName;
@@ -236,7 +235,6 @@ namespace Calvetix.LCDriver.LC2030.Pump
 				// SHORT_NAMEがNULLの場合はMODEL_NAMEを格納する。
 				_configData.ModelShortName = _configData.ModelName;
 			}
-			//== TASK-721 ==
 			_configData.SerialNumber = mainConfig.SerialNo;
 			_configData.ROMVersion = mainConfig.RomVersion;
 			// Auto-detected pumps are always recorded on the outside module port.
