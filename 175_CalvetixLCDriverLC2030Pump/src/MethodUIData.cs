@@ -1828,8 +1828,8 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 return;
             }
 
-            bool flag = _gradientAdjustVolume.Value > GetDelayVolume();
-            AdjustVolumeWarningVisible = flag && _gradientAdjustValueVisible;
+            bool exceedsDelayVolume = _gradientAdjustVolume.Value > GetDelayVolume();
+            AdjustVolumeWarningVisible = exceedsDelayVolume && _gradientAdjustValueVisible;
         }
 
         /// <summary>
@@ -2393,8 +2393,8 @@ namespace Calvetix.LCDriver.LC2030.Pump
             lines[index] = EnumMobilePhase.None;
 
             // Check if newLine already exists, if so swap with oldLine (which could be None if newly shown)
-            bool flag = lines.Exists(m => m == newLine);
-            if (flag)
+            bool lineInUse = lines.Exists(m => m == newLine);
+            if (lineInUse)
             {
                 int result = lines.FindIndex(m => m == newLine);
                 UpdateLine(result, oldLine);
@@ -3979,7 +3979,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
         /// </summary>
         private bool ValidateStopTime()
         {
-            bool flag = false;
+            bool hadError = false;
             if (!OptionalSettings.Settings.MethodStopTimeEnabled)
             {
                 _stopTime = _stopTimeIdentification.Min;
@@ -3989,7 +3989,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // Records whether StopTime already had an error, before it is re-validated.
             if (_errorDict.ContainsKey("StopTime"))
             {
-                flag = !string.IsNullOrEmpty(_errorDict["StopTime"]);
+                hadError = !string.IsNullOrEmpty(_errorDict["StopTime"]);
             }
 
             bool valid = ValidateDoubleData("StopTime", _stopTimeText, _stopTimeIdentification, out _stopTime);
@@ -3997,17 +3997,17 @@ namespace Calvetix.LCDriver.LC2030.Pump
             // A change is raised only when the error state flips: it had an error and is now
             // valid, or it had none and is now invalid. This refreshes the error display without a
             // notification on every call.
-            bool flag2 = false;
-            if (flag)
+            bool errorStateFlipped = false;
+            if (hadError)
             {
-                flag2 = valid;
+                errorStateFlipped = valid;
             }
             else
             {
-                flag2 = !valid;
+                errorStateFlipped = !valid;
             }
 
-            if (flag2)
+            if (errorStateFlipped)
             {
                 NotifyPropertyChanged("StopTime");
             }
