@@ -212,52 +212,52 @@ namespace Calvetix.LCDriver.LC2030.SystemController {
     /// other type returns an empty string.
     /// </summary>
     private string CreateActionID(EnumActionType action) {
-      string temp = "";
+      string actionId = "";
       switch (action) {
         case EnumActionType.ClearError:
-          temp = EnumActionCommand.ClearError.ToString();
+          actionId = EnumActionCommand.ClearError.ToString();
           break;
         case EnumActionType.ActivateOff:
-          temp = EnumActionCommand.ActOff.ToString();
+          actionId = EnumActionCommand.ActOff.ToString();
           break;
         case EnumActionType.ActivateOn:
-          temp = EnumActionCommand.ActOn.ToString();
+          actionId = EnumActionCommand.ActOn.ToString();
           break;
         case EnumActionType.SystemCheck:
-          temp = "SystemCheckUI";
+          actionId = "SystemCheckUI";
           break;
         case EnumActionType.Autopurge:
-          temp = "AutoPurgeUI";
+          actionId = "AutoPurgeUI";
           break;
         case EnumActionType.LCStop:
-          temp = EnumActionCommand.LCStop.ToString();
+          actionId = EnumActionCommand.LCStop.ToString();
           break;
         case EnumActionType.Connect:
-          temp = EnumActionCommand.Connect.ToString();
+          actionId = EnumActionCommand.Connect.ToString();
           break;
         case EnumActionType.Disconnect:
-          temp = EnumActionCommand.Disconnect.ToString();
+          actionId = EnumActionCommand.Disconnect.ToString();
           break;
         case EnumActionType.PumpOff:
-          temp = EnumActionCommand.PumpOff.ToString();
+          actionId = EnumActionCommand.PumpOff.ToString();
           break;
         case EnumActionType.PumpOn:
-          temp = EnumActionCommand.PumpOn.ToString();
+          actionId = EnumActionCommand.PumpOn.ToString();
           break;
         case EnumActionType.OvenOff:
-          temp = EnumActionCommand.OvenOff.ToString();
+          actionId = EnumActionCommand.OvenOff.ToString();
           break;
         case EnumActionType.OvenOn:
-          temp = EnumActionCommand.OvenOn.ToString();
+          actionId = EnumActionCommand.OvenOn.ToString();
           break;
         case EnumActionType.InstrumentOff:
-          temp = EnumActionCommand.InstrumentOff.ToString();
+          actionId = EnumActionCommand.InstrumentOff.ToString();
           break;
         case EnumActionType.InstrumentOn:
-          temp = EnumActionCommand.InstrumentOn.ToString();
+          actionId = EnumActionCommand.InstrumentOn.ToString();
           break;
       }
-      return temp;
+      return actionId;
     }
 
     /// <summary>
