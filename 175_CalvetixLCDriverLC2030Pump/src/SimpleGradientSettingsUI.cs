@@ -991,8 +991,7 @@ namespace Calvetix.LCDriver.LC2030.Pump
                 timeProgram.Insert(0, tmp);
             }
             timeProgram.Sort(delegate(FlowProgramData m, FlowProgramData n) { return 0 < m.Time - n.Time ? 1 : m.Time - n.Time < 0 ? -1 : 0; });
-            bool result = this._converter.SetFlowProgram(originalStopTime, timeProgram);
-            return result;
+            return this._converter.SetFlowProgram(originalStopTime, timeProgram);
         }
     }
 }
