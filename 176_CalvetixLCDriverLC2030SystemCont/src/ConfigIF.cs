@@ -365,8 +365,7 @@ namespace Calvetix.LCDriver.LC2030.SystemController
 		{
 			ConfigIF ifConfig = new ConfigIF();
 			ifConfig.SetConfigSettings(settingXML);
-			ReportData dataConfig = ifConfig.GetReportData();
-			return dataConfig;
+			return ifConfig.GetReportData();
 		}
 		#endregion
 
