@@ -465,37 +465,37 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 		/// Copies every typed cell of baseRow and sets time to baseRow's time + 1. An unparsable
 		/// base time gives 1. DBNull cells stay untouched in the target.
 		/// </summary>
-		private void SetRowData(DataRow taretRow, DataRow baseRow) {
+		private void SetRowData(DataRow targetRow, DataRow baseRow) {
 			double time = 0;
 			GetDoubleFromText(baseRow.ItemArray.GetValue(ROW_TIME), out time);
 
 			_changeRow = true;
 			try {
-				taretRow[ROW_TIME] = time + 1;
+				targetRow[ROW_TIME] = time + 1;
 				if (baseRow.ItemArray.GetValue(ROW_FLOW) is double) {
-					taretRow[ROW_FLOW] = (double)baseRow.ItemArray.GetValue(ROW_FLOW);
+					targetRow[ROW_FLOW] = (double)baseRow.ItemArray.GetValue(ROW_FLOW);
 				}
 				if (baseRow.ItemArray.GetValue(ROW_B_CONC) is double) {
-					taretRow[ROW_B_CONC] = (double)baseRow.ItemArray.GetValue(ROW_B_CONC);
+					targetRow[ROW_B_CONC] = (double)baseRow.ItemArray.GetValue(ROW_B_CONC);
 				}
 				if (baseRow.ItemArray.GetValue(ROW_C_CONC) is double) {
-					taretRow[ROW_C_CONC] = (double)baseRow.ItemArray.GetValue(ROW_C_CONC);
+					targetRow[ROW_C_CONC] = (double)baseRow.ItemArray.GetValue(ROW_C_CONC);
 				}
 				if (baseRow.ItemArray.GetValue(ROW_D_CONC) is double) {
-					taretRow[ROW_D_CONC] = (double)baseRow.ItemArray.GetValue(ROW_D_CONC);
+					targetRow[ROW_D_CONC] = (double)baseRow.ItemArray.GetValue(ROW_D_CONC);
 				}
 				if (baseRow.ItemArray.GetValue(ROW_A_CONC) is double) {
-					taretRow[ROW_A_CONC] = (double)baseRow.ItemArray.GetValue(ROW_A_CONC);
+					targetRow[ROW_A_CONC] = (double)baseRow.ItemArray.GetValue(ROW_A_CONC);
 				}
 
 				if (baseRow.ItemArray.GetValue(ROW_B_CURVE) is int) {
-					taretRow[ROW_B_CURVE] = (int)baseRow.ItemArray.GetValue(ROW_B_CURVE);
+					targetRow[ROW_B_CURVE] = (int)baseRow.ItemArray.GetValue(ROW_B_CURVE);
 				}
 				if (baseRow.ItemArray.GetValue(ROW_C_CURVE) is int) {
-					taretRow[ROW_C_CURVE] = (int)baseRow.ItemArray.GetValue(ROW_C_CURVE);
+					targetRow[ROW_C_CURVE] = (int)baseRow.ItemArray.GetValue(ROW_C_CURVE);
 				}
 				if (baseRow.ItemArray.GetValue(ROW_D_CURVE) is int) {
-					taretRow[ROW_D_CURVE] = (int)baseRow.ItemArray.GetValue(ROW_D_CURVE);
+					targetRow[ROW_D_CURVE] = (int)baseRow.ItemArray.GetValue(ROW_D_CURVE);
 				}
 
 			} finally {
@@ -522,10 +522,10 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 					return true;
 				}
 				double flow = (double)row.ItemArray.GetValue(ROW_FLOW);
-				double conecA = (double)row.ItemArray.GetValue(ROW_A_CONC);
-				double comecB = (double)row.ItemArray.GetValue(ROW_B_CONC);
-				double comecC = (double)row.ItemArray.GetValue(ROW_C_CONC);
-				double comecD = (double)row.ItemArray.GetValue(ROW_D_CONC);
+				double concA = (double)row.ItemArray.GetValue(ROW_A_CONC);
+				double concB = (double)row.ItemArray.GetValue(ROW_B_CONC);
+				double concC = (double)row.ItemArray.GetValue(ROW_C_CONC);
+				double concD = (double)row.ItemArray.GetValue(ROW_D_CONC);
 				int curveB = (int)row.ItemArray.GetValue(ROW_B_CURVE);
 				int curveC = (int)row.ItemArray.GetValue(ROW_C_CURVE);
 				int curveD = (int)row.ItemArray.GetValue(ROW_D_CURVE);
@@ -534,10 +534,10 @@ namespace Calvetix.LCDriver.LC2030.Pump {
 
 				isOk = isOk && ValidateTime(time, rowCount);
 				isOk = isOk && ValidateFlow(flow);
-				isOk = isOk && ValidatePercent(comecB);
-				isOk = isOk && ValidatePercent(comecC);
-				isOk = isOk && ValidatePercent(comecD);
-				isOk = isOk && ValidateTotalPercent(comecB, comecC, comecD);
+				isOk = isOk && ValidatePercent(concB);
+				isOk = isOk && ValidatePercent(concC);
+				isOk = isOk && ValidatePercent(concD);
+				isOk = isOk && ValidateTotalPercent(concB, concC, concD);
 				isOk = isOk && ValidateCurve(curveB);
 				isOk = isOk && ValidateCurve(curveC);
 				isOk = isOk && ValidateCurve(curveD);
