@@ -2578,8 +2578,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
         /// <returns>処理結果</returns>
         private IUCResourceResult _resources_SetResourcePropertyEvent(object sender, MethodUIResources.MethodUIResourcesEventArgs e)
         {
-            IUCResourceResult result = this.UpdateThisResource(e.Value);
-            return result;
+            return this.UpdateThisResource(e.Value);
         }
 
         /// <summary>このデバイスのリソース更新</summary>

@@ -1075,8 +1075,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         internal static string GetSolenoidValveText(EnumSolenoidValveType solenoidValveModel)
         {
-            string ret = ValveType.GetSolenoidValveText(solenoidValveModel);
-            return ret;
+            return ValveType.GetSolenoidValveText(solenoidValveModel);
         }
     }
 }

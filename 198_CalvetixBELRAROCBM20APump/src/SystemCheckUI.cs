@@ -51,9 +51,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 
         private bool GetVolome(out int volume)
         {
-            string str = this._ultraNumericVolume.Text;
-            bool ret = int.TryParse(str, out volume);
-            return ret;
+            return int.TryParse(this._ultraNumericVolume.Text, out volume);
         }
 
         /// <summary>
