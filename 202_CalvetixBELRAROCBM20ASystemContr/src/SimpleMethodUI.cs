@@ -294,8 +294,7 @@ namespace Calvetix.BELRARO.CBM20A.SystemController
         /// <returns></returns>
         public bool IsDirty()
         {
-            bool ret = this._isDirty;
-            return ret;
+            return this._isDirty;
         }
 
         /// <summary>
