@@ -264,7 +264,7 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 		internal string GetTabLabel()
 		{
 			string label = string.Empty;
-			int num = 1;
+			int pumpNumber = 1;
 
 			// Every case reads ModuleConfigDataList[0], so the list must hold at least one entry.
 			// A mode, or a Type, that matches no branch returns an empty label.
@@ -273,45 +273,45 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 				case PumpMode.ISO:
 					// The port number is zero-based here: port 0 gives the bare ISO name, and port
 					// 2 gives the format with 3.
-					num = this.ModuleConfigDataList[0].ModulePortNumber + 1;
-					if (num == 1)
+					pumpNumber = this.ModuleConfigDataList[0].ModulePortNumber + 1;
+					if (pumpNumber == 1)
 					{
 						label = ComponentName.ISO;
 					}
 					else
 					{
-						label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, num);
+						label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, pumpNumber);
 					}
 					break;
 				case PumpMode.BGE:
 				case PumpMode.BGEx2:
 					if (this.Type == EnumComponentID.BGE)
 					{
-						// A port other than FPPort1 or FPPort2 keeps num at 1 and so gets the bare
+						// A port other than FPPort1 or FPPort2 keeps pumpNumber at 1 and so gets the bare
 						// BGE name.
 						if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.A)
 						{
-							num = 1;
+							pumpNumber = 1;
 						}
 						else if (this.ModuleConfigDataList[0].ModulePort == EnumModulePort.C)
 						{
-							num = 2;
+							pumpNumber = 2;
 						}
 
-						if (num == 1)
+						if (pumpNumber == 1)
 						{
 							label = ComponentName.BGE;
 						}
 						else
 						{
-							label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, num);
+							label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.BGE, pumpNumber);
 						}
 					}
 					else if (this.Type == EnumComponentID.ISO)
 					{
 						// The port number is offset by one here, so port 3 gives number 2.
-						num = this.ModuleConfigDataList[0].ModulePortNumber - 1;
-						label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, num);
+						pumpNumber = this.ModuleConfigDataList[0].ModulePortNumber - 1;
+						label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, pumpNumber);
 					}
 					break;
 				case PumpMode.TGE:
@@ -322,8 +322,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					else if (this.Type == EnumComponentID.ISO)
 					{
 						// The port number is offset by two here, so port 4 gives number 2.
-						num = this.ModuleConfigDataList[0].ModulePortNumber - 2;
-						label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, num);
+						pumpNumber = this.ModuleConfigDataList[0].ModulePortNumber - 2;
+						label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, pumpNumber);
 					}
 					break;
 				case PumpMode.LPGE:
@@ -343,8 +343,8 @@ namespace Calvetix.BELRARO.CBM20A.Pump
 					else if (this.Type == EnumComponentID.ISO)
 					{
 						// The port number is used as it is, with no offset.
-						num = this.ModuleConfigDataList[0].ModulePortNumber;
-						label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, num);
+						pumpNumber = this.ModuleConfigDataList[0].ModulePortNumber;
+						label = string.Format(Properties.Resources.TabLabelFormat, ComponentName.ISO, pumpNumber);
 					}
 					break;
 			}
