@@ -67,12 +67,12 @@ namespace Calvetix.BELRARO.CBM20A.SystemController.Report
                 {
                     // The test is a digit search, so only events 1 to 9 can be told apart. With
                     // ten or more events, "10" would also match "1".
-                    bool flag = intRep.Contains(i.ToString());
+                    bool isEventOn = intRep.Contains(i.ToString());
                     // Event 1 keeps the bare ID, for example Event, Event2, Event3 and so on. This
                     // matches the Relay-style naming of the other entries.
                     string addStr = (i == 1) ? string.Empty : i.ToString();
 
-                    ParameterData tempParam = this._parameterDataFactory.Create(oneIdentification.ID + addStr, oneIdentification.Name + " " + i, oneIdentification, flag);
+                    ParameterData tempParam = this._parameterDataFactory.Create(oneIdentification.ID + addStr, oneIdentification.Name + " " + i, oneIdentification, isEventOn);
                     resultSection.Add(tempParam);
                 }
 
