@@ -911,9 +911,9 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 				}
 				if (isCancel)
 				{
-					// The flag records whether the cancel came from an error. In that case the
+					// cancelledByError records whether the cancel came from an error. In that case the
 					// state ends as Error even if VPSTOP stops the check normally.
-					Boolean flag = (this._systemCheckRunState == EnumSystemCheckState.Error);
+					Boolean cancelledByError = (this._systemCheckRunState == EnumSystemCheckState.Error);
 					this._systemCheckRunState = EnumSystemCheckState.Stopping;
 
 					//終了中
@@ -955,7 +955,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 					{
 						this._systemCheckRunState = EnumSystemCheckState.Error;
 					}
-					if (!flag && this._systemCheckRunState == EnumSystemCheckState.Stopping)
+					if (!cancelledByError && this._systemCheckRunState == EnumSystemCheckState.Stopping)
 					{
 						this._systemCheckRunState = EnumSystemCheckState.Idle;
 					}
@@ -1073,7 +1073,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 
 			if (isCancel)
 			{
-				Boolean flag = (this._systemCheckRunState == EnumSystemCheckState.Error);
+				Boolean cancelledByError = (this._systemCheckRunState == EnumSystemCheckState.Error);
 				this._systemCheckRunState = EnumSystemCheckState.Stopping;
 
 				//終了中
@@ -1103,7 +1103,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedControl
 					Thread.Sleep(500);
 				}
 
-				if (!flag && this._systemCheckRunState == EnumSystemCheckState.Stopping)
+				if (!cancelledByError && this._systemCheckRunState == EnumSystemCheckState.Stopping)
 				{
 					this._systemCheckRunState = EnumSystemCheckState.Idle;
 				}
