@@ -71,10 +71,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             _logger = logger;
             _default.Initialize(ddk, deviceControl, config, symbolHelper, logger);
             _customPropertyHelper = new CustomPropertyHelper(ddk, deviceControl, _updator, config.UnitID, symbolHelper, logger);
-            var c = config as ICBMDeviceSettings;
-            if (c != null)
+            var cbmSettings = config as ICBMDeviceSettings;
+            if (cbmSettings != null)
             {
-                _isFirstPump = c.IsFirstPump;
+                _isFirstPump = cbmSettings.IsFirstPump;
             }
         }
 

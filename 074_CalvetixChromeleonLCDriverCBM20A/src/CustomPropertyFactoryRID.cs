@@ -168,12 +168,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 				,{"50Hz", 1}
             };
 
-            int tmp = 2;
+            int defaultValue = 2;
             int min = 1;
             int max = 3;
 
             return _customPropertyHelper.CreateCmIntProperty(description , "SamplingRate", ddkName
-                                ,tmp, min, max, "", valueList, PropertyCategory.Method, true, true, PropertyOption.None);
+                                ,defaultValue, min, max, "", valueList, PropertyCategory.Method, true, true, PropertyOption.None);
         }
         
         private ICMProperty CreateRIDetectorResponse(IUCResourceDescriptions description)
@@ -196,14 +196,14 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 ,{"10p00", 9}
             };
 
-            int tmp = 10;
+            int defaultValue = 10;
             int min = 0;
             int max = 10;
             // Passed to the helper in the same argument position where the other selectable
             // settings here pass true.
-            bool readonlyFlag = true;
+            bool isNamedValuesOnly = true;
             return _customPropertyHelper.CreateCmIntProperty(description, "Response", "Response"
-                                                            , tmp, min, max, Properties.Resources.UnitSec, valueList, PropertyCategory.Method, true, readonlyFlag, PropertyOption.None);
+                                                            , defaultValue, min, max, Properties.Resources.UnitSec, valueList, PropertyCategory.Method, true, isNamedValuesOnly, PropertyOption.None);
         }
 
         private ICMProperty CreateRIDAuxRange(IUCResourceDescriptions description)
@@ -217,12 +217,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             };
 
             // Default 2 selects 1000uRIU. The codes run 1 to 3 with no gaps.
-            int tmp = 2;
+            int defaultValue = 2;
             int min = 1;
             int max = 3;
 
             return _customPropertyHelper.CreateCmIntProperty(description, "AuxRange", ddkName
-                                ,tmp, min, max, "", valueList, PropertyCategory.Method, true, true, PropertyOption.None);
+                                ,defaultValue, min, max, "", valueList, PropertyCategory.Method, true, true, PropertyOption.None);
         }
 
         private ICMProperty CreateRIDetectorMode(IUCResourceDescriptions description)
@@ -237,12 +237,12 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             // Default 0 selects Analytical. min and max must match the first and last codes, 0 and
             // 2.
-            int tmp = 0;
+            int defaultValue = 0;
             int min = 0;
             int max = 2;
 
             return _customPropertyHelper.CreateCmIntProperty(description, "Mode", ddkName
-                                ,tmp, min, max, "", valueList, PropertyCategory.Method, true, true, PropertyOption.None);
+                                ,defaultValue, min, max, "", valueList, PropertyCategory.Method, true, true, PropertyOption.None);
         }
 
         private ICMProperty CreateRIRecorderOutPutRange(IUCResourceDescriptions descriptions)
@@ -314,10 +314,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
             // integer in range is accepted instead of a fixed set of named codes.
             var min = 1;
             var max = 99;
-            var tmp = 20;
+            var defaultValue = 20;
 
             return _customPropertyHelper.CreateCmIntProperty(descriptions, "DetectorPurgeTime", ddkName
-                                , tmp, min, max, unit, null, PropertyCategory.Method, true, false, PropertyOption.None);
+                                , defaultValue, min, max, unit, null, PropertyCategory.Method, true, false, PropertyOption.None);
         }
         #endregion
         
