@@ -41,7 +41,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
         /// <returns></returns>
         public List<IPropertyValidator> Create(IDeviceSettings deviceSettings, List<string> idsForSymbolStep, IUCProcessIFBase processIF)
         {
-            var x = new ModuleUniqueID(deviceSettings.UnitID, deviceSettings.DeviceOrder);
+            var deviceUID = new ModuleUniqueID(deviceSettings.UnitID, deviceSettings.DeviceOrder);
             var deviceType = DeviceType.GetPDADeviceType(deviceSettings);
             var validatorList = new List<IPropertyValidator>();
 
@@ -64,15 +64,15 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             var reference = deviceSettings.SignalSettingsList.FirstOrDefault(one => one.SignalID == "Reference");
             if (reference != null)
             {
-                validatorList.Add(PDA2DSignalValidator.CreateReference(x, reference, "2DDataAcquisitionSettings_Reference", deviceType));
+                validatorList.Add(PDA2DSignalValidator.CreateReference(deviceUID, reference, "2DDataAcquisitionSettings_Reference", deviceType));
             }
 
             // The four analog outputs always get validators, whatever the signal settings list
             // holds.
-            validatorList.Add(new PDA2DSignalValidator(x, "Analog_1", "2DDataAcquisitionSettings_Analog_1", deviceType));
-            validatorList.Add(new PDA2DSignalValidator(x, "Analog_2", "2DDataAcquisitionSettings_Analog_2", deviceType));
-            validatorList.Add(new PDA2DSignalValidator(x, "Analog_3", "2DDataAcquisitionSettings_Analog_3", deviceType));
-            validatorList.Add(new PDA2DSignalValidator(x, "Analog_4", "2DDataAcquisitionSettings_Analog_4", deviceType));
+            validatorList.Add(new PDA2DSignalValidator(deviceUID, "Analog_1", "2DDataAcquisitionSettings_Analog_1", deviceType));
+            validatorList.Add(new PDA2DSignalValidator(deviceUID, "Analog_2", "2DDataAcquisitionSettings_Analog_2", deviceType));
+            validatorList.Add(new PDA2DSignalValidator(deviceUID, "Analog_3", "2DDataAcquisitionSettings_Analog_3", deviceType));
+            validatorList.Add(new PDA2DSignalValidator(deviceUID, "Analog_4", "2DDataAcquisitionSettings_Analog_4", deviceType));
 
             #endregion
 
@@ -83,7 +83,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
             {
                 // The spectrum validator is registered under a 2DDataAcquisitionSettings_ name,
                 // matching the other signal entries.
-                validatorList.Add(new PDA3DSignalValidator(x, spectra, "2DDataAcquisitionSettings_Spectrum"));
+                validatorList.Add(new PDA3DSignalValidator(deviceUID, spectra, "2DDataAcquisitionSettings_Spectrum"));
             }
 
             #endregion
