@@ -49,7 +49,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.MethodOperator
 
             // Signals 1..8 are validated only when present in the settings; a missing slot adds no
             // validator instead of failing.
-            for (int i = 1; i <= 8; ++i)
+            for (int i = 1; i <= SignalCount; ++i)
             {
                 var signalID = "Signal" + i;
                 var settting = deviceSettings.SignalSettingsList.FirstOrDefault(one => one.SignalID == signalID);
