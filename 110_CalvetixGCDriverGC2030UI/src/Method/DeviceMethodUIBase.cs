@@ -847,8 +847,8 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             // IDs that find nothing, or find a non-writable model, are skipped.
             foreach ( var methodDataID in this._mehthodDataIDList )
             {
-                var x = viewModelFindService.Find( methodDataID, this.MethodViewModelStruct ) as IViewModelWritable;
-                if ( x != null && x.InErrorState == true )
+                var viewModel = viewModelFindService.Find( methodDataID, this.MethodViewModelStruct ) as IViewModelWritable;
+                if ( viewModel != null && viewModel.InErrorState == true )
                 {
                     return false;
                 }

@@ -35,7 +35,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
             var totalTimeList = dataSearcher
                 .FindByType<TotalProgramTime>(this._idRefMethodData);
             // Oven and SPL program total times share one list, oven times first.
-            var list2 = new List<IViewModelDouble>();
+            var timeViewModels = new List<IViewModelDouble>();
             foreach(var totalTime in totalTimeList)
             {
                 var viewModel = viewModelFinder.Find(totalTime.GetID(), methodViewModel) as IViewModelDouble;
@@ -43,7 +43,7 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 {
                     continue;
                 }
-                list2.Add(viewModel);
+                timeViewModels.Add(viewModel);
             }
             
             // get spl prog time
@@ -56,11 +56,11 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 {
                     continue;
                 }
-                list2.Add(viewModel);
+                timeViewModels.Add(viewModel);
             }
 
             // get endTime
-            var dictEnd = new List<IViewModelDouble>();
+            var endTimeViewModels = new List<IViewModelDouble>();
             // Only detector methods returned as available add an end time.
             var detMethodList = this._idRefMethodData.DetsMethod.GetAvailableMethods();
             foreach(var detMethod in detMethodList)
@@ -70,11 +70,11 @@ namespace Calvetix.GCDriver.GC2030UI.Method
                 {
                     continue;
                 }
-                dictEnd.Add(endTimeVM);
+                endTimeViewModels.Add(endTimeVM);
             }
 
             // isLinkViewModel is null when no matching bool view model is found.
-            return new ViewModelEndTime(list2, isLinkViewModel, dictEnd);
+            return new ViewModelEndTime(timeViewModels, isLinkViewModel, endTimeViewModels);
         }
 
     }
