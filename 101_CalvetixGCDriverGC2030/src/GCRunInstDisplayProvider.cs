@@ -29,12 +29,12 @@ namespace Calvetix.GCDriver.GC2030
                 var items = resourcceID.Split(new[] { "__" }, System.StringSplitOptions.RemoveEmptyEntries);
                 if (items.Count() < 3)
                     return resourcceID;
-                var item0 = items[1];
+                var itemName = items[1];
                 // A missing resource key gives null here, and string.Format turns that into an
                 // empty second argument.
-                var item1 = RunInstDisplayResources.ResourceManager.GetString(items[2]);
+                var resourceText = RunInstDisplayResources.ResourceManager.GetString(items[2]);
                 //"{0} [ {1} ]"  → "Gas_CH1 [ ピーク幅 ]" 
-                return string.Format(RunInstDisplayResources.FlowCtrl_Format, item0, item1);
+                return string.Format(RunInstDisplayResources.FlowCtrl_Format, itemName, resourceText);
             }
 
             var displayResource = RunInstDisplayResources.ResourceManager.GetString(resourcceID);
