@@ -48,8 +48,7 @@ namespace Calvetix.GCDriver.GC2030.Report
             string paramValue = GetDisplayValue(targetData, rootData);
             string unit = GetUnit(targetData, rootData);
 
-            ParameterData pdData = new ParameterData(id, name, paramValue, unit);
-            return pdData;
+            return new ParameterData(id, name, paramValue, unit);
         }
 
         /// <summary>
@@ -71,8 +70,7 @@ namespace Calvetix.GCDriver.GC2030.Report
                 }
                 else
                 {
-                    ParameterData ret = new ParameterData(id, name, _displayEmptyValue, string.Empty);
-                    return ret;
+                    return new ParameterData(id, name, _displayEmptyValue, string.Empty);
                 }
             }
 
@@ -87,8 +85,7 @@ namespace Calvetix.GCDriver.GC2030.Report
                 }
                 else
                 {
-                    ParameterData ret = new ParameterData(id, name, _displayEmptyValue, string.Empty);
-                    return ret;
+                    return new ParameterData(id, name, _displayEmptyValue, string.Empty);
                 }
             }
 
@@ -101,8 +98,7 @@ namespace Calvetix.GCDriver.GC2030.Report
             string paramValue = (enableData.GetValue() && valuePd != null) ? valuePd.Value : enablePd.Value;
             string unit = (enableData.GetValue() && valuePd != null) ? valuePd.Unit : enablePd.Unit;
 
-            ParameterData pdData = new ParameterData(id, name, paramValue, unit);
-            return pdData;
+            return new ParameterData(id, name, paramValue, unit);
         }
 
         /// <summary>
@@ -210,16 +206,14 @@ namespace Calvetix.GCDriver.GC2030.Report
                 var dependent = (targetData as IMetaDataDependentGetValue);
                 var relatedValues = GetRelatedValues(dependent, rootData);
                 IValueAbstruct dependentvalue = dependent.GetValue(relatedValues);
-                string displayvalue = GetDisplayValueFromPrimitiveValue(dependentvalue);
-                return displayvalue;
+                return GetDisplayValueFromPrimitiveValue(dependentvalue);
             }
 
             if (targetData is IMetaDataDecimalPlaces) // 値を丸める場合
             {
                 var decimalplaces = (targetData as IMetaDataDecimalPlaces);
                 IValueAbstruct roundedvalue = decimalplaces.CreateRounded(value);
-                string displayvalue = GetDisplayValueFromPrimitiveValue(roundedvalue);
-                return displayvalue;
+                return GetDisplayValueFromPrimitiveValue(roundedvalue);
             }
 
             if (targetData is IMetaDataDependentUnitDouble) // 値の単位が動的に変更されうる場合
@@ -232,8 +226,7 @@ namespace Calvetix.GCDriver.GC2030.Report
                 }
                 List<IValueAbstruct> relatedValues = GetRelatedValues(unitdependent, rootData);
                 IValueAbstruct resultvalue = unitdependent.GetDisplayValue(relatedValues, val);
-                string displayvalue = GetDisplayValueFromPrimitiveValue(resultvalue);
-                return displayvalue;
+                return GetDisplayValueFromPrimitiveValue(resultvalue);
             }
 
             // A setting that implements none of these interfaces prints an empty value even when
