@@ -576,38 +576,38 @@ namespace Calvetix.BELRARO.CBM20A.Analog
         private string GetLabel()
         {
             string label = string.Empty;
-            int num = 1;
+            int adNumber = 1;
             switch (_configData.Model)
             {
                 case EnumAnalogType.AD1:
-                    num = 1;
+                    adNumber = 1;
                     break;
                 case EnumAnalogType.AD2:
-                    num = 2;
+                    adNumber = 2;
                     break;
             }
             // The localized component name is used here; GetEnLabel builds the invariant-culture
             // label for the activity log.
-            label = string.Format("{0}{1}", CommonData.Resources.ComponentName.AD, num);
+            label = string.Format("{0}{1}", CommonData.Resources.ComponentName.AD, adNumber);
             return label;
         }
 
         private string GetEnLabel()
         {
             string label = string.Empty;
-            int num = 1;
+            int adNumber = 1;
             switch (_configData.Model)
             {
                 case EnumAnalogType.AD1:
-                    num = 1;
+                    adNumber = 1;
                     break;
                 case EnumAnalogType.AD2:
-                    num = 2;
+                    adNumber = 2;
                     break;
             }
             // With invariant culture the label is language independent, for example the AD name
             // followed by 2 for AD2.
-            label = string.Format("{0}{1}", CommonData.Resources.ComponentName.ResourceManager.GetString("AD", System.Globalization.CultureInfo.InvariantCulture), num);
+            label = string.Format("{0}{1}", CommonData.Resources.ComponentName.ResourceManager.GetString("AD", System.Globalization.CultureInfo.InvariantCulture), adNumber);
             return label;
         }
         #endregion

@@ -86,12 +86,12 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 			List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult> list = new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 			foreach (var id in IDs)
 			{
-				var result0 = CheckResource(id);
-				if (result0.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
+				var result = CheckResource(id);
+				if (result.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 				{
 					checkAllSucceeded = false;
 				}
-				list.Add(result0);
+				list.Add(result);
 			}
 			results = list.ToArray();
 			return checkAllSucceeded;
@@ -189,12 +189,12 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 			List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult> list = new List<Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult>();
 			foreach (var value in values)
 			{
-				var result0 = SetResourceProperty(value);
-				if (result0.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
+				var result = SetResourceProperty(value);
+				if (result.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 				{
 					checkAllSucceeded = false;
 				}
-				list.Add(result0);
+				list.Add(result);
 			}
 			results = list.ToArray();
 			return checkAllSucceeded;
