@@ -106,7 +106,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         public bool CheckResources(string[] IDs, out IUCResourceResult[] results)
         {
             results = null;
-            bool b = true;
+            bool allSucceeded = true;
             List<IUCResourceResult> resultsTemporary = new List<IUCResourceResult>();
 
             // Every ID is checked even after a failure, so results lines up with IDs one to one;
@@ -118,14 +118,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 {
                     // The return value is true only when every entry is OK, and an empty IDs array
                     // returns true with an empty results array.
-                    b = false;
+                    allSucceeded = false;
                 }
 
                 resultsTemporary.Add(result);
             }
 
             results = resultsTemporary.ToArray();
-            return b;
+            return allSucceeded;
         }
 
         /// <summary>
@@ -191,7 +191,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         {
             values = null;
             results = null;
-            bool b = true;
+            bool allSucceeded = true;
             List<IUCKeyValue> valuesTemporary = new List<IUCKeyValue>();
             List<IUCResourceResult> resultsTemporary = new List<IUCResourceResult>();
 
@@ -203,7 +203,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 result = GetResourceProperty(id, out value);
                 if (result.ResourceResult != EResourceResult.OK)
                 {
-                    b = false;
+                    allSucceeded = false;
                 }
 
                 // The value is added even when it is null, so values, results and IDs stay
@@ -215,7 +215,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             values = valuesTemporary.ToArray();
             results = resultsTemporary.ToArray();
 
-            return b;
+            return allSucceeded;
         }
 
         /// <summary>
@@ -240,7 +240,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// <returns>処理に成功すればtrue,失敗すればfalse</returns>
         public bool SetResourceProperties(IUCKeyValue[] values, bool rollbackOnUnavailableProperties, out IUCResourceResult[] results)
         {
-            bool b = true;
+            bool allSucceeded = true;
             List<IUCResourceResult> resultsTemporary = new List<IUCResourceResult>();
 
             // rollbackOnUnavailableProperties has no effect, because no property is ever applied
@@ -250,7 +250,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 IUCResourceResult result = SetResourceProperty(value);
                 if (result.ResourceResult != EResourceResult.OK)
                 {
-                    b = false;
+                    allSucceeded = false;
                 }
 
                 resultsTemporary.Add(result);
@@ -258,7 +258,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             results = resultsTemporary.ToArray();
 
-            return b;
+            return allSucceeded;
         }
 
         /// <summary>

@@ -607,7 +607,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             _stackNeedleStrokeDataValues = needleStrokeDataValues.ToArray();
 
             _stackNeedleStrokeTableDesc = new IUCKeyIdentification[stackIDList.Length];
-            for (int num = 0; num < stackIDList.Length; ++num)
+            for (int stackIndex = 0; stackIndex < stackIDList.Length; ++stackIndex)
             {
                 // ニードルストロークデータ項目を作成
                 IUCKeyIdentification[] needleStrokeData = new IUCKeyIdentification[2];
@@ -622,14 +622,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
                 espStackNeedleStrokeTable[0] = needleStrokeDataColl;
                 // All four stacks share one default collection and one set of rack codes and ID
                 // arrays. Validation therefore cannot differ between stacks.
-                _stackNeedleStrokeTableDesc[num] = RCPropertyDescription.CreateCollection(
-                    stackIDList[num], stackNameList[num],
+                _stackNeedleStrokeTableDesc[stackIndex] = RCPropertyDescription.CreateCollection(
+                    stackIDList[stackIndex], stackNameList[stackIndex],
                     espStackNeedleStrokeTable,
                     needleStrokeTableDefault,
                     eKeyIdentificationAccessModeTypes.ReadWrite
                 );
 
-                _descDictEx[_stackNeedleStrokeTableDesc[num].ID] = _stackNeedleStrokeTableDesc[num];
+                _descDictEx[_stackNeedleStrokeTableDesc[stackIndex].ID] = _stackNeedleStrokeTableDesc[stackIndex];
             }
         }
 
@@ -982,7 +982,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // バイアルラック位置判定
-            int num = -1;
+            int rackIndex = -1;
             // Rack codes that are not among the registered possible values are rejected. The
             // matching index also selects which per-rack needle-stroke description the value is
             // range-checked against.
@@ -990,11 +990,11 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 if (rackCodeValue.Value == _needleStrokeDataIDs[i])
                 {
-                    num = i;
+                    rackIndex = i;
                     break;
                 }
             }
-            if (num < 0)
+            if (rackIndex < 0)
             {
                 result = EResourceResult.InvalidValue;
                 return null;
@@ -1002,7 +1002,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             // 最終チェック
             if (!RCPropertyDescription.CheckSetValue(
-                        _needleStrokeDataValues[num],               // IUCKeyIdentificationInt
+                        _needleStrokeDataValues[rackIndex],         // IUCKeyIdentificationInt
                         inDelayTimeValue,                           // IUCKeyValueInt
                         out result))
             {
@@ -1056,18 +1056,18 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             }
 
             // バイアルラック位置判定
-            int num = -1;
+            int rackIndex = -1;
             // The index found here picks the per-rack description used for the range check below.
             // Unregistered rack codes are rejected.
             for (int i = 0; i < _stackNeedleStrokeDataIDs.Length; ++i)
             {
                 if (rackCodeValue.Value == _stackNeedleStrokeDataIDs[i])
                 {
-                    num = i;
+                    rackIndex = i;
                     break;
                 }
             }
-            if (num < 0)
+            if (rackIndex < 0)
             {
                 result = EResourceResult.InvalidValue;
                 return null;
@@ -1075,7 +1075,7 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             // 最終チェック
             if (!RCPropertyDescription.CheckSetValue(
-                        _stackNeedleStrokeDataValues[num],          // IUCKeyIdentificationInt
+                        _stackNeedleStrokeDataValues[rackIndex],    // IUCKeyIdentificationInt
                         inDelayTimeValue,                           // IUCKeyValueInt
                         out result))
             {

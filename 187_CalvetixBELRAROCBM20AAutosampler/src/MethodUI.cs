@@ -561,30 +561,30 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
         /// </summary>
         public bool ValidateMethodSettings()
         {
-            bool flag = true;
+            bool isValid = true;
 
             // General設定入力Check
             if (!this._generalSettingsUI.ValidateData())
             {
-                flag = false;
+                isValid = false;
             }
 
             // Rinse設定Check
             if (!this._rinseSettingsUI.ValidateData())
             {
-                flag = false;
+                isValid = false;
             }
 
             // Sample Racl設定入力Check
             if (!this._sampleRackSettingsUI.ValidateData())
             {
-                flag = false;
+                isValid = false;
             }
 
             // Injection設定入力Check
             if (!this._injectionSettingsUI.ValidateData())
             {
-                flag = false;
+                isValid = false;
             }
 
             // Advanced
@@ -592,21 +592,21 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 if (!this._advancedRinseSettingsUI.ValidateData())
                 {
-                    flag = false;
+                    isValid = false;
                 }
             }
             else if (IsSIL20A())
             {
                 if (!this._advancedRinseSettingsUI_SIL20A.ValidateData())
                 {
-                    flag = false;
+                    isValid = false;
                 }
             }
 
             // AcquisitionCycleTimeOptimization設定入力Check
             if (!this._acquisitionCycleTimeOptimizationUI.ValidateData())
             {
-                flag = false;
+                isValid = false;
             }
 
             // Purge設定入力Check
@@ -614,36 +614,36 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
             {
                 if (!this._purgeSettingsUI.ValidateData())
                 {
-                    flag = false;
+                    isValid = false;
                 }
             }
             else if (IsSIL20A())
             {
                 if (!this._purgeSettingsUI_SIL20A.ValidateData())
                 {
-                    flag = false;
+                    isValid = false;
                 }
             }
 
             // TA前処理
             if (this._configData.Model == EnumSamplerType.SIL30AC && !this._pretreatUI.ValidateData())
             {
-                flag = false;
+                isValid = false;
             }
 
             // AutoPurge
             if (!this._autoPurgeUI.ValidateData())
             {
-                flag = false;
+                isValid = false;
             }
 
             // Timeプログラム
             if (!_timeProgramUI.ValidateData(true))
             {
-                flag = false;
+                isValid = false;
             }
 
-            return flag;
+            return isValid;
         }
 
         #endregion

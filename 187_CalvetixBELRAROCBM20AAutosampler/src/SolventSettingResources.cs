@@ -308,14 +308,14 @@ namespace Calvetix.BELRARO.CBM20A.Autosampler
 
             // A clone is edited so the cached Elu object is left untouched if the device rejects
             // the write.
-            var obj = this._control.CbmConnection.Elu;
-            if (obj == null)
+            var cachedElu = this._control.CbmConnection.Elu;
+            if (cachedElu == null)
             {
                 elu = new CbmNet.LELU();
             }
             else
             {
-                elu = obj.Clone();
+                elu = cachedElu.Clone();
             }
 
             // The code page is forced to 65001 on every write, whatever the cached object held.
