@@ -31,8 +31,8 @@ namespace Calvetix.BELRARO.CBM20A.PDA.Action {
         #region DeviceActionItemBase メンバー
 
         protected override bool OnValidate() {
-            bool b = base.OnValidate();
-            if (!b) {
+            bool baseValid = base.OnValidate();
+            if (!baseValid) {
                 return false;
             }
 
