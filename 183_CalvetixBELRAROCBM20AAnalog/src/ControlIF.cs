@@ -361,7 +361,8 @@ namespace Calvetix.BELRARO.CBM20A.Analog
 
         protected override IUCResources GetResources(string identifier)
         {
-            // resources : fix for 104169 - Cross modules configuration are useful for module specific callbacks
+            // An empty identifier gets no resources; any other is looked up by the base, so
+            // cross-module configuration reaches module-specific callbacks.
             if (String.IsNullOrEmpty(identifier))
             {
                 return null;
