@@ -790,8 +790,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <returns></returns>
         private String GetValveTypeName(EnumOvenValveType valveType)
         {
-            string name = ValveType.GetValveTypeText(valveType);
-            return name;
+            return ValveType.GetValveTypeText(valveType);
         }
 
         #region イベント

@@ -296,8 +296,7 @@ namespace Calvetix.BELRARO.CBM20A.Oven
         /// <returns></returns>
         public bool IsDirty()
         {
-            bool ret = this._isDirty;
-            return ret;
+            return this._isDirty;
         }
         #endregion
 
