@@ -159,8 +159,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
             // Every section is checked, so all error messages are shown at once rather than only
             // the first.
-            bool result = this.ValidateData();
-            return result;
+            return this.ValidateData();
         }
 
         #region イベント処理

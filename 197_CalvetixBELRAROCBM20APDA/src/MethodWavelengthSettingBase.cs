@@ -271,8 +271,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         {
             // 500 is passed as a fixed extra limit to the shared bandwidth check, alongside the
             // 190 to 700 range.
-            bool isValid = MethodUIProcedure.ValidateWavelengthBandwidth(value, bandwidth, min, max, 500m, out errorMessage);
-            return isValid;
+            return MethodUIProcedure.ValidateWavelengthBandwidth(value, bandwidth, min, max, 500m, out errorMessage);
         }
 
 
@@ -290,8 +289,7 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         private static bool ValidateWavelength(int valueMin, int valueMax, decimal bandwidth, decimal min, decimal max, out string errorMessage)
         {
             // Uses the same fixed 500 limit as the single wavelength check.
-            bool isValid = MethodUIProcedure.ValidateWavelengthRangeBandwidth(valueMin, valueMax, bandwidth, min, max, 500m, out errorMessage);
-            return isValid;
+            return MethodUIProcedure.ValidateWavelengthRangeBandwidth(valueMin, valueMax, bandwidth, min, max, 500m, out errorMessage);
         }
 
 
