@@ -468,10 +468,10 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				throw new ArgumentNullException("configXml");
 			}
 			object obj;
-			bool flag = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
+			bool parsed = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
 			// A failed parse keeps the previous configuration (null until a valid one is set).
 			ConfigData configData = obj as ConfigData;
-			if (!flag || configData == null)
+			if (!parsed || configData == null)
 			{
 				DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "SetConfigSettings is Fail.\n" + configXml);
 				return false;
@@ -502,21 +502,21 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		/// </summary>
 		public bool SetMethodSettings(string methodXml)
 		{
-			MethodData data = this._data;
+			MethodData previousData = this._data;
 			if (string.IsNullOrEmpty(methodXml))
 			{
 				throw new ArgumentNullException("methodXml");
 			}
 			object obj;
-			bool flag = XmlUtil.TryParse(methodXml, MethodData.Serializer, out obj);
+			bool parsed = XmlUtil.TryParse(methodXml, MethodData.Serializer, out obj);
 			this._data = (obj as MethodData);
-			if (!flag || this._data == null)
+			if (!parsed || this._data == null)
 			{
 				if (this._configData != null)
 				{
 					if (this._data == null)
 					{
-						this._data = data;
+						this._data = previousData;
 					}
 					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "SetMethodSettings is Fail.\n" + methodXml);
 					return false;
@@ -531,11 +531,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				}
 				try
 				{
-					bool flag2;
+					bool isSetDefaultMethodSettings;
 					DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "Use Configuration XML in Method settings.\n" + methodXml);
 					// SetConfigSettings does not rebuild defaults here, because _data is already
 					// non-null at this point.
-					this.SetConfigSettings(this._data.ConfigurationXml, out flag2);
+					this.SetConfigSettings(this._data.ConfigurationXml, out isSetDefaultMethodSettings);
 				}
 				catch (UCFatalException)
 				{
@@ -561,11 +561,11 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			DriverLogger.LogMessage(DriverLogger.LogLevel.Warn, "PreGetMethodSettings:::" + (this._data == null).ToString());
 			if (this._data == null)
 			{
-				bool flag = false;
+				bool isSetDefaultMethodSettings = false;
 				try
 				{
 					string serializedString = XmlUtil.GetSerializedString(ConfigData.Serializer, this._configData);
-					this.SetConfigSettings(serializedString, out flag);
+					this.SetConfigSettings(serializedString, out isSetDefaultMethodSettings);
 				}
 				catch (Exception)
 				{
@@ -615,17 +615,17 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		/// </summary>
 		private void UpdateDataRate()
 		{
-			double num = MethodUIProcedure.Calc3DDataRate(this._data.SamplingRateType, this._data.FromWavelength3D, this._data.ToWavelength3D, this._data.StepType, this._data.Acquire3D);
-			string str = "";
-			if (num < 1024.0)
+			double dataRate = MethodUIProcedure.Calc3DDataRate(this._data.SamplingRateType, this._data.FromWavelength3D, this._data.ToWavelength3D, this._data.StepType, this._data.Acquire3D);
+			string dataRateText = "";
+			if (dataRate < 1024.0)
 			{
-				str = string.Format(Properties.Resources.MethodUI_DataRateKB, num);
+				dataRateText = string.Format(Properties.Resources.MethodUI_DataRateKB, dataRate);
 			}
 			else
 			{
-				str = string.Format(Properties.Resources.MethodUI_DataRateMB, num / 1024.0);
+				dataRateText = string.Format(Properties.Resources.MethodUI_DataRateMB, dataRate / 1024.0);
 			}
-			this.DataRateText = string.Format(Properties.Resources.MethodUI_DataRate, str);
+			this.DataRateText = string.Format(Properties.Resources.MethodUI_DataRate, dataRateText);
 		}
 
 		internal static bool ValidateValueRangeMinMaxReverse(int valueMin, int valueMax, out string errorMessage)
@@ -767,38 +767,38 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		/// </summary>
 		public static int ConvertTimeConstant(MethodData.EnumSamplingRateType samplingRate, MethodData.EnumTimeConstantType type)
 		{
-			int num = 1;
+			int multiplier = 1;
 			switch (type)
 			{
 			case MethodData.EnumTimeConstantType.Fast:
-				num = 1;
+				multiplier = 1;
 				break;
 			case MethodData.EnumTimeConstantType.Standard:
-				num = 2;
+				multiplier = 2;
 				break;
 			case MethodData.EnumTimeConstantType.Slow:
 			// Other shares the Slow multiplier, but the branches below apply no multiplier to it,
 			// so Other returns the bare sampling interval.
 			case MethodData.EnumTimeConstantType.Other:
-				num = 4;
+				multiplier = 4;
 				break;
 			default:
-				num = 1;
+				multiplier = 1;
 				break;
 			}
-			int num2 = MethodUIProcedure.SamlingRateTimeValue(samplingRate);
-			// Fast falls through with num2 unchanged, so Fast always equals the sampling interval.
+			int timeConstant = MethodUIProcedure.SamlingRateTimeValue(samplingRate);
+			// Fast falls through with timeConstant unchanged, so Fast always equals the sampling interval.
 			if (type == MethodData.EnumTimeConstantType.Standard)
 			{
 				// Rate10 Standard is fixed at 25 instead of 2 * 10 = 20, since 20 is not among
 				// TimeConstantPossibleValues.
 				if (samplingRate == MethodData.EnumSamplingRateType.Rate10)
 				{
-					num2 = 25;
+					timeConstant = 25;
 				}
 				else
 				{
-					num2 *= num;
+					timeConstant *= multiplier;
 				}
 			}
 			else if (type == MethodData.EnumTimeConstantType.Slow)
@@ -808,23 +808,23 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				switch (samplingRate)
 				{
 				case MethodData.EnumSamplingRateType.Rate5:
-					num2 = 25;
+					timeConstant = 25;
 					break;
 				case MethodData.EnumSamplingRateType.Rate10:
-					num2 = 50;
+					timeConstant = 50;
 					break;
 				default:
-					num2 *= num;
+					timeConstant *= multiplier;
 					break;
 				}
 			}
 			// 2000 is also the upper bound that ValidateSamplingRateSettingData accepts for a
 			// custom value.
-			if (2000 < num2)
+			if (2000 < timeConstant)
 			{
-				num2 = 2000;
+				timeConstant = 2000;
 			}
-			return num2;
+			return timeConstant;
 		}
 
 		private static int SamlingRateTimeValue(MethodData.EnumSamplingRateType samplingRate)
@@ -1029,13 +1029,13 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				errorMessage = string.Format(Properties.Resources.ErrorMessage_BandwidthInvalidRange, 0, d, 1);
 				return result;
 			}
-			decimal num = bandwidth / 2m;
-			if ((decimal)wavelength - num < min)
+			decimal halfBandwidth = bandwidth / 2m;
+			if ((decimal)wavelength - halfBandwidth < min)
 			{
 				result = false;
 				errorMessage = string.Format(Properties.Resources.ErrorMessage_InvalidLowerWavelengthSetting, min);
 			}
-			else if (max < (decimal)wavelength + num)
+			else if (max < (decimal)wavelength + halfBandwidth)
 			{
 				result = false;
 				errorMessage = string.Format(Properties.Resources.ErrorMessage_InvalidUpperWavelengthSetting, max);
@@ -1064,13 +1064,13 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				errorMessage = string.Format(Properties.Resources.ErrorMessage_BandwidthInvalidRange, 0, d, 1);
 				return result;
 			}
-			decimal num = bandwidth / 2m;
-			if ((decimal)valueMin - num < min)
+			decimal halfBandwidth = bandwidth / 2m;
+			if ((decimal)valueMin - halfBandwidth < min)
 			{
 				result = false;
 				errorMessage = string.Format(Properties.Resources.ErrorMessage_InvalidLowerWavelengthSetting, min);
 			}
-			else if (max < (decimal)valueMax + num)
+			else if (max < (decimal)valueMax + halfBandwidth)
 			{
 				result = false;
 				errorMessage = string.Format(Properties.Resources.ErrorMessage_InvalidUpperWavelengthSetting, max);
@@ -1107,16 +1107,16 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				return true;
 			}
 			bool result = true;
-			int num = 5;
-			int num2 = 2000;
+			int lowerLimit = 5;
+			int upperLimit = 2000;
 			if (timeConstantValue == 0)
 			{
 				return result;
 			}
-			if (timeConstantValue < num || num2 < timeConstantValue)
+			if (timeConstantValue < lowerLimit || upperLimit < timeConstantValue)
 			{
-				string range = "0, " + num;
-				errorMessage = string.Format(Properties.Resources.ErrorMessage_InvalidRange, range, num2, 1);
+				string range = "0, " + lowerLimit;
+				errorMessage = string.Format(Properties.Resources.ErrorMessage_InvalidRange, range, upperLimit, 1);
 				result = false;
 			}
 			return result;
@@ -1144,10 +1144,10 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 				max = (decimal)MethodData.MaxWavelength_M20A;
 				break;
 			}
-			string text = "";
-			bool result = MethodUIProcedure.ValidateWavelengthBandwidth(wavelength, bandwidth, min, max, 100m, out text);
-			errorMessageWavelength = text;
-			errorMessageBandwidth = text;
+			string errorMessage = "";
+			bool result = MethodUIProcedure.ValidateWavelengthBandwidth(wavelength, bandwidth, min, max, 100m, out errorMessage);
+			errorMessageWavelength = errorMessage;
+			errorMessageBandwidth = errorMessage;
 			return result;
 		}
 
@@ -1182,12 +1182,12 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			{
 				return 0.0;
 			}
-			double num = toWavelength - fromWavelength;
-			int num2 = (int)samplingRate;
+			double span = toWavelength - fromWavelength;
+			int samplingInterval = (int)samplingRate;
 			double stepValue = MethodUIProcedure.GetStepValue(step);
 			// A step value of 0 (an undefined step enum) would divide by zero and give infinity,
 			// not an exception, because this is double arithmetic.
-			return num * MethodUIProcedure.DataRateCoefficient / (stepValue * (double)num2);
+			return span * MethodUIProcedure.DataRateCoefficient / (stepValue * (double)samplingInterval);
 		}
 
 		/// <summary>
