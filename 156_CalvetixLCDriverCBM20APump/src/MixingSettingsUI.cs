@@ -152,15 +152,15 @@ namespace Calvetix.LCDriver.CBM20A.Pump
                 {
                     this._ultraPopupControlContainer.Close();
                 }
-                string tmp = value;
+                string modeText = value;
                 // The FCV-15 conversion depends on the valve type at the time of the call.
                 // SolenoidValveType must be set before this property, and the getter converts back
                 // to the XML form.
                 if ((this._solenoidValveType == CommonData.EnumSolenoidValveModel.FCV15AL))
                 {
-                    tmp = FCV15_ValveSettingPopUpUI.ConvertXmlTextToFormText(tmp);
+                    modeText = FCV15_ValveSettingPopUpUI.ConvertXmlTextToFormText(modeText);
                 }
-                this._ultraTextValveMode.Text = tmp;
+                this._ultraTextValveMode.Text = modeText;
             }
         }
 

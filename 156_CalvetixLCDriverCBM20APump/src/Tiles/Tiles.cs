@@ -146,8 +146,8 @@ namespace Calvetix.LCDriver.CBM20A.Pump.Tiles
 
         private static string FormatConc(TileData d, int lines)
         {
-            double a = 100 - d.PercentB - (lines >= 3 ? d.PercentC : 0) - (lines >= 4 ? d.PercentD : 0);
-            string text = string.Format(CultureInfo.CurrentCulture, "A {0:F1} / B {1:F1}", a, d.PercentB);
+            double percentA = 100 - d.PercentB - (lines >= 3 ? d.PercentC : 0) - (lines >= 4 ? d.PercentD : 0);
+            string text = string.Format(CultureInfo.CurrentCulture, "A {0:F1} / B {1:F1}", percentA, d.PercentB);
             if (lines >= 3) text += string.Format(CultureInfo.CurrentCulture, " / C {0:F1}", d.PercentC);
             if (lines >= 4) text += string.Format(CultureInfo.CurrentCulture, " / D {0:F1}", d.PercentD);
             return text + " %";
