@@ -102,40 +102,40 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 }
                 case TimeProgramConstant.EnumOvenCommand.OvenTemp:
                 {
-                    var commnadTemperature = new OvenA_Command_Temperature();
-                    int int32 = 0;
+                    var commandTemperature = new OvenA_Command_Temperature();
+                    int parsedValue = 0;
 
                     // Cell text is parsed as a whole integer. For example, "40" becomes 40, while
                     // "40.5" or "" fails to parse.
                     if (value is string)
                     {
-                        if (int.TryParse((string)value, out int32))
+                        if (int.TryParse((string)value, out parsedValue))
                         {
-                            value = int32;
+                            value = parsedValue;
                         }
                     }
                     // When parsing fails or the value is neither text nor int, Temperature is left
                     // at whatever the new command holds. The command is still returned.
                     if (value is int)
                     {
-                        commnadTemperature.Temperature = (int)value;
+                        commandTemperature.Temperature = (int)value;
                     }
 
-                    result = commnadTemperature;
+                    result = commandTemperature;
                     break;
                 }
                 case TimeProgramConstant.EnumOvenCommand.LinearTemp:
                 {
                     var commandLinearTemp = new OvenA_Command_LinearTemp();
-                    int int32 = 0;
+                    int parsedValue = 0;
 
                     // Same parsing as for temperature: text such as "3" becomes 3, and unparsable
                     // text leaves the property unset.
                     if (value is string)
                     {
-                        if (int.TryParse((string)value, out int32))
+                        if (int.TryParse((string)value, out parsedValue))
                         {
-                            value = int32;
+                            value = parsedValue;
                         }
                     }
                     if (value is int)
@@ -204,34 +204,34 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 }
                 case TimeProgramConstant.EnumOvenCommand.OvenTemp:
                 {
-                    var commnadTemperature = new OvenB_Command_Temperature();
-                    int int32 = 0;
+                    var commandTemperature = new OvenB_Command_Temperature();
+                    int parsedValue = 0;
 
                     if (value is string)
                     {
-                        if (int.TryParse((string)value, out int32))
+                        if (int.TryParse((string)value, out parsedValue))
                         {
-                            value = int32;
+                            value = parsedValue;
                         }
                     }
                     if (value is int)
                     {
-                        commnadTemperature.Temperature = (int)value;
+                        commandTemperature.Temperature = (int)value;
                     }
 
-                    result = commnadTemperature;
+                    result = commandTemperature;
                     break;
                 }
                 case TimeProgramConstant.EnumOvenCommand.LinearTemp:
                 {
                     var commandLinearTemp = new OvenB_Command_LinearTemp();
-                    int int32 = 0;
+                    int parsedValue = 0;
 
                     if (value is string)
                     {
-                        if (int.TryParse((string)value, out int32))
+                        if (int.TryParse((string)value, out parsedValue))
                         {
-                            value = int32;
+                            value = parsedValue;
                         }
                     }
                     if (value is int)
@@ -296,34 +296,34 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 }
                 case TimeProgramConstant.EnumOvenCommand.OvenTemp:
                 {
-                    var commnadTemperature = new OvenC_Command_Temperature();
-                    int int32 = 0;
+                    var commandTemperature = new OvenC_Command_Temperature();
+                    int parsedValue = 0;
 
                     if (value is string)
                     {
-                        if (int.TryParse((string)value, out int32))
+                        if (int.TryParse((string)value, out parsedValue))
                         {
-                            value = int32;
+                            value = parsedValue;
                         }
                     }
                     if (value is int)
                     {
-                        commnadTemperature.Temperature = (int)value;
+                        commandTemperature.Temperature = (int)value;
                     }
 
-                    result = commnadTemperature;
+                    result = commandTemperature;
                     break;
                 }
                 case TimeProgramConstant.EnumOvenCommand.LinearTemp:
                 {
                     var commandLinearTemp = new OvenC_Command_LinearTemp();
-                    int int32 = 0;
+                    int parsedValue = 0;
 
                     if (value is string)
                     {
-                        if (int.TryParse((string)value, out int32))
+                        if (int.TryParse((string)value, out parsedValue))
                         {
-                            value = int32;
+                            value = parsedValue;
                         }
                     }
                     if (value is int)
@@ -388,34 +388,34 @@ namespace Calvetix.LCDriver.CBM20A.Oven
                 }
                 case TimeProgramConstant.EnumOvenCommand.OvenTemp:
                 {
-                    var commnadTemperature = new OvenD_Command_Temperature();
-                    int int32 = 0;
+                    var commandTemperature = new OvenD_Command_Temperature();
+                    int parsedValue = 0;
 
                     if (value is string)
                     {
-                        if (int.TryParse((string)value, out int32))
+                        if (int.TryParse((string)value, out parsedValue))
                         {
-                            value = int32;
+                            value = parsedValue;
                         }
                     }
                     if (value is int)
                     {
-                        commnadTemperature.Temperature = (int)value;
+                        commandTemperature.Temperature = (int)value;
                     }
 
-                    result = commnadTemperature;
+                    result = commandTemperature;
                     break;
                 }
                 case TimeProgramConstant.EnumOvenCommand.LinearTemp:
                 {
                     var commandLinearTemp = new OvenD_Command_LinearTemp();
-                    int int32 = 0;
+                    int parsedValue = 0;
 
                     if (value is string)
                     {
-                        if (int.TryParse((string)value, out int32))
+                        if (int.TryParse((string)value, out parsedValue))
                         {
-                            value = int32;
+                            value = parsedValue;
                         }
                     }
                     if (value is int)
