@@ -999,10 +999,10 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 			{
 				return defaultValue;
 			}
-			int? num = target as int?;
-			if (num != null)
+			int? boxedInt = target as int?;
+			if (boxedInt != null)
 			{
-				return num.Value;
+				return boxedInt.Value;
 			}
 			target.ToString();
 			int result = defaultValue;
