@@ -613,7 +613,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
             // There are exactly 8 2D channels. WavelengthSetting2DList must hold at least 8
             // entries, or indexing throws.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MethodData.Max2DChannel; i++)
             {
                 MethodWavelengthSetting2D wavelengthSetting2D = data.WavelengthSetting2DList[i];
 
@@ -719,7 +719,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
             // This is kept in step with the 8-channel setup in OnDownloadMethod and
             // SetupMonitorTrace.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MethodData.Max2DChannel; i++)
             {
                 MethodWavelengthSetting2D wavelengthSetting2D = data.WavelengthSetting2DList[i];
 
@@ -1498,7 +1498,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
             // This repeats the channel setup from the download path, but uses the current
             // _methodData rather than incoming data.
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < MethodData.Max2DChannel; i++)
             {
                 MethodWavelengthSetting2D wavelengthSetting2D = this._methodData.WavelengthSetting2DList[i];
 
