@@ -312,8 +312,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             ConfigIF t = new ConfigIF();
             t.SetConfigSettings(settingXML);
 
-            ReportData reportData = t.GetReportData();
-            return reportData;
+            return t.GetReportData();
         }
 
         //ConfigIFを生成。変更された値をレポートに生成
@@ -323,8 +322,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             ConfigIF t = new ConfigIF();
             t.SetConfigSettings(settingXML);
 
-            ReportData reportData = t.GetReportDataForAuditTrail();
-            return reportData;
+            return t.GetReportDataForAuditTrail();
         }
 
         /// <summary>

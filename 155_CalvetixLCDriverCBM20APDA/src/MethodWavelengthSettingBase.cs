@@ -218,8 +218,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         {
             // 500 is passed as a fixed extra limit to the shared bandwidth check, alongside the
             // device range.
-            bool isValid = MethodUIProcedure.ValidateWavelengthBandwidth(value, bandwidth, min, max, 500m, out errorMessage);
-            return isValid;
+            return MethodUIProcedure.ValidateWavelengthBandwidth(value, bandwidth, min, max, 500m, out errorMessage);
         }
 
         /// <summary>
@@ -235,8 +234,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
         private static bool ValidateWavelength(int valueMin, int valueMax, decimal bandwidth, decimal min, decimal max, out string errorMessage)
         {
             // Uses the same fixed 500 limit as the single wavelength check.
-            bool isValid = MethodUIProcedure.ValidateWavelengthRangeBandwidth(valueMin, valueMax, bandwidth, min, max, 500m, out errorMessage);
-            return isValid;
+            return MethodUIProcedure.ValidateWavelengthRangeBandwidth(valueMin, valueMax, bandwidth, min, max, 500m, out errorMessage);
         }
 
         /// <summary>
