@@ -386,8 +386,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodUI
             MethodValidator methodValidator = _methodOperatorFactory.CreateValidator(_deviceInformation.CreateDeviceSymbolProperty().GetInstrumentName(), _processIF);
             OverallValidateResult validatedResult = methodValidator.Validate(_deviceInformation.GetDeviecSettings(), settingValues);
 
-            List<string> tmp = GetErrorMessages(validatedResult);
-            errorMessageList.AddRange(tmp);
+            errorMessageList.AddRange(GetErrorMessages(validatedResult));
             return validatedResult.IsOK();
         }
 
