@@ -32,11 +32,11 @@ namespace Calvetix.ChromeleonGCDriver.DataConverter
         public string GetMethodXML(IDeviceSettings deviceSettings, IUCProcessIFMethod processIF, List<IPropertyValueInternal> propertyValues, DriverLogger logger)
         {
             // 下位コードで一貫性がないドライバが存在したため、初期化時のMethodを流し込んでから設定する方式にした。
-            string temp;
+            string defaultMethodSettings;
             // Loading the default method first means any setting not written below keeps its
             // default value rather than one left over from an earlier method.
-            processIF.GetDefaultMethodSettings(out temp);
-            processIF.SetMethodSettings(temp);
+            processIF.GetDefaultMethodSettings(out defaultMethodSettings);
+            processIF.SetMethodSettings(defaultMethodSettings);
 
             IUCResourcesProvider provider = processIF as IUCResourcesProvider;
 
