@@ -178,12 +178,12 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
         {
             string[] values = wavelengthTableString.Split(_separator, StringSplitOptions.RemoveEmptyEntries);
             List<double> wavelengthTable = new List<double>();
-            double temp;
+            double wavelength;
             foreach (var value in values)
             {
-                if (double.TryParse(value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out temp))
+                if (double.TryParse(value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out wavelength))
                 {
-                    wavelengthTable.Add(temp / _wavelengthFactor);
+                    wavelengthTable.Add(wavelength / _wavelengthFactor);
                 }
             } 
             _originalWavelengthTable = wavelengthTable;
@@ -194,12 +194,12 @@ namespace Calvetix.ChromeleonGCDriver.DeviceControl.Simulation
         {
             string[] values = spectrumString.Split(_separator, StringSplitOptions.RemoveEmptyEntries);
             List<double> spectrumData = new List<double>();
-            double temp;
+            double parsedValue;
             foreach (var value in values)
             {
-                if(double.TryParse(value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out temp))
+                if(double.TryParse(value, System.Globalization.NumberStyles.Any, System.Globalization.CultureInfo.InvariantCulture, out parsedValue))
                 {
-                    spectrumData.Add(temp * _dataFactor);
+                    spectrumData.Add(parsedValue * _dataFactor);
                 }
             }
             // The first numeric cell of each row is the retention time, not an absorbance, so it
