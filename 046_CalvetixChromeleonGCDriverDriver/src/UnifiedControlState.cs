@@ -38,43 +38,43 @@ namespace Calvetix.ChromeleonGCDriver.DriverEngine
 
         public void SetUCErrorState(UCIFUniqueID id, EDeviceErrorStates errorState)
         {
-            ControlState s = _controlStates.FirstOrDefault(one => one.IsThis(id));
-            if(s == null)
+            ControlState controlState = _controlStates.FirstOrDefault(one => one.IsThis(id));
+            if(controlState == null)
             {
                 return;
             }
-            s.SetUCErrorState(errorState);
+            controlState.SetUCErrorState(errorState);
         }
 
         public void SetUCReadyState(UCIFUniqueID id, EDeviceReadyStates readyState)
         {
-            ControlState s = _controlStates.FirstOrDefault(one => one.IsThis(id));
-            if (s == null)
+            ControlState controlState = _controlStates.FirstOrDefault(one => one.IsThis(id));
+            if (controlState == null)
             {
                 return;
             }
-            s.SetUCReadyState(readyState);
+            controlState.SetUCReadyState(readyState);
         }
         public void SetUCRunState(UCIFUniqueID id, EDeviceRunStates runState)
         {
-            ControlState s = _controlStates.FirstOrDefault(one => one.IsThis(id));
-            if (s == null)
+            ControlState controlState = _controlStates.FirstOrDefault(one => one.IsThis(id));
+            if (controlState == null)
             {
                 return;
             }
-            s.SetUCRunState(runState);
+            controlState.SetUCRunState(runState);
             UpdateUnifiedRunState();
         }
         public void SetUCConnectionState(UCIFUniqueID id, EDeviceConnectionStates connectionState)
         {
-            ControlState s = _controlStates.FirstOrDefault(one => one.IsThis(id));
-            if (s == null)
+            ControlState controlState = _controlStates.FirstOrDefault(one => one.IsThis(id));
+            if (controlState == null)
             {
                 return;
             }
             // Capture the old unified flag before recomputing, so a drop from all-online to
             // not-all-online raises exactly one lost-communication notice.
-            bool isNowConnected = s.SetUCConnectionState(connectionState);
+            bool isNowConnected = controlState.SetUCConnectionState(connectionState);
             bool isJustLostedCOM = _isConnected && !isNowConnected;
 
             UpdateUnifiedConnectionState();
