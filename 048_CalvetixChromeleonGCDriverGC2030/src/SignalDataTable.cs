@@ -121,11 +121,11 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
             if (_showEnableColumn)
             {
                 // The factor is stored as formatted text; GetFactor parses it back.
-                newRow = Rows.Add(signal.SignalID, signal.Enabled, deviceName, signal.Name, signal.Unit, ValidationTools.GetSignalsFactorString((decimal)(double)signal.Factor));
+                newRow = Rows.Add(signal.SignalID, signal.Enabled, deviceName, signal.Name, signal.Unit, ValidationTools.GetSignalsFactorString((decimal)signal.Factor));
             }
             else
             {
-                newRow = Rows.Add(signal.SignalID, deviceName, signal.Name, signal.Unit, ValidationTools.GetSignalsFactorString((decimal)(double)signal.Factor));
+                newRow = Rows.Add(signal.SignalID, deviceName, signal.Name, signal.Unit, ValidationTools.GetSignalsFactorString((decimal)signal.Factor));
             }
         
             return newRow;
