@@ -14,7 +14,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
         {
             // Inlet counter; numbering counts only modules present, so with only Inj2 and Inj4
             // installed they become Inlet_1 and Inlet_2.
-            int num = 1;
+            int inletNumber = 1;
 
             //Inlet
             for (int i = 1; i <= 4; i++)
@@ -24,7 +24,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
                 {
                     // Dictionary.Add throws on a duplicate key; each ID is looked up once per
                     // group, so only the first matching module is named.
-                    this._defaultNameTable.Add(target.LogicalDeviceID, "Inlet_" + num.ToString()); num++;
+                    this._defaultNameTable.Add(target.LogicalDeviceID, "Inlet_" + inletNumber.ToString()); inletNumber++;
                 }
             }
 

@@ -274,8 +274,8 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
 					continue;
 				}
 
-				List<GCModuleInfo> temp = tracer.GetModulesInfo();
-				foreach (var oneinfo in temp)
+				List<GCModuleInfo> modulesInfo = tracer.GetModulesInfo();
+				foreach (var oneinfo in modulesInfo)
 				{
 					// Every module from the same config interface shares one UCIFUniqueID. The
 					// list can hold several entries per key.
