@@ -432,7 +432,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
                 // not outlive the update.
                 foreach (ConfiguredUCIF<IUCControlIFBase> oneControlIF in controlIFs)
                 {
-                    Object obj = oneControlIF.UCIF as Object;
+                    Object obj = oneControlIF.UCIF;
                     if (obj is IDisposable disposableObj)
                     {
                         disposableObj.Dispose();
@@ -471,7 +471,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Configuration
 
             foreach (ConfiguredUCIF<IUCControlIFBase> oneControlIF in controlIFs)
             {
-                Object obj = oneControlIF.UCIF as Object;
+                Object obj = oneControlIF.UCIF;
                 if (obj is IDisposable disposableObj)
                 {
                     disposableObj.Dispose();
