@@ -42,16 +42,16 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.Driver {
 
       // A missing resource, or one that is not an integer key value, gives 0 rather than failing,
       // so a partial status still produces an object.
-      int p = progress != null ? progress.Value : 0;
+      int progressValue = progress != null ? progress.Value : 0;
       // Seconds are converted to minutes as a double so fractions survive, for example 90 seconds
       // gives 1.5 minutes; integer division would give 1.
-      double r = remain != null ? System.Convert.ToDouble( remain.Value ) / 60 : 0;
-      double t = totalTime != null ? System.Convert.ToDouble( totalTime.Value ) / 60 : 0;
+      double remainMinutes = remain != null ? System.Convert.ToDouble( remain.Value ) / 60 : 0;
+      double totalMinutes = totalTime != null ? System.Convert.ToDouble( totalTime.Value ) / 60 : 0;
       // The constructor takes total time first, then remaining time, then progress, the reverse of
       // the order they are read.
-      UCSystemCheckStatus z = new UCSystemCheckStatus( t, r, p );
+      UCSystemCheckStatus systemCheckStatus = new UCSystemCheckStatus( totalMinutes, remainMinutes, progressValue );
 
-      return z;
+      return systemCheckStatus;
     }
 
     private string _progressID = string.Empty;
