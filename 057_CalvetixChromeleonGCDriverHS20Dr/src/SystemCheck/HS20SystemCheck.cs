@@ -453,8 +453,8 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
                 doc.XmlResolver = null;
                 doc.Load(filePath);
 
-                ExtSysCheckReport x = new ExtSysCheckReport(XElement.Load(filePath));
-                var latestDate = x.GetLastStartDateInLocal();
+                ExtSysCheckReport report = new ExtSysCheckReport(XElement.Load(filePath));
+                var latestDate = report.GetLastStartDateInLocal();
                 // The copy is named from the report's own start date, e.g.
                 // SystemCheck_2020_01_31_14_05_09.gscx; a second report with the same start time
                 // overwrites that copy.

@@ -83,15 +83,15 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver.SystemCheck
         private void OnSetIntProperty(SetPropertyEventArgs args)
         {
             // Assumes the event carries int arguments; other argument types would throw here.
-            SetIntPropertyEventArgs a = args as SetIntPropertyEventArgs;
-            IIntProperty p = a.Property as IIntProperty;
-            p.Update(a.NewValue);
+            SetIntPropertyEventArgs intArgs = args as SetIntPropertyEventArgs;
+            IIntProperty intProperty = intArgs.Property as IIntProperty;
+            intProperty.Update(intArgs.NewValue);
         }
 
         private void OnSetOperatorProperty(SetPropertyEventArgs args)
         {
-            SetStringPropertyEventArgs a = args as SetStringPropertyEventArgs;
-            _operator.Update(a.NewValue);
+            SetStringPropertyEventArgs stringArgs = args as SetStringPropertyEventArgs;
+            _operator.Update(stringArgs.NewValue);
         }
 
         private void OnPreflightSetAction(SetPropertyEventArgs args)
