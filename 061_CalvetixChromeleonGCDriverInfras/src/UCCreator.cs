@@ -42,7 +42,7 @@ namespace Calvetix.ChromeleonGCDriver.Infrastructure
                 return null;
             }
 
-            Object obj = null;
+            Object ucObject = null;
 
             try
             {
@@ -62,16 +62,16 @@ namespace Calvetix.ChromeleonGCDriver.Infrastructure
 
                 if (null != objectHandle)
                 {
-                    obj = objectHandle.Unwrap();
+                    ucObject = objectHandle.Unwrap();
                 }
             }
             catch (Exception e)
             {
                 _logger.LogMessage(EAuditLevel.Error, "Failed to create UC object. An exception occured.", e);
-                obj = null;
+                ucObject = null;
             }
 
-            return obj;
+            return ucObject;
         }
 
         public Object CreateAutoConfigIF()
@@ -101,16 +101,16 @@ namespace Calvetix.ChromeleonGCDriver.Infrastructure
             // The combined component wins; the plain module is tried only when no combined one is
             // created. A missing combined module is logged as an error even when the plain module
             // then succeeds.
-            var obj = CreateCombinedConfigIF(moduleID);
+            var combinedConfigIF = CreateCombinedConfigIF(moduleID);
 
-            return (null == obj) ? CreateConfigIF(moduleID) : obj;
+            return (null == combinedConfigIF) ? CreateConfigIF(moduleID) : combinedConfigIF;
         }
 
         public Object CreateConfigUIorCombinedConfigUI(String moduleID)
         {
-            var obj = CreateCombinedConfigUI(moduleID);
+            var combinedConfigUI = CreateCombinedConfigUI(moduleID);
 
-            return (null == obj) ? CreateConfigUI(moduleID) : obj;
+            return (null == combinedConfigUI) ? CreateConfigUI(moduleID) : combinedConfigUI;
         }
 
         public Object CreateConfigIForCombinedConfigIFByAutoConfigID(String autoConfigID)
