@@ -81,7 +81,7 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
       configIF.GetModuleConfigurations(ref moduleConfigs);
       List<IDeviceSettings> subDeviceInstrumentStatements = new List<IDeviceSettings>();
 
-      int num = 0;//サブモジュールの数
+      int subModuleCount = 0;//サブモジュールの数
       foreach (var moduleConfig in moduleConfigs)
       {
         if (moduleConfig == null) continue;
@@ -90,11 +90,11 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
         string autoConfigID = PackageDefinisionHelper.AutoConfigIDFromModuleID(package, id);
         // Each sub-device gets the parent order plus its position among non-null modules, e.g.
         // parent order 3 gives 3, 4, 5 for three modules.
-        var deviceSettings = this._deviceSettingFactory.CreateDeviceSettings(this._packageKey, id, moduleConfig.ModuleConfiguration, autoConfigID, this._settings.DeviceName, this._settings.DeviceOrder + num);
+        var deviceSettings = this._deviceSettingFactory.CreateDeviceSettings(this._packageKey, id, moduleConfig.ModuleConfiguration, autoConfigID, this._settings.DeviceName, this._settings.DeviceOrder + subModuleCount);
 
         // Parent signal settings for this module replace the factory defaults.
         UpdateSubDeviceSignal(deviceSettings, id);
-        num++;
+        subModuleCount++;
         var configIFBase = ucCollection.CreateConfigIF(id) as IUCConfigIFBase;
         if (configIFBase != null)
         {
@@ -127,10 +127,10 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
 
       for (int i = 0; i < subDeviceSignals.Count; ++i)
       {
-        var b = selesectedSignalSettings.Find(x => (x.ModuleID == subDeviceSignals[i].ModuleID && x.SignalID == subDeviceSignals[i].SignalID));
-        if (b != null)
+        var parentSignal = selesectedSignalSettings.Find(x => (x.ModuleID == subDeviceSignals[i].ModuleID && x.SignalID == subDeviceSignals[i].SignalID));
+        if (parentSignal != null)
         {
-          subDeviceSignals[i] = b;
+          subDeviceSignals[i] = parentSignal;
         }
       }
       // Assigned back so the setter runs even though the list was changed in place.
