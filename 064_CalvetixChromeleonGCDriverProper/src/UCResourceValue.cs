@@ -28,16 +28,16 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
             }
 
             // The first interface the key value implements decides which branch runs.
-            IUCKeyValueBool b = keyVal as IUCKeyValueBool;
-            if (null != b)
+            IUCKeyValueBool boolKeyValue = keyVal as IUCKeyValueBool;
+            if (null != boolKeyValue)
             {
-                object v = b.Value;
+                object boxedValue = boolKeyValue.Value;
                 try
                 {
                     // Casting from object unboxes without converting, so T must match the stored
                     // type exactly or be object; otherwise the cast throws and failure is
                     // returned.
-                    return new KeyValuePair<bool, T>(true, (T)v);
+                    return new KeyValuePair<bool, T>(true, (T)boxedValue);
                 }
                 catch
                 {
@@ -45,13 +45,13 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
                 }
 
             }
-            IUCKeyValueInt i = keyVal as IUCKeyValueInt;
-            if (null != i)
+            IUCKeyValueInt intKeyValue = keyVal as IUCKeyValueInt;
+            if (null != intKeyValue)
             {
-                object v = i.Value;
+                object boxedValue = intKeyValue.Value;
                 try
                 {
-                    return new KeyValuePair<bool, T>(true, (T)v);
+                    return new KeyValuePair<bool, T>(true, (T)boxedValue);
                 }
                 catch
                 {
@@ -59,13 +59,13 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
                 }
 
             }
-            IUCKeyValueDouble d = keyVal as IUCKeyValueDouble;
-            if (null != d)
+            IUCKeyValueDouble doubleKeyValue = keyVal as IUCKeyValueDouble;
+            if (null != doubleKeyValue)
             {
-                object v = d.Value;
+                object boxedValue = doubleKeyValue.Value;
                 try
                 {
-                    return new KeyValuePair<bool, T>(true, (T)v);
+                    return new KeyValuePair<bool, T>(true, (T)boxedValue);
                 }
                 catch
                 {
@@ -73,13 +73,13 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
                 }
 
             }
-            IUCKeyValueString s = keyVal as IUCKeyValueString;
-            if (null != s)
+            IUCKeyValueString stringKeyValue = keyVal as IUCKeyValueString;
+            if (null != stringKeyValue)
             {
-                object v = s.Value;
+                object boxedValue = stringKeyValue.Value;
                 try
                 {
-                    return new KeyValuePair<bool, T>(true, (T)v);
+                    return new KeyValuePair<bool, T>(true, (T)boxedValue);
                 }
                 catch
                 {
