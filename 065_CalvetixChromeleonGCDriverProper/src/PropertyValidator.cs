@@ -54,9 +54,9 @@ namespace Calvetix.ChromeleonGCDriver.PropertyValidator
         /// </summary>
         public void AddNoFormat(PropertyValueId id, string message) {
             //"{0}"とかは利用しない。Format文字列を作るだけ
-            string temp = string.Format(Messages.Error_Format, "{0}", message);
+            string errorFormat = string.Format(Messages.Error_Format, "{0}", message);
 
-            _errorList.Add(new KeyValuePair<PropertyValueId, string>(id, temp));
+            _errorList.Add(new KeyValuePair<PropertyValueId, string>(id, errorFormat));
         }
         public string ID { get { return _validatorID; } }
 
