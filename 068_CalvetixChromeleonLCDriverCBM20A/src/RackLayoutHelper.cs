@@ -37,9 +37,9 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
 
             IUCResources resource;
             (con as IUCResourcesProvider).GetResourceInterface(((UCResourceIdentifier.Config)).ToStringExt(), out resource);
-            IUCKeyValue obj;
-            resource.GetResourceProperty("Attribute_RackChangerInstalled", out obj);
-            IUCKeyValueBool keyvalue = obj as IUCKeyValueBool;
+            IUCKeyValue resourceValue;
+            resource.GetResourceProperty("Attribute_RackChangerInstalled", out resourceValue);
+            IUCKeyValueBool keyvalue = resourceValue as IUCKeyValueBool;
             // The changer layout needs both the installed attribute and the use setting to be
             // true; a missing or non-boolean property counts as false.
             if (keyvalue == null || !keyvalue.Value)
@@ -47,8 +47,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
                 return RackLayout.Normal;
             }
 
-            resource.GetResourceProperty("UseRackChanger", out obj);
-            keyvalue = obj as IUCKeyValueBool;
+            resource.GetResourceProperty("UseRackChanger", out resourceValue);
+            keyvalue = resourceValue as IUCKeyValueBool;
             if (keyvalue == null || !keyvalue.Value)
             {
                 return RackLayout.Normal;
