@@ -43,7 +43,7 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomConverters
                 return ConvertResult.NotFound(_targetddkID);
             }
 
-            double value = (double)target.Time;
+            double value = target.Time;
 
             IPropertyValueInternal pvConverted = new PropertyValue<double>(RESULT_UC_ID, value);
             return new ConvertResult(new List<IPropertyValueInternal>() { pvConverted });
