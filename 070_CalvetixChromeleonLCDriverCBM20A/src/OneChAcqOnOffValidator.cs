@@ -66,13 +66,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
         /// </summary>
         private ValidateResult TryGetValue<T>(List<IPropertyValueInternal> targetCollection, string ddkID, out T value)
         {
-            var obj = targetCollection.FirstOrDefault(one => one.ID == ddkID);
-            if (obj == null)
+            var propertyValue = targetCollection.FirstOrDefault(one => one.ID == ddkID);
+            if (propertyValue == null)
             {
                 value = default(T);
                 return ValidateResult.Missing(ddkID, false);
             }
-            if (!obj.TryGetValue(out value))
+            if (!propertyValue.TryGetValue(out value))
             {
                 return ValidateResult.Error(ddkID, false);
             }

@@ -139,16 +139,16 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.CustomValidators
                     return ValidateResult.Error(this._wavelengthIDNameTable[oneID], true);
                 }
 
-                bool value2 = (-UVWavelengthValidator20A.WAVELENGTH_EPSILON < UVWavelengthValidator20A.WAVELENGTH_THRESHOLD - valueCh);
+                bool wavelengthJudgeCh = (-UVWavelengthValidator20A.WAVELENGTH_EPSILON < UVWavelengthValidator20A.WAVELENGTH_THRESHOLD - valueCh);
 
                 // CH1 is in the low range but this channel is above 370 nm, so the channels
                 // disagree.
-                if (wavelengthJudgeCh1 && !value2)
+                if (wavelengthJudgeCh1 && !wavelengthJudgeCh)
                 {
                     return new ValidateResult(this._wavelengthIDNameTable[oneID], ValidateMessage.UV_WavelengthLessThan, true);
                 }
 
-                else if (!wavelengthJudgeCh1 && value2)
+                else if (!wavelengthJudgeCh1 && wavelengthJudgeCh)
                 {
                     return new ValidateResult(this._wavelengthIDNameTable[oneID], ValidateMessage.UV_WavelengthMoreThan, true);
                 }
