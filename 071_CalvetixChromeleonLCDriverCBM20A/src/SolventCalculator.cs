@@ -24,34 +24,34 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Driver
             _numberOfMobilePhasePortMap = new Dictionary<int, int>();
             _processIFMap = new Dictionary<int, IUCProcessIFMethod>();
             var ucCreator = new UCCreator(configuration.PackageKey);
-            foreach (IDeviceSettings d in configuration.DeviceSettingsList)
+            foreach (IDeviceSettings deviceSettings in configuration.DeviceSettingsList)
             {
                 // A combined device contributes one entry per sub-device, keyed by each
                 // sub-device's own order.
-                if (d is IDeviceSettingsCombined)
+                if (deviceSettings is IDeviceSettingsCombined)
                 {
-                    foreach (IDeviceSettings s in ((IDeviceSettingsCombined)d).GetSubDeviceSettings())
+                    foreach (IDeviceSettings subDeviceSettings in ((IDeviceSettingsCombined)deviceSettings).GetSubDeviceSettings())
                     {
-                        CheckNumberOfMobilePhase(ucCreator, s);
-                        IUCProcessIFMethod p = ucCreator.CreateProcessIF(s.ModuleID) as IUCProcessIFMethod;
-                        p.SetConfigSettings(s.CBMConfiguration);
+                        CheckNumberOfMobilePhase(ucCreator, subDeviceSettings);
+                        IUCProcessIFMethod iFMethod = ucCreator.CreateProcessIF(subDeviceSettings.ModuleID) as IUCProcessIFMethod;
+                        iFMethod.SetConfigSettings(subDeviceSettings.CBMConfiguration);
                         // Loading the default method settings first gives each process interface a
                         // complete method before any run's XML is applied.
-                        string def;
-                        p.GetDefaultMethodSettings(out def);
-                        p.SetMethodSettings(def);
-                        _processIFMap.Add(s.DeviceOrder, p);
+                        string defaultMethodValues;
+                        iFMethod.GetDefaultMethodSettings(out defaultMethodValues);
+                        iFMethod.SetMethodSettings(defaultMethodValues);
+                        _processIFMap.Add(subDeviceSettings.DeviceOrder, iFMethod);
                     }
                 }
                 else
                 {
-                    CheckNumberOfMobilePhase(ucCreator, d);
-                    IUCProcessIFMethod iFMethod = ucCreator.CreateProcessIF(d.ModuleID) as IUCProcessIFMethod;
-                    iFMethod.SetConfigSettings(d.CBMConfiguration);
+                    CheckNumberOfMobilePhase(ucCreator, deviceSettings);
+                    IUCProcessIFMethod iFMethod = ucCreator.CreateProcessIF(deviceSettings.ModuleID) as IUCProcessIFMethod;
+                    iFMethod.SetConfigSettings(deviceSettings.CBMConfiguration);
                     string defaultMethodValues;
                     iFMethod.GetDefaultMethodSettings(out defaultMethodValues);
                     iFMethod.SetMethodSettings(defaultMethodValues);
-                    _processIFMap.Add(d.DeviceOrder, iFMethod);
+                    _processIFMap.Add(deviceSettings.DeviceOrder, iFMethod);
                 }
             }
         }
