@@ -1090,7 +1090,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
                 IUCUVSpectra[] spectraList;
                 IUCUVSpectrumTraceDataInfo traceDataInfo = null;
-                var traceNum = (int)device.TraceNum;
+                var traceNum = device.TraceNum;
 
 
                 insControl.GetUVSpectrumRunTraceData(traceNum, out spectraList, out traceDataInfo);
@@ -1227,7 +1227,7 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 
                 IUCUVSpectra[] spectraList;
                 IUCUVSpectrumTraceDataInfo traceDataInfo = null;
-                var traceNum = (int)device.TraceNum;
+                var traceNum = device.TraceNum;
 
                 insControl.GetUVSpectrumRunTraceData(traceNum, out spectraList, out traceDataInfo);
 
