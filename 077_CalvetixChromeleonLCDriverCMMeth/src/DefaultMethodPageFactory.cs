@@ -99,11 +99,11 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
       // start from the same values. This is skipped if either could not be created.
       if (iFMethod != null && ui != null)
       {
-        string tmp;
-        iFMethod.GetDefaultMethodSettings(out tmp);
+        string defaultMethodSettings;
+        iFMethod.GetDefaultMethodSettings(out defaultMethodSettings);
 
-        ui.SetMethodSettings(tmp);
-        iFMethod.SetMethodSettings(tmp);
+        ui.SetMethodSettings(defaultMethodSettings);
+        iFMethod.SetMethodSettings(defaultMethodSettings);
       }
 
       MethodUIValueGetter valueGetter = new MethodUIValueGetter(deviceInformation.GetDeviceUID(),ui, iFMethod);
