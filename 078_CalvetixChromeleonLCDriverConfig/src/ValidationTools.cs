@@ -174,18 +174,18 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
         /// </summary>
         public static int GetSignalsFactorDigit(decimal val)
         {
-            int num = 0;            
+            int digitCount = 0;            
             foreach (var item in SIGNALFACTOR_DIGIT_DEF)
             {
                 decimal decEnd = item.Key;
                 if (val <= decEnd)
                 {
-                    num = item.Value;
+                    digitCount = item.Value;
                     break;
                 }
             }
 
-            return num;
+            return digitCount;
         }
 
         public static string GetSignalsFactorString(decimal val)
@@ -212,32 +212,32 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
             string errMsg_UnsuitableValue = Prop.UNSUITABLEVALUE;
             try
             {
-                decimal d = decimal.Parse(s);
+                decimal factor = decimal.Parse(s);
 
                 // range
-                if ((d < SIGNALSFACTOR_RANGE_MIN) || (SIGNALSFACTOR_RANGE_MAX < d))
+                if ((factor < SIGNALSFACTOR_RANGE_MIN) || (SIGNALSFACTOR_RANGE_MAX < factor))
                 {
                     // Builds the accepted range text from the same formatting, giving "0.001 -
                     // 1000".
-                    string s1 = string.Format("{0} - {1}",
+                    string rangeText = string.Format("{0} - {1}",
                         GetSignalsFactorString(SIGNALSFACTOR_RANGE_MIN),
                         GetSignalsFactorString(SIGNALSFACTOR_RANGE_MAX));
-                    errMsg_UnsuitableValue += "\n" + s1;
+                    errMsg_UnsuitableValue += "\n" + rangeText;
                     isOK = false;
                 }
                 else
                 {
                     // The value is rounded to the digits of its own band and then formatted again,
                     // for example 12.345 becomes 12.3 and 0.12345 becomes 0.123.
-                    int digit = GetSignalsFactorDigit(d);
+                    int digit = GetSignalsFactorDigit(factor);
 
                     // Round
-                    decimal d1 = decimal.Round(d, digit, MidpointRounding.AwayFromZero);
+                    decimal roundedFactor = decimal.Round(factor, digit, MidpointRounding.AwayFromZero);
 
                     // Format
-                    string s1 = GetSignalsFactorString(d1);
+                    string factorText = GetSignalsFactorString(roundedFactor);
 
-                    newValue = s1;
+                    newValue = factorText;
                 }
             }
             catch (Exception ex)
