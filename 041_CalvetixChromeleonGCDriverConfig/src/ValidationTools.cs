@@ -95,11 +95,11 @@ namespace Calvetix.ChromeleonGCDriver.ConfigUI
             bool valid = ValidateDeviceName(s, out errorMessage);
             if (valid)
             {
-                var u = s.ToUpper();
+                var upperName = s.ToUpper();
                 foreach (var dev in others)
                 {
-                    var v = dev.ToUpper();
-                    if (u == v)
+                    var upperOther = dev.ToUpper();
+                    if (upperName == upperOther)
                     {
                         valid = false;
                         errorMessage = Resources.SIGNALS_NAME_DUPLICATED;
@@ -132,11 +132,11 @@ namespace Calvetix.ChromeleonGCDriver.ConfigUI
 
             if (valid)
             {
-                var u = s.ToUpper();
+                var upperName = s.ToUpper();
                 foreach (var dev in others)
                 {
-                    var v = dev.ToUpper();
-                    if (u == v)
+                    var upperOther = dev.ToUpper();
+                    if (upperName == upperOther)
                     {
                         valid = false;
                         errorMessage = Resources.SIGNALS_NAME_DUPLICATED;
