@@ -52,9 +52,9 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
             _names = new string[MaxTimebaseCount];
             for (int i = 0; i < MaxTimebaseCount; i++)
             {
-                // For example, a mask of 6 sets bits 1 and 2, so n is 2 and then 4 matching that
-                // slot.
-                int n = 1 << i;
+                // For example, a mask of 6 sets bits 1 and 2, so slotBit is 2 and then 4
+                // matching that slot.
+                int slotBit = 1 << i;
                 string name = "timebaseName" + i.ToString();
                 string timebaseName = driver.Attribute(name).Value;
                 _names[i] = timebaseName;
@@ -63,7 +63,7 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
                 // 1.
                 if (_timebaseName == null)
                 {
-                    if ((_number & n) == n)
+                    if ((_number & slotBit) == slotBit)
                     {
                         _timebaseName = timebaseName;
                     }
