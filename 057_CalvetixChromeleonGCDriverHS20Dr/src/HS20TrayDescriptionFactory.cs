@@ -16,13 +16,13 @@ namespace Calvetix.ChromeleonGCDriver.HS20.Driver
 	{
 		public string CreateDescription(IDeviceSettings deviceSettings, System.Collections.Generic.List<ICMProperty> properties)
 		{
-			StringBuilder s = new StringBuilder();
+			StringBuilder description = new StringBuilder();
 			string trayType = "HS20";
 
             // The false argument asks for the non-automatic tray description.
-            s.Append(GetSingleTrayDescription(trayType, false));
+            description.Append(GetSingleTrayDescription(trayType, false));
 
-			return s.ToString();
+			return description.ToString();
 		}
 
 		private string GetSingleTrayDescription(string trayType, bool auto)
