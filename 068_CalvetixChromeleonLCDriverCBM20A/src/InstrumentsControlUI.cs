@@ -44,11 +44,11 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             UCCreator parts = new UCCreator(configuration.PackageKey);
 
             _offlineUI = parts.CreateOfflineAutoConfigUI() as IUCUIAutoConfig;
-            // The created UI must be both an IUCUIAutoConfig and a Control; otherwise c is null
-            // and setting Dock throws.
-            Control c = _offlineUI as Control;
-            c.Dock = DockStyle.Fill;
-            this.Controls.Add(c);
+            // The created UI must be both an IUCUIAutoConfig and a Control; otherwise
+            // offlineControl is null and setting Dock throws.
+            Control offlineControl = _offlineUI as Control;
+            offlineControl.Dock = DockStyle.Fill;
+            this.Controls.Add(offlineControl);
         }
 
         /// <summary>
