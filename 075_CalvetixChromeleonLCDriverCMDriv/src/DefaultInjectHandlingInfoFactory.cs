@@ -143,13 +143,13 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver
 				minValue = entriesList.First().InjectionVolume;
 				maxValue = entriesList.Last().InjectionVolume;
 
-				var d = new DecimalPlacesGetService();
+				var decimalPlacesService = new DecimalPlacesGetService();
 				// Precision comes from the step between the two smallest volumes; for example,
 				// volumes 0.1 and 0.2 give a step of 0.1. With a single entry, the volume itself
 				// is used.
 				decimalPlaces = entriesList.Count() > 1
-					? d.GetDecimalPlaces(entriesList[1].InjectionVolume - entriesList[0].InjectionVolume)
-					: d.GetDecimalPlaces(entriesList[0].InjectionVolume);
+					? decimalPlacesService.GetDecimalPlaces(entriesList[1].InjectionVolume - entriesList[0].InjectionVolume)
+					: decimalPlacesService.GetDecimalPlaces(entriesList[0].InjectionVolume);
 
 				return true;
 			}

@@ -498,23 +498,23 @@ namespace Calvetix.ChromeleonLCDriver.CMDriver.SystemCheck
                     return;
                 }
 
-                string s = systemCheckReport.CheckSummary.DateChecked;
+                string dateText = systemCheckReport.CheckSummary.DateChecked;
                 DateTime dt;
                 // Culture-dependent parsing is tried first; the exact US 12-hour format is the
                 // fallback. If both fail, the raw date text is used in the file name, e.g.
                 // 03/05/2024 01:02:03 PM becomes SystemCheck_2024_03_05_13_02_03.lscx.
-                if (DateTime.TryParse(s, out dt))
+                if (DateTime.TryParse(dateText, out dt))
                 {
                     // to yyyy_MM_dd_HH_mm_ss
-                    s = dt.ToString(_renameFormat);
+                    dateText = dt.ToString(_renameFormat);
                 }
-                else if (DateTime.TryParseExact(s, "MM/dd/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
+                else if (DateTime.TryParseExact(dateText, "MM/dd/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture, DateTimeStyles.None, out dt))
                 {
-                    s = dt.ToString(_renameFormat);
+                    dateText = dt.ToString(_renameFormat);
                 }
 
                 // rename file.
-                var tmpNameWithoutExtensioin = string.Format("{0}_{1}", _latestFileName, s);
+                var tmpNameWithoutExtensioin = string.Format("{0}_{1}", _latestFileName, dateText);
 
                 // set new file path
                 var newPath = System.IO.Path.Combine(rootFolder, tmpNameWithoutExtensioin + _fileExtension);
