@@ -190,10 +190,10 @@ namespace Calvetix.ChromeleonLCDriver.CMMethodUI
 
             if (parent.Type == SymbolType.Folder)
             {
-                StringBuilder s = new StringBuilder(parent.Name);
-                s.Append(".");
-                s.Append(target.Name);
-                return s.ToString();
+                StringBuilder fullName = new StringBuilder(parent.Name);
+                fullName.Append(".");
+                fullName.Append(target.Name);
+                return fullName.ToString();
             }
 
             return target.Name;
