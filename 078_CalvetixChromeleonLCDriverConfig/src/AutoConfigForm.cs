@@ -37,11 +37,11 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
             _ignoreModelNameList = ignoreModelNameList;
 
             //add AutoConfig_UI to the panel
-            var c = _autoConfigUI as Control;
+            var autoConfigControl = _autoConfigUI as Control;
             // A UI that is not a Control is still used through its interface but is not shown.
-            if (c != null)
+            if (autoConfigControl != null)
             {
-                _pnlAutoConfigUI.Controls.Add(c);
+                _pnlAutoConfigUI.Controls.Add(autoConfigControl);
             }
         }
         #endregion

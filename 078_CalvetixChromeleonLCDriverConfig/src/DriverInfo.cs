@@ -66,15 +66,15 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
 
             // XML文字列よりXLinqを初期化。
             XElement root = XElement.Parse( configuration );
-            // Only the first Driver child is read; if it is missing, e is null and the next line
-            // throws NullReferenceException.
-            XElement e = root.Element("Driver");
+            // Only the first Driver child is read; if it is missing, driverElement is null and the
+            // next line throws NullReferenceException.
+            XElement driverElement = root.Element("Driver");
 
             // 値取得。
-            _number = Int32.Parse( e.Attribute( "timebase" ).Value );
+            _number = Int32.Parse( driverElement.Attribute( "timebase" ).Value );
             
             // When configured is absent, _configured stays 0.
-            XAttribute attrConfigured = e.Attribute("configured");
+            XAttribute attrConfigured = driverElement.Attribute("configured");
             if (attrConfigured != null)
             {
                 _configured = Int32.Parse(attrConfigured.Value);
@@ -93,8 +93,8 @@ namespace Calvetix.ChromeleonLCDriver.ConfigurationUI
 
                 // タイムベース名取得。
                 string tag = "timebaseName" + i.ToString();
-                XElement nameElement = e.Element( tag );
-                string name = ( nameElement != null ) ? nameElement.Value : e.Attribute( tag ).Value;
+                XElement nameElement = driverElement.Element( tag );
+                string name = ( nameElement != null ) ? nameElement.Value : driverElement.Attribute( tag ).Value;
                 _names[ i ] = name;
 
                 // タイムベース名が取得されていなくて、マスクが一致していたら、
