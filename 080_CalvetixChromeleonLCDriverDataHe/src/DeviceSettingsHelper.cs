@@ -174,9 +174,9 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
                     if (info != null)
                     {
                         sigID = info.SignalID;
-                        SignalSettingsFromUC s = new SignalSettingsFromUC(
+                        SignalSettingsFromUC signalSettings = new SignalSettingsFromUC(
                             sigID, this.ID, i, SignalType.Chromatogram, chromInfo.TraceName, chromInfo.YAxisTitle, 1.0);
-                        ret.Add(s);
+                        ret.Add(signalSettings);
                     }
                 }
             }
@@ -199,9 +199,9 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
                     if (info != null)
                     {
                         sigID = info.SignalID;
-                        SignalSettingsFromUC s = new SignalSettingsFromUC(
+                        SignalSettingsFromUC signalSettings = new SignalSettingsFromUC(
                             sigID, this.ID, i, SignalType.Spectrum, specInfo.TraceName, specInfo.YAxisTitle, specInfo.XAxisTitle, 1.0);
-                        ret.Add(s);
+                        ret.Add(signalSettings);
                     }
                 }
             }
@@ -224,9 +224,9 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
                     if (info != null)
                     {
                         sigID = info.SignalID;
-                        SignalSettingsFromUC s = new SignalSettingsFromUC(
+                        SignalSettingsFromUC signalSettings = new SignalSettingsFromUC(
                             sigID, this.ID, i, SignalType.Aux, auxInfo.TraceName, auxInfo.YAxisTitle, 1.0);
-                        ret.Add(s);
+                        ret.Add(signalSettings);
                     }
                 }
             }

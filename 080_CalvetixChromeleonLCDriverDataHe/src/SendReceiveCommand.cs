@@ -45,11 +45,11 @@ namespace Calvetix.ChromeleonLCDriver.DataHelper
             {
                 return;
             }
-            XElement e = XElement.Parse(xml);
+            XElement rootElement = XElement.Parse(xml);
             _command = (SendReceiveCommandType)Enum.Parse(
-                typeof(SendReceiveCommandType), e.Element("Command").Attribute("id").Value);
-            _moduleID = e.Element("Command").Attribute("ModuleID").Value;
-            _arg = e.Element("Command").Value;
+                typeof(SendReceiveCommandType), rootElement.Element("Command").Attribute("id").Value);
+            _moduleID = rootElement.Element("Command").Attribute("ModuleID").Value;
+            _arg = rootElement.Element("Command").Value;
             
         }
 
