@@ -195,17 +195,17 @@ namespace Calvetix.ChromeleonGCDriver.DataConverter
         /// <returns>プロパティ値をあらわすXElement</returns>
         public XElement CreateXElement()
         {
-            XElement element1 = new XElement("ID", this._id);
-            XElement element2 = new XElement("Time", this._timeInMinuts);
-            XElement element3 = new XElement("IsTimeStep", this._isTimeStep);
+            XElement idElement = new XElement("ID", this._id);
+            XElement timeElement = new XElement("Time", this._timeInMinuts);
+            XElement isTimeStepElement = new XElement("IsTimeStep", this._isTimeStep);
 
             // 値が何型かXMLから再度DataModelに変換するは大変だったので、型をxmlに埋め込むことにした
-            XElement element4 = new XElement("Value", this._value);
+            XElement valueElement = new XElement("Value", this._value);
             // The type name is stored in the XML, for example "PropertyValue_Double", so a reader
             // can rebuild the right generic type.
-            XElement element5 = new XElement("Type", "PropertyValue_" + typeof(T).Name); 
+            XElement typeElement = new XElement("Type", "PropertyValue_" + typeof(T).Name); 
 
-            XElement element = new XElement("PropertyValue", (object[])new XElement[] { element1, element2, element3, element4, element5 });
+            XElement element = new XElement("PropertyValue", (object[])new XElement[] { idElement, timeElement, isTimeStepElement, valueElement, typeElement });
 
             return element;
         }
