@@ -172,8 +172,8 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
 
 			// Each combo gets its own list instance. Key is the display name and Value is the line
 			// number, read back through DataValue.
-			var list = new List<KeyValuePair<string, long>>();//{Name, Line}
-			var listl2 = new List<KeyValuePair<string, long>>();//{Name, Line}
+			var line1Items = new List<KeyValuePair<string, long>>();//{Name, Line}
+			var line2Items = new List<KeyValuePair<string, long>>();//{Name, Line}
 
 			foreach (KeyValuePair<int, string> kvItem in map)
 			{
@@ -182,8 +182,8 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
 				{
 					continue;
 				}
-				list.Add(new KeyValuePair<string, long>(kvItem.Value, (long)kvItem.Key));
-				listl2.Add(new KeyValuePair<string, long>(kvItem.Value, (long)kvItem.Key));
+				line1Items.Add(new KeyValuePair<string, long>(kvItem.Value, (long)kvItem.Key));
+				line2Items.Add(new KeyValuePair<string, long>(kvItem.Value, (long)kvItem.Key));
 			}
 
 			this._cbxLine1.DisplayMember = "Key";
@@ -191,8 +191,8 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
 			this._cbxLine2.DisplayMember = "Key";
 			this._cbxLine2.ValueMember = "Value";
 
-			this._cbxLine1.DataSource = list;
-			this._cbxLine2.DataSource = listl2;
+			this._cbxLine1.DataSource = line1Items;
+			this._cbxLine2.DataSource = line2Items;
 		}
 
 		/// <summary>

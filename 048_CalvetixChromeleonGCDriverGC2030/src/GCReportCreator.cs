@@ -146,11 +146,11 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
             ConfigSearchService service = new ConfigSearchService();
 
             List<ISignalSettings> sgnlSettings = service.GetAllChromSpectrumSettingsOrdered(config);
-            List<IDeviceSettings> deviceSettings2 = config.DeviceSettingsList;
+            List<IDeviceSettings> deviceSettingsList = config.DeviceSettingsList;
             // Each signal is tested against every device; a signal gets a section under each
             // device whose info provider claims it, so the section count is devices times matching
             // signals.
-            foreach (IDeviceSettings one in deviceSettings2)
+            foreach (IDeviceSettings one in deviceSettingsList)
             {
                 SignalParentInfoProvider infoProvider = config.GetSignalParentInfoProvider(one.ModuleID, one.DeviceOrder);
                 foreach (ISignalSettings sgnlSetting in sgnlSettings)
@@ -222,15 +222,15 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigUI
             topParamterType.Add(deviceName);
             if (parameterTypes != null)
             {
-                ParameterType paramType1 = parameterTypes.FirstOrDefault(one => one.ID == ParamIDSerialNo);
-                if (paramType1 != null)
-                    topParamterType.Add(ReportHelper.CreateParameterType(paramType1.ID, paramType1.Name, paramType1.Value));
-                ParameterType paramType2 = parameterTypes.FirstOrDefault(one => one.ID == ParamIDRomVer);
-                if (paramType2 != null)
-                    topParamterType.Add(ReportHelper.CreateParameterType(paramType2.ID, paramType2.Name, paramType2.Value));
-                ParameterType paramType3 = parameterTypes.FirstOrDefault(one => one.ID == ParamIDUnitID);
-                if (paramType3 != null)
-                    topParamterType.Add(ReportHelper.CreateParameterType(paramType3.ID, paramType3.Name, paramType3.Value));
+                ParameterType serialNoParam = parameterTypes.FirstOrDefault(one => one.ID == ParamIDSerialNo);
+                if (serialNoParam != null)
+                    topParamterType.Add(ReportHelper.CreateParameterType(serialNoParam.ID, serialNoParam.Name, serialNoParam.Value));
+                ParameterType romVersionParam = parameterTypes.FirstOrDefault(one => one.ID == ParamIDRomVer);
+                if (romVersionParam != null)
+                    topParamterType.Add(ReportHelper.CreateParameterType(romVersionParam.ID, romVersionParam.Name, romVersionParam.Value));
+                ParameterType unitIDParam = parameterTypes.FirstOrDefault(one => one.ID == ParamIDUnitID);
+                if (unitIDParam != null)
+                    topParamterType.Add(ReportHelper.CreateParameterType(unitIDParam.ID, unitIDParam.Name, unitIDParam.Value));
             }
             topParamterType.Add(ReportHelper.CreateParameterType("ConfigReportConmponentsID", "Installed component:", "")); 
             return topParamterType;
