@@ -341,8 +341,8 @@ namespace Calvetix.TalleDex.GCInstTool2
         {
             short slot = 0;
             short port = 0;
-            short[] array1 = new short[] {1, 4, 7, 10, 13, 16};	// ポート順序(1,4,7,10,13,16)
-            short[] array2 = new short[] {1, 2, 3, 4, 5, 6};	// ポート順序(1,2,3,4,5,6) 
+            short[] slotFirstPorts = new short[] {1, 4, 7, 10, 13, 16};	// ポート順序(1,4,7,10,13,16)
+            short[] slotNumbers = new short[] {1, 2, 3, 4, 5, 6};	// ポート順序(1,2,3,4,5,6) 
             int i;
             // Only ports 1 through 18 map to a slot. There are six slots of three ports each, so 6
             // × 3 = 18. Anything outside that range returns an empty name.
@@ -353,12 +353,12 @@ namespace Calvetix.TalleDex.GCInstTool2
             }
             for( i = 0; i < 6; i++ )
             {
-                // Each slot covers three consecutive ports starting at array1[i]. For example,
+                // Each slot covers three consecutive ports starting at slotFirstPorts[i]. For example,
                 // port 8 is in the slot that starts at 7, so slot is 3 and the offset is 1.
-                if( array1[i] <= nPort && nPort <= array1[i] + 2 )
+                if( slotFirstPorts[i] <= nPort && nPort <= slotFirstPorts[i] + 2 )
                 {
-                    slot = array2[i];
-                    port = (short)(nPort - array1[i]);
+                    slot = slotNumbers[i];
+                    port = (short)(nPort - slotFirstPorts[i]);
                     break;
                 }
             }
@@ -778,7 +778,7 @@ namespace Calvetix.TalleDex.GCInstTool2
         //*** MakeupPgmの有無 ***
         public bool IsExistMakeupPgmOnDetector(short nDetectorType, short nFlowUnitType, short nFlowUnitPort)
         {
-            bool flag = false;
+            bool exists = false;
             // These are the same exclusions as IsExistMakeupOnDetector, except for the TCD XL
             // rule. Makeup programs can therefore be offered where makeup itself is not.
             if ((Det_ID)nDetectorType != Det_ID.None && 
@@ -788,15 +788,15 @@ namespace Calvetix.TalleDex.GCInstTool2
                 (FlowUnitType)nFlowUnitType != FlowUnitType.DAPC_FPD &&
                 (FlowUnitType)nFlowUnitType != FlowUnitType.DAPC_BID)
             {
-                flag = true; 
+                exists = true; 
             }
-            return flag;
+            return exists;
         }
 
         //*** H2Pgmの有無 ***
         public bool IsExistH2PgmOnDetector(short nDetectorType, short nFlowUnitType, short nFlowUnitPort)
         {
-            bool flag = false;
+            bool exists = false;
 
             if (nDetectorType == (short)Det_ID.FID ||
                 nDetectorType == (short)Det_ID.FPD ||
@@ -804,19 +804,19 @@ namespace Calvetix.TalleDex.GCInstTool2
             {
                 if (nFlowUnitType != (short)FlowUnitType.None )
                 {
-                    flag = true;
+                    exists = true;
                 }
 
                     
             }
  
-            return flag;
+            return exists;
         }
 
         //*** AirPgmの有無 ***
         public bool IsExistAirPgmOnDetector(short nDetectorType, short nFlowUnitType, short nFlowUnitPort)
         {
-            bool flag = false;
+            bool exists = false;
 
             if (nDetectorType == (short)Det_ID.FID ||
                 nDetectorType == (short)Det_ID.FPD ||
@@ -825,40 +825,40 @@ namespace Calvetix.TalleDex.GCInstTool2
                 if (
 						nFlowUnitType != (short)FlowUnitType.None )
                 {
-                    flag = true;
+                    exists = true;
                 }
             }
-            return flag;
+            return exists;
         }
  
         //*** Tempの有無 ***
         //INJ2/AUX5でSPL・WBIonly以外の時のみ有効
         public bool IsExistTempPgmOnInjPort(short nDeviceID, short nHeatPort, short nInjType)
         {
-            bool flag = false;
+            bool exists = false;
             // Ports not listed, including INJ1 and DET1, return false.
             switch (nHeatPort)
             {
                 case (short)HeaterPort.INJ1:
-                    flag = false;
+                    exists = false;
                     break;
                 case (short)HeaterPort.INJ2:    // INJ2
                 case (short)HeaterPort.AUX5:    // AUX5
                     // SPL・WBIonly時は無効
                     if ((Int16)Inj_ID.SPL == nInjType || (Int16)Inj_ID.WBI == nInjType)
                     {
-                        flag = false;
+                        exists = false;
                     }
                     else
                     {
-                        flag = true;
+                        exists = true;
                     }
                     break;
                 // どちらも該当しない
                 case (short)HeaterPort.DET1:
                     break;
             }
-            return flag;
+            return exists;
         }
 
         //*** 温調のパワー制御有無 ***
