@@ -827,12 +827,12 @@ namespace Calvetix.BELRARO.VirtualMode
             ModuleAutoConfigurationUI w_moduleAutoConfigurationUI = ModuleAutoConfigurationUI.CreateModuleAutoConfigurationUI(moduleInformation);
             // The insertion row defaults to the end of the table.
             int w_minimumInsertIndex = moduleTable.Controls.Count;
-            foreach (object obj in moduleTable.Controls)
+            foreach (object control in moduleTable.Controls)
             {
-                ModuleAutoConfigurationUI w_tmpModuleAutoConfigurationUI = obj as ModuleAutoConfigurationUI;
+                ModuleAutoConfigurationUI w_tmpModuleAutoConfigurationUI = control as ModuleAutoConfigurationUI;
                 // The new row goes above the first existing row with a larger ModuleID, so rows
                 // stay in ascending ModuleID order. Equal IDs go after the existing ones.
-                if (obj == null || moduleInformation.ModuleID >= w_tmpModuleAutoConfigurationUI.ModuleID) { continue; }
+                if (control == null || moduleInformation.ModuleID >= w_tmpModuleAutoConfigurationUI.ModuleID) { continue; }
                 TableLayoutPanelCellPosition position = moduleTable.GetPositionFromControl(w_tmpModuleAutoConfigurationUI);
 
                 if (position.Row < w_minimumInsertIndex)

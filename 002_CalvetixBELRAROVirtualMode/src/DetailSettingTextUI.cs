@@ -47,16 +47,16 @@ namespace Calvetix.BELRARO.VirtualMode
 		public override void GetData()
 		{
 			
-			object o = null;
+			object convertedValue = null;
 			string message = "";
 
             // The converted value, not the raw text, is stored: "12.7" on an Integer setting
             // becomes 12.
-            if (_detailData.ValidateData(_textBox.Text, out o, out message) == false)
+            if (_detailData.ValidateData(_textBox.Text, out convertedValue, out message) == false)
             {
                 base.GetData();
             }
-            this._detailData.SetValue(o);
+            this._detailData.SetValue(convertedValue);
 		}
 
 		/// <summary>
@@ -66,10 +66,10 @@ namespace Calvetix.BELRARO.VirtualMode
         public override bool ValidateData()
 		{
 			
-			object o = null;
+			object convertedValue = null;
 			string message = "";
 
-			bool result = this._detailData.ValidateData(this._textBox.Text, out o, out message);
+			bool result = this._detailData.ValidateData(this._textBox.Text, out convertedValue, out message);
 			if (result)
 			{
 				// An empty message clears the error icon beside the text box.
