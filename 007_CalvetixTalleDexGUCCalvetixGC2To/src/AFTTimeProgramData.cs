@@ -296,48 +296,48 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
                     //event order 
                     //Tim
                     AFTTimeProgramLineData lineData = listData[i - 1];
-                    object obj;
+                    object cellValue;
 
                     // A start time of 0 is written as 0.01; Initialize maps 0.01 back to 0 when it
                     // reads the program.
                     if (AFTTimeProgramData.IsEqualDouble(lineData.StartTime, 0.0))
                     {
                         //zero is not specified
-                        obj = (float)0.01;
+                        cellValue = (float)0.01;
                     }
                     else
                     {
-                        obj = lineData.StartTime;
+                        cellValue = lineData.StartTime;
                     }
                     // Each row holds four cells in the fixed order Tim, Dev, Ev, Val, and the
                     // reader depends on this layout.
-                    pIGUD_TimeProgram.AddValue(i, "Tim", "", obj);
-                    pIGUD_TimeProgram.SetTime(i, (float)obj);
-                    obj = null;
+                    pIGUD_TimeProgram.AddValue(i, "Tim", "", cellValue);
+                    pIGUD_TimeProgram.SetTime(i, (float)cellValue);
+                    cellValue = null;
 
                     //dev
-                    obj = _devNum;
-                    pIGUD_TimeProgram.AddValue(i, "Dev", "", obj);
-                    obj = null;
+                    cellValue = _devNum;
+                    pIGUD_TimeProgram.AddValue(i, "Dev", "", cellValue);
+                    cellValue = null;
 
                     //Ev
-                    obj = (Int16)_eveNum;
-                    pIGUD_TimeProgram.AddValue(i, "Ev", "", obj);
-                    obj = null;
+                    cellValue = (Int16)_eveNum;
+                    pIGUD_TimeProgram.AddValue(i, "Ev", "", cellValue);
+                    cellValue = null;
 
                     //value
                     if (lineData.DetID == _swFIRST)
                     {
-                        obj = _valueFirst;
+                        cellValue = _valueFirst;
                     }
                     else
                     {
-                        obj = _valueSecond;
+                        cellValue = _valueSecond;
                     }
                     // Only the row's start value is written; the switch direction is encoded by
                     // how consecutive rows alternate between -110 and 110.
-                    pIGUD_TimeProgram.AddValue(i, "Val", "", obj);
-                    obj = null;
+                    pIGUD_TimeProgram.AddValue(i, "Val", "", cellValue);
+                    cellValue = null;
                 }
 
                 // The program's name, line, unit and program identity must be set from the ID

@@ -85,10 +85,10 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
             }
             set
             {
-                string temp = ((value == null) ? "" : value);
-                if (temp != _gumName)
+                string newName = ((value == null) ? "" : value);
+                if (newName != _gumName)
                 {
-                    _gumName = temp;
+                    _gumName = newName;
                     _changed = true;
                 }
             }
@@ -134,10 +134,10 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
             }
             set
             {
-                string temp = ((value == null) ? "" : value);
-                if (temp != _unitName)
+                string newName = ((value == null) ? "" : value);
+                if (newName != _unitName)
                 {
-                    _unitName = temp;
+                    _unitName = newName;
                     _changed = true;
                 }
             }
@@ -167,10 +167,10 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
             }
             set
             {
-                string temp = ((value == null) ? "" : value);
-                if (temp != _parameterName)
+                string newName = ((value == null) ? "" : value);
+                if (newName != _parameterName)
                 {
-                    _parameterName = temp;
+                    _parameterName = newName;
                     _changed = true;
                 }
             }

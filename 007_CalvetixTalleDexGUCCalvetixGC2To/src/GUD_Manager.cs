@@ -10,18 +10,18 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
         /// <summary>riid のインタフェースを持つ新しい空のオブジェクトを作成し、そのインタフェースポインタを返す</summary>
         public void New(ref Guid riid, ref IntPtr ppvObject)
         {
-            object obj;
+            object newObject;
             if (riid == typeof(IGUD_TimeProgram).GUID)
             {
-                obj = new GUD_TimeProgram();
+                newObject = new GUD_TimeProgram();
             }
             else if (riid == typeof(IGUD_TimeProgramLineData).GUID)
             {
-                obj = new GUD_TimeProgramLineData();
+                newObject = new GUD_TimeProgramLineData();
             }
             else if (riid == typeof(IGUD_TimeProgramData).GUID)
             {
-                obj = new GUD_TimeProgramData();
+                newObject = new GUD_TimeProgramData();
             }
             else
             {
@@ -30,7 +30,7 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
                 Marshal.ThrowExceptionForHR(unchecked((int)0x80004002));
                 return;
             }
-            ppvObject = Marshal.GetIUnknownForObject(obj);
+            ppvObject = Marshal.GetIUnknownForObject(newObject);
         }
     }
 

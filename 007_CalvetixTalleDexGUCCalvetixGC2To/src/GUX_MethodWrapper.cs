@@ -51,13 +51,13 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
             {
                 // Marshal.GetObjectForIUnknown returns a runtime callable wrapper. The interface
                 // query happens only at the cast below.
-                object o = Marshal.GetObjectForIUnknown(gucobj);
+                object gucObject = Marshal.GetObjectForIUnknown(gucobj);
 
                 // A failed cast throws InvalidCastException. It is traced and swallowed, so
                 // construction goes on with a null field.
                 try
                 {
-                    _gucMethod = (IGUC_Method)o;
+                    _gucMethod = (IGUC_Method)gucObject;
                 }
                 catch (Exception ex)
                 {
@@ -71,10 +71,10 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
             if (IntPtr.Zero != gummobj)
             {
                 // The cast below does the query for IGUMM_Method on this wrapper.
-                object o = Marshal.GetObjectForIUnknown(gummobj);
+                object gummObject = Marshal.GetObjectForIUnknown(gummobj);
                 try
                 {
-                    _gummMethod = (IGUMM_Method)o;
+                    _gummMethod = (IGUMM_Method)gummObject;
                 }
                 catch (Exception ex)
                 {
