@@ -164,10 +164,10 @@ namespace Calvetix.TalleDex.GC2Def.NCBM{//[MKM]致かれた時間プログラム
             public void SetBytes(byte[] bytes, int startIndex){
                 _time = BitConverter.ToSingle(bytes, startIndex);
                 _device = BitConverter.ToUInt16(bytes,startIndex+4);
-                ushort tmp = BitConverter.ToUInt16(bytes,startIndex+6);
+                ushort funcCode = BitConverter.ToUInt16(bytes,startIndex+6);
                 // Enum.ToObject does not check the value, so an undefined code is kept as its
                 // number.
-                _func = (WSTimeProgramCode)Enum.ToObject(typeof(WSTimeProgramCode),tmp);
+                _func = (WSTimeProgramCode)Enum.ToObject(typeof(WSTimeProgramCode),funcCode);
                 _value = BitConverter.ToSingle(bytes,startIndex+8);
             }
         }
