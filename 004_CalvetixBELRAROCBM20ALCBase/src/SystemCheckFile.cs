@@ -58,9 +58,9 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
 				using (StreamReader sr = new StreamReader(path))
 				{
-					string str = sr.ReadToEnd();
+					string fileText = sr.ReadToEnd();
 
-					return SystemCheckMethodData.Parse(str);
+					return SystemCheckMethodData.Parse(fileText);
 				}
 			}
 			catch (IOException ioe)

@@ -3955,16 +3955,16 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public static string GetDigitText(object value)
             {
                 string ret = value.ToString();
-                double temp = 0;
+                double number = 0;
                 if (value is double)
                 {
-                    temp = Math.Round((double)value, 4, MidpointRounding.AwayFromZero);
-                    ret = string.Format("{0:f4}", temp);
+                    number = Math.Round((double)value, 4, MidpointRounding.AwayFromZero);
+                    ret = string.Format("{0:f4}", number);
                 }
-                else if (double.TryParse(value.ToString(), out temp))
+                else if (double.TryParse(value.ToString(), out number))
                 {
-                    temp = Math.Round(temp, 4, MidpointRounding.AwayFromZero);
-                    ret = string.Format("{0:f4}", temp);
+                    number = Math.Round(number, 4, MidpointRounding.AwayFromZero);
+                    ret = string.Format("{0:f4}", number);
                 }
                 return ret;
             }
