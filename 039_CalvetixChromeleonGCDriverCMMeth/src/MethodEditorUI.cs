@@ -136,8 +136,8 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor{
         void EditMethod_MethodValidationEvent( object sender, MethodValidationArgs e ) {
             // If the screen itself fails validation, saving is refused before any conversion is
             // tried.
-            bool flag = ValidateMethodUI();
-			if ( flag == false ) {
+            bool isScreenValid = ValidateMethodUI();
+			if ( isScreenValid == false ) {
 				string message = Messages.ValidateFailed;
                 e.AddErrorMessage( message, _page, this._configuration.GetModuleDisplayName() );
                 e.AllowSavingMethodWithErrors = false;

@@ -362,7 +362,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
                     // An initial step gives a value without time, and a timed step gives one with
                     // its minutes.
                     MethodTime time = value.Value.TimeStep.Time;
-                    bool flag = time.IsInitial;
+                    bool isInitial = time.IsInitial;
                     double minutes = time.Minutes;
                     if (value.Value is IPropertyStep)
                     {
@@ -385,26 +385,26 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
                                 // even number, so 2.5 becomes 2.
                                 if (valueType != null && valueType.Digits == 0)
                                 {
-                                    int num = Convert.ToInt32(symbolValue.Value.Value);
-                                    PropertyValue<int> propertyValue5 = (flag ? new PropertyValue<int>(value.Key, num) : new PropertyValue<int>(value.Key, minutes, num));
-                                    internalValues.Add(propertyValue5);
+                                    int intValue = Convert.ToInt32(symbolValue.Value.Value);
+                                    PropertyValue<int> intPropertyValue = (isInitial ? new PropertyValue<int>(value.Key, intValue) : new PropertyValue<int>(value.Key, minutes, intValue));
+                                    internalValues.Add(intPropertyValue);
                                     continue;
                                 }
                                 else
                                 {
-                                    PropertyValue<double> propertyValue3 = (flag ? new PropertyValue<double>(value.Key, symbolValue.Value.Value) : new PropertyValue<double>(value.Key, minutes, symbolValue.Value.Value));
-                                    internalValues.Add(propertyValue3);
+                                    PropertyValue<double> doublePropertyValue = (isInitial ? new PropertyValue<double>(value.Key, symbolValue.Value.Value) : new PropertyValue<double>(value.Key, minutes, symbolValue.Value.Value));
+                                    internalValues.Add(doublePropertyValue);
                                 }
                             }
                         }
                         if (iPropertyStep.SymbolValue is IStringSymbolValue)
                         {
-                            IStringSymbolValue symbolValue1 = iPropertyStep.SymbolValue as IStringSymbolValue;
+                            IStringSymbolValue stringSymbolValue = iPropertyStep.SymbolValue as IStringSymbolValue;
                             // An empty or null string is sent as "BlankText" so that the value is
                             // never empty.
-                            string value1 = (string.IsNullOrEmpty(symbolValue1.Value) ? "BlankText" : symbolValue1.Value);
-                            PropertyValue<string> propertyValue4 = (flag ? new PropertyValue<string>(value.Key, value1) : new PropertyValue<string>(value.Key, minutes, value1));
-                            internalValues.Add(propertyValue4);
+                            string stringValue = (string.IsNullOrEmpty(stringSymbolValue.Value) ? "BlankText" : stringSymbolValue.Value);
+                            PropertyValue<string> stringPropertyValue = (isInitial ? new PropertyValue<string>(value.Key, stringValue) : new PropertyValue<string>(value.Key, minutes, stringValue));
+                            internalValues.Add(stringPropertyValue);
                         }
                     }
                     // A property step with a null numeric value, or a step of another type, gives
@@ -413,8 +413,8 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
                     {
                         continue;
                     }
-                    PropertyValue<int> propertyValue6 = (flag ? new PropertyValue<int>(value.Key, 1) : new PropertyValue<int>(value.Key, minutes, 1));
-                    internalValues.Add(propertyValue6);
+                    PropertyValue<int> commandPropertyValue = (isInitial ? new PropertyValue<int>(value.Key, 1) : new PropertyValue<int>(value.Key, minutes, 1));
+                    internalValues.Add(commandPropertyValue);
                 }
             }
             return internalValues;
