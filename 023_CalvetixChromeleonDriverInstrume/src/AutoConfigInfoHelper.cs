@@ -116,10 +116,10 @@ namespace Calvetix.ChromeleonDriver.InstrumentDomain
         public static List<AutoConfigInfo> ArrayToList(string[] ids, string[] settings)
         {
             // As in GetOutputString, settings must have at least as many entries as ids.
-            int num = ids.Count();
+            int count = ids.Count();
             List<AutoConfigInfo> infos = new List<AutoConfigInfo>();
 
-            for (int i = 0; i < num; i++)
+            for (int i = 0; i < count; i++)
             {
                 infos.Add(new AutoConfigInfo(ids[i], settings[i]));
             }
