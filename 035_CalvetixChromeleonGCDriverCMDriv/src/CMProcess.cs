@@ -509,10 +509,10 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
 			// Takes the timed key of the command and replaces its last segment with AcqOn or
 			// AcqOff, so both commands go to the same channel path.
 			string ddkKey = GetStrictDDKKey(_symbols.First(symbol => symbol.Symbol == commandStep.Command).DDKKey, false);
-			var tmp = ddkKey.Split(_pathSeparator);
-			tmp[tmp.Length - 1] = isAcqOn ? "AcqOn" : "AcqOff";
+			var segments = ddkKey.Split(_pathSeparator);
+			segments[segments.Length - 1] = isAcqOn ? "AcqOn" : "AcqOff";
 			var path = "";
-			foreach (var one in tmp)
+			foreach (var one in segments)
 				path += _pathSeparator + one;
 			path = path.Trim(_pathSeparator);
 

@@ -491,8 +491,8 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 			{
 				return "";
 			}
-			var temp = element.Element(nodeName);
-			if (temp == null)
+			var child = element.Element(nodeName);
+			if (child == null)
 			{
 				return "";
 			}
