@@ -30,13 +30,13 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverProperty
 		public SignalInfo(ISignalSettings signalSettings)
 		{
 			_signalSettings = signalSettings;
-			var temp = signalSettings as ISignalSettingsIdentification;
-			if(temp == null){ return; }
+			var identification = signalSettings as ISignalSettingsIdentification;
+			if(identification == null){ return; }
 			
 			// Each value from the settings replaces a default only when it is present.
-			_minValue = temp.MinValue ?? _minValue;
-			_maxValue = temp.MaxValue ?? _maxValue;
-			_digit = temp.Digit ?? _digit;
+			_minValue = identification.MinValue ?? _minValue;
+			_maxValue = identification.MaxValue ?? _maxValue;
+			_digit = identification.Digit ?? _digit;
 		}
 
 		public ITypeDouble CreateSingnalDDKType(IDDK ddk)
