@@ -67,7 +67,7 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
         {
             // Only lines 1 and 2 are accepted; any other line leaves the object uninitialized with
             // an empty list and no exception.
-            if (line < (Int16)1 || line > (Int16)2)
+            if (line < 1 || line > 2)
             {
                 //Nothing to do.
                 return;

@@ -148,14 +148,14 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
             {
                 if (_gucConfig != null)
                 {
-                    _gucConfig.GetParameter((string)bstrParamID, out pvtValue);
+                    _gucConfig.GetParameter(bstrParamID, out pvtValue);
                 }
             }
             else
             {
                 if (_gummConfig != null)
                 {
-                    _gummConfig.GetParameter((string)bstrParamID, out pvtValue);
+                    _gummConfig.GetParameter(bstrParamID, out pvtValue);
                 }
             }
         }
@@ -171,14 +171,14 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
             {
                 if (_gucConfig != null)
                 {
-                    _gucConfig.SetParameter((string)bstrParamID, vtValue);
+                    _gucConfig.SetParameter(bstrParamID, vtValue);
                 }
             }
             else
             {
                 if (_gummConfig != null)
                 {
-                    _gummConfig.SetParameter((string)bstrParamID, vtValue);
+                    _gummConfig.SetParameter(bstrParamID, vtValue);
                 }
             }
         }
@@ -198,7 +198,7 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
                 {
                     try
                     {
-                        _gucConfig.IsParamValid((string)bstrParamID, vtValue, out pbstrMsg);
+                        _gucConfig.IsParamValid(bstrParamID, vtValue, out pbstrMsg);
                     }
                     catch (Exception ex)
                     {
@@ -212,7 +212,7 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
                 {
                     try
                     {
-                        _gummConfig.IsParamValid((string)bstrParamID, vtValue, out pbstrMsg);
+                        _gummConfig.IsParamValid(bstrParamID, vtValue, out pbstrMsg);
                     }
                     catch (Exception ex)
                     {
@@ -298,7 +298,7 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
                 {
                     try
                     {
-                        _gucConfig.GetParamRange((string)bstrParamID, out pnParamRangeMode, out ppsaListValue, out ppsaMinMaxStepValue, out pvtXMLRange, out pvtDefault);
+                        _gucConfig.GetParamRange(bstrParamID, out pnParamRangeMode, out ppsaListValue, out ppsaMinMaxStepValue, out pvtXMLRange, out pvtDefault);
                     }
                     catch (Exception ex)
                     {
