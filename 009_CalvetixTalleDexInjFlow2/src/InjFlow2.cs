@@ -583,7 +583,7 @@ namespace Calvetix.TalleDex.InjFlow2
             _carFlow = carFlow;
             _carVelocity = carVelocity;
             _purgeFlow = purgeFlow;
-            _splitFlow = (Int16)0;
+            _splitFlow = 0;
 
             // The backup copies start equal to the initial settings, so the first failed
             // recalculation returns to exactly these.
@@ -593,7 +593,7 @@ namespace Calvetix.TalleDex.InjFlow2
             _carFlow_prev = _carFlow;
             _carVelocity_prev = _carVelocity;
             _purgeFlow_prev = _purgeFlow;
-            _splitFlow_prev = (Int16)0;
+            _splitFlow_prev = 0;
 
             return true;
         }
