@@ -157,7 +157,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
         public void UpdateFinishState()
         {
             this._message.Update((int)SystemCheckState.Idle);
-            this._totalProgress.Update((int)(100));
+            this._totalProgress.Update(100);
             this._remainTime.Update(0);
 
             for (int i = 0; i < this._keys.Count; i++)
