@@ -2130,8 +2130,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 // The bool becomes 1 or 0 so that GetValueText can use it as an index into
                 // POWER_ON_OFF, in the same way as the lamp command.
-                int v = (Temperature == true) ? 1 : 0;
-                return v;
+                return (Temperature == true) ? 1 : 0;
             }
             public override float GetSingle()
             {
