@@ -140,8 +140,7 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
             rcControl.SetConnectionInfo(connectionInfo);
             // The provider is the control object itself, reached through a cast. If that cast
             // fails, the provider is null and the later resource lookups fail.
-            IUCResourcesProvider rcResourceProvider = (rcControl as IUCResourcesProvider);
-            return rcResourceProvider;
+            return rcControl as IUCResourcesProvider;
         }
 
         /// <summary>
