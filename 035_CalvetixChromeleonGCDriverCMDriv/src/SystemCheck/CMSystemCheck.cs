@@ -496,8 +496,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 			{
 				return "";
 			}
-			var value = element.Element(nodeName).Value;
-			return value;
+			return element.Element(nodeName).Value;
 		}
 
 
@@ -534,8 +533,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver.SystemCheck
 				_logger.LogMessage(EAuditLevel.Message, "SystemCheckReport is not correct.");
 				return null;
 			}
-			SystemCheckReport obj = seri.Deserialize(xmlReader) as SystemCheckReport;
-			return obj;
+			return seri.Deserialize(xmlReader) as SystemCheckReport;
 		}
 
 		#endregion
