@@ -103,8 +103,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverDevice
         /// </summary>
         public LoggingAndSystemAudit CreateDDKLogger(DriverLogger logger)
         {
-            LoggingAndSystemAudit wec = new LoggingAndSystemAudit(logger, _ddkDevice);
-            return wec;
+            return new LoggingAndSystemAudit(logger, _ddkDevice);
         }
 
         public string GetDDKDeviceName()
