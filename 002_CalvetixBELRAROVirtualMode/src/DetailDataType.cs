@@ -307,16 +307,16 @@ namespace Calvetix.BELRARO.VirtualMode
 			errorMessage = "";
 			// 戻り値に対して判定を行い、対象モジュールの検査を行うのは呼び元の責務とする
 			string message = value.ToString();
-			Decimal d = 0;
+			Decimal parsedNumber = 0;
 			switch (this.ValueType)
 			{
 				case EnumDeitalType.Integer:
-					if (Decimal.TryParse(value.ToString(), out d)
-						&& Decimal.Truncate(d) >= Int32.MinValue && Decimal.Truncate(d) <= Int32.MaxValue)
+					if (Decimal.TryParse(value.ToString(), out parsedNumber)
+						&& Decimal.Truncate(parsedNumber) >= Int32.MinValue && Decimal.Truncate(parsedNumber) <= Int32.MaxValue)
 					{
 						// The cast drops the fraction: "12.7" becomes 12. Text beyond the Int32
 						// range goes to the branch below.
-						newValues = (Int32)d;
+						newValues = (Int32)parsedNumber;
 						result = this.ValidateLimit((Int32)newValues, out errorMessage);
 					}
 					else
@@ -327,9 +327,9 @@ namespace Calvetix.BELRARO.VirtualMode
 					}
 					break;
 				case EnumDeitalType.Double:
-					if (Decimal.TryParse(value.ToString(), out d))
+					if (Decimal.TryParse(value.ToString(), out parsedNumber))
 					{
-						newValues = (Double)(Double)d;
+						newValues = (Double)(Double)parsedNumber;
 						result = this.ValidateLimit((Double)newValues, out errorMessage);
 					}
 					else
@@ -339,12 +339,12 @@ namespace Calvetix.BELRARO.VirtualMode
 					}
 					break;
 				case EnumDeitalType.Boolean:
-					Boolean b = false;
+					Boolean parsedBool = false;
 					// Only "True" or "False" in any letter case parse; anything else returns false
 					// with newValues null.
-					if (Boolean.TryParse(value.ToString(), out b))
+					if (Boolean.TryParse(value.ToString(), out parsedBool))
 					{
-						newValues = b;
+						newValues = parsedBool;
 						result = true;
 					}
 					break;
