@@ -329,7 +329,7 @@ namespace Calvetix.BELRARO.VirtualMode
 				case EnumDeitalType.Double:
 					if (Decimal.TryParse(value.ToString(), out parsedNumber))
 					{
-						newValues = (Double)(Double)parsedNumber;
+						newValues = (Double)parsedNumber;
 						result = this.ValidateLimit((Double)newValues, out errorMessage);
 					}
 					else
