@@ -321,7 +321,7 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
                     cellValue = null;
 
                     //Ev
-                    cellValue = (Int16)_eveNum;
+                    cellValue = _eveNum;
                     pIGUD_TimeProgram.AddValue(i, "Ev", "", cellValue);
                     cellValue = null;
 
