@@ -497,7 +497,7 @@ namespace Calvetix.TalleDex.InjFlow2
 
 				// Values within float epsilon of zero become exactly 0, which then fails the "> 0"
 				// test in Recalculate.
-				if (Math.Abs((double)px1) < DecimalPlacesService.FLOAT_EPSILON)
+				if (Math.Abs(px1) < DecimalPlacesService.FLOAT_EPSILON)
 				{
 					px1 = 0.0;
 				}
@@ -543,7 +543,7 @@ namespace Calvetix.TalleDex.InjFlow2
 				// in Recalculate.
 				px2 = Math.Sqrt(bunSi / bunBo) - this._pAtm;
 
-				if (Math.Abs((double)px2) < DecimalPlacesService.FLOAT_EPSILON)
+				if (Math.Abs(px2) < DecimalPlacesService.FLOAT_EPSILON)
 				{
 					px2 = 0.0;
 				}
@@ -576,7 +576,7 @@ namespace Calvetix.TalleDex.InjFlow2
 				// A px1 above _pIn makes bunBo negative, so recovery stays -1 and Recalculate
 				// clamps it to 0.
 				recovery = (bunSi / bunBo) * 100.0;
-				if (Math.Abs((double)recovery) < DecimalPlacesService.FLOAT_EPSILON)
+				if (Math.Abs(recovery) < DecimalPlacesService.FLOAT_EPSILON)
 				{
 					recovery = 0.0;
 				}
