@@ -188,7 +188,7 @@ namespace Calvetix.ChromeleonDriver.CMDriver.SystemCheck
             }
             // Progress is elapsed time over the summed estimate; for example, 30000 of 120000 ms
             // gives 25 %. A zero estimate gives a division by zero here.
-            this._totalProgress = (int)((double)currentElapsed / estimatedTime * PersentFactor);
+            this._totalProgress = (int)(currentElapsed / estimatedTime * PersentFactor);
             // Milliseconds to minutes: 120000 ms times 1/60000 gives 2.0 min.
             this._totalTime = estimatedTime * ConverFactorMstoMin;
             this._remainTime = (estimatedTime - currentElapsed) * ConverFactorMstoMin;
