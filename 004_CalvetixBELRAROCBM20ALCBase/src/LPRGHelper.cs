@@ -16,10 +16,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // FcvType0 for every valve type, so valve commands are parsed with no channel mapping.
             var fcv = CommonData.EnumFlowChannelValveType.FcvType0;
 
-            foreach (TimeProgramData a in timeProgram)
+            foreach (TimeProgramData data in timeProgram)
             {
-                LprgStep s = CreateProgramStep(a, fcv, fcv, fcv, fcv, fcv);
-                if (s != null) program.AddStep(s);
+                LprgStep step = CreateProgramStep(data, fcv, fcv, fcv, fcv, fcv);
+                if (step != null) program.AddStep(step);
             }
 
             return program;
@@ -45,10 +45,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // supplied types.
             var fcv = CommonData.EnumFlowChannelValveType.FcvType0;
 
-            foreach (TimeProgramData a in timeProgram)
+            foreach (TimeProgramData data in timeProgram)
             {
-                LprgStep s = CreateProgramStep(a, pumpA_FCVType, pumpB_FCVType, pumpC_FCVType, pumpD_FCVType, fcv);
-                if (s != null) program.AddStep(s);
+                LprgStep step = CreateProgramStep(data, pumpA_FCVType, pumpB_FCVType, pumpC_FCVType, pumpD_FCVType, fcv);
+                if (step != null) program.AddStep(step);
             }
 
             return program;
@@ -62,10 +62,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             // at FcvType0.
             var fcv = CommonData.EnumFlowChannelValveType.FcvType0;
 
-            foreach (TimeProgramData a in timeProgram)
+            foreach (TimeProgramData data in timeProgram)
             {
-                LprgStep s = CreateProgramStep(a, fcv, fcv, fcv, fcv, subconA_FCVType);
-                if (s != null) program.AddStep(s);
+                LprgStep step = CreateProgramStep(data, fcv, fcv, fcv, fcv, subconA_FCVType);
+                if (step != null) program.AddStep(step);
             }
 
             return program;
@@ -78,10 +78,10 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         {
             LPRG program = new LPRG();
 
-            foreach (TimeProgramData a in timeProgram)
+            foreach (TimeProgramData data in timeProgram)
             {
-                LprgStep s = CreateProgramStep(a, pumpA_FCVType, pumpB_FCVType, pumpC_FCVType, pumpD_FCVType, subconA_FCVType);
-                if (s != null) program.AddStep(s);
+                LprgStep step = CreateProgramStep(data, pumpA_FCVType, pumpB_FCVType, pumpC_FCVType, pumpD_FCVType, subconA_FCVType);
+                if (step != null) program.AddStep(step);
             }
 
             return program;

@@ -192,12 +192,12 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 				value = DataFactory.CreateKeyValueString();
 				value.ID = ID;
 
-				XmlSerializer s = SystemCheckReportData.Serializer;
+				XmlSerializer serializer = SystemCheckReportData.Serializer;
 				using (StringWriter sw = new StringWriter())
 				{
 					try
 					{
-						s.Serialize(sw, data);
+						serializer.Serialize(sw, data);
 
 						((IUCKeyValueString)value).Value = sw.ToString();
 					}
