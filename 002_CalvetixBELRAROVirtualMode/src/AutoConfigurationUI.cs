@@ -993,13 +993,13 @@ namespace Calvetix.BELRARO.VirtualMode
             {
                 if (this._moduleAddUIList.Exists(delegate(ModuleAddUI m) { return m.ModuleID == e.PreviousModuleID; }))
                 {
-                    ModuleAddUI m = this._moduleAddUIList.Find(delegate(ModuleAddUI m1) { return m1.ModuleID == e.PreviousModuleID; });
-                    m.RemainingCount++;
+                    ModuleAddUI w_moduleAddUI = this._moduleAddUIList.Find(delegate(ModuleAddUI m1) { return m1.ModuleID == e.PreviousModuleID; });
+                    w_moduleAddUI.RemainingCount++;
 
                     int w_portIndex = 0;
                     if (!this.CheckAddModule(e.PreviousModuleID, out w_portIndex))
                     {
-                        m.ShowEnabled(false);
+                        w_moduleAddUI.ShowEnabled(false);
                     }
                 }
             }
@@ -1009,14 +1009,14 @@ namespace Calvetix.BELRARO.VirtualMode
             {
                 if (this._moduleAddUIList.Exists(delegate(ModuleAddUI m) { return m.ModuleID == e.ModuleID; }))
                 {
-                    ModuleAddUI m = this._moduleAddUIList.Find(delegate(ModuleAddUI m1) { return m1.ModuleID == e.ModuleID; });
-                    m.RemainingCount--;
+                    ModuleAddUI w_moduleAddUI = this._moduleAddUIList.Find(delegate(ModuleAddUI m1) { return m1.ModuleID == e.ModuleID; });
+                    w_moduleAddUI.RemainingCount--;
 
                     int w_portIndex = 0;
                     // The button is disabled when the module's port is already at its limit.
                     if (!this.CheckAddModule(e.ModuleID, out w_portIndex))
                     {
-                        m.ShowEnabled(false);
+                        w_moduleAddUI.ShowEnabled(false);
                     }
                 }
             }
@@ -1112,10 +1112,10 @@ namespace Calvetix.BELRARO.VirtualMode
             // 1 to 2, then places the new control at row 1.
             for (int i = moduleTable.RowCount - 2; insertIndex <= i; i--)
             {
-                Control tmpControl1 = moduleTable.GetControlFromPosition(0, i);
-                if (tmpControl1 != null)
+                Control rowControl = moduleTable.GetControlFromPosition(0, i);
+                if (rowControl != null)
                 {
-                    moduleTable.SetCellPosition(tmpControl1, new TableLayoutPanelCellPosition(0, i + 1));
+                    moduleTable.SetCellPosition(rowControl, new TableLayoutPanelCellPosition(0, i + 1));
                 }
             }
 
@@ -1162,10 +1162,10 @@ namespace Calvetix.BELRARO.VirtualMode
             //削除した次の行から１行分ずらしていく
             for (int i = selectRow + 1; i < moduleTable.RowCount; i++)
             {
-                Control tmpControl1 = moduleTable.GetControlFromPosition(0, i);
-                if (tmpControl1 != null)
+                Control rowControl = moduleTable.GetControlFromPosition(0, i);
+                if (rowControl != null)
                 {
-                    moduleTable.SetCellPosition(tmpControl1, new TableLayoutPanelCellPosition(0, i - 1));
+                    moduleTable.SetCellPosition(rowControl, new TableLayoutPanelCellPosition(0, i - 1));
                 }
             }
 
