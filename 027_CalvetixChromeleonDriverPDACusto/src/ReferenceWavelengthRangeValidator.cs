@@ -70,13 +70,13 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
         public ValidateResult ValidateValues(List<IPropertyValue> targetCollection)
         {
             // このクラスで利用しないプロパティを、ダミー値で補う
-            var c = _base.GetTargetPropertyIDs().FirstOrDefault(m => m.Contains(DummmyChromatogramType));
+            var chromatogramTypeID = _base.GetTargetPropertyIDs().FirstOrDefault(m => m.Contains(DummmyChromatogramType));
             var aon = _base.GetTargetPropertyIDs().FirstOrDefault(m => m.Contains(DummmyAcqOn));
             var aoff = _base.GetTargetPropertyIDs().FirstOrDefault(m => m.Contains(DummmyAcqOff));
 
             // Adds a chromatogram type of 0 and AcqOn/AcqOff entries so that the base validator
             // can run. This modifies the caller's list.
-            targetCollection.Add(new PropertyValue<double>(c, 0));
+            targetCollection.Add(new PropertyValue<double>(chromatogramTypeID, 0));
             targetCollection.Add(new PropertyValue<double>(aon, 0, 1));
             targetCollection.Add(new PropertyValue<double>(aoff, 1, 1));
 
