@@ -91,10 +91,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 NamedValueOfRCEnumBuilder.AddNamedValues(ddkName, type);
             }
 
-            var u = description as IUCKeyIdentificationUnit;
-            if (u != null)
+            var unitDescription = description as IUCKeyIdentificationUnit;
+            if (unitDescription != null)
             {
-                type.Unit = u.Unit;
+                type.Unit = unitDescription.Unit;
             }
 
             IIntProperty property = PropertyHelper.CreateProperty(ownerSymbol, type, name, help) as IIntProperty;
@@ -145,10 +145,10 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
             IUCKeyIdentificationFormattingDouble formattingDesc = description as IUCKeyIdentificationFormattingDouble;
             ITypeDouble type = _ddk.CreateDouble(minValue, maxValue, formattingDesc.DecimalPlaces);
 
-            var u = description as IUCKeyIdentificationUnit;
-            if (u != null)
+            var unitDescription = description as IUCKeyIdentificationUnit;
+            if (unitDescription != null)
             {
-                type.Unit = u.Unit;
+                type.Unit = unitDescription.Unit;
             }
 
             IDoubleProperty property = PropertyHelper.CreateProperty(ownerSymbol, type, name, help) as IDoubleProperty;

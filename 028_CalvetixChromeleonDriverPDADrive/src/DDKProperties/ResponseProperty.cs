@@ -41,13 +41,13 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver.DDKProperties
                 logger.LogMessage(EAuditLevel.Error , string.Format(Message.ERROR_FailedToCreateProperty, DDKName));
                 return null;
             }
-            IUCKeyIdentificationLimitInt d = description as IUCKeyIdentificationLimitInt;
-            IUCKeyIdentificationUnit ut = description as IUCKeyIdentificationUnit;
+            IUCKeyIdentificationLimitInt limitDescription = description as IUCKeyIdentificationLimitInt;
+            IUCKeyIdentificationUnit unitDescription = description as IUCKeyIdentificationUnit;
 
             // The lower limit is fixed at 1 to match the first named level; only the maximum comes
             // from the device.
-            ITypeInt type = ddk.CreateInt(1, d.MaxValue);
-            type.Unit = ut.Unit;
+            ITypeInt type = ddk.CreateInt(1, limitDescription.MaxValue);
+            type.Unit = unitDescription.Unit;
 
             type.AddNamedValue("NoFilter", 1);
             type.AddNamedValue("Fast", 2);
