@@ -155,8 +155,8 @@ namespace Calvetix.ChromeleonDriver.CMConfigurationUI
       }
 
       //半角スペースのみの場合は空文字に置き換える
-      string m = s.Trim();
-      if (string.IsNullOrEmpty(m))
+      string trimmed = s.Trim();
+      if (string.IsNullOrEmpty(trimmed))
       {
         s = string.Empty;
       }
