@@ -60,27 +60,27 @@ namespace Calvetix.ChromeleonDriver.PDA
             List<SignalSettings> settings = new List<SignalSettings>();
             foreach (ISignalSettings signal in signals)
             {
-                SignalSettings s = SignalSettings.ConvetToSignalSettings(signal);
+                SignalSettings signalSettings = SignalSettings.ConvetToSignalSettings(signal);
                 // The order of checks matters: a signal ID containing both "Signal" and
                 // "Reference" is named as a 2D channel. Example: "Signal3" becomes "PDA_3".
-                if(s.SignalID.Contains(_2dChannelPrefix))
+                if(signalSettings.SignalID.Contains(_2dChannelPrefix))
                 {
-                    s.Name = s.SignalID.Replace(_2dChannelPrefix, _PDAPrefix);
+                    signalSettings.Name = signalSettings.SignalID.Replace(_2dChannelPrefix, _PDAPrefix);
                 }
-                else if(s.SignalID.Contains(_refChannelPrefix))
+                else if(signalSettings.SignalID.Contains(_refChannelPrefix))
                 {
-                    s.Name = _PDAPrefix + _refChannelPrefix;
+                    signalSettings.Name = _PDAPrefix + _refChannelPrefix;
                 }
-                else if (s.SignalID.Contains(_spectrumChannelPrefix))
+                else if (signalSettings.SignalID.Contains(_spectrumChannelPrefix))
                 {
-                    s.Name = _PDAPrefix + _spectrumChannelPrefix;
+                    signalSettings.Name = _PDAPrefix + _spectrumChannelPrefix;
                 }
                 else
                 {
                     // Signal IDs matching no known prefix keep their ID as the display name.
-                    s.Name = s.SignalID;
+                    signalSettings.Name = signalSettings.SignalID;
                 }
-                settings.Add(s);
+                settings.Add(signalSettings);
             }
             return settings;
         }
