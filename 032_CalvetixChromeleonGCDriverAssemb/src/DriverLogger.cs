@@ -257,15 +257,15 @@ namespace Calvetix.ChromeleonGCDriver.AssemblyInfrastructure
         /// </summary>
         private string CreateFullMessage(string message)
         {
-            string m = message == null ? string.Empty : message;
-            var s = new System.Text.StringBuilder(string.Format("[{0}]", _instrumentInfoID));
-            s.Append(m);
+            string messageText = message == null ? string.Empty : message;
+            var builder = new System.Text.StringBuilder(string.Format("[{0}]", _instrumentInfoID));
+            builder.Append(messageText);
             // Skips three frames above the public caller: this method, LogMessage or Trace, and
             // the public wrapper. Calling CreateFullMessage from a different depth reports the
             // wrong method.
-            s.Append(GetCallMethodInfo(3));
+            builder.Append(GetCallMethodInfo(3));
 
-            return s.ToString();
+            return builder.ToString();
         }
 
 
