@@ -339,8 +339,8 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
                 {
                     continue;
                 }
-                PropertyValue<int> propertyValue1 = new PropertyValue<int>(acqOn.Key, ((ISymbolStep)acqOn.Value).TimeStep.Time.Minutes, 1);
-                internalValues.Add(propertyValue1);
+                PropertyValue<int> acqOnPropertyValue = new PropertyValue<int>(acqOn.Key, ((ISymbolStep)acqOn.Value).TimeStep.Time.Minutes, 1);
+                internalValues.Add(acqOnPropertyValue);
             }
             foreach (KeyValuePair<PropertyValueId, ICommandStep> acqOff in _acqOffList)
             {
@@ -348,8 +348,8 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
                 {
                     continue;
                 }
-                PropertyValue<int> propertyValue2 = new PropertyValue<int>(acqOff.Key, ((ISymbolStep)acqOff.Value).TimeStep.Time.Minutes, 1);
-                internalValues.Add(propertyValue2);
+                PropertyValue<int> acqOffPropertyValue = new PropertyValue<int>(acqOff.Key, ((ISymbolStep)acqOff.Value).TimeStep.Time.Minutes, 1);
+                internalValues.Add(acqOffPropertyValue);
             }
             foreach (KeyValuePair<string, List<KeyValuePair<PropertyValueId, ISymbolStep>>> _entry in _entries)
             {
