@@ -171,13 +171,13 @@ namespace Calvetix.ChromeleonGCDriver.CMConfigurationUI
                     new Calvetix.UniversalControl.Types.LogEntryEventHandler(_configUI_LogEntry);
 
                 // Modules whose UI is not a Control are still saved and validated but get no tab.
-                Control c = configUI as Control;
-                if (c != null)
+                Control configControl = configUI as Control;
+                if (configControl != null)
                 {
                     // Tabs are titled by running index, and pageCount advances only when a tab is
                     // added, so TabPages[pageCount] is always the new page.
                     this._tabControl.TabPages.Add(pageCount.ToString());
-                    this._tabControl.TabPages[pageCount].Controls.Add(c);
+                    this._tabControl.TabPages[pageCount].Controls.Add(configControl);
 
                     pageCount += 1;
                 }
@@ -231,10 +231,10 @@ namespace Calvetix.ChromeleonGCDriver.CMConfigurationUI
                 configUI.LogEntry -= 
                     new Calvetix.UniversalControl.Types.LogEntryEventHandler(this._configUI_LogEntry);
 
-                Control c = configUI as Control;
-                if (c != null)
+                Control configControl = configUI as Control;
+                if (configControl != null)
                 {
-                    c.Dispose();
+                    configControl.Dispose();
                 }
             }
 
