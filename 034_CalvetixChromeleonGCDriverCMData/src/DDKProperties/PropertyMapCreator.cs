@@ -217,28 +217,28 @@ namespace Calvetix.ChromeleonGCDriver.CMDataHelper.DDKProperties
 
             List<BoolPropertyItem> boolMapItems = GetBoolPropertyMap(packageKey, unit);
             if (boolMapItems != null)
-                foreach (var x in boolMapItems)
-                    unusedProperty.Add(x.CBMName);
+                foreach (var mapItem in boolMapItems)
+                    unusedProperty.Add(mapItem.CBMName);
 
             List<EnumPropertyItem> enumMapItems = GetEnumPropertyMap(packageKey, unit);
             if (enumMapItems != null)
-                foreach (var x in enumMapItems)
-                    unusedProperty.Add(x.CBMName);
+                foreach (var mapItem in enumMapItems)
+                    unusedProperty.Add(mapItem.CBMName);
 
             List<StringPropertyItem> stringMapItems = GetStringPropertyMap(packageKey, unit);
             if (stringMapItems != null)
-                foreach (var x in stringMapItems)
-                    unusedProperty.Add(x.CBMName);
+                foreach (var mapItem in stringMapItems)
+                    unusedProperty.Add(mapItem.CBMName);
 
             List<CommandPropertyItem> commandMapItems = GetCommandMap(packageKey, unit);
             if (commandMapItems != null)
-                foreach (var x in commandMapItems)
-                    unusedProperty.Add(x.CBMName);
+                foreach (var mapItem in commandMapItems)
+                    unusedProperty.Add(mapItem.CBMName);
 
             List<GeneralPropertyItem> generalMapItems = GetGeneralPropertyMap(packageKey, unit);
             if (generalMapItems != null)
-                foreach (var x in generalMapItems)
-                    unusedProperty.Add(x.CBMName);
+                foreach (var mapItem in generalMapItems)
+                    unusedProperty.Add(mapItem.CBMName);
 
             // The null from a missing IgnoredItems section is turned into an empty list so the
             // union cannot throw.
