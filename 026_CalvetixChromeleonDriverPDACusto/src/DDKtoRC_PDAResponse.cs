@@ -77,20 +77,20 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomConverters
             {
                 return errorResult;
             }
-            PropertyValue<double> target = targetCollection.FirstOrDefault(
+            PropertyValue<double> responseTarget = targetCollection.FirstOrDefault(
                 m => m.ID == _default.GetTargetID()[0]) as PropertyValue<double>;
-            PropertyValue<double> target2 = targetCollection.FirstOrDefault(
+            PropertyValue<double> samplingRateTarget = targetCollection.FirstOrDefault(
                 m => m.ID == _default.GetTargetID()[1]) as PropertyValue<double>;
 
             // Both the response and the sampling rate must be present as doubles, or the
             // conversion fails.
-            if (target == null || target2 == null)
+            if (responseTarget == null || samplingRateTarget == null)
             {
                 return RCtoDDK_Base.CreateConvertResult_InvalidValue();
             }
             //小数点以下を切り捨てた値を使う
-            int response = Convert.ToInt32(Math.Floor(target.Value));
-            int samplingRate = Convert.ToInt32(Math.Floor(target2.Value));
+            int response = Convert.ToInt32(Math.Floor(responseTarget.Value));
+            int samplingRate = Convert.ToInt32(Math.Floor(samplingRateTarget.Value));
 
             return CreateConvertedValue(response, samplingRate);
         }
