@@ -636,18 +636,18 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
 
             // GetProperty can return null, and the as-cast gives null for a value of another type.
             // Either case throws NullReferenceException at .Value.
-            IUCKeyValueBool boolVal1 = this.GetProperty(RCResourceIdentifier.Status, "KeyLock") as IUCKeyValueBool;
+            IUCKeyValueBool keyLock = this.GetProperty(RCResourceIdentifier.Status, "KeyLock") as IUCKeyValueBool;
 
             // A set key lock blocks a run.
-            if (boolVal1.Value)
+            if (keyLock.Value)
             {
                 return false;
             }
 
-            IUCKeyValueInt intVal1 = this.GetProperty(RCResourceIdentifier.Status, "LightStatus") as IUCKeyValueInt;
+            IUCKeyValueInt lightStatus = this.GetProperty(RCResourceIdentifier.Status, "LightStatus") as IUCKeyValueInt;
 
             // The run is refused only when the D2 lamp state is Off. Any other lamp state passes.
-            SignleLampState d2State = LightStatus.GetD2State(intVal1.Value);
+            SignleLampState d2State = LightStatus.GetD2State(lightStatus.Value);
 
             if (d2State == SignleLampState.Off)
             {

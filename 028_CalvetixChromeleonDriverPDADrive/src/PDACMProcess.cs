@@ -250,15 +250,15 @@ namespace Calvetix.ChromeleonDriver.PDA.Driver
         private Dictionary<string, bool> CreateAcquisitionFlags(List<IProgramStep> steps)
         {
 
-            var commandSteps0 = (from step in steps where step is ICommandStep select step).Cast<ICommandStep>();
-            var commandSteps1 = (from step in commandSteps0 where step.Command.Name == "AcqOn" select step).Cast<ICommandStep>();
+            var commandSteps = (from step in steps where step is ICommandStep select step).Cast<ICommandStep>();
+            var acqOnSteps = (from step in commandSteps where step.Command.Name == "AcqOn" select step).Cast<ICommandStep>();
 
             var dict = new Dictionary<string, bool>();
             foreach (var channel in this._channelDevices)
             {
                 // A channel is flagged as acquiring if any AcqOn command in the program is owned
                 // by that channel. Steps that are not commands are ignored.
-                dict.Add(channel.Name, commandSteps1.Any(step => step.Command.Owner.Name == channel.Name));
+                dict.Add(channel.Name, acqOnSteps.Any(step => step.Command.Owner.Name == channel.Name));
             }
             return dict;
         }
