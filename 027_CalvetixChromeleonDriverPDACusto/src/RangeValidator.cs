@@ -59,24 +59,24 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
                 return new ValidateResult();
             }
 
-            var values1 = targetCollection.FirstOrDefault(m => m.ID == targetIDs[0]) as PropertyValue<double>;
-            var values2 = targetCollection.FirstOrDefault(m => m.ID == targetIDs[1]) as PropertyValue<double>;
+            var lowerValue = targetCollection.FirstOrDefault(m => m.ID == targetIDs[0]) as PropertyValue<double>;
+            var upperValue = targetCollection.FirstOrDefault(m => m.ID == targetIDs[1]) as PropertyValue<double>;
 
             // A missing or non-double value is reported against the second ID.
-            if ( values1 == null || values2 == null )
+            if ( lowerValue == null || upperValue == null )
             {
                 return new ValidateResult(targetIDs[1], "Invalid value");
             }
 
-            if ( Math.Abs(values2.Value - values1.Value) < _epsilon )
+            if ( Math.Abs(upperValue.Value - lowerValue.Value) < _epsilon )
             {
                 return new ValidateResult();
             }
 
-            if ( values2.Value < values1.Value )
+            if ( upperValue.Value < lowerValue.Value )
             {
                 // 逆転
-                return new ValidateResult(values2.ID, ValidateMessage.ValidateError_RangeError);
+                return new ValidateResult(upperValue.ID, ValidateMessage.ValidateError_RangeError);
             }
 
             return new ValidateResult();

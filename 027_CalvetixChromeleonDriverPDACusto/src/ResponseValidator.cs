@@ -62,9 +62,9 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
                 return new ValidateResult();
             }
 
-            var values1 = targetCollection.FirstOrDefault(m => m.ID == targetIDs[0]) as PropertyValue<double>;
+            var targetValue = targetCollection.FirstOrDefault(m => m.ID == targetIDs[0]) as PropertyValue<double>;
 
-            if ( values1 == null )
+            if ( targetValue == null )
             {
                 return new ValidateResult(targetIDs[0], "Invalid value");
             }
@@ -75,12 +75,12 @@ namespace Calvetix.ChromeleonDriver.PDA.CustomValidators
                 return new ValidateResult();
             }
 
-            int decimalPlaces = ChangeIDValidator.GetPrecision(values1);
+            int decimalPlaces = ChangeIDValidator.GetPrecision(targetValue);
 
             // Fewer decimal places than expected fail as well as too many.
             if ( decimalPlaces != _formatDigit )
             {
-                return new ValidateResult(values1.ID, ChangeIDValidator.GetHasTooManyDigitsMessage());
+                return new ValidateResult(targetValue.ID, ChangeIDValidator.GetHasTooManyDigitsMessage());
             }
             return new ValidateResult();
         }
