@@ -38,16 +38,16 @@ namespace Calvetix.ChromeleonGCDriver.CMDriverData
         /// </summary>
         private PropertyValueId CreateID(ICMSymbol cmProperty, IProgramStep step)
         {
-            string key1;
-            string key2;
-            string key3;
-            cmProperty.ID.GetDDKKey(out key1, out key2, out key3);
+            string key;
+            string parentKey;
+            string logicalDeviceID;
+            cmProperty.ID.GetDDKKey(out key, out parentKey, out logicalDeviceID);
             
             EPropertyValueType propertyValueType;
             if (cmProperty.ID.IsDDKRampStep()) propertyValueType = EPropertyValueType.Ramp;
             else propertyValueType = EPropertyValueType.Initial;
 
-            return new PropertyValueId(propertyValueType, cmProperty.ID.UCIfID, key1, key2, key3);
+            return new PropertyValueId(propertyValueType, cmProperty.ID.UCIfID, key, parentKey, logicalDeviceID);
 
         }
 
