@@ -50,12 +50,12 @@ namespace Calvetix.ChromeleonDriver.PDA.MethodEditor {
 
             // The list is copied so the caller's list is not changed. The two time-constant IDs
             // are always added, even if the caller did not ask for them.
-            List<string> rcIDCollection2 = new List<string>(rcIDCollection);
-            rcIDCollection2.Add("TimeConstantMode");
-            rcIDCollection2.Add("TimeConstant_NoFilter");
+            List<string> rcIDsWithTimeConstant = new List<string>(rcIDCollection);
+            rcIDsWithTimeConstant.Add("TimeConstantMode");
+            rcIDsWithTimeConstant.Add("TimeConstant_NoFilter");
             IPropertyValue one = null;
 
-            foreach (string name in rcIDCollection2) {
+            foreach (string name in rcIDsWithTimeConstant) {
                 one = CreatePropertyValueByKeyValue(resources, name);
                 if (one != null) {
                     results.Add(one);
