@@ -170,16 +170,16 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             }
 
             //DEXCSオーナー
-            IUCUnifiedControlIFBase ucStatusIf2 = creator.CreateUnifiedControlIF(config.ModuleID) as IUCUnifiedControlIFBase;
-            if (ucStatusIf2 != null)
+            IUCUnifiedControlIFBase ucUnifiedStatusIf = creator.CreateUnifiedControlIF(config.ModuleID) as IUCUnifiedControlIFBase;
+            if (ucUnifiedStatusIf != null)
             {
                 // The unified interface serves several devices, so the device order picks this
                 // device's configuration and resources.
-                ucStatusIf2.SetConfigSettings(config.DeviceOrder, config.CBMConfiguration);
-                var provider = ucStatusIf2 as IUCUnifiedControlResourcesProvider;
+                ucUnifiedStatusIf.SetConfigSettings(config.DeviceOrder, config.CBMConfiguration);
+                var provider = ucUnifiedStatusIf as IUCUnifiedControlResourcesProvider;
                 IUCResources statusResources;
                 provider.GetResourceInterface(config.DeviceOrder, statusIdentifier, out statusResources);
-                var d = ucStatusIf2 as IDisposable;
+                var d = ucUnifiedStatusIf as IDisposable;
                 if (d != null)
                     d.Dispose();
                 return statusResources;
