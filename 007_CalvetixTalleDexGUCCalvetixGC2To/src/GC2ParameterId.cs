@@ -254,47 +254,47 @@ namespace Calvetix.TalleDex.GUC.CalvetixGC2.Tool
 			if(_changed)
 			{
                 _separatorCount = 0;
-                StringBuilder str = new StringBuilder();
+                StringBuilder builder = new StringBuilder();
                 
                 // GC ID 
-                str.Append(_gumName);
-                str.Append(GC2ParameterId.SEPARATOR);
+                builder.Append(_gumName);
+                builder.Append(GC2ParameterId.SEPARATOR);
                 _separatorCount++;
                 // A zero or negative number leaves the slot empty but keeps the separator, so the
                 // positions of later parts stay fixed.
                 if(_gumNo > 0)
                 {
-                    str.Append(_gumNo);
+                    builder.Append(_gumNo);
                 }
 
-                str.Append(GC2ParameterId.SEPARATOR);
+                builder.Append(GC2ParameterId.SEPARATOR);
                 _separatorCount++;
                 if(_lineNo >= 0)
                 {
-                    str.Append(_lineNo);
+                    builder.Append(_lineNo);
                 }
 
-                str.Append(GC2ParameterId.SEPARATOR);
+                builder.Append(GC2ParameterId.SEPARATOR);
                 _separatorCount++;
-                str.Append(_unitName);
+                builder.Append(_unitName);
 
-                str.Append(GC2ParameterId.SEPARATOR);
+                builder.Append(GC2ParameterId.SEPARATOR);
                 _separatorCount++;
                 if(_unitNo > 0)
                 {
-                    str.Append(_unitNo);
+                    builder.Append(_unitNo);
                 }
 
                 // "GC", 1, 0, "INJ", 2, "TEMP" gives "GC.1.0.INJ.2.TEMP" with 5 separators. With
                 // no parameter name it gives "GC.1.0.INJ.2" with 4.
                 if(_parameterName != "")
                 {
-                    str.Append(GC2ParameterId.SEPARATOR);
+                    builder.Append(GC2ParameterId.SEPARATOR);
                     _separatorCount++;
-                    str.Append(_parameterName);
+                    builder.Append(_parameterName);
                 }
 
-                _parameterId = str.ToString();
+                _parameterId = builder.ToString();
 				_changed     = false;
 			}
 		}
