@@ -78,7 +78,7 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
                 }
             }
             _acqOffList.Clear();
-            List<string> str = new List<string>();
+            List<string> emptyDeviceKeys = new List<string>();
             foreach (KeyValuePair<string, List<KeyValuePair<PropertyValueId, ISymbolStep>>> _entry in _entries)
             {
                 List<KeyValuePair<PropertyValueId, ISymbolStep>> keyValuePairs = _entry.Value.FindAll((KeyValuePair<PropertyValueId, ISymbolStep> one) =>
@@ -112,11 +112,11 @@ namespace Calvetix.ChromeleonGCDriver.CMMethodEditor
                     {
                         continue;
                     }
-                    str.Add(_entry.Key);
+                    emptyDeviceKeys.Add(_entry.Key);
                 }
             }
             // Empty device lists are removed only now, after enumeration of _entries has finished.
-            str.ForEach(delegate(string one)
+            emptyDeviceKeys.ForEach(delegate(string one)
             {
                 _entries.Remove(one);
             });
