@@ -151,10 +151,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
 
 			foreach (string yline in wavelns)
 			{
-				double temp;
-				if (double.TryParse(yline, NumberStyles.Any, CultureInfo.InvariantCulture, out temp))
+				double wavelength;
+				if (double.TryParse(yline, NumberStyles.Any, CultureInfo.InvariantCulture, out wavelength))
 				{
-					tempWavelengthTable.Add(temp / _wavelengthFactor);
+					tempWavelengthTable.Add(wavelength / _wavelengthFactor);
 				}
 			}
 
@@ -170,10 +170,10 @@ namespace Calvetix.ChromeleonLCDriver.DeviceControl.Simulation
 
 			foreach (string line in data)
 			{
-				double temp;
-				if (double.TryParse(line, NumberStyles.Any, CultureInfo.InvariantCulture, out temp))
+				double value;
+				if (double.TryParse(line, NumberStyles.Any, CultureInfo.InvariantCulture, out value))
 				{
-					timeData.Add(temp * _dataFactor);
+					timeData.Add(value * _dataFactor);
 				}
 			}
 
