@@ -20,12 +20,12 @@ namespace Calvetix.ChromeleonLCDriver.KeyValueMetaData
             {
                 return data;
             }
-            var d = data as IEnumerable<IIDData>;
-            if (d == null)
+            var children = data as IEnumerable<IIDData>;
+            if (children == null)
             {
                 return null;
             }
-            foreach (var one in d)
+            foreach (var one in children)
             {
                 var found = Find(one, id);
                 if (found != null)
@@ -44,12 +44,12 @@ namespace Calvetix.ChromeleonLCDriver.KeyValueMetaData
         public List<IIDData> FindAll(IIDData data)
         {
             var foundDataList = new List<IIDData>();
-            var d = data as IEnumerable<IIDData>;
-            if (d == null)
+            var children = data as IEnumerable<IIDData>;
+            if (children == null)
             {
                 return foundDataList;
             }
-            foreach (var one in d)
+            foreach (var one in children)
             {
                 var structData = one as IIDDataStruct;
                 if (structData != null)
@@ -72,12 +72,12 @@ namespace Calvetix.ChromeleonLCDriver.KeyValueMetaData
             {
                 return data;
             }
-            var d = data as IEnumerable<IValueAbstruct>;
-            if (d == null)
+            var children = data as IEnumerable<IValueAbstruct>;
+            if (children == null)
             {
                 return null;
             }
-            foreach (var one in d)
+            foreach (var one in children)
             {
                 var found = Find(one, id);
                 if (found != null)
