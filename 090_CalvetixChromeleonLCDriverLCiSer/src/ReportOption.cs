@@ -119,19 +119,19 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Configuration
 
                         childConfig.SetConfigSettings(moduleConfigurationIF.ModuleConfiguration);
 
-                        var c = childConfig as IUCConfigIFFormatConfigSettingsXML;
-                        if (c != null)
+                        var formatConfig = childConfig as IUCConfigIFFormatConfigSettingsXML;
+                        if (formatConfig != null)
                         {
-                            configList.Add(c);
+                            configList.Add(formatConfig);
                         }
                     }
                 }
                 else
                 {
-                    var c = ucConfig as IUCConfigIFFormatConfigSettingsXML;
-                    if (c != null)
+                    var formatConfig = ucConfig as IUCConfigIFFormatConfigSettingsXML;
+                    if (formatConfig != null)
                     {
-                        configList.Add(c);
+                        configList.Add(formatConfig);
                     }
                 }
             }
