@@ -386,10 +386,10 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 resource.GetResourceProperty(UCNameValveInstalled, out property);
                 // If the installed flag is missing or not a bool value, the valve is treated as
                 // not installed and no rotation status is created.
-                var b01 = property as IUCKeyValueBool;
-                if (null != b01)
+                var valveInstalledValue = property as IUCKeyValueBool;
+                if (null != valveInstalledValue)
                 {
-                    valveInstalled = b01.Value;
+                    valveInstalled = valveInstalledValue.Value;
                 }
             }
             
