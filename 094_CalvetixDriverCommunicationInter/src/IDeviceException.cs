@@ -171,12 +171,12 @@ namespace Calvetix.Driver.CommunicationInterfaces
 
 		private static string GetWin32ErrorMessage(uint code)
 		{
-			uint flag = FORMAT_MESSAGE_FROM_SYSTEM;
+			uint flags = FORMAT_MESSAGE_FROM_SYSTEM;
 
 			StringBuilder buffer = new StringBuilder(255);
 			// The return count is not checked, so if the system has no text for the code, the
 			// message stays an empty string.
-			FormatMessage(flag, IntPtr.Zero, code, 0, buffer, buffer.Capacity, IntPtr.Zero);
+			FormatMessage(flags, IntPtr.Zero, code, 0, buffer, buffer.Capacity, IntPtr.Zero);
 			string res = buffer.ToString();
 			// System texts end with a line break, which is trimmed off here.
 			return res.TrimEnd('\r', '\n');	

@@ -67,10 +67,10 @@ namespace Calvetix.Driver.CommunicationInterfaces
 
 				if (loggerAssembly != null)
 				{
-					object obj = loggerAssembly.CreateInstance(loggerClassName);
+					object loggerInstance = loggerAssembly.CreateInstance(loggerClassName);
 					// A class that does not implement IDeviceNETLoggerInner gives null, which also
 					// turns logging off.
-					_innerLogger = obj as IDeviceNETLoggerInner;
+					_innerLogger = loggerInstance as IDeviceNETLoggerInner;
 				}
 			}
 			catch (System.Exception)
