@@ -111,15 +111,15 @@ namespace Calvetix.GCDriver.GC2030Config
             // BPD always fixes its gas type as read-only, even when the block itself is editable.
             bool isReadOnly = (_detType == Det_ID.BID || IsReadonly());
             List<CarGasType> range = CreateGasTypeRange();
-            var v = this.GasType.GetEnumValue();
+            var gasType = this.GasType.GetEnumValue();
             // A stored gas no longer in the range falls back to the first entry; for example Ar
             // stays Ar on an ECD, but N2 on an FPD becomes He.
-            v = range.Contains(v) ? v : range.FirstOrDefault();
+            gasType = range.Contains(gasType) ? gasType : range.FirstOrDefault();
 
             // GasType is rebuilt so the display name, range and read-only flag follow the current
             // detector, then the kept value is restored on the next line.
             GasType = new EnumDataSimple<CarGasType>(entryIDCreator.Create(() => GasType), displayName, range.FirstOrDefault(), range, resourceProvider, isEnabledDetFlowGasType, isReadOnly);
-            GasType.UpdateByEnum(v);
+            GasType.UpdateByEnum(gasType);
             // リファレンスガスで使用するTCDのみ、RefGasTypeを使用可能にする
             RefGasType.SetAvailable(APCType.GetEnumValue() == FlowUnitType.DAPC_TCD && _detType == Det_ID.TCD_L);
         }

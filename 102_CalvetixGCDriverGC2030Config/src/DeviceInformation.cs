@@ -130,8 +130,8 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         internal void UpdateMetaData()
         {
-            bool flag = UnitType.GetEnumValue().ToString() != _nullDeviceType.ToString();
-            SetAvailable(flag);
+            bool hasDevice = UnitType.GetEnumValue().ToString() != _nullDeviceType.ToString();
+            SetAvailable(hasDevice);
         }
         #endregion MetaData
 

@@ -65,8 +65,8 @@ namespace Calvetix.GCDriver.GC2030Config {
             // the current one.
             GetDefaultDoubleValue();
             var defaultValue = GetDoubleValue();
-            var x = value as IValueDouble;
-            var settingValue = x != null ? x.GetValue() : defaultValue;
+            var doubleValue = value as IValueDouble;
+            var settingValue = doubleValue != null ? doubleValue.GetValue() : defaultValue;
             return new InjHeaterMaxTemp(
                 GetID(), GetDisplayName(), IsAvailable(), IsReadonly(),
                 settingValue, _heaterPortDataID, _heaterTypeDataID);
@@ -102,12 +102,12 @@ namespace Calvetix.GCDriver.GC2030Config {
             var max = (port == HeaterPort.INJ1 || port == HeaterPort.DET1) &&
                       (type == HeaterType.FID || type == HeaterType.FTD) ? 520.0 : 470.0;
 
-            var x = value as IValueDouble;
-            if (x == null) {
+            var doubleValue = value as IValueDouble;
+            if (doubleValue == null) {
                 return Validate(value);
             }
 
-            var settingValue = x.GetValue();
+            var settingValue = doubleValue.GetValue();
             var service = new DecimalPlacesService();
             var settingValueDecimalPlace = service.GetDecimalPlaces(settingValue);
             var decimalPlaceIsOk = (settingValueDecimalPlace <= GetDecimalPlaces());
