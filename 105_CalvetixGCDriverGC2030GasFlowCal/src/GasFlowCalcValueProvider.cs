@@ -535,9 +535,9 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             }
 
             float minUnit = _converter.ToFloat(_increment);
-            float v;
-            bool ok = gasFlowCalc.GetParameter((short)_lineNo, _paramID, out v, false, minUnit);
-            double converted = _converter.ToDouble(v);
+            float paramValue;
+            bool ok = gasFlowCalc.GetParameter((short)_lineNo, _paramID, out paramValue, false, minUnit);
+            double converted = _converter.ToDouble(paramValue);
             // If the engine cannot supply the value, the caller's previous number is kept. It is
             // still wrapped in a fresh value.
             if (!ok)    //  convertedResult == false の時は、以前の値を返す
@@ -556,10 +556,10 @@ namespace Calvetix.GCDriver.GC2030GasFlowCalc
             }
 
             float minUnit = _converter.ToFloat(_increment);
-            float v;
-            bool convertedResult = gasFlowCalc.GetParameter((short)_lineNo, _paramID, out v, false, minUnit);
+            float paramValue;
+            bool convertedResult = gasFlowCalc.GetParameter((short)_lineNo, _paramID, out paramValue, false, minUnit);
             // Without an engine result, the item's default value is used instead.
-            double converted = convertedResult ? _converter.ToDouble(v) : _defaultValue.GetValue();
+            double converted = convertedResult ? _converter.ToDouble(paramValue) : _defaultValue.GetValue();
             return _defaultValue.CreateChanged(converted);
         }
 
