@@ -39,11 +39,11 @@ namespace Calvetix.GCDriver.GC2030Method
             // DATA_ID_FORMAT minus its three-character "{0}" placeholder is the suffix length, so
             // this strips "FlowProgramData" (15 characters) from the end. A 20-character ID yields
             // its first 5 characters; an ID shorter than the suffix is returned unchanged.
-            int num = id.Length - (FlowProgramElement.DATA_ID_FORMAT.Length - 3);
-            if (num < 0)
+            int parentIDLength = id.Length - (FlowProgramElement.DATA_ID_FORMAT.Length - 3);
+            if (parentIDLength < 0)
                 return id;
             else
-                return id.Substring(0, num);
+                return id.Substring(0, parentIDLength);
         }
 
         public DoubleData Rate { get; private set; }
@@ -160,40 +160,40 @@ namespace Calvetix.GCDriver.GC2030Method
             IValueStruct valueStruct = value as IValueStruct;
             if (valueStruct == null)
                 return (IValidationResult)new ValidationResult(false, MethodResource.ValidationError_InvalidType);
-            IValueAbstruct member1 = valueStruct.GetMember(this.Rate.GetID());
-            IValueAbstruct member2 = valueStruct.GetMember(this.Flow.GetID());
-            IValueAbstruct member3 = valueStruct.GetMember(this.HoldTime.GetID());
-            if (member1 == null || member2 == null || member3 == null)
+            IValueAbstruct rateValue = valueStruct.GetMember(this.Rate.GetID());
+            IValueAbstruct flowValue = valueStruct.GetMember(this.Flow.GetID());
+            IValueAbstruct holdTimeValue = valueStruct.GetMember(this.HoldTime.GetID());
+            if (rateValue == null || flowValue == null || holdTimeValue == null)
                 return (IValidationResult)new ValidationResult(false, MethodResource.ValidationError_InvalidType);
             List<IValidationResultElement> validationResultElementList = new List<IValidationResultElement>();
-            bool flag = true;
-            string str = string.Empty;
-            IValidationResult validationResult1 = this.Rate.Validate(member1);
-            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.Rate.GetID(), validationResult1.GetResult(), validationResult1.GetMessage()));
-            if (!validationResult1.GetResult())
+            bool isValid = true;
+            string message = string.Empty;
+            IValidationResult rateResult = this.Rate.Validate(rateValue);
+            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.Rate.GetID(), rateResult.GetResult(), rateResult.GetMessage()));
+            if (!rateResult.GetResult())
             {
-                flag = false;
-                str = validationResult1.GetMessage();
+                isValid = false;
+                message = rateResult.GetMessage();
             }
             // Flow goes through ValidateInputValue instead of Validate, matching its
             // DoubleDataInput type.
-            IValidationResult validationResult2 = this.Flow.ValidateInputValue(member2);
-            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.Flow.GetID(), validationResult2.GetResult(), validationResult2.GetMessage()));
-            if (!validationResult2.GetResult())
+            IValidationResult flowResult = this.Flow.ValidateInputValue(flowValue);
+            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.Flow.GetID(), flowResult.GetResult(), flowResult.GetMessage()));
+            if (!flowResult.GetResult())
             {
-                flag = false;
-                str = validationResult2.GetMessage();
+                isValid = false;
+                message = flowResult.GetMessage();
             }
-            IValidationResult validationResult3 = this.HoldTime.Validate(member3);
-            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.HoldTime.GetID(), validationResult3.GetResult(), validationResult3.GetMessage()));
+            IValidationResult holdTimeResult = this.HoldTime.Validate(holdTimeValue);
+            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.HoldTime.GetID(), holdTimeResult.GetResult(), holdTimeResult.GetMessage()));
             // When several members fail, the overall message is the last failing one (HoldTime,
             // then Flow, then Rate), while each element keeps its own message.
-            if (!validationResult3.GetResult())
+            if (!holdTimeResult.GetResult())
             {
-                flag = false;
-                str = validationResult3.GetMessage();
+                isValid = false;
+                message = holdTimeResult.GetMessage();
             }
-            return (IValidationResult)new ValidationResultCollection(flag, str, (List<IValidationResultElement>)validationResultElementList);
+            return (IValidationResult)new ValidationResultCollection(isValid, message, (List<IValidationResultElement>)validationResultElementList);
         }
 
         /// <summary>

@@ -47,13 +47,13 @@ namespace Calvetix.GCDriver.GC2030Method
             PropertyNameGetter name = new PropertyNameGetter();
 
             // Det1
-            string text1 = string.Format(MethodResource.ReadyCheckFormat, ((StringData)_detsConfig.Det1.Name).GetStringValue());
+            string det1Label = string.Format(MethodResource.ReadyCheckFormat, ((StringData)_detsConfig.Det1.Name).GetStringValue());
             // Each flag defaults to off. Its availability follows whether that detector is in use,
             // and its label embeds the detector name. The cast throws if the name is not
             // StringData.
             Drift1Ready = new BoolData(
                 name.GetName<BoolData>(() => Drift1Ready),
-                text1,
+                det1Label,
                 false,
                 _detsConfig.Det1.IsUsing(),
                 false,
@@ -61,10 +61,10 @@ namespace Calvetix.GCDriver.GC2030Method
                 MethodResource.BoolExecution_DisplayFalse);
 
             // Det2
-            string text2 = string.Format(MethodResource.ReadyCheckFormat, ((StringData)_detsConfig.Det2.Name).GetStringValue());
+            string det2Label = string.Format(MethodResource.ReadyCheckFormat, ((StringData)_detsConfig.Det2.Name).GetStringValue());
             Drift2Ready = new BoolData(
                 name.GetName<BoolData>(() => Drift2Ready),
-                text2,
+                det2Label,
                 false,
                 _detsConfig.Det2.IsUsing(),
                 false,
@@ -72,10 +72,10 @@ namespace Calvetix.GCDriver.GC2030Method
                 MethodResource.BoolExecution_DisplayFalse);
 
             // Det3
-            string text3 = string.Format(MethodResource.ReadyCheckFormat, ((StringData)_detsConfig.Det3.Name).GetStringValue());
+            string det3Label = string.Format(MethodResource.ReadyCheckFormat, ((StringData)_detsConfig.Det3.Name).GetStringValue());
             Drift3Ready = new BoolData(
                 name.GetName<BoolData>(() => Drift3Ready),
-                text3,
+                det3Label,
                 false,
                 _detsConfig.Det3.IsUsing(),
                 false,
@@ -83,10 +83,10 @@ namespace Calvetix.GCDriver.GC2030Method
                 MethodResource.BoolExecution_DisplayFalse);
 
             // Det4
-            string text4 = string.Format(MethodResource.ReadyCheckFormat, ((StringData)_detsConfig.Det4.Name).GetStringValue());
+            string det4Label = string.Format(MethodResource.ReadyCheckFormat, ((StringData)_detsConfig.Det4.Name).GetStringValue());
             Drift4Ready = new BoolData(
                 name.GetName<BoolData>(() => Drift4Ready),
-                text4,
+                det4Label,
                 false,
                 _detsConfig.Det4.IsUsing(),
                 false,

@@ -200,7 +200,7 @@ namespace Calvetix.GCDriver.GC2030Method
 			{
 				// With the ECD limit set to 350 C, these heater types are capped at 350 instead of
 				// 400.
-				bool flag = _modules.GCDets.ECDMaxTemp.GetEnumValue() == ECDMaxTempSetting.Normal;
+				bool isEcdMaxTempNormal = _modules.GCDets.ECDMaxTemp.GetEnumValue() == ECDMaxTempSetting.Normal;
 				HeaterPort heaterPort = GetHeaterPort(device);
 				// The TCU9 rule comes before the type checks, so any heater on that port is capped
 				// at 420.
@@ -212,11 +212,11 @@ namespace Calvetix.GCDriver.GC2030Method
 				{
 					return 510.0;
 				}
-				if (result == HeaterType.MS_A || result == HeaterType.FPDplus || result == HeaterType.PFPD || result == HeaterType.VLV || result == HeaterType.MS_B || ((result == HeaterType.ECD || result == HeaterType.ECD90) && flag))
+				if (result == HeaterType.MS_A || result == HeaterType.FPDplus || result == HeaterType.PFPD || result == HeaterType.VLV || result == HeaterType.MS_B || ((result == HeaterType.ECD || result == HeaterType.ECD90) && isEcdMaxTempNormal))
 				{
 					return 350.0;
 				}
-				if (result == HeaterType.PandT || result == HeaterType.CON || result == HeaterType.Methanizer || result == HeaterType.SCD || ((result == HeaterType.ECD || result == HeaterType.ECD90) && !flag))
+				if (result == HeaterType.PandT || result == HeaterType.CON || result == HeaterType.Methanizer || result == HeaterType.SCD || ((result == HeaterType.ECD || result == HeaterType.ECD90) && !isEcdMaxTempNormal))
 				{
 					return 400.0;
 				}

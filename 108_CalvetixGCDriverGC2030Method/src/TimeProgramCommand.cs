@@ -39,9 +39,9 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public IIDData CreateChanged(IValueAbstruct newValue)
         {
-            var obj = new TimeProgramCommand(GetID(), GetDisplayName(), GetDefaultStringValue(), _range, IsAvailable(), IsReadonly());
-            obj.Update(newValue);
-            return obj;
+            var changed = new TimeProgramCommand(GetID(), GetDisplayName(), GetDefaultStringValue(), _range, IsAvailable(), IsReadonly());
+            changed.Update(newValue);
+            return changed;
         }
 
         public string GetDefaultStringValue()
