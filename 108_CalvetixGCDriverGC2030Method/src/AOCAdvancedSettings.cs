@@ -51,7 +51,7 @@ namespace Calvetix.GCDriver.GC2030Method
         }
 
         public AOCAdvancedSettings(string aocID, AutoSamplerModuleConfig aocModuleConfig)
-            : base(string.Format("{0}_AdvancedSettings", (object)aocID), MethodResource.AdvancedSettings, true, false)
+            : base(string.Format("{0}_AdvancedSettings", aocID), MethodResource.AdvancedSettings, true, false)
         {
             this._aocID = aocID;
             this._aocModuleConfig = aocModuleConfig;
@@ -68,7 +68,7 @@ namespace Calvetix.GCDriver.GC2030Method
             PropertyNameGetter propertyNameGetter = new PropertyNameGetter();
             // Builds the entry ID as the autosampler ID, an underscore and the property name, for
             // example "AOC1_DwellTime". Renaming a property changes its ID.
-            return string.Format("{0}_" + propertyNameGetter.GetName<T>(property), (object)this._aocID);
+            return string.Format("{0}_" + propertyNameGetter.GetName<T>(property), this._aocID);
         }
 
         public void Initialize()
@@ -83,25 +83,25 @@ namespace Calvetix.GCDriver.GC2030Method
         AOCTerminalAirGap.Yes,
         AOCTerminalAirGap.No
       };
-            this.AirGap = new EnumDataSimple<AOCTerminalAirGap>(this.GetID<EnumDataSimple<AOCTerminalAirGap>>((Expression<Func<EnumDataSimple<AOCTerminalAirGap>>>)(() => this.AirGap)), MethodResource.AirGap, AOCTerminalAirGap.No, (List<AOCTerminalAirGap>)terminalAirGapList, (IEnumResourceProvider)enumResourceProvider, true, false);
+            this.AirGap = new EnumDataSimple<AOCTerminalAirGap>(this.GetID<EnumDataSimple<AOCTerminalAirGap>>((Expression<Func<EnumDataSimple<AOCTerminalAirGap>>>)(() => this.AirGap)), MethodResource.AirGap, AOCTerminalAirGap.No, terminalAirGapList, enumResourceProvider, true, false);
             List<AOCPlungerSpeed> aocPlungerSpeedList = new List<AOCPlungerSpeed>()
       {
         AOCPlungerSpeed.High,
         AOCPlungerSpeed.Medium,
         AOCPlungerSpeed.Low
       };
-            this.PlungerWashingSpeed = new EnumDataSimple<AOCPlungerSpeed>(this.GetID<EnumDataSimple<AOCPlungerSpeed>>((Expression<Func<EnumDataSimple<AOCPlungerSpeed>>>)(() => this.PlungerWashingSpeed)), MethodResource.PlungerWashingSpeed, AOCPlungerSpeed.High, (List<AOCPlungerSpeed>)aocPlungerSpeedList, (IEnumResourceProvider)enumResourceProvider, true, false);
+            this.PlungerWashingSpeed = new EnumDataSimple<AOCPlungerSpeed>(this.GetID<EnumDataSimple<AOCPlungerSpeed>>((Expression<Func<EnumDataSimple<AOCPlungerSpeed>>>)(() => this.PlungerWashingSpeed)), MethodResource.PlungerWashingSpeed, AOCPlungerSpeed.High, aocPlungerSpeedList, enumResourceProvider, true, false);
             // Without a config, the 5 uL syringe is assumed for the washing-volume labels.
             AOCSyringeSize size = this._aocModuleConfig != null ? this._aocModuleConfig.SyringeCapacity.GetEnumValue() : AOCSyringeSize.uL5;
             // Only the labels depend on syringe size; the selectable values are always WASH_AFTER
             // and WASH_BEFORE.
-            IEnumResourceProvider enumResourceProvider1 = (IEnumResourceProvider)new WashingVolumeResourceProvider(size);
+            IEnumResourceProvider enumResourceProvider1 = new WashingVolumeResourceProvider(size);
             List<AOCWashingVolume> aocWashingVolumeList = new List<AOCWashingVolume>()
       {
         AOCWashingVolume.Percent80,
         AOCWashingVolume.Percent60
       };
-            this.WashingVolume = new EnumDataSimple<AOCWashingVolume>(this.GetID<EnumDataSimple<AOCWashingVolume>>((Expression<Func<EnumDataSimple<AOCWashingVolume>>>)(() => this.WashingVolume)), MethodResource.WashingVolume, AOCWashingVolume.Percent60, (List<AOCWashingVolume>)aocWashingVolumeList, enumResourceProvider1, true, false);
+            this.WashingVolume = new EnumDataSimple<AOCWashingVolume>(this.GetID<EnumDataSimple<AOCWashingVolume>>((Expression<Func<EnumDataSimple<AOCWashingVolume>>>)(() => this.WashingVolume)), MethodResource.WashingVolume, AOCWashingVolume.Percent60, aocWashingVolumeList, enumResourceProvider1, true, false);
             // The lower suction-position limit is -10 mm only for the 107 vial type and -2 mm
             // otherwise, including when there is no config. The upper limit stays at 20.
             int maxValue = this._aocModuleConfig != null && this._aocModuleConfig.VialCapacity.GetEnumValue() == AOCVialType.Vial4ml ? -10 : -2;

@@ -159,17 +159,17 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             IValueStruct valueStruct = value as IValueStruct;
             if (valueStruct == null)
-                return (IValidationResult)new ValidationResult(false, MethodResource.ValidationError_InvalidType);
+                return new ValidationResult(false, MethodResource.ValidationError_InvalidType);
             IValueAbstruct rateValue = valueStruct.GetMember(this.Rate.GetID());
             IValueAbstruct flowValue = valueStruct.GetMember(this.Flow.GetID());
             IValueAbstruct holdTimeValue = valueStruct.GetMember(this.HoldTime.GetID());
             if (rateValue == null || flowValue == null || holdTimeValue == null)
-                return (IValidationResult)new ValidationResult(false, MethodResource.ValidationError_InvalidType);
+                return new ValidationResult(false, MethodResource.ValidationError_InvalidType);
             List<IValidationResultElement> validationResultElementList = new List<IValidationResultElement>();
             bool isValid = true;
             string message = string.Empty;
             IValidationResult rateResult = this.Rate.Validate(rateValue);
-            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.Rate.GetID(), rateResult.GetResult(), rateResult.GetMessage()));
+            validationResultElementList.Add(new ValidationResultElement(this.Rate.GetID(), rateResult.GetResult(), rateResult.GetMessage()));
             if (!rateResult.GetResult())
             {
                 isValid = false;
@@ -178,14 +178,14 @@ namespace Calvetix.GCDriver.GC2030Method
             // Flow goes through ValidateInputValue instead of Validate, matching its
             // DoubleDataInput type.
             IValidationResult flowResult = this.Flow.ValidateInputValue(flowValue);
-            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.Flow.GetID(), flowResult.GetResult(), flowResult.GetMessage()));
+            validationResultElementList.Add(new ValidationResultElement(this.Flow.GetID(), flowResult.GetResult(), flowResult.GetMessage()));
             if (!flowResult.GetResult())
             {
                 isValid = false;
                 message = flowResult.GetMessage();
             }
             IValidationResult holdTimeResult = this.HoldTime.Validate(holdTimeValue);
-            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.HoldTime.GetID(), holdTimeResult.GetResult(), holdTimeResult.GetMessage()));
+            validationResultElementList.Add(new ValidationResultElement(this.HoldTime.GetID(), holdTimeResult.GetResult(), holdTimeResult.GetMessage()));
             // When several members fail, the overall message is the last failing one (HoldTime,
             // then Flow, then Rate), while each element keeps its own message.
             if (!holdTimeResult.GetResult())
@@ -193,7 +193,7 @@ namespace Calvetix.GCDriver.GC2030Method
                 isValid = false;
                 message = holdTimeResult.GetMessage();
             }
-            return (IValidationResult)new ValidationResultCollection(isValid, message, (List<IValidationResultElement>)validationResultElementList);
+            return new ValidationResultCollection(isValid, message, validationResultElementList);
         }
 
         /// <summary>

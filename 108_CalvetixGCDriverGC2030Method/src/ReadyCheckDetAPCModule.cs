@@ -104,7 +104,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // The same constructor arguments are passed again so that the changed copy is built
             // with the same module number and config.
-            object[] parameter = new object[]{ (object)_detAPCNo, _detConfig };
+            object[] parameter = new object[]{ _detAPCNo, _detConfig };
             return this.CreateChangedWithParams(value,parameter);
         }
 

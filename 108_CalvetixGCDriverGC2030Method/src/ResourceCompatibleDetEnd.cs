@@ -20,7 +20,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public IValueAbstruct GetValue()
         {
-            return (IValueAbstruct)new DoubleValue(this._id, this._doubleData.GetDoubleValue(), this._doubleData.GetDecimalPlaces());
+            return new DoubleValue(this._id, this._doubleData.GetDoubleValue(), this._doubleData.GetDecimalPlaces());
         }
 
         /// <summary>
@@ -43,7 +43,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public virtual IIDData CreateChanged(IValueAbstruct newValue)
         {
-            return (IIDData)new ResourceCompatibleDetEnd(this._id, this._doubleData);
+            return new ResourceCompatibleDetEnd(this._id, this._doubleData);
         }
 
         public string GetID()
@@ -58,7 +58,7 @@ namespace Calvetix.GCDriver.GC2030Method
 
         public IValueAbstruct GetDefault()
         {
-            return (IValueAbstruct)new DoubleValue(this._id, this._doubleData.GetDefaultDoubleValue(), this._doubleData.GetDecimalPlaces());
+            return new DoubleValue(this._id, this._doubleData.GetDefaultDoubleValue(), this._doubleData.GetDecimalPlaces());
         }
 
         public bool IsAvailable()
