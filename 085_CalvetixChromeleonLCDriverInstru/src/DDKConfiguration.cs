@@ -143,50 +143,50 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
         /// </summary>
         private bool TryParse(IDeviceSettingsFactory deviceListFactory, XElement systemProvidedConfig)
         {
-            XElement xelement = systemProvidedConfig.Element(this.DRIVER_ENTRY);
-            if (xelement == null)
+            XElement driverElement = systemProvidedConfig.Element(this.DRIVER_ENTRY);
+            if (driverElement == null)
             {
                 return false;
             }
 
-            XElement xelement2 = xelement.Element(this.PACKAGEKEY_ENTRY);
-            _packageKey = (xelement2 != null) ? xelement2.Value : string.Empty;
-            XElement xelement3 = xelement.Element(this.ISSIMULATIONMODE_ENTRY);
+            XElement packageKeyElement = driverElement.Element(this.PACKAGEKEY_ENTRY);
+            _packageKey = (packageKeyElement != null) ? packageKeyElement.Value : string.Empty;
+            XElement simulationModeElement = driverElement.Element(this.ISSIMULATIONMODE_ENTRY);
             // Compares against bool.ToString(), which gives "True", so only that exact casing
             // counts; "true" or "1" read as false.
-            _isSimulationMode = xelement3 != null && xelement3.Value == true.ToString();
-            XElement xelement4 = xelement.Element(this.DEVICENAME_ENTRY);
-            _ddkDeviceName = ((xelement4 != null) ? xelement4.Value : string.Empty);
-            XElement xelement5 = xelement.Element(this.IS_DEFAULT_ENTRY);
-            _isDefault = xelement5 != null && xelement5.Value == true.ToString();
-            XElement xelement6 = xelement.Element(this.ID_CONNECTIONINFO);
+            _isSimulationMode = simulationModeElement != null && simulationModeElement.Value == true.ToString();
+            XElement deviceNameElement = driverElement.Element(this.DEVICENAME_ENTRY);
+            _ddkDeviceName = ((deviceNameElement != null) ? deviceNameElement.Value : string.Empty);
+            XElement isDefaultElement = driverElement.Element(this.IS_DEFAULT_ENTRY);
+            _isDefault = isDefaultElement != null && isDefaultElement.Value == true.ToString();
+            XElement connectionInfoElement = driverElement.Element(this.ID_CONNECTIONINFO);
             // A missing ConnectionInfo falls back to "Demo", matching the default constructor.
-            _connectionInfo = ((xelement6 != null) ? xelement6.Value : "Demo");
-            XElement xelement7 = xelement.Element(this.ID_CONNECTIONTYPE);
-            _connectionType = ((xelement7 != null) ? xelement7.Value : string.Empty);
-            XElement xelement1 = xelement.Element(this.DEVICE_ARRAY_ENTRY);
-            if (xelement1 == null)
+            _connectionInfo = ((connectionInfoElement != null) ? connectionInfoElement.Value : "Demo");
+            XElement connectionTypeElement = driverElement.Element(this.ID_CONNECTIONTYPE);
+            _connectionType = ((connectionTypeElement != null) ? connectionTypeElement.Value : string.Empty);
+            XElement deviceArrayElement = driverElement.Element(this.DEVICE_ARRAY_ENTRY);
+            if (deviceArrayElement == null)
             {
                 return false;
             }
 
-            _deviceSettingsList = deviceListFactory.Create(xelement1);
-            XElement xelement8 = xelement.Element(this.AUTOCONFIG_ID_LIST_ENTRY);
-            if (xelement8 != null)
+            _deviceSettingsList = deviceListFactory.Create(deviceArrayElement);
+            XElement autoConfigIDListElement = driverElement.Element(this.AUTOCONFIG_ID_LIST_ENTRY);
+            if (autoConfigIDListElement != null)
             {
                 // Auto-configuration lists keep the lists from the previous read when their
                 // element is missing; each child element contributes its text regardless of its
                 // name.
-                _autoConfigIDList = xelement8.Elements().Select((XElement x) =>
+                _autoConfigIDList = autoConfigIDListElement.Elements().Select((XElement x) =>
                 {
                     return x.Value;
                 }).ToList<string>();
             }
 
-            XElement xelement9 = xelement.Element(this.AUTOCONFIG_SETTINGS_LIST_ENTRY);
-            if (xelement9 != null)
+            XElement autoConfigSettingsListElement = driverElement.Element(this.AUTOCONFIG_SETTINGS_LIST_ENTRY);
+            if (autoConfigSettingsListElement != null)
             {
-                _autoConfigSettingsList = xelement9.Elements().Select((XElement x) =>
+                _autoConfigSettingsList = autoConfigSettingsListElement.Elements().Select((XElement x) =>
                 {
                     return x.Value;
                 }).ToList<string>();
@@ -200,14 +200,14 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
         /// </summary>
         private void ResolveEntry(string id, string stringCurrentValue, XElement target)
         {
-            XElement xelement = target.Element(id);
-            if (xelement == null)
+            XElement entry = target.Element(id);
+            if (entry == null)
             {
                 target.Add(new XElement(id, stringCurrentValue));
                 return;
             }
 
-            xelement.Value = stringCurrentValue;
+            entry.Value = stringCurrentValue;
         }
 
         /// <summary>
@@ -217,49 +217,49 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
         /// </summary>
         private void Resolve(XElement target)
         {
-            XElement xelement = target.Element(this.DRIVER_ENTRY);
-            if (xelement == null)
+            XElement driverEntry = target.Element(this.DRIVER_ENTRY);
+            if (driverEntry == null)
             {
-                xelement = new XElement(this.DRIVER_ENTRY);
-                target.Add(xelement);
+                driverEntry = new XElement(this.DRIVER_ENTRY);
+                target.Add(driverEntry);
             }
 
-            this.ResolveEntry(this.PACKAGEKEY_ENTRY, this._packageKey, xelement);
+            this.ResolveEntry(this.PACKAGEKEY_ENTRY, this._packageKey, driverEntry);
             // Written with bool.ToString() so TryParse reads it back with the same "True"
             // comparison.
-            this.ResolveEntry(this.ISSIMULATIONMODE_ENTRY, this._isSimulationMode.ToString(), xelement);
-            this.ResolveEntry(this.DEVICENAME_ENTRY, this._ddkDeviceName, xelement);
-            this.ResolveEntry(this.IS_DEFAULT_ENTRY, this._isDefault.ToString(), xelement);
-            this.ResolveEntry(this.ID_CONNECTIONINFO, this._connectionInfo, xelement);
-            this.ResolveEntry(this.ID_CONNECTIONTYPE, this._connectionType, xelement);
-            this.ResolveDeviceSettingsListEntry(xelement);
-            this.ResolveAutoConfigIDListEntry(xelement);
-            this.ResolveAutoConfigSettingsListEntry(xelement);
+            this.ResolveEntry(this.ISSIMULATIONMODE_ENTRY, this._isSimulationMode.ToString(), driverEntry);
+            this.ResolveEntry(this.DEVICENAME_ENTRY, this._ddkDeviceName, driverEntry);
+            this.ResolveEntry(this.IS_DEFAULT_ENTRY, this._isDefault.ToString(), driverEntry);
+            this.ResolveEntry(this.ID_CONNECTIONINFO, this._connectionInfo, driverEntry);
+            this.ResolveEntry(this.ID_CONNECTIONTYPE, this._connectionType, driverEntry);
+            this.ResolveDeviceSettingsListEntry(driverEntry);
+            this.ResolveAutoConfigIDListEntry(driverEntry);
+            this.ResolveAutoConfigSettingsListEntry(driverEntry);
         }
 
         private void ResolveDeviceSettingsListEntry(XElement driverEntry)
         {
-            XElement xelement = driverEntry.Element(this.DEVICE_ARRAY_ENTRY);
-            if (xelement != null)
+            XElement oldEntry = driverEntry.Element(this.DEVICE_ARRAY_ENTRY);
+            if (oldEntry != null)
             {
-                xelement.Remove();
+                oldEntry.Remove();
             }
 
-            XElement xelement2 = new XElement(this.DEVICE_ARRAY_ENTRY);
+            XElement newEntry = new XElement(this.DEVICE_ARRAY_ENTRY);
             foreach (IDeviceSettings deviceSettings in this._deviceSettingsList)
             {
-                xelement2.Add(deviceSettings.ToXElement());
+                newEntry.Add(deviceSettings.ToXElement());
             }
 
-            driverEntry.Add(xelement2);
+            driverEntry.Add(newEntry);
         }
 
         private void ResolveAutoConfigIDListEntry(XElement driverEntry)
         {
-            XElement xelement = driverEntry.Element(this.AUTOCONFIG_ID_LIST_ENTRY);
-            if (xelement != null)
+            XElement oldEntry = driverEntry.Element(this.AUTOCONFIG_ID_LIST_ENTRY);
+            if (oldEntry != null)
             {
-                xelement.Remove();
+                oldEntry.Remove();
             }
 
             XElement newEntry = new XElement(this.AUTOCONFIG_ID_LIST_ENTRY);
@@ -272,10 +272,10 @@ namespace Calvetix.ChromeleonLCDriver.InstrumentDomain
 
         private void ResolveAutoConfigSettingsListEntry(XElement driverEntry)
         {
-            XElement xelement = driverEntry.Element(this.AUTOCONFIG_SETTINGS_LIST_ENTRY);
-            if (xelement != null)
+            XElement oldEntry = driverEntry.Element(this.AUTOCONFIG_SETTINGS_LIST_ENTRY);
+            if (oldEntry != null)
             {
-                xelement.Remove();
+                oldEntry.Remove();
             }
 
             XElement newEntry = new XElement(this.AUTOCONFIG_SETTINGS_LIST_ENTRY);
