@@ -150,7 +150,7 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
          // One bad child does not stop the rest: good children are kept, and only the return value
          // reports the failure.
          bool isAllSuccess = true;
-         List<IValueAbstruct> copiedValues2 = new List<IValueAbstruct>();
+         List<IValueAbstruct> createdValues = new List<IValueAbstruct>();
          foreach( var child in element.Elements() )
          {
             IValueAbstruct one;
@@ -160,11 +160,11 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
             }
             else
             {
-               copiedValues2.Add( one );
+               createdValues.Add( one );
             }
          }
 
-         result = new CollectionValue( _id, _defaultElement, copiedValues2 );
+         result = new CollectionValue( _id, _defaultElement, createdValues );
          return isAllSuccess;
       }
 

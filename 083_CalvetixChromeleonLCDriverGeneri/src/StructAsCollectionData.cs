@@ -163,8 +163,8 @@ namespace Calvetix.ChromeleonLCDriver.GenericData
                         // 新しい値が変更できなかった場合はそのまま入れる
                         newProperty = null;
                     }
-                    IValueAbstruct value1 = newProperty != null ? newProperty : oldProperty;
-                    newElements.Add(value1);
+                    IValueAbstruct keptValue = newProperty != null ? newProperty : oldProperty;
+                    newElements.Add(keptValue);
                 }
                 return new StructAsCollectionData(_id, _displayName, _available, _isReadonly, _defaultElement, newElements);
             }
