@@ -40,14 +40,14 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomConverters
             // ignored, and an empty match gives an empty result.
             List<IPropertyValueInternal> targets = targetCollection.FindAll(one => one.ID == _targetddkID);
             EnumValueTableFactory factory = new EnumValueTableFactory();
-            EnumValueTableIntInt table1 = factory.CreateDetPolarityTime();
+            EnumValueTableIntInt polarityTable = factory.CreateDetPolarityTime();
 
             List<IPropertyValueInternal> result = new List<IPropertyValueInternal>();
            foreach (IPropertyValueInternal org in targets)
             {
                 // Each value is first renamed to the result ID and then mapped through the
                 // polarity table, so its time stays with it.
-                IPropertyValueInternal converted = table1.CreateValueChanged(org.CreateIDChanged(_resultRcID), true);
+                IPropertyValueInternal converted = polarityTable.CreateValueChanged(org.CreateIDChanged(_resultRcID), true);
                 result.Add(converted); //変換結果のリストに追加する
             }
 

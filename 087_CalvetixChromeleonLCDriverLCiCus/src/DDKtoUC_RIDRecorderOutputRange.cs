@@ -57,11 +57,11 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomConverters
             #endregion
 
             #region 数値の取得
-            var value2 = targetCollection.FirstOrDefault(one => one.ID == _ddkOutPutRange);
-            if (value2 == null) return new ConvertResult("Not found : [KeyValueID]" + UC_DDK_OUTPUTRANGE);
+            var outputRangeValue = targetCollection.FirstOrDefault(one => one.ID == _ddkOutPutRange);
+            if (outputRangeValue == null) return new ConvertResult("Not found : [KeyValueID]" + UC_DDK_OUTPUTRANGE);
 
             double magnitude;
-            if (value2.TryGetValue<double>(out magnitude) == false) return new ConvertResult("Invalid type : [KeyValueID]" + UC_DDK_OUTPUTRANGE);
+            if (outputRangeValue.TryGetValue<double>(out magnitude) == false) return new ConvertResult("Invalid type : [KeyValueID]" + UC_DDK_OUTPUTRANGE);
             #endregion
 
             // Sign 1 gives 1000.0; sign 0 or a negative sign gives the magnitude, for example 0.5
