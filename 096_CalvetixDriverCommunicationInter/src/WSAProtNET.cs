@@ -418,13 +418,13 @@ namespace Calvetix.Driver.CommunicationInterfaces
                     offset += (int)actual;
                 }
 
-                int loop2 = 0;
+                int chunkCount = 0;
                 // Drains whatever has already arrived. After each chunk the 30 ms pause lets
                 // trailing segments of the same reply land, so the loop ends once the peer has
                 // been idle for one pause.
                 while(0 < this._socket.Available)
                 {
-                    ++loop2;
+                    ++chunkCount;
                     uint rcv = 0;
                     try
                     {
