@@ -586,15 +586,15 @@ namespace Calvetix.GCDriver.GC2030Definitions
 
             // This cast throws when T does not also implement IValueAbstruct, so the null check
             // below only catches a null src.
-            IValueAbstruct src2 = (IValueAbstruct)src;
-            if (src2 == null)
+            IValueAbstruct srcValue = (IValueAbstruct)src;
+            if (srcValue == null)
             {
                 return src;
             }
 
             // Only direct child elements of the root are searched, so settings nested deeper are
             // not found.
-            var xelem = element.Element(src2.GetID());
+            var xelem = element.Element(srcValue.GetID());
             if (xelem == null)
             {
                 return src;

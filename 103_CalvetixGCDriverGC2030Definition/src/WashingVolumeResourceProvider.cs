@@ -62,9 +62,9 @@ namespace Calvetix.GCDriver.GC2030Definitions
 
             // Here the enum value, not the name, gets the relay type appended: value "Open" with
             // type OnOff is looked up as "Open_OnOff".
-            string enumName2 = enumValue + "_" + _relayType.ToString();
+            string relayTypedValue = enumValue + "_" + _relayType.ToString();
 
-            return _defaultProvider.Get(enumName, enumName2);
+            return _defaultProvider.Get(enumName, relayTypedValue);
         }
 
         /// <summary>
@@ -78,9 +78,9 @@ namespace Calvetix.GCDriver.GC2030Definitions
 
             // The same value-plus-relay-type key as Get must be built here, so invariant and
             // localized lookups find matching entries.
-            string enumName2 = enumValue + "_" + _relayType.ToString();
+            string relayTypedValue = enumValue + "_" + _relayType.ToString();
 
-            return _defaultProvider.GetInvariant(enumName, enumName2);
+            return _defaultProvider.GetInvariant(enumName, relayTypedValue);
         }
 
     }
