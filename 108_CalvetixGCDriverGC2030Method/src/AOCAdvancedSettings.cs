@@ -95,13 +95,13 @@ namespace Calvetix.GCDriver.GC2030Method
             AOCSyringeSize size = this._aocModuleConfig != null ? this._aocModuleConfig.SyringeCapacity.GetEnumValue() : AOCSyringeSize.uL5;
             // Only the labels depend on syringe size; the selectable values are always WASH_AFTER
             // and WASH_BEFORE.
-            IEnumResourceProvider enumResourceProvider1 = new WashingVolumeResourceProvider(size);
+            IEnumResourceProvider washingVolumeResourceProvider = new WashingVolumeResourceProvider(size);
             List<AOCWashingVolume> aocWashingVolumeList = new List<AOCWashingVolume>()
       {
         AOCWashingVolume.Percent80,
         AOCWashingVolume.Percent60
       };
-            this.WashingVolume = new EnumDataSimple<AOCWashingVolume>(this.GetID<EnumDataSimple<AOCWashingVolume>>((Expression<Func<EnumDataSimple<AOCWashingVolume>>>)(() => this.WashingVolume)), MethodResource.WashingVolume, AOCWashingVolume.Percent60, aocWashingVolumeList, enumResourceProvider1, true, false);
+            this.WashingVolume = new EnumDataSimple<AOCWashingVolume>(this.GetID<EnumDataSimple<AOCWashingVolume>>((Expression<Func<EnumDataSimple<AOCWashingVolume>>>)(() => this.WashingVolume)), MethodResource.WashingVolume, AOCWashingVolume.Percent60, aocWashingVolumeList, washingVolumeResourceProvider, true, false);
             // The lower suction-position limit is -10 mm only for the 107 vial type and -2 mm
             // otherwise, including when there is no config. The upper limit stays at 20.
             int maxValue = this._aocModuleConfig != null && this._aocModuleConfig.VialCapacity.GetEnumValue() == AOCVialType.Vial4ml ? -10 : -2;
