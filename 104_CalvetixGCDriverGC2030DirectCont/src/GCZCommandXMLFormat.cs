@@ -61,7 +61,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
             XElement argElement = new XElement(VALUES_ID, value.CreateXElement());
             XElement commandElement = new XElement(COMMAND_ID,
                 new XElement(CATEGORY_ID, _category),
-                new XElement(ID_ID, ((IValueAbstruct)value).GetID()),
+                new XElement(ID_ID, value.GetID()),
                 argElement);
             XElement rootElement = new XElement(ROOT_ID, commandElement);
             XDocument doc = new XDocument(new XDeclaration("1.0", "utf-8", "true"), rootElement);
@@ -96,7 +96,7 @@ namespace Calvetix.GCDriver.GC2030DirectControl
 
             // The argument element is found by the default value's ID, so XML for a different
             // argument gives null.
-            XElement argElement = valuesElement.Element(((IValueAbstruct)defaultValue).GetID());
+            XElement argElement = valuesElement.Element(defaultValue.GetID());
             if (argElement == null)
             {
                 return null;
