@@ -327,7 +327,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // The default table holds one row: the default row with its value field replaced by
             // the initial value's default.
             IValueCollection defaultUsing = _pgmData.GetDefault() as IValueCollection;
-            var vInitialVal = ((IIDMetaData)_initialValueData).GetDefault() as IValueDouble;
+            var vInitialVal = _initialValueData.GetDefault() as IValueDouble;
             var vHeader = EntryMetaData.GetDefault() as IValueStruct;
             // If any part is of an unexpected type, the table's own default is returned without
             // the initial value applied.
@@ -643,7 +643,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // The related IDs come from the condition, so they name the values IsEnabled depends
             // on.
-            return ((ICondition)_condition).GetRelatedDataIDs();
+            return _condition.GetRelatedDataIDs();
         }
 
         #endregion
