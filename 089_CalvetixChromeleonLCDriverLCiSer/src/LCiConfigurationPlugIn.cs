@@ -165,8 +165,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.ConfigPlugin
 		public string ConnectInfo { 
 			get
 			{ 				
-				string report = _configurationService.GetConnectInfo();
-				return report;
+				return _configurationService.GetConnectInfo();
 			}
 		}
 		#endregion
