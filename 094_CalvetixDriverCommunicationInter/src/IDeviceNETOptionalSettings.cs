@@ -36,8 +36,7 @@ namespace Calvetix.Driver.CommunicationInterfaces
 		{
 			string uriPath = Assembly.GetExecutingAssembly().Location;
 			string directory = Path.GetDirectoryName(uriPath);
-			string path = Path.Combine(directory, _fileName);
-			return path;
+			return Path.Combine(directory, _fileName);
 		}
 		private static IDeviceNETOptionalSettings Load()
 		{
