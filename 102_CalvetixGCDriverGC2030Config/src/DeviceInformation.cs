@@ -220,8 +220,7 @@ namespace Calvetix.GCDriver.GC2030Config
                 new KeyValuePair<string, string>("ROMVersion", RomVersion.GetStringValue()),
             };
             GCDriverExtension.ExtSysCheckReportModuleInfo info1 = new GCDriverExtension.ExtSysCheckReportModuleInfo("System", targetItems);
-            GCDriverExtension.ExtSysCheckReportUnifiedModuleInfo info2 = new GCDriverExtension.ExtSysCheckReportUnifiedModuleInfo("System", new List<GCDriverExtension.ExtSysCheckReportModuleInfo>() { info1 });
-            return info2;
+            return new GCDriverExtension.ExtSysCheckReportUnifiedModuleInfo("System", new List<GCDriverExtension.ExtSysCheckReportModuleInfo>() { info1 });
         }
 
         #endregion
