@@ -612,8 +612,7 @@ namespace Calvetix.GCDriver.GC2030Definitions
             T dest2 = dest as T;
             // If the created value is not of type T the default is kept, so the field never
             // becomes null.
-            T dest3 = dest2 != null ? dest2 : src;
-            return dest3;
+            return dest2 != null ? dest2 : src;
         }
 
         #endregion
