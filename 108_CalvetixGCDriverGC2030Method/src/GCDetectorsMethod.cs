@@ -67,8 +67,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <returns>変更したIIDデータ</returns>
         public override IIDData CreateChanged(IValueAbstruct value)
         {
-            IIDData done = this.CreateChangedWithParams(value, this._detsConfig, this._injsConfig, this._aftsConfig, this._ovenPGM);
-            return done;
+            return this.CreateChangedWithParams(value, this._detsConfig, this._injsConfig, this._aftsConfig, this._ovenPGM);
         }
         
         /// <summary>
@@ -204,8 +203,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Only detectors marked as available are returned; an unused slot is filtered out here
             // rather than by the caller.
-            List<DetMethod> dones = this.GetMembers<DetMethod>().FindAll(one => one.IsAvailable());
-            return dones;
+            return this.GetMembers<DetMethod>().FindAll(one => one.IsAvailable());
         }
 
         /// <summary>
