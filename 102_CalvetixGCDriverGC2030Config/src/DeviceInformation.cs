@@ -219,8 +219,8 @@ namespace Calvetix.GCDriver.GC2030Config
                 new KeyValuePair<string, string>("SerialNo", ((StringData)SerialNumber).GetStringValue()),
                 new KeyValuePair<string, string>("ROMVersion", RomVersion.GetStringValue()),
             };
-            GCDriverExtension.ExtSysCheckReportModuleInfo info1 = new GCDriverExtension.ExtSysCheckReportModuleInfo("System", targetItems);
-            return new GCDriverExtension.ExtSysCheckReportUnifiedModuleInfo("System", new List<GCDriverExtension.ExtSysCheckReportModuleInfo>() { info1 });
+            GCDriverExtension.ExtSysCheckReportModuleInfo systemModuleInfo = new GCDriverExtension.ExtSysCheckReportModuleInfo("System", targetItems);
+            return new GCDriverExtension.ExtSysCheckReportUnifiedModuleInfo("System", new List<GCDriverExtension.ExtSysCheckReportModuleInfo>() { systemModuleInfo });
         }
 
         #endregion
