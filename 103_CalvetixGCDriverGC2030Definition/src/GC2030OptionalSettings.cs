@@ -609,10 +609,10 @@ namespace Calvetix.GCDriver.GC2030Definitions
             }
 
             // 成功時の処理
-            T dest2 = dest as T;
+            T typedDest = dest as T;
             // If the created value is not of type T the default is kept, so the field never
             // becomes null.
-            return dest2 != null ? dest2 : src;
+            return typedDest != null ? typedDest : src;
         }
 
         #endregion
