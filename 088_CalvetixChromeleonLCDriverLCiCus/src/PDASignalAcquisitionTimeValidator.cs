@@ -96,8 +96,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiCustomValidators
             {
                 // Converting to decimal makes the comparison with the bounds exact. The bounds are
                 // inclusive, so 0.01 and 9999.9 pass.
-                decimal d = System.Convert.ToDecimal(set.Value);
-                if(d < 0.01m || 9999.9m < d)
+                decimal acqOffTime = System.Convert.ToDecimal(set.Value);
+                if(acqOffTime < 0.01m || 9999.9m < acqOffTime)
                 {
                     // 0.01秒よりも小さい、9999.90秒よりも長かったらエラー
                     return new ValidateResult(GetTargetPropertyIDs()[0], Resources.ValidateMessage.ValidateError_AcqOffInvalidRange, false);
