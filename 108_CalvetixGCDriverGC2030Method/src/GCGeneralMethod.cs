@@ -831,8 +831,8 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             else
             {
-                var temp = ~filpTarget;
-                ret = ret & temp;
+                var clearMask = ~filpTarget;
+                ret = ret & clearMask;
             }
             return ret;
         }

@@ -159,9 +159,9 @@ namespace Calvetix.GCDriver.GC2030Method
             // Port No. 2 with CRG enabled in the configuration lowers the minimum injection
             // temperature to -99.0; every other case keeps the minimum at 0.0. The range then runs
             // up to 450 in 0.1 steps, with a default of 25.
-            var temp = injNo == InjNo.Inj2 && _crgConfig.EnableInj2CRG.GetBoolValue() ? -99.0 : 0.0;
+            var minTemp = injNo == InjNo.Inj2 && _crgConfig.EnableInj2CRG.GetBoolValue() ? -99.0 : 0.0;
             Temp = new DoubleData(entryIDCreator.Create(() => Temp),
-                    MethodResource.InjTemp, 25, unitStrings.Get(UnitStrings.Eid.Unit_Celsius), temp, 450, 0.1, condition.IsTempEnabled(), false);
+                    MethodResource.InjTemp, 25, unitStrings.Get(UnitStrings.Eid.Unit_Celsius), minTemp, 450, 0.1, condition.IsTempEnabled(), false);
 
             // The pre-temperature applies only to the TEMP_PRE_GL unit. Its range is 0 to 510,
             // wider than the 450 allowed for Temp.
