@@ -34,11 +34,11 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         private const string DDKNameAnalogDataCollectionRate = "AnalogInput.Data_Collection_Rate";
         private const string DDKNameWaitForRemoteStart       = "WaitForRemoteStart";
         private const string DDKNamePumpPurge                = "PumpPurge";
-        private const string DDKNameStatus                   = "Status";//UAF UNI10952-4187
-        private const int    DDKNameStatus_MaxLength         = 37;//UAF UNI10952-4187
-        private const string DDKNameStatusColor              = "Status_Color";//UAF UNI10952-4187
+        private const string DDKNameStatus                   = "Status";
+        private const int    DDKNameStatus_MaxLength         = 37;
+        private const string DDKNameStatusColor              = "Status_Color";
         private const string UCNameADInstalled               = "OptionalADInstalled";
-        private const string DDKNameStart                    = "Start";//UAF UNI10952-4187
+        private const string DDKNameStart                    = "Start";
 
         //DDK NAME for New Property
         private const string DDKNameActivated               = "Activated";
@@ -73,7 +73,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         private UCCreator _creator;
 
         /// <summary>
-        /// UAF UNI10952-4187
+        /// Whether the optional analog input board is installed.
         /// </summary>
         private bool _hasAnalogBoard;
         /// <summary>
@@ -426,7 +426,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         {
             List<CM.ICMProperty> list = new List<CM.ICMProperty>();
 
-            //UAF UNI10952-4187
+            // System status
             CM.ICMProperty cxSystemStatus = CreateSystemStatus();
             if (cxSystemStatus != null)
             {
@@ -487,7 +487,6 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
         /// <summary>
         /// Create System Status Property
-        /// UAF UNI10952-4187
         /// </summary>
         private CM.ICMProperty CreateSystemStatus()
         {
@@ -506,7 +505,6 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
 
         /// <summary>
         /// Create Status Color Property
-        /// UAF UNI10952-4187
         /// </summary>
         private IProperty CreateStatusColorProperty()
         {
