@@ -109,19 +109,19 @@ namespace Calvetix.GCDriver.GC2030Method
             this.SyringeInjectionPos = new IntData(this.GetID<IntData>((Expression<Func<IntData>>)(() => this.SyringeInjectionPos)), MethodResource.SyringeInjectionPos, 0, unitStrings.Get(UnitStrings.Eid.Unit_mm), 0, 22, 1, true, false);
             // First flag: three-solvent-vial option. Second flag: solvent selection. At most one
             // is ever set; both stay off without a config and for unlisted models.
-            bool isAvailable1 = false;
-            bool isAvailable2 = false;
+            bool use3SolventVialsAvailable = false;
+            bool solventSelectionAvailable = false;
             if (this._aocModuleConfig != null)
             {
                 switch (this._aocModuleConfig.AOCInfo.UnitType.GetEnumValue())
                 {
                     case EAOCType.AOC20is:
-                        isAvailable1 = true;
-                        isAvailable2 = false;
+                        use3SolventVialsAvailable = true;
+                        solventSelectionAvailable = false;
                         break;
                     case EAOCType.AOC20i:
-                        isAvailable1 = false;
-                        isAvailable2 = true;
+                        use3SolventVialsAvailable = false;
+                        solventSelectionAvailable = true;
                         break;
                     case EAOCType.AOC20dMaster:
                     case EAOCType.AOC20dSlave:
@@ -129,19 +129,19 @@ namespace Calvetix.GCDriver.GC2030Method
                         // like the AOC5050 otherwise.
                         if (this._aocModuleConfig.UseAOC20s.GetBoolValue())
                         {
-                            isAvailable1 = false;
-                            isAvailable2 = true;
+                            use3SolventVialsAvailable = false;
+                            solventSelectionAvailable = true;
                             break;
                         }
-                        isAvailable1 = true;
-                        isAvailable2 = false;
+                        use3SolventVialsAvailable = true;
+                        solventSelectionAvailable = false;
                         break;
                 }
             }
             // These two enums take their choices and default from EnumDataSimple and get only the
             // availability computed above.
-            this.Use3SolventVials = new EnumDataSimple<AOCSolventVialNum>(this.GetID<EnumDataSimple<AOCSolventVialNum>>((Expression<Func<EnumDataSimple<AOCSolventVialNum>>>)(() => this.Use3SolventVials)), MethodResource.Use3SolventVials, (IEnumResourceProvider)enumResourceProvider, isAvailable1, false);
-            this.SolventSelection = new EnumDataSimple<AOCSolventSelect>(this.GetID<EnumDataSimple<AOCSolventSelect>>((Expression<Func<EnumDataSimple<AOCSolventSelect>>>)(() => this.SolventSelection)), MethodResource.SolventSelection, (IEnumResourceProvider)enumResourceProvider, isAvailable2, false);
+            this.Use3SolventVials = new EnumDataSimple<AOCSolventVialNum>(this.GetID<EnumDataSimple<AOCSolventVialNum>>((Expression<Func<EnumDataSimple<AOCSolventVialNum>>>)(() => this.Use3SolventVials)), MethodResource.Use3SolventVials, (IEnumResourceProvider)enumResourceProvider, use3SolventVialsAvailable, false);
+            this.SolventSelection = new EnumDataSimple<AOCSolventSelect>(this.GetID<EnumDataSimple<AOCSolventSelect>>((Expression<Func<EnumDataSimple<AOCSolventSelect>>>)(() => this.SolventSelection)), MethodResource.SolventSelection, (IEnumResourceProvider)enumResourceProvider, solventSelectionAvailable, false);
         }
     }
 }

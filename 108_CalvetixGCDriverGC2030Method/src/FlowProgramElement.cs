@@ -204,13 +204,13 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public IIDData CreateChangedByOtherID(IValueAbstruct otherIDValue)
         {
-            FlowProgramElement flowProgramElement1 = new FlowProgramElement(this.GetParentID(otherIDValue.GetID()), this.GetDisplayName(), this._rateMin, this._rateMax, this._flowMin, this._flowMax, this._flowIncrement, this._initialValueID);
-            flowProgramElement1.Update(otherIDValue);
-            FlowProgramElement flowProgramElement2 = new FlowProgramElement(this._parentID, this.GetDisplayName(), this._rateMin, this._rateMax, this._flowMin, this._flowMax, this._flowIncrement, this._initialValueID);
-            flowProgramElement2.Rate.UpdateByDoubleValue(flowProgramElement1.Rate.GetDoubleValue());
-            flowProgramElement2.Flow.UpdateByDoubleValue(flowProgramElement1.Flow.GetDoubleValue());
-            flowProgramElement2.HoldTime.UpdateByDoubleValue(flowProgramElement1.HoldTime.GetDoubleValue());
-            return (IIDData)flowProgramElement2;
+            FlowProgramElement otherParentElement = new FlowProgramElement(this.GetParentID(otherIDValue.GetID()), this.GetDisplayName(), this._rateMin, this._rateMax, this._flowMin, this._flowMax, this._flowIncrement, this._initialValueID);
+            otherParentElement.Update(otherIDValue);
+            FlowProgramElement ownParentElement = new FlowProgramElement(this._parentID, this.GetDisplayName(), this._rateMin, this._rateMax, this._flowMin, this._flowMax, this._flowIncrement, this._initialValueID);
+            ownParentElement.Rate.UpdateByDoubleValue(otherParentElement.Rate.GetDoubleValue());
+            ownParentElement.Flow.UpdateByDoubleValue(otherParentElement.Flow.GetDoubleValue());
+            ownParentElement.HoldTime.UpdateByDoubleValue(otherParentElement.HoldTime.GetDoubleValue());
+            return (IIDData)ownParentElement;
         }
 
         /// <summary>
