@@ -140,8 +140,8 @@ namespace Calvetix.GCDriver.GC2030Method
             }
             // These two enums take their choices and default from EnumDataSimple and get only the
             // availability computed above.
-            this.Use3SolventVials = new EnumDataSimple<AOCSolventVialNum>(this.GetID<EnumDataSimple<AOCSolventVialNum>>((Expression<Func<EnumDataSimple<AOCSolventVialNum>>>)(() => this.Use3SolventVials)), MethodResource.Use3SolventVials, (IEnumResourceProvider)enumResourceProvider, use3SolventVialsAvailable, false);
-            this.SolventSelection = new EnumDataSimple<AOCSolventSelect>(this.GetID<EnumDataSimple<AOCSolventSelect>>((Expression<Func<EnumDataSimple<AOCSolventSelect>>>)(() => this.SolventSelection)), MethodResource.SolventSelection, (IEnumResourceProvider)enumResourceProvider, solventSelectionAvailable, false);
+            this.Use3SolventVials = new EnumDataSimple<AOCSolventVialNum>(this.GetID<EnumDataSimple<AOCSolventVialNum>>((Expression<Func<EnumDataSimple<AOCSolventVialNum>>>)(() => this.Use3SolventVials)), MethodResource.Use3SolventVials, enumResourceProvider, use3SolventVialsAvailable, false);
+            this.SolventSelection = new EnumDataSimple<AOCSolventSelect>(this.GetID<EnumDataSimple<AOCSolventSelect>>((Expression<Func<EnumDataSimple<AOCSolventSelect>>>)(() => this.SolventSelection)), MethodResource.SolventSelection, enumResourceProvider, solventSelectionAvailable, false);
         }
     }
 }

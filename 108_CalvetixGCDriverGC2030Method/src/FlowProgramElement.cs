@@ -210,7 +210,7 @@ namespace Calvetix.GCDriver.GC2030Method
             ownParentElement.Rate.UpdateByDoubleValue(otherParentElement.Rate.GetDoubleValue());
             ownParentElement.Flow.UpdateByDoubleValue(otherParentElement.Flow.GetDoubleValue());
             ownParentElement.HoldTime.UpdateByDoubleValue(otherParentElement.HoldTime.GetDoubleValue());
-            return (IIDData)ownParentElement;
+            return ownParentElement;
         }
 
         /// <summary>
