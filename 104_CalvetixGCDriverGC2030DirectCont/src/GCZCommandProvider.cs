@@ -250,8 +250,8 @@ var injStatus=_refGCZStatusData.InjsStatus.OfType<InjStatus>().FirstOrDefault(on
 var injId=(injStatus!=null)?injStatus.GetID():string.Empty;
 // The direct and undirect delegates are handed to the temperature setpoint performer below. They
 // are captured per injector through the loop-scoped injNo.
-onValueSet=()=>{((IDirectMode)_gczCtrl.GetIGCInjection(injNo)).SetDirect();};
-onUndirect=()=>{((IDirectMode)_gczCtrl.GetIGCInjection(injNo)).SetUndirect();};
+onValueSet=()=>{_gczCtrl.GetIGCInjection(injNo).SetDirect();};
+onUndirect=()=>{_gczCtrl.GetIGCInjection(injNo).SetUndirect();};
 // IDs use the numeric value of the port enum. For example, a port whose value is 2 gives
 // "ResetConsumables_InjInsert2".
 id=string.Format(ID_CONSUMABLES_INJ_INSERT,((int)injNo).ToString("D"));
@@ -395,8 +395,8 @@ if(_gczCtrl!=null)
 }
 // Every detector setpoint command below shares this direct/undirect pair for the same detector
 // port.
-onValueSet=()=>{((IDirectMode)_gczCtrl.GetIGCDetector(detNo)).SetDirect();};
-  onUndirect=()=>{((IDirectMode)_gczCtrl.GetIGCDetector(detNo)).SetUndirect();};
+onValueSet=()=>{_gczCtrl.GetIGCDetector(detNo).SetDirect();};
+  onUndirect=()=>{_gczCtrl.GetIGCDetector(detNo).SetUndirect();};
   id=string.Format(ID_UNIT_ONOFF_DET,((int)detNo).ToString("D"));
     name=string.Format(DirectControlResource.UnitOnOff_Det,det.Name.GetStringValue());
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.UnitOnOff_Det),det.Name.GetStringValue());
@@ -747,8 +747,8 @@ aftOnff=(isOn)=>{_gczCtrl.GetIGCAPCFlow(aftAPCPort).ControlOnOff(isOn);};
                                 ,titleFormat));
 }
 if(aftAPCPort!=FlowPort_General.None)
-{aftValueOn=()=>{((IDirectMode)_gczCtrl.GetIGCAPCFlow(aftAPCPort)).SetDirect();};
-aftValueOut=()=>{((IDirectMode)_gczCtrl.GetIGCAPCFlow(aftAPCPort)).SetUndirect();};
+{aftValueOn=()=>{_gczCtrl.GetIGCAPCFlow(aftAPCPort).SetDirect();};
+aftValueOut=()=>{_gczCtrl.GetIGCAPCFlow(aftAPCPort).SetUndirect();};
           id=string.Format(ID_PRESS_SET_AFT,((int)aft.AFTNo.GetEnumValue()).ToString("D"));
           name=string.Format(GetAFTPressDisplayName(aft.UnitType.GetEnumValue(),false),aft.Name.GetStringValue());
           nameInv=string.Format(GetAFTPressDisplayName(aft.UnitType.GetEnumValue(),true),aft.Name.GetStringValue());
@@ -796,8 +796,8 @@ heatOnOff=(isOn)=>{_gczCtrl.GetIGCHeater(heaterport).HeaterOnOff(isOn);};
                               ,true
                               ,new OnOffPerformer(id,heatOnOff)
                               ,titleFormat));
-heatvalueOn=()=>{((IDirectMode)_gczCtrl.GetIGCHeater(heaterport)).SetDirect();};
-heatValueOut=()=>{((IDirectMode)_gczCtrl.GetIGCHeater(heaterport)).SetUndirect();};
+heatvalueOn=()=>{_gczCtrl.GetIGCHeater(heaterport).SetDirect();};
+heatValueOut=()=>{_gczCtrl.GetIGCHeater(heaterport).SetUndirect();};
   id=string.Format(ID_TEMP_SET_ADDHEATER,((int)heaterport).ToString("D"));
   name=string.Format(DirectControlResource.SetTemp_AddHeater,heater.Name.GetStringValue());
   nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetTemp_AddHeater),heater.Name.GetStringValue());
@@ -831,8 +831,8 @@ if(port==FlowPort_General.None) continue;
 var apcStatus=_refGCZStatusData.APCsStatus.OfType<APCStatus>().FirstOrDefault(one=>one.GetPortNo()==port);
 var apcId=apcStatus.GetID();
 // One direct/undirect pair per port is shared by whichever setpoint the control mode selects.
-onValueSet=()=>{((IDirectMode)_gczCtrl.GetIGCAPCFlow(port)).SetDirect();};
-  onUndirect=()=>{((IDirectMode)_gczCtrl.GetIGCAPCFlow(port)).SetUndirect();};
+onValueSet=()=>{_gczCtrl.GetIGCAPCFlow(port).SetDirect();};
+  onUndirect=()=>{_gczCtrl.GetIGCAPCFlow(port).SetUndirect();};
 // The pressure and flow branches depend on ControlMode. Each module gets the commands of only the
 // branch that matches its mode.
 if(addFlow.ControlMode.GetEnumValue()==AuxAPCControlMode.Press)
@@ -910,8 +910,8 @@ private void SystemPowerOn(){_gczCtrl.SoftSwitchOn();}
 /// </summary>
 private void SystemPowerOff() {_gczCtrl.SoftSwitchOff();}private void ResetInjCRGCoolantTime(){_gczCtrl.ResetCRGCoolantTime(HeaterPort.INJ2);}
 private void ResetOvenCRGCoolantTime(){_gczCtrl.ResetCRGCoolantTime(HeaterPort.Oven);}
-private void OvenValueOn(){((IDirectMode)_gczCtrl.GetIGCColumnOven()).SetDirect();}
-private void OvenValueOut(){((IDirectMode)_gczCtrl.GetIGCColumnOven()).SetUndirect();}
+private void OvenValueOn(){_gczCtrl.GetIGCColumnOven().SetDirect();}
+private void OvenValueOut(){_gczCtrl.GetIGCColumnOven().SetUndirect();}
 private void OvenValue(float value){_gczCtrl.GetIGCColumnOven().SetTemperature(value);}
 #endregion
 #region private
