@@ -156,15 +156,15 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         {
             // Only signals whose unit is a key of the map qualify, and the unit must also not be
             // null, since a null key makes ContainsKey throw.
-            if (!_CustomPumpPressureDefinitionMap.ContainsKey(((ISignalSettings)signalSettings).Unit))
+            if (!_CustomPumpPressureDefinitionMap.ContainsKey(signalSettings.Unit))
             {
                 return false;
             }
 
-            var customDefinition = _CustomPumpPressureDefinitionMap[((ISignalSettings)signalSettings).Unit];
+            var customDefinition = _CustomPumpPressureDefinitionMap[signalSettings.Unit];
             // These entries carry an empty module ID, so only the signal ID is compared, not the
             // module.
-            if (customDefinition.ID != ((ISignalSettings)signalSettings).SignalID)
+            if (customDefinition.ID != signalSettings.SignalID)
             {
                 return false;
             }
@@ -182,7 +182,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
         {
             // Both the module ID and the converted signal ID must match, and the first match in
             // list order is used.
-            var customDefinition = _CustomDefinitionMap.FirstOrDefault(m => m.ModuleID == ((ISignalSettings)signalSettings).ModuleID && m.ID == id);
+            var customDefinition = _CustomDefinitionMap.FirstOrDefault(m => m.ModuleID == signalSettings.ModuleID && m.ID == id);
             if (customDefinition == null)
             {
                 return false;
