@@ -177,38 +177,38 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
         private List<FlowIFVirtualPort> GetVirtualPort(int chNum, FlowIFSlotNoExternal slotNo)
         {
             List<FlowIFVirtualPort> ret = new List<FlowIFVirtualPort>();
-            FlowIFVirtualPort[] tmp = null;
+            FlowIFVirtualPort[] slotPorts = null;
             // The switch reads the field rather than the slotNo parameter; both carry the same
             // value from the one caller.
             switch (this._externalSlotNo)
             {
                 case FlowIFSlotNoExternal.SLOT1:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port1A,
+                    slotPorts = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port1A,
                                                     FlowIFVirtualPort.Port1B,
                                                     FlowIFVirtualPort.Port1C };
                     break;
                 case FlowIFSlotNoExternal.SLOT2:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port2A,
+                    slotPorts = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port2A,
                                                     FlowIFVirtualPort.Port2B,
                                                     FlowIFVirtualPort.Port2C };
                     break;
                 case FlowIFSlotNoExternal.SLOT3:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port3A,
+                    slotPorts = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port3A,
                                                     FlowIFVirtualPort.Port3B,
                                                     FlowIFVirtualPort.Port3C };
                     break;
                 case FlowIFSlotNoExternal.SLOT4:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port4A,
+                    slotPorts = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port4A,
                                                     FlowIFVirtualPort.Port4B,
                                                     FlowIFVirtualPort.Port4C };
                     break;
                 case FlowIFSlotNoExternal.SLOT5:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port5A,
+                    slotPorts = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port5A,
                                                     FlowIFVirtualPort.Port5B,
                                                     FlowIFVirtualPort.Port5C };
                     break;
                 case FlowIFSlotNoExternal.SLOT6:
-                    tmp = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port6A,
+                    slotPorts = new FlowIFVirtualPort[] { FlowIFVirtualPort.Port6A,
                                                     FlowIFVirtualPort.Port6B,
                                                     FlowIFVirtualPort.Port6C };
                     break;
@@ -218,13 +218,13 @@ namespace Calvetix.GCDriver.GCInstallInfoUI
 
             // A slot outside the table, or a count above the three ports of the block, gives an
             // empty list rather than a partial one.
-            if (tmp == null || tmp.Length < chNum)
+            if (slotPorts == null || slotPorts.Length < chNum)
             {
                 return ret;
             }
             for (int i = 0; i < chNum; i++)
             {
-                ret.Add(tmp[i]);
+                ret.Add(slotPorts[i]);
             }
             return ret;
         }
