@@ -83,8 +83,8 @@ namespace Calvetix.GCDriver.HS10
 			// The grab offset is subtracted so the point grabbed stays under the cursor. With no
 			// window border, client origin equals window origin; grabbing at (10,5) and moving to
 			// (30,5) gives (20,0), shifting the window 20 pixels right.
-			Point tmp = new Point(e.X - _startMouseLocation.X, e.Y - _startMouseLocation.Y);
-			Point movepoint = this.PointToScreen(tmp);
+			Point clientPoint = new Point(e.X - _startMouseLocation.X, e.Y - _startMouseLocation.Y);
+			Point movepoint = this.PointToScreen(clientPoint);
 			this.Location = movepoint;
 		}
 		#endregion
