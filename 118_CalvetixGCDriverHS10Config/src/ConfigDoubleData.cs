@@ -82,17 +82,17 @@ namespace Calvetix.GCDriver.HS10Config
         /// <returns>処理が成功したか？</returns>
         public Calvetix.GCKeyValueMetaData.EUpdateResult UpdateByHSCtrl(IHS10CtrlConfig hsCtrl)
         {
-            object obj;
+            object rawValue;
 
-            hsCtrl.GetInstProperty(this._propertyID, out obj);
+            hsCtrl.GetInstProperty(this._propertyID, out rawValue);
             // Only UInt16 is accepted. The value is used unscaled, since this class has no factor.
-            if (!(obj is UInt16))
+            if (!(rawValue is UInt16))
             {
                 return GCKeyValueMetaData.EUpdateResult.InvalidType;
             }
 
             // A UInt16 always fits in a double exactly, so reading back loses nothing.
-            return this.UpdateByDoubleValue(Convert.ToDouble(obj));
+            return this.UpdateByDoubleValue(Convert.ToDouble(rawValue));
         }
 
         /// <summary>

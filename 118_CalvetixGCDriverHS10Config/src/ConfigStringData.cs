@@ -88,15 +88,15 @@ namespace Calvetix.GCDriver.HS10Config
         /// <returns>処理が成功したか？</returns>
         public Calvetix.GCKeyValueMetaData.EUpdateResult UpdateByHSCtrl(IHS10CtrlConfig hsCtrl)
         {
-            object obj;
+            object rawValue;
 
-            // The result of GetInstProperty is not checked. If obj comes back null, ToString
+            // The result of GetInstProperty is not checked. If rawValue comes back null, ToString
             // throws a NullReferenceException.
-            hsCtrl.GetInstProperty(this._propertyID, out obj);
+            hsCtrl.GetInstProperty(this._propertyID, out rawValue);
 
             // Any returned type is accepted through its string form. Length and other checks are
             // left to UpdateByStringValue.
-            return this.UpdateByStringValue(obj.ToString());
+            return this.UpdateByStringValue(rawValue.ToString());
         }
 
         /// <summary>

@@ -73,19 +73,19 @@ namespace Calvetix.GCDriver.HS10Config
         /// <returns>処理が成功したか？</returns>
         public Calvetix.GCKeyValueMetaData.EUpdateResult UpdateByHSCtrl(IHS10CtrlConfig hsCtrl)
         {
-            object obj;
+            object rawValue;
 
             // The instrument must return this property as UInt32. Any other boxed type, including
             // null, is rejected rather than converted.
-            hsCtrl.GetInstProperty(this._propertyID, out obj);
-            if (!(obj is UInt32))
+            hsCtrl.GetInstProperty(this._propertyID, out rawValue);
+            if (!(rawValue is UInt32))
             {
                 return GCKeyValueMetaData.EUpdateResult.InvalidType;
             }
 
             // Convert.ToInt32 throws OverflowException for values above Int32.MaxValue, for
             // example 3000000000.
-            return this.UpdateByIntValue(Convert.ToInt32(obj));
+            return this.UpdateByIntValue(Convert.ToInt32(rawValue));
         }
 
         /// <summary>

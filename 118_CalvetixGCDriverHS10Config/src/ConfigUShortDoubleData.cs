@@ -96,19 +96,19 @@ namespace Calvetix.GCDriver.HS10Config
         /// <returns>処理が成功したか？</returns>
         public Calvetix.GCKeyValueMetaData.EUpdateResult UpdateByHSCtrl(IHS10CtrlConfig hsCtrl)
         {
-            object obj;
+            object rawValue;
 
-            hsCtrl.GetInstProperty(this._propertyID, out obj);
+            hsCtrl.GetInstProperty(this._propertyID, out rawValue);
             // The instrument must return UInt16 for this property. Any other type, or null, gives
             // ValueTypeError.
-            if (!(obj is UInt16))
+            if (!(rawValue is UInt16))
             {
                 return GCKeyValueMetaData.EUpdateResult.InvalidType;
             }
 
             // The raw value is divided by the factor as a double, so no integer truncation
             // happens. For example, 125 with factor 10 gives 12.5.
-            return this.UpdateByDoubleValue((double)Convert.ToDouble(obj) / this._factor);
+            return this.UpdateByDoubleValue((double)Convert.ToDouble(rawValue) / this._factor);
         }
 
         /// <summary>
