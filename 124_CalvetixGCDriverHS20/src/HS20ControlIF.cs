@@ -1009,7 +1009,7 @@ namespace Calvetix.GCDriver.HS20
 
                 if (!_isInRun) return true;
 
-                bool flag = false;
+                bool gcTriggered = false;
                 var seq = 1;
                 if (_isInFullSequence)
                 {
@@ -1027,13 +1027,13 @@ namespace Calvetix.GCDriver.HS20
                 {
                     log = null;
                     _hs20Ctrl.GetSamplingLog((ushort)seq, ref log);
-                    flag = log.GCTriggerred;
+                    gcTriggered = log.GCTriggerred;
                 }
                 catch (Exception e)
                 {
                     _logger.LogException(ELogLevel.Error, "Failed _hs20Ctrl.GetSamplingLog()", e);
                 }
-                return flag;
+                return gcTriggered;
             }
             finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }

@@ -156,19 +156,19 @@ namespace Calvetix.GCDriver.HS20
             // Transfer Line Temperature
             list.Add(new ReportItemData(methodData.TransferLineTemp));
             //Trap Cooling Temperature
-            ReportItemData temp = new ReportItemData(methodData.TrapCoolingTemperature);
+            ReportItemData trapItem = new ReportItemData(methodData.TrapCoolingTemperature);
             // In bypass mode the trap is not used, so trap-related items are forced to not
             // available and omitted in brief mode.
-            temp.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
-            list.Add(temp);
+            trapItem.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
+            list.Add(trapItem);
             // Trap Heating Temperature
-            temp = new ReportItemData(methodData.TrapHeatingTemperature);
-            temp.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
-            list.Add(temp);
+            trapItem = new ReportItemData(methodData.TrapHeatingTemperature);
+            trapItem.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
+            list.Add(trapItem);
             // Trap Equilibrium Temperature
-            temp = new ReportItemData(methodData.TrapEquilibriumTemperature);
-            temp.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
-            list.Add(temp);
+            trapItem = new ReportItemData(methodData.TrapEquilibriumTemperature);
+            trapItem.ForceNotAvailable = (trapMode == Definitions.HS20BatchPreprocess.ProcessMode.LoopMode);
+            list.Add(trapItem);
             // Agitation
             list.Add(new ReportItemData(methodData.AgitationLevel));
             // MHI Times
