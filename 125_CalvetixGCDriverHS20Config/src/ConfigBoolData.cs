@@ -62,14 +62,14 @@ namespace Calvetix.GCDriver.HS20Config
 				return null;
 			}
 
-			var tmp = value as IValueBool;
-			if (tmp == null)
+			var boolValue = value as IValueBool;
+			if (boolValue == null)
 			{
 				return null;
 			}
 
 			return new ConfigBoolData(GetID(), GetDisplayName(), tmpDefault.GetValue(), IsAvailable(), IsReadonly(), _propertyID, 
-									  GetTrueDisplayValue(), GetFalseDisplayValue(), tmp.GetValue());
+									  GetTrueDisplayValue(), GetFalseDisplayValue(), boolValue.GetValue());
 		}
 
 		/// <summary>

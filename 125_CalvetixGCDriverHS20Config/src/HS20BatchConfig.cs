@@ -291,13 +291,13 @@ namespace Calvetix.GCDriver.HS20Config
                 tmpBool,
                 _loopOrTrapModeInMethod,
                 isConstraintWidget);
-            var tmp = TrapReadyExtendTime.GetIntValue();
+            var currentExtendTime = TrapReadyExtendTime.GetIntValue();
             TrapReadyExtendTime = new TrapReadyExtendData(
                 GetID() + "_TrapReadyExtendTime",
                 ConfigResource.TrapReadyExtendTime,
                 10, unitStr.Get(UnitStrings.Eid.Unit_min), 1, 60, 1,
                 (isTrapAvailable && IsAvailable()), IsReadonly(),
-                tmp,
+                currentExtendTime,
                 _loopOrTrapModeInMethod,
                 GetID() + "_" + TRAP_READY_ID,
                 isConstraintWidget);

@@ -373,9 +373,9 @@ namespace Calvetix.GCDriver.HS20Config
             }
             try
             {
-                var x = XElement.Parse(configXML);
+                var configElement = XElement.Parse(configXML);
                 IValueAbstruct conf;
-                creator.TryCreateChanged(x, out conf);
+                creator.TryCreateChanged(configElement, out conf);
                 return ( null != conf) ? conf : GetDefault() ;
             }
             catch
@@ -432,8 +432,8 @@ namespace Calvetix.GCDriver.HS20Config
         /// </summary>
         public bool IsAcceptable(string configXML)
         {
-            var x = XElement.Parse(configXML);
-            return this.GetID() == x.Name.LocalName;
+            var configElement = XElement.Parse(configXML);
+            return this.GetID() == configElement.Name.LocalName;
         }
 
         public string GetDeviceName()

@@ -172,7 +172,7 @@ namespace Calvetix.GCDriver.HS20Config
         {
             // IntData is rebuilt with a new availability flag, so the current value is read first
             // and passed back in; without this a model change would reset the threshold to 0.
-            int tmp = LoopTrap.GetIntValue();
+            int currentValue = LoopTrap.GetIntValue();
             // LoopTrap also depends on this object's own availability, whereas TrapUnitTimes and
             // SV3 below take isTrapAvailable alone.
             LoopTrap = new IntData(
@@ -181,25 +181,25 @@ namespace Calvetix.GCDriver.HS20Config
                         0, string.Empty, 0, 999999, 1,
                         isTrapAvailable && this.IsAvailable(),
                         this.IsReadonly(),
-                        tmp);
+                        currentValue);
 
-            tmp = TrapUnitTimes.GetIntValue();
+            currentValue = TrapUnitTimes.GetIntValue();
             TrapUnitTimes = new IntData(
                         _parentID + "_TrapUnitTimes",
                         ConfigResource.TrapUnitTimes,
                         0, string.Empty, 0, 999999, 1,
                         isTrapAvailable, // 機種によって値が変わる項目なので、上位の状態に依存して動かす
                         this.IsReadonly(),
-                        tmp);
+                        currentValue);
 
-            tmp = SV3.GetIntValue();
+            currentValue = SV3.GetIntValue();
             SV3 = new IntData(
                         _parentID + "_SV3",
                         ConfigResource.SV3,
                         0, string.Empty, 0, 999999, 1,
                         isTrapAvailable, // 機種によって値が変わる項目なので、上位の状態に依存して動かす.
                         this.IsReadonly(),
-                        tmp);
+                        currentValue);
         }
 
         /// <summary>

@@ -267,14 +267,14 @@ namespace Calvetix.GCDriver.HS20Config
 			// 圧力単位
 			EPressureUnit pressureUnit = GetUnitValue(candidateRelatedValues);
 			IValueDouble value = displayValue;
-			IValueDouble tmp = GetValue() as IValueDouble;
+			IValueDouble currentValue = GetValue() as IValueDouble;
 
 			// The direction is reversed from the display methods: display unit to internal unit.
 			PressureUnitConverter converter = new PressureUnitConverter(pressureUnit, EPressureUnit.Kpa);
 
 			// In the fallback branch displayValue is dereferenced even when it is null, so a null
 			// input throws.
-			if ((pressureUnit == EPressureUnit.Kpa) || (value == null) || (tmp == null))
+			if ((pressureUnit == EPressureUnit.Kpa) || (value == null) || (currentValue == null))
 			{
 				var retValue = System.Math.Round(displayValue.GetValue(), GetDecimalPlaces(), System.MidpointRounding.AwayFromZero);
 				return displayValue.CreateChanged(retValue);
@@ -287,7 +287,7 @@ namespace Calvetix.GCDriver.HS20Config
 
 			// The result is built from the current value, not from displayValue, so it keeps this
 			// item's value type.
-			return tmp.CreateChanged(internalDoubleValue);
+			return currentValue.CreateChanged(internalDoubleValue);
 		}
 
 		/// <summary>
@@ -337,11 +337,11 @@ namespace Calvetix.GCDriver.HS20Config
 			int decimalPlacesCandidate = decimalPlacesService.GetDecimalPlaces(dValue);
 			// The epsilon widens both bounds so a typed bound that converts to a slightly
 			// different double still passes; more decimals than the unit allows also fails.
-			bool flag =
+			bool isValid =
 				(min - DecimalPlacesService.RANGE_CHECK_EPSILON) < dValue &&
 				dValue < (convertedMax + DecimalPlacesService.RANGE_CHECK_EPSILON) &&
 				!(decimalPlacesCandidate > decimalPlaces);
-			if (flag == false)
+			if (isValid == false)
 			{
 				return new ValidationResult(false, CreaterangeInformationString(min, convertedMax, increment));
 			}
