@@ -251,8 +251,8 @@ namespace Calvetix.GCDriver.HS20Definitions
                 throw new ArgumentOutOfRangeException();
             }
             ushort result = 0;
-            int o = rowNumber - 1;
-            result = _batchPreProcess[o].VialNumber;
+            int index = rowNumber - 1;
+            result = _batchPreProcess[index].VialNumber;
                
             return result;
         }

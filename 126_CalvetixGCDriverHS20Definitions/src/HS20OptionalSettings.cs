@@ -81,12 +81,12 @@ namespace Calvetix.GCDriver.HS20Definitions
             if(ele == null)
                 return src;
 
-            IValueAbstruct temp;
-            if(!src.TryCreateChanged(ele, out temp))
+            IValueAbstruct createdValue;
+            if(!src.TryCreateChanged(ele, out createdValue))
                 return src;
             
             // If the created value is not of type T, the default is kept rather than storing null.
-            T result = temp as T;
+            T result = createdValue as T;
             if(result == null)
                 result = src;
 
