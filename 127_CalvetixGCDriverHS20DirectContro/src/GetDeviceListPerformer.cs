@@ -53,10 +53,10 @@ namespace Calvetix.GCDriver.HS20DirectControl
             // to the caller and is left open.
             if (_hsControl == null)
             {
-                IDisposable temp = hsCon as IDisposable;
-                if (temp != null)
+                IDisposable disposable = hsCon as IDisposable;
+                if (disposable != null)
                 {
-                    temp.Dispose();
+                    disposable.Dispose();
                 }
                 hsCon = null;
             }
