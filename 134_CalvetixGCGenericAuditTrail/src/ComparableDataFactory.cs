@@ -156,8 +156,8 @@ namespace Calvetix.GCGenericAuditTrail
                             {
                                 string clmName = valueString[ii].GetDisplayName();
                                 string val = valueString[ii].GetDisplayValue();
-                                string tmp = string.Format(DefaultAuditTrailFormat.CollectionValue, clmName, val);
-                                sberror.Append(tmp);
+                                string fieldText = string.Format(DefaultAuditTrailFormat.CollectionValue, clmName, val);
+                                sberror.Append(fieldText);
 
                                 // The separator goes only between fields, not after the last one.
                                 if (ii < (valueString.Count() - 1))
