@@ -96,18 +96,18 @@ namespace Calvetix.GCGenericData
         public bool TryCreateChanged(IValueAbstruct value, out IValueAbstruct newValue)
         {
             IValueCollection target = value as IValueCollection;
-            IValueCollection value2;
+            IValueCollection changedValue;
             if (target == null)
             {
                 // A value that is not a collection produces an unchanged copy, and the method
                 // reports false.
-                value2 = this.CreateChanged(_valueCollection);
+                changedValue = this.CreateChanged(_valueCollection);
             }
             else
             {
-                value2 = this.CreateChanged(target.ToList<IValueAbstruct>());
+                changedValue = this.CreateChanged(target.ToList<IValueAbstruct>());
             }
-            newValue = value2;
+            newValue = changedValue;
             return target != null;
         }
         #endregion
