@@ -57,7 +57,7 @@ namespace Calvetix.GCDriver.GCAutoInjectorDomain
     public string GetVaildDescription()
     {
       int maxVial = this.GetMaxNo();
-      return string.Format(Resource.VialRangeFormat, (object)_minPosition, (object)maxVial);
+      return string.Format(Resource.VialRangeFormat, _minPosition, maxVial);
     }
 
     /// <summary>
