@@ -108,7 +108,7 @@ namespace Calvetix.GCDriver.HS10Config
 
             // The raw value is divided by the factor as a double, so no integer truncation
             // happens. For example, 125 with factor 10 gives 12.5.
-            return this.UpdateByDoubleValue((double)Convert.ToDouble(rawValue) / this._factor);
+            return this.UpdateByDoubleValue(Convert.ToDouble(rawValue) / this._factor);
         }
 
         /// <summary>
