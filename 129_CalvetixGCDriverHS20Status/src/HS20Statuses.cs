@@ -243,7 +243,7 @@ namespace Calvetix.GCDriver.HS20Status
             bool abortButtonEnabled = (this.State.GetEnumValue<HS20SystemCheckStatus.ExecStates>() == HS20SystemCheckStatus.ExecStates.Stopping);
 
             // Finished
-            bool finished = (bool)this.Finished.GetBoolValue();
+            bool finished = this.Finished.GetBoolValue();
 
             // Create
             return new ExtSysCheckStatus(totalTimeInMin
