@@ -218,7 +218,7 @@ namespace Calvetix.GCGenericData
             // range.
             foreach (double value in _allowedValues)
             {
-                double allowedValue = (double)value;
+                double allowedValue = value;
                 if (Math.Abs(doublevalue - allowedValue) < DecimalPlacesService.FLOAT_EPSILON)
                 {
                     return new ValidationResult(true);
@@ -288,7 +288,7 @@ namespace Calvetix.GCGenericData
             double max = _maxValue_of_continuous;
             foreach (double value in _allowedValues)
             {
-                double allowedValue = (double)value;
+                double allowedValue = value;
                 max = Math.Max(max, allowedValue);
             }
             return max;
@@ -304,7 +304,7 @@ namespace Calvetix.GCGenericData
             double min = _minValue_of_continuous;
             foreach (double value in _allowedValues)
             {
-                double allowedValue = (double)value;
+                double allowedValue = value;
                 min = Math.Min(min, allowedValue);
             }
             return min;
@@ -419,7 +419,7 @@ namespace Calvetix.GCGenericData
             // An allowed value passes here even if it is off the increment grid.
             foreach (double value1 in _allowedValues)
             {
-                double allowedValue = (double)value1;
+                double allowedValue = value1;
                 if (Math.Abs(valueIdInt.GetValue() - allowedValue) < DecimalPlacesService.RANGE_CHECK_EPSILON)
                 {
                     return new ValidationResult(true);
