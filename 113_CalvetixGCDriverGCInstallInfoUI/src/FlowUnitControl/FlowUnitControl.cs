@@ -17,8 +17,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl
 			{
 				// The colon is appended here, while the carrier caption below is returned without
 				// one.
-				string tmp = NameProvider.GetDisplayString(_apcPort);
-				return tmp + ":";
+				return NameProvider.GetDisplayString(_apcPort) + ":";
 			}
 		}
 

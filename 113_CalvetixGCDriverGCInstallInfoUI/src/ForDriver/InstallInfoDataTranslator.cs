@@ -27,8 +27,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
             // from that rounded value. NaN, infinities and values outside the decimal range throw
             // OverflowException here.
             decimal d = Convert.ToDecimal(doubleValue);
-            float f = Convert.ToSingle(d);
-            return f;
+            return Convert.ToSingle(d);
         }
 
         /// <summary>
@@ -42,8 +41,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
             // 0.1, not 0.100000001490116 as a direct widening would give. A pressure stored as a
             // float therefore reads back as the number that was typed.
             decimal d = Convert.ToDecimal(fltValue);
-            double db = Convert.ToDouble(d);
-            return db;
+            return Convert.ToDouble(d);
         }
 
         #endregion
