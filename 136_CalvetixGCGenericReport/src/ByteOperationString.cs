@@ -144,8 +144,7 @@ namespace Calvetix.GCGenericReport {
 			// endByte is the inclusive byte index, counted from the start of the value, of the
 			// last byte returned. For example, start 2 and length 3 over single-byte text gives 4.
 			endByte = shiftJis.GetByteCount(str) - 1;
-			var substr = str.Substring(start);
-			return substr;
+			return str.Substring(start);
 		}
 		
 		private int GetLengthInString(byte[] targetArray, Encoding encoding) {
