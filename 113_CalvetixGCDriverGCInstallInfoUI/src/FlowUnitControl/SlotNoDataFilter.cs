@@ -22,8 +22,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.FlowUnitControl {
           string strenum = convertvalue as string;
           // A null or unparsable string throws here and the raw value is returned with Handled
           // left false.
-          FlowIFSlotNoExternal s1 = (FlowIFSlotNoExternal)Enum.Parse(typeof(FlowIFSlotNoExternal),strenum);
-          string name = NameProvider.GetDisplayString(s1);
+          FlowIFSlotNoExternal slotNo = (FlowIFSlotNoExternal)Enum.Parse(typeof(FlowIFSlotNoExternal),strenum);
+          string name = NameProvider.GetDisplayString(slotNo);
           convertvalue = name;
           conversionArgs.Handled = true;
         }

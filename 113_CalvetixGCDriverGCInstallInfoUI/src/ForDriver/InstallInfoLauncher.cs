@@ -56,8 +56,8 @@ namespace Calvetix.GCDriver.GCInstallInfoUI.ForDriver
 		/// <returns></returns>
 		public bool ApplyTo(GCZConfigData gczConfigData)
 		{
-			GCZConfigData t = this.translator.ToConfigData(this._installInfo);
-			IValueAbstruct newData = t.GetValue();
+			GCZConfigData newConfigData = this.translator.ToConfigData(this._installInfo);
+			IValueAbstruct newData = newConfigData.GetValue();
 			IValueAbstruct oldData = gczConfigData.GetValue();
 			// The configuration is written only when the converted values differ, so an unchanged
 			// dialog causes no update and returns false.
