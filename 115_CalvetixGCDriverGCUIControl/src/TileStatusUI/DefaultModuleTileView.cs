@@ -64,16 +64,16 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
 
             foreach (IIDDataUI one in _dataUIs)
             {
-                UserControl c = one as UserControl;
+                UserControl control = one as UserControl;
 
-                _flowLayoutPanel.Controls.Add(c);
+                _flowLayoutPanel.Controls.Add(control);
             }
 
             foreach (IUICommand one in _commandUIs)
             {
-                UserControl c = one as UserControl;
+                UserControl control = one as UserControl;
 
-                _flowLayoutPanel.Controls.Add(c);
+                _flowLayoutPanel.Controls.Add(control);
             }
 
             foreach (Control old in oldControls)
