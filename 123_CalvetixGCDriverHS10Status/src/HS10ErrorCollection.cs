@@ -96,9 +96,9 @@ namespace Calvetix.GCDriver.HS10Status
             // Entries that do not implement IHS10ErrorData are dropped, so the returned list can
             // be shorter than the collection.
             foreach (IIDData data in this) {
-                IHS10ErrorData data2 = data as IHS10ErrorData;
-                if (data2 != null)
-                    errorList.Add(data2.Create());
+                IHS10ErrorData errorData = data as IHS10ErrorData;
+                if (errorData != null)
+                    errorList.Add(errorData.Create());
             }
 
             return errorList;
