@@ -1187,8 +1187,8 @@ namespace Calvetix.GCDriver.HS20
 
                 if (!ValidateInjectionInfo(injectInfo))
                 {
-                    var t = new HS10CtrlNET.SoftTrigger(_methodData.GetSystemID());
-                    t.SetOn(EExtInjectOperation.NoOperation);
+                    var softTrigger = new HS10CtrlNET.SoftTrigger(_methodData.GetSystemID());
+                    softTrigger.SetOn(EExtInjectOperation.NoOperation);
                     return;
 
                 }
