@@ -131,8 +131,8 @@ namespace Calvetix.GCGenericData
             {
                 // A member-level change rebuilds every member, feeding the others their current
                 // value so only the matching member differs.
-                IValueAbstruct temp = (oneMember.GetID() == value.GetID()) ? value : oneMember.GetValue();
-                IIDData others = oneMember.CreateChanged(temp);
+                IValueAbstruct memberValue = (oneMember.GetID() == value.GetID()) ? value : oneMember.GetValue();
+                IIDData others = oneMember.CreateChanged(memberValue);
                 retArrayValue.Add(others);
             }
             return new StructData(this._id, this._displayName, this._available, this._isReadonly, retArrayValue.ToArray());
