@@ -69,7 +69,7 @@ namespace Calvetix.GCDriver.HS10Status
             this.State = new EnumData("SystemCheck_State", StatusResource.SystemCheck_State, typeof(HS10SystemCheckStatus.ExecStates), enumResourceProvider, true, true);
             this.TotalTimeInSec = new IntData("SystemCheck_TotalTimeSec", StatusResource.SystemCheck_TotalTime, SystemCheckTotalTime, units.Get(UnitStrings.Eid.Unit_s), 0, int.MaxValue, 1, true, true);
             this.RemainTimeInSec = new IntData("SystemCheck_RemainTimeInSec", StatusResource.SystemCheck_RemainTimeInSec, SystemCheckTotalTime, units.Get(UnitStrings.Eid.Unit_s), 0, int.MaxValue, 1, true, true);
-            this.ProgressPercent = new IntData("SystemCheck_ProgressPercent", StatusResource.SystemCheck_ProgressPercent, 0, units.Get(UnitStrings.Eid.Unit_Percent), 0, 100, 1, true, true);
+            this.ProgressPercent = new IntData("SystemCheck_ProgressPercent", StatusResource.SystemCheck_ProgressPercent, 0, units.Get(UnitStrings.Eid.Unit_Percent), 0, _PROGRESS_MAX, 1, true, true);
             this.Finished = new BoolData("SystemCheck_Finished", StatusResource.SystemCheck_Finished, false, true, true);
         }
 
