@@ -651,11 +651,11 @@ namespace Calvetix.LCDriver.CbmNet
 		}
 
 		/// <summary>
-		/// 160 is the value of FRC10A. FRC10Avp (161) does not match.
+		/// Only FRC10A (160) matches. FRC10Avp (161) does not.
 		/// </summary>
 		public static bool IsFrc(int deviceID)
 		{
-			return deviceID == 160;
+			return deviceID == FRC10A;
 		}
 
 		/// <summary>
@@ -815,19 +815,19 @@ namespace Calvetix.LCDriver.CbmNet
 		}
 
 		/// <summary>
-		/// The literals match JASPER_CTR (122), JASPER_CTO2 (11), TOPAZ_PUMP (88), JASPER_CTO (12),
+		/// Matches JASPER_CTR (122), JASPER_CTO2 (11), TOPAZ_PUMP (88), JASPER_CTO (12),
 		/// TOPAZ_CTO (13) and TOPAZ_SIL (138). Both the JASPER and TOPAZ names count.
 		/// </summary>
 		public static bool IsJasper(int deviceID)
 		{
 			switch (deviceID)
 			{
-				case 122:
-				case 11:
-				case 88:
-				case 12:
-				case 13:
-				case 138:
+				case JASPER_CTR:
+				case JASPER_CTO2:
+				case TOPAZ_PUMP:
+				case JASPER_CTO:
+				case TOPAZ_CTO:
+				case TOPAZ_SIL:
 					return true;
 			}
 			return false;
