@@ -128,8 +128,8 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             object outConfigData;
             // On a parse failure _configData is left as it was and only a log entry is raised; no
             // exception is thrown.
-            bool b = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out outConfigData);
-            if (!b || outConfigData as ConfigData == null)
+            bool parsed = XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out outConfigData);
+            if (!parsed || outConfigData as ConfigData == null)
             {
                 NotifyLogEntry("error configuration XML", "error configuration XML");
                 return;
@@ -166,9 +166,9 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         {
             // メソッド情報を保持する
             object outMethodData;
-            bool b = XmlUtil.TryParse(xmlMethodSettings, MethodData.Serializer, out outMethodData);
+            bool parsed = XmlUtil.TryParse(xmlMethodSettings, MethodData.Serializer, out outMethodData);
             _data = outMethodData as MethodData;
-            if (!b || _data == null)
+            if (!parsed || _data == null)
             {
                 NotifyLogEntry(MethodBaseUI.InvalidMethodLogMessageLocalized, MethodBaseUI.InvalidMethodLogMessageEn);
                 return;
