@@ -1162,19 +1162,19 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         {
             ModuleInformation module = new ModuleInformation();
 
-            AddedModuleInformation tmp = CreateModuleInformation(EnumModuleID.SystemController, AutoConfigUIData. EnumOption.Offline, false);
+            AddedModuleInformation controllerInfo = CreateModuleInformation(EnumModuleID.SystemController, AutoConfigUIData. EnumOption.Offline, false);
 
-            module.ModuleID = tmp.ModuleID;
+            module.ModuleID = controllerInfo.ModuleID;
             module.PortNo = 0;
             // The controller type is the first entry of TypeList. That entry comes from the first
             // name in SupportedVirtualSysconTypes that EnumVirtualSystemController defines. If the
             // setting holds no such name, the list is empty and this index throws
             // ArgumentOutOfRangeException.
-            module.TypeID = tmp.TypeList[0].ID;
+            module.TypeID = controllerInfo.TypeList[0].ID;
 
             // A missing or empty detail list leaves module.DetailList null rather than an empty
             // list.
-            if ((tmp.DetailDataList == null) || (tmp.DetailDataList.Count == 0))
+            if ((controllerInfo.DetailDataList == null) || (controllerInfo.DetailDataList.Count == 0))
             {
                 return module;
             }
@@ -1183,7 +1183,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
             // The list is new, but the detail objects are the same instances the factory returned.
             module.DetailList = new List<DetailDataBase>();
 
-            foreach (DetailDataBase data in tmp.DetailDataList)
+            foreach (DetailDataBase data in controllerInfo.DetailDataList)
             {
                 module.DetailList.Add(data);
             }

@@ -60,10 +60,10 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration.Da
 
             var strItem = new List<string>();
             // Keys and texts are added in pairs so each value keeps its text at the same index.
-            foreach (var item2 in GetValveSettings())
+            foreach (var valveSetting in GetValveSettings())
             {
-                item.Add(item2.Key);
-                strItem.Add(item2.Value);
+                item.Add(valveSetting.Key);
+                strItem.Add(valveSetting.Value);
             }
             var setTypes = new List<int>();
             foreach (var i in _valveSettableTypes)
