@@ -551,13 +551,13 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
 
             string.Format("data type is fail.");
 
-            var c = this._ultraGridNeedleStroke.ActiveCell;
-            if (c == null) {
+            var activeCell = this._ultraGridNeedleStroke.ActiveCell;
+            if (activeCell == null) {
                 return;
             }
 
-            int rowIndex = c.Row.Index;
-            if (c.Column.Index == (int)EnumNeedleStrokeColumn.ClmStroke) {
+            int rowIndex = activeCell.Row.Index;
+            if (activeCell.Column.Index == (int)EnumNeedleStrokeColumn.ClmStroke) {
                 object tag = _tableTag[rowIndex];
 
                 NeedleStrokeStackData.StackNeedleStroke stackData = tag as NeedleStrokeStackData.StackNeedleStroke;
@@ -567,10 +567,10 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
 
                 // The unconvertible entry is replaced by -1 only to get a message from
                 // ValidateData for this row. The cell value itself is not changed.
-                int temp = -1;
+                int invalidStroke = -1;
 
                 if (stackData != null) {
-                    if (!stackData.ValidateData(temp, out errorMessage)) {
+                    if (!stackData.ValidateData(invalidStroke, out errorMessage)) {
                         _table.Rows[rowIndex].SetColumnError((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
                     }
                     else {
@@ -581,7 +581,7 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
                 }
 
                 if (rackData != null) {
-                    if (!rackData.ValidateData(temp, out errorMessage)) {
+                    if (!rackData.ValidateData(invalidStroke, out errorMessage)) {
                         _table.Rows[rowIndex].SetColumnError((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
                     }
                     else {
