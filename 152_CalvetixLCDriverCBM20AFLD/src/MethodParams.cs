@@ -182,16 +182,16 @@ namespace Calvetix.LCDriver.CBM20A.FLD
                 dst.CellTemperature = val;
             }
 
-            var val2 = cbm.Par.GetValue(_idxEMWAV);
+            var emissionWavelength = cbm.Par.GetValue(_idxEMWAV);
             // 0 read back means zero order; the stored wavelength is kept for later.
-            if (val2 == (float)0.0)  //0nm - 0次光
+            if (emissionWavelength == (float)0.0)  //0nm - 0次光
             {
                 dst.EmissionWavelength1_ZeroOrder = true;
             }
             else
             {
                 dst.EmissionWavelength1_ZeroOrder = false;
-                dst.EmissionWavelength1 = val2;
+                dst.EmissionWavelength1 = emissionWavelength;
             }
         }
 

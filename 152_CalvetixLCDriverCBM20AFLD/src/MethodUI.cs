@@ -250,12 +250,12 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             // throws ArgumentException and is skipped. Later entries then move down, so list
             // position + 1 can differ from the number asked for. For example, if number 2 is
             // missing, entry [1] holds trace 3.
-            for (int num = 0; num < numberOfExpectedTraces; num++)
+            for (int traceIndex = 0; traceIndex < numberOfExpectedTraces; traceIndex++)
             {
                 try
                 {
-                    _traceInfoList.Add(configTraceInfo.GetExpectedTraceInfo(num + 1));
-                    _traceNumberList.Add(num + 1);
+                    _traceInfoList.Add(configTraceInfo.GetExpectedTraceInfo(traceIndex + 1));
+                    _traceNumberList.Add(traceIndex + 1);
                 }
                 catch (ArgumentException)
                 {

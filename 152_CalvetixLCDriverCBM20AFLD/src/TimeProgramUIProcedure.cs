@@ -1044,15 +1044,15 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 		{
 			// Stays null when the command is not an EnumFLDCommand, which means there is no
 			// initial value.
-			object text = null;
+			object initialValue = null;
 			if (command is EnumFLDCommand)
 			{
 				// The module type is not consulted, so DetA and DetB share the same initial value
 				// for each command code.
-				text = _timeProgramCommnadMap.GetInitialValue(command);
+				initialValue = _timeProgramCommnadMap.GetInitialValue(command);
 			}
 
-			return text;
+			return initialValue;
 		}
 		#endregion
 
