@@ -1297,13 +1297,13 @@ namespace Calvetix.LCDriver.CbmNet
         /// <param name="buffer"></param>
         public void SetData(PdaSpectrumBuffer buffer)
         {
-            int num = buffer.DataNum;
+            int spectrumCount = buffer.DataNum;
 
-            for (int i = 0; i < num; ++i)
+            for (int i = 0; i < spectrumCount; ++i)
             {
                 // When no trace is running, only the newest spectrum in the buffer is processed.
                 // This keeps the monitor values current without filling any trace.
-                if (_traceEnabled || (i == num - 1))
+                if (_traceEnabled || (i == spectrumCount - 1))
                 {
                     SetData(buffer.Spectrum[i]);
                 }

@@ -69,10 +69,10 @@ namespace Calvetix.LCDriver.CbmNet
                 // 122 bytes is 61 UTF-16 characters; the text is cut at the first null, and with
                 // no null all 61 characters are kept.
                 string solvent = Encoding.Unicode.GetString(this._baData, this._index + 8, 122);
-                int num = solvent.IndexOf('\0');
-                if (num >= 0)
+                int nullIndex = solvent.IndexOf('\0');
+                if (nullIndex >= 0)
                 {
-                    solvent = solvent.Remove(num);
+                    solvent = solvent.Remove(nullIndex);
                 }
                 return solvent;
             }
@@ -88,10 +88,10 @@ namespace Calvetix.LCDriver.CbmNet
                 // 202 bytes is 101 UTF-16 characters, starting right after the solvent name at
                 // offset 130.
                 string memo = Encoding.Unicode.GetString(this._baData, this._index + 130, 202);
-                int num = memo.IndexOf('\0');
-                if (num >= 0)
+                int nullIndex = memo.IndexOf('\0');
+                if (nullIndex >= 0)
                 {
-                    memo = memo.Remove(num);
+                    memo = memo.Remove(nullIndex);
                 }
                 return memo;
             }

@@ -82,9 +82,9 @@ namespace Calvetix.LCDriver.CbmNet
             if (0 == rt)
             {
                 List<PdaErrorInfo> list = new List<PdaErrorInfo>();
-                int num = BitConverter.ToUInt16(_recvBuff, 0);
-                if (num > 8) { num = 0; }
-                for (int i = 0; i < num; i++)
+                int errorCount = BitConverter.ToUInt16(_recvBuff, 0);
+                if (errorCount > 8) { errorCount = 0; }
+                for (int i = 0; i < errorCount; i++)
                 {
                     list.Add(PdaErrorInfo.FromByteArray(_recvBuff, 0x02 + i * 0x10));
                 }
