@@ -89,7 +89,7 @@ namespace Calvetix.LCDriver.CbmNet
 			else if (er == 2)
 			{
 				//ELPARAMINVALID
-				errCode = -2147024809;	//0x80070057
+				errCode = ELPARAMINVALID;
 			}
 			else if (er == 4 || er == 8)
 			{

@@ -117,7 +117,7 @@ namespace Calvetix.LCDriver.CbmNet
             if (this.Opened)
             {
                 // E_UNEXPECTED when already open; the open connection is kept.
-                return unchecked((int)0x8000FFFF);
+                return CRError.E_UNEXPECTED;
             }
 
             // The device is held even if Open fails, but Opened stays false.
@@ -184,13 +184,13 @@ namespace Calvetix.LCDriver.CbmNet
             if (string.IsNullOrEmpty(cmd))
             {
                 // E_INVALIDARG for an empty command.
-                return unchecked((int)0x80070057);
+                return CRError.E_INVALIDARG;
             }
 
             byte[] cmdData = ASCIIEncoding.ASCII.GetBytes(cmd);
             if (cmdData == null || cmdData.Length < 2)
             {
-                return unchecked((int)0x80070057);
+                return CRError.E_INVALIDARG;
             }
 
             // The first two ASCII characters form the command code in little-endian order; any
@@ -228,7 +228,7 @@ namespace Calvetix.LCDriver.CbmNet
 
             if (!this.Opened)
             {
-                return unchecked((int)0x8000FFFF);
+                return CRError.E_UNEXPECTED;
             }
 
             int retVal;
@@ -284,7 +284,7 @@ namespace Calvetix.LCDriver.CbmNet
 
             if (!this.Opened)
             {
-                return unchecked((int)0x8000FFFF);
+                return CRError.E_UNEXPECTED;
             }
 
             int retVal;
@@ -301,7 +301,7 @@ namespace Calvetix.LCDriver.CbmNet
                 // A reply shorter than the header returns E_INVALIDARG without closing the device.
                 if (actualRead < RCVBLOCK.HeaderSize)
                 {
-                    return unchecked((int)0x80070057);
+                    return CRError.E_INVALIDARG;
                 }
                 // Bytes still missing: declared payload plus header minus bytes already received.
                 int retSize = (int)this._rcvBuf.Length + RCVBLOCK.HeaderSize - actualRead;
@@ -375,13 +375,13 @@ namespace Calvetix.LCDriver.CbmNet
 
             if (string.IsNullOrEmpty(cmd))
             {
-                return unchecked((int)0x80070057);
+                return CRError.E_INVALIDARG;
             }
 
             byte[] cmdData = ASCIIEncoding.ASCII.GetBytes(cmd);
             if (cmdData == null || cmdData.Length < 2)
             {
-                return unchecked((int)0x80070057);
+                return CRError.E_INVALIDARG;
             }
 
             ushort cmdCode = BitConverter.ToUInt16(cmdData, 0);
@@ -406,7 +406,7 @@ namespace Calvetix.LCDriver.CbmNet
 
             if (!this.Opened)
             {
-                return unchecked((int)0x8000FFFF);
+                return CRError.E_UNEXPECTED;
             }
 
             int retVal;
@@ -420,7 +420,7 @@ namespace Calvetix.LCDriver.CbmNet
             {
                 if (actualRead < RCVBLOCK.HeaderSize)
                 {
-                    return unchecked((int)0x80070057);
+                    return CRError.E_INVALIDARG;
                 }
                 int retSize = (int)rcvBuf.Length + RCVBLOCK.HeaderSize - actualRead;
                 int cnt = actualRead;
@@ -498,13 +498,13 @@ namespace Calvetix.LCDriver.CbmNet
                 case ANS_E_COMMAND:
                 case ANS_E_DATASIZE:
                 case ANS_E_DEVID:
-                return unchecked((int)0x80070057);
+                return CRError.E_INVALIDARG;
                 case ANS_E_STATUS:
-                    return unchecked((int)0x80131509);
+                    return CRError.COR_E_INVALIDOPERATION;
                 case ANS_E_FAIL:
-                    return unchecked((int)0x80004004);
+                    return CRError.E_ABORT;
                 default:
-                    return unchecked((int)0x80004005);
+                    return CRError.E_FAIL;
             }
         }
 

@@ -199,7 +199,7 @@ namespace Calvetix.LCDriver.CbmNet {
                 char c = menumerator.Current;
                 if (c == '.') {
                     if (bpoint) {
-                        return unchecked((int)0x80040701);
+                        return CRError.CBM_E_INVALIDSYNTAX;
                     } else {
                         bpoint = true;
                     }
@@ -219,7 +219,7 @@ namespace Calvetix.LCDriver.CbmNet {
             }
 
             if (itemp > 65535) {
-                result = unchecked((int)0x80040702);
+                result = CRError.CBM_E_INVALIDVALUE;
             } else {
                 result = 0;
                 plValue = itemp;
@@ -318,7 +318,7 @@ namespace Calvetix.LCDriver.CbmNet {
             case 'j':
             case 'w':
                 if (ldecimal != 0) {
-                    return unchecked((int)0x80040701);
+                    return CRError.CBM_E_INVALIDSYNTAX;
                 }
                 break;
             case 'E':
@@ -328,23 +328,23 @@ namespace Calvetix.LCDriver.CbmNet {
                     ldecimal = 1;
 
                     if (65535 < lvalue) {
-                        return unchecked((int)0x80040702);
+                        return CRError.CBM_E_INVALIDVALUE;
                     }
                 } else if (1 != ldecimal) {
-                    return unchecked((int)0x80040702);
+                    return CRError.CBM_E_INVALIDVALUE;
                 }
                 break;
             case '2':
             case 'D':
                 if (ldecimal != 0 && 1 != ldecimal) {
-                    return unchecked((int)0x80040702);
+                    return CRError.CBM_E_INVALIDVALUE;
                 }
                 break;
             case '3':
             case 'X':
             case 'x':
                 if (2 < ldecimal) {
-                    return unchecked((int)0x80040702);
+                    return CRError.CBM_E_INVALIDVALUE;
                 }
                 break;
             default:
@@ -432,14 +432,14 @@ namespace Calvetix.LCDriver.CbmNet {
             SkipBlank(ppText);
 
             if (!GetArgv(ppText, ref pszArgv, MAXARGV)) {
-                return unchecked((int)0x80040701);
+                return CRError.CBM_E_INVALIDSYNTAX;
             }
 
             if (FindCmd(pszArgv, ppc) && IsVariable(ppc.Cmd)) {
                 // For the syntax kinds '1', '2' and '3', only a0 to a7 are accepted as variables.
                 if (c == '1' || c == '2' || c == '3') {
                     if (!IsA0toA7(ppc.Cmd)) {
-                        return unchecked((int)0x80040701);
+                        return CRError.CBM_E_INVALIDSYNTAX;
                     }
                 }
                 pwCode = PreProg.MAKECODE(CMD_VAR, ppc.Cmd);
@@ -462,14 +462,14 @@ namespace Calvetix.LCDriver.CbmNet {
                         pwCode = PreProg.MAKECODE(CMD_FILE, CMD_FILE);
                         return 0;
                     } else {
-                        return unchecked((int)0x80040702);
+                        return CRError.CBM_E_INVALIDVALUE;
                     }
                 } else if (1 != lresult) {
                     return lresult;
                 }
             }
 
-            return unchecked((int)0x80040701);
+            return CRError.CBM_E_INVALIDSYNTAX;
         }
 
         /// <summary>
@@ -492,7 +492,7 @@ namespace Calvetix.LCDriver.CbmNet {
                         break;
 
                     default:
-                        dwResult = unchecked((int)0x80040701);
+                        dwResult = CRError.CBM_E_INVALIDSYNTAX;
                         break;
                     }
                     break;
@@ -513,13 +513,13 @@ namespace Calvetix.LCDriver.CbmNet {
                         break;
 
                     default:
-                        dwResult = unchecked((int)0x80040701);
+                        dwResult = CRError.CBM_E_INVALIDSYNTAX;
                         break;
                     }
                     break;
                 case CMD_OPE:
                     if (c != 'o') {
-                        dwResult = unchecked((int)0x80040701);
+                        dwResult = CRError.CBM_E_INVALIDSYNTAX;
                     }
                     break;
                 }
@@ -538,15 +538,15 @@ namespace Calvetix.LCDriver.CbmNet {
             int lResult;
 
             if (!GetArgv(ppText, ref cArgv, MAXARGV)) {
-                return unchecked((int)0x8004072C);
+                return CRError.CBM_E_INVALIDFUNC;
             }
             if (!FindCmd(cArgv, ppc)) {
-                return unchecked((int)0x8004072C);
+                return CRError.CBM_E_INVALIDFUNC;
             }
 
             for (nCount = 0; !IsEndOfText(ppText); nCount++) {
                 if (nCount >= PCode.MAXNCODE) {
-                    return unchecked((int)0x80040701);
+                    return CRError.CBM_E_INVALIDSYNTAX;
                 }
                 switch (ppText.Current) {
                 case '*':
@@ -562,7 +562,7 @@ namespace Calvetix.LCDriver.CbmNet {
                     ppText.MoveNext();
                     // In an if, a comparison operator is allowed only as the second item.
                     if (IsIF(ppc.Cmd) && nCount != 1) {
-                        return unchecked((int)0x80040701);
+                        return CRError.CBM_E_INVALIDSYNTAX;
                     }
                     continue;
 
@@ -576,12 +576,12 @@ namespace Calvetix.LCDriver.CbmNet {
                             ppc.Cnt++;
                             continue;
                         }
-                        return unchecked((int)0x80040701);
+                        return CRError.CBM_E_INVALIDSYNTAX;
                     }
                     continue;
 
                 case ',':
-                    if (nCount == 0) { return unchecked((int)0x80040701); }
+                    if (nCount == 0) { return CRError.CBM_E_INVALIDSYNTAX; }
                     ppText.MoveNext();
                     break;
                 }
@@ -590,7 +590,7 @@ namespace Calvetix.LCDriver.CbmNet {
                     if (nCount < ppc.Syntax.Length) {
                         cValue = ppc.Syntax[nCount];
                     } else {
-                        return unchecked((int)0x80040701);
+                        return CRError.CBM_E_INVALIDSYNTAX;
                     }
                 } else if (IsVariable(ppc.Cmd)) {
                     cValue = 'x';
@@ -604,7 +604,7 @@ namespace Calvetix.LCDriver.CbmNet {
             ppc.Len = 1;
             if (IsVariable(ppc.Cmd)) {
                 if (nCount == 0) {
-                    return unchecked((int)0x80040701);
+                    return CRError.CBM_E_INVALIDSYNTAX;
                 }
                 // A variable line with 2 tokens ("x = 5") is rewritten as an assignment, and one
                 // with 4 tokens ("x = x + 1") as an add/sub, by putting the variable itself first.
@@ -624,7 +624,7 @@ namespace Calvetix.LCDriver.CbmNet {
             }
 
             if (nCount != ppc.Cnt) {
-                return unchecked((int)0x80040701);
+                return CRError.CBM_E_INVALIDSYNTAX;
             }
 
             for (Int16 i = 0; i < nCount; i++) {
@@ -660,7 +660,7 @@ namespace Calvetix.LCDriver.CbmNet {
             while (ppText.Current != '\0') {
                 result = this.PreCompile(ppText, ppc);
                 if (result != 0) { break; }
-                if ((pActual + ppc.Len) > (int)lSize) { result = unchecked((int)0x800407A5); break; }
+                if ((pActual + ppc.Len) > (int)lSize) { result = CRError.CBM_E_MEMORYOVER; break; }
                 pProg[index++] = ppc.Cmd;
                 bool putCode = true;
                 switch (ppc.Cmd) {
@@ -668,7 +668,7 @@ namespace Calvetix.LCDriver.CbmNet {
                     putCode = false;
                     // Up to 15 nested for loops; their loop variables are kept as a stack in
                     // Values so each next can be matched.
-                    if (nForCount >= 15) { return unchecked((int)0x800407C0); }
+                    if (nForCount >= 15) { return CRError.CBM_E_PRENESTTOODEEP; }
 
                     Values[nForCount++] = PreProg.LOBYTE(ppc.Code[0]);
                     pProg[index++] = PreProg.LOBYTE(ppc.Code[0]);
@@ -685,7 +685,7 @@ namespace Calvetix.LCDriver.CbmNet {
                     }
                     // When both bounds are constants, the start must not exceed the end.
                     if (blStaticValue && (ppc.Value[2] > ppc.Value[3])) {
-                        return unchecked((int)0x80040702);
+                        return CRError.CBM_E_INVALIDVALUE;
                     }
                     break;
 
@@ -694,16 +694,16 @@ namespace Calvetix.LCDriver.CbmNet {
                     // The checks for next, else and endif are skipped when it is the first line,
                     // and the final unclosed-block checks need more than one line.
                     if (plLine > 0) {
-                        if (nForCount <= 0) { return unchecked((int)0x800407C1); }
+                        if (nForCount <= 0) { return CRError.CBM_E_PRENESTMISMATCH; }
                         if (Values[--nForCount] != PreProg.LOBYTE(ppc.Code[0])) {
-                            return unchecked((int)0x800407C1);
+                            return CRError.CBM_E_PRENESTMISMATCH;
                         }
                     }
                     pProg[index++] = PreProg.LOBYTE(ppc.Code[0]);
                     break;
 
                 case CMD_IF:
-                    if (cStat != 0) { return unchecked((int)0x80040701); }
+                    if (cStat != 0) { return CRError.CBM_E_INVALIDSYNTAX; }
                     cStat = ppc.Cmd;
                     lspLine = plLine;
                     break;
@@ -712,7 +712,7 @@ namespace Calvetix.LCDriver.CbmNet {
                     if (plLine > 0) {
                         // Each branch must have at least one line of body, so two block keywords
                         // on adjacent lines are rejected.
-                        if ((cStat != CMD_IF) || ((plLine - lspLine) <= 1)) { return unchecked((int)0x80040701); }
+                        if ((cStat != CMD_IF) || ((plLine - lspLine) <= 1)) { return CRError.CBM_E_INVALIDSYNTAX; }
                         cStat = CMD_IF;
                         lspLine = plLine;
                     }
@@ -720,8 +720,8 @@ namespace Calvetix.LCDriver.CbmNet {
 
                 case CMD_ELSE:
                     if (plLine > 0) {
-                        if ((cStat != CMD_IF) && (cStat != CMD_ELSEIF)) { return unchecked((int)0x80040701); }
-                        if ((plLine - lspLine) <= 1) { return unchecked((int)0x80040701); }
+                        if ((cStat != CMD_IF) && (cStat != CMD_ELSEIF)) { return CRError.CBM_E_INVALIDSYNTAX; }
+                        if ((plLine - lspLine) <= 1) { return CRError.CBM_E_INVALIDSYNTAX; }
                         cStat = ppc.Cmd;
                         lspLine = plLine;
                     }
@@ -735,9 +735,9 @@ namespace Calvetix.LCDriver.CbmNet {
                         case PreProg.CMD_ELSE:
                             break;
                         default:
-                            return unchecked((int)0x80040701);
+                            return CRError.CBM_E_INVALIDSYNTAX;
                         }
-                        if ((plLine - lspLine) <= 1) { return unchecked((int)0x80040701); }
+                        if ((plLine - lspLine) <= 1) { return CRError.CBM_E_INVALIDSYNTAX; }
                         cStat = (byte)0;
                         lspLine = plLine;
                     }
@@ -768,17 +768,17 @@ namespace Calvetix.LCDriver.CbmNet {
             }
 
             if ((plLine > 1) && (cStat != 0)) {
-                return unchecked((int)0x80040701);
+                return CRError.CBM_E_INVALIDSYNTAX;
             }
 
             if ((result == 0) && (nForCount > 0) && (plLine > 1)) {
-                return unchecked((int)0x800407C1);
+                return CRError.CBM_E_PRENESTMISMATCH;
             }
 
             // The program filled the buffer without reaching "end".
             if ((result == 0) && (!blEOP) && (pActual >= lSize)) {
                 plLine--;
-                return unchecked((int)0x800407A5); // error - Program file is overflow
+                return CRError.CBM_E_MEMORYOVER; // error - Program file is overflow
             }
 
             return result;
