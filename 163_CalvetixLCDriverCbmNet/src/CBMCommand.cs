@@ -706,8 +706,7 @@ namespace Calvetix.LCDriver.CbmNet
 		{
 			// Inverse of ParseText: 1.0f gives "03F800000L".
 			uint btemp = BitConverter.ToUInt32(BitConverter.GetBytes(value), 0);
-			string text = "0" + btemp.ToString("X8") + 'L';
-			return text;
+			return "0" + btemp.ToString("X8") + 'L';
 		}
 	}
 }

@@ -804,10 +804,9 @@ namespace Calvetix.LCDriver.CbmNet
 		/// </summary>
 		public static bool IsPlus(int deviceID)
 		{
-			int num = deviceID;
 			// The unsigned cast makes one comparison cover both ends of the range. For example,
 			// 248 - 249 = -1 becomes 4294967295, which fails the test, while 251 - 249 = 2 passes.
-			if ((uint)(num - LC2030Plus) <= 2u)
+			if ((uint)(deviceID - LC2030Plus) <= 2u)
 			{
 				return true;
 			}

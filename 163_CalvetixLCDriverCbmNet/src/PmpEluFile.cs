@@ -1262,8 +1262,7 @@ namespace Calvetix.LCDriver.CbmNet
 		{
 			// The copy is shallow, but every field is a value type or an immutable string, so the
 			// copy shares no mutable state with the original.
-			LELU lelu = (LELU)this.MemberwiseClone();
-			return lelu;
+			return (LELU)this.MemberwiseClone();
 		}
 
 		/// <summary>
