@@ -285,9 +285,9 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
       this.radioButton3A.CheckedChanged += new EventHandler(this.radioButton_CheckedChanged);
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.FromArgb(222, 224, 227);
-      this.Controls.Add((Control) this.ultraGroupBox3);
-      this.Controls.Add((Control) this.ultraGroupBox2);
-      this.Controls.Add((Control) this.ultraGroupBox1);
+      this.Controls.Add(this.ultraGroupBox3);
+      this.Controls.Add(this.ultraGroupBox2);
+      this.Controls.Add(this.ultraGroupBox1);
       this.Font = new Font("Segoe UI", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.Name = "SVSettingControl_11AL";
       this.Size = new Size(198, 70);

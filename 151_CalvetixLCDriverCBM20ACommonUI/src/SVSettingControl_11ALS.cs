@@ -112,8 +112,8 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
       this.radioButtonB.CheckedChanged += new EventHandler(this.radioButton_CheckedChanged);
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.FromArgb(222, 224, 227);
-      this.Controls.Add((Control) this.radioButtonB);
-      this.Controls.Add((Control) this.radioButtonA);
+      this.Controls.Add(this.radioButtonB);
+      this.Controls.Add(this.radioButtonA);
       this.Font = new Font("Segoe UI", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte) 0);
       this.Name = "SVSettingControl_11ALS";
       this.Size = new Size(106, 47);

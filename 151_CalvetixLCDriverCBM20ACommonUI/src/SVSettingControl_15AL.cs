@@ -106,31 +106,31 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
       this.imageListPictureBoxImage.Images.SetKeyName(1, "L_P_11ALS_B.png");
       
       // radioButtonA
-      componentResourceManager.ApplyResources((object) this.radioButtonA, "radioButtonA");
+      componentResourceManager.ApplyResources(this.radioButtonA, "radioButtonA");
       this.radioButtonA.ImageList = this.imageListPictureBoxImage;
       this.radioButtonA.Name = "radioButtonA";
       this.radioButtonA.TabStop = true;
       this.radioButtonA.UseVisualStyleBackColor = true;
       this.radioButtonA.CheckedChanged += new EventHandler(this.radioButton_CheckedChanged);
       // radioButtonB
-      componentResourceManager.ApplyResources((object) this.radioButtonB, "radioButtonB");
+      componentResourceManager.ApplyResources(this.radioButtonB, "radioButtonB");
       this.radioButtonB.ImageList = this.imageListPictureBoxImage;
       this.radioButtonB.Name = "radioButtonB";
       this.radioButtonB.TabStop = true;
       this.radioButtonB.UseVisualStyleBackColor = true;
       this.radioButtonB.CheckedChanged += new EventHandler(this.radioButton_CheckedChanged);
       // checkBoxRinse
-      componentResourceManager.ApplyResources((object) this.checkBoxRinse, "checkBoxRinse");
+      componentResourceManager.ApplyResources(this.checkBoxRinse, "checkBoxRinse");
       this.checkBoxRinse.Name = "checkBoxRinse";
       this.checkBoxRinse.UseVisualStyleBackColor = true;
       this.checkBoxRinse.CheckedChanged += new EventHandler(this.radioButton_CheckedChanged);
       // SVSettingControl_15AL
       this.AutoScaleMode = AutoScaleMode.None;
       this.BackColor = Color.FromArgb(222, 224, 227);
-      this.Controls.Add((Control) this.checkBoxRinse);
-      this.Controls.Add((Control) this.radioButtonB);
-      this.Controls.Add((Control) this.radioButtonA);
-      componentResourceManager.ApplyResources((object) this, "$this");
+      this.Controls.Add(this.checkBoxRinse);
+      this.Controls.Add(this.radioButtonB);
+      this.Controls.Add(this.radioButtonA);
+      componentResourceManager.ApplyResources(this, "$this");
       this.Name = "SVSettingControl_15AL";
       this.ResumeLayout(false);
     }

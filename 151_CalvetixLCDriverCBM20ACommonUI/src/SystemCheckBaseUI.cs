@@ -69,11 +69,11 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
       this._ultraPanel.Appearance = appearance;
       this._ultraPanel.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
       this._ultraPanel.ForeColor = Color.WhiteSmoke;
-      componentResourceManager.ApplyResources((object) this._ultraPanel, "_ultraPanel");
+      componentResourceManager.ApplyResources(this._ultraPanel, "_ultraPanel");
       this._ultraPanel.Name = "_ultraPanel";
-      componentResourceManager.ApplyResources((object) this, "$this");
+      componentResourceManager.ApplyResources(this, "$this");
       this.AutoScaleMode = AutoScaleMode.Font;
-      this.Controls.Add((Control) this._ultraPanel);
+      this.Controls.Add(this._ultraPanel);
       this.Name = "SystemCheckBaseUI";
       this.HelpRequested += new HelpEventHandler(this.SystemCheckBaseUI_HelpRequested);
       this._ultraPanel.ResumeLayout(false);
