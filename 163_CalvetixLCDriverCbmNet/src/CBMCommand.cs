@@ -181,7 +181,7 @@ namespace Calvetix.LCDriver.CbmNet
 			{
 				// An execute reply must be exactly 4 bytes. Any other length counts as a
 				// communication error.
-				retCode = (rxBuff.Length != actual) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (rxBuff.Length != actual) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			return retCode;
 		}
@@ -216,7 +216,7 @@ namespace Calvetix.LCDriver.CbmNet
 				retCode = PutGet(txBuff, resLen, rxBuff, 4, out actual);
 				if (retCode != 0)
 					break;
-				retCode = (rxBuff.Length != actual) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (rxBuff.Length != actual) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 				// Tests the raw status byte, so the retry fires even when the nibble mapping above
 				// has already produced an error code.
 				if (0x32 != rxBuff[2] || count <= 0)
@@ -266,7 +266,7 @@ namespace Calvetix.LCDriver.CbmNet
 				retCode = PutGet(txBuff, resLen, rxBuff, 4, out actual);
 				if (retCode != 0)
 					break;
-				retCode = (rxBuff.Length != actual) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (rxBuff.Length != actual) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 				if (0x32 != rxBuff[2] || count <= 0)
 					break;
 				Thread.Sleep(3000);
@@ -301,7 +301,7 @@ namespace Calvetix.LCDriver.CbmNet
 				retCode = PutGet(txBuff, resLen, rxBuff, 4, out actual);
 				if (retCode != 0)
 					break;
-				retCode = (rxBuff.Length != actual) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (rxBuff.Length != actual) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 				if (0x32 != rxBuff[2] || count <= 0)
 					break;
 				Thread.Sleep(3000);
@@ -333,7 +333,7 @@ namespace Calvetix.LCDriver.CbmNet
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			if (retCode != (int)ELSUCCESS)
 				return retCode;
@@ -398,7 +398,7 @@ namespace Calvetix.LCDriver.CbmNet
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			if (retCode != (int)ELSUCCESS)
 				return retCode;
@@ -442,7 +442,7 @@ namespace Calvetix.LCDriver.CbmNet
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			if (retCode != (int)ELSUCCESS)
 				return retCode;
@@ -483,7 +483,7 @@ namespace Calvetix.LCDriver.CbmNet
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			if (retCode != (int)ELSUCCESS)
 				return retCode;
@@ -520,7 +520,7 @@ namespace Calvetix.LCDriver.CbmNet
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			if (retCode != (int)ELSUCCESS)
 				return retCode;
@@ -536,7 +536,7 @@ namespace Calvetix.LCDriver.CbmNet
 			//Convert To Float Value
 			int temp;
 			if (!CBMCommand.AtoL(rxBuff, 3, out temp))
-				return (int)ELCOMMUNICATIONERR;
+				return ELCOMMUNICATIONERR;
 			value = BitConverter.ToSingle(BitConverter.GetBytes(temp), 0);
 			return (int)ELSUCCESS;
 		}
@@ -577,7 +577,7 @@ namespace Calvetix.LCDriver.CbmNet
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			if (retCode != (int)ELSUCCESS)
 				return retCode;
@@ -593,7 +593,7 @@ namespace Calvetix.LCDriver.CbmNet
 			//Convert To Integer Value
 			int temp;
 			if (!CBMCommand.AtoL(rxBuff, 3, out temp))
-				return (int)ELCOMMUNICATIONERR;
+				return ELCOMMUNICATIONERR;
 			value = temp;
 			return ELSUCCESS;
 		}
@@ -620,7 +620,7 @@ namespace Calvetix.LCDriver.CbmNet
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			if (retCode != (int)ELSUCCESS)
 				return retCode;
@@ -659,7 +659,7 @@ namespace Calvetix.LCDriver.CbmNet
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			if (retCode != (int)ELSUCCESS)
 				return retCode;
