@@ -144,11 +144,11 @@ namespace Calvetix.GCUCKeyValue {
                 if(d != null) relatedValues.Add(d.GetValue());
             }
 
-            IMetaDataDependentUnitDouble obj = targetData as IMetaDataDependentUnitDouble;
-            if(obj != null) {
+            IMetaDataDependentUnitDouble unitDouble = targetData as IMetaDataDependentUnitDouble;
+            if(unitDouble != null) {
                 IValueDouble v = targetData.GetValue() as IValueDouble;
                 if(v==null) return targetData.GetValue();
-                return obj.GetDisplayValueNoRounded(relatedValues, v);
+                return unitDouble.GetDisplayValueNoRounded(relatedValues, v);
             }
             
             IIDDataCollection coll = targetData as IIDDataCollection;
@@ -170,12 +170,12 @@ namespace Calvetix.GCUCKeyValue {
             List<IValueAbstruct> changedList = new List<IValueAbstruct>();
             foreach(IValueAbstruct oneOfCollection in collectionValue) {
                 if(dataStruct == null) {
-                    IMetaDataDependentUnitDouble obj = elementMetaData as IMetaDataDependentUnitDouble;
+                    IMetaDataDependentUnitDouble unitDouble = elementMetaData as IMetaDataDependentUnitDouble;
                     IValueDouble v = oneOfCollection as IValueDouble;
-                    if(obj == null || v == null) {
+                    if(unitDouble == null || v == null) {
                         changedList.Add(oneOfCollection);
                     } else {
-                        IValueAbstruct val = isDisplay ? obj.GetDisplayValueNoRounded(relatedValues, v) : obj.GetInternalValue(relatedValues, v);
+                        IValueAbstruct val = isDisplay ? unitDouble.GetDisplayValueNoRounded(relatedValues, v) : unitDouble.GetInternalValue(relatedValues, v);
                         changedList.Add(val);
                     }
                 } else {
@@ -320,11 +320,11 @@ namespace Calvetix.GCUCKeyValue {
                 IIDData d = searcher.Find(_targetData, related);
                 if(d != null) relatedValues.Add(d.GetValue());
             }
-            IMetaDataDependentUnitDouble obj = targetData as IMetaDataDependentUnitDouble;
-            if(obj != null) {
+            IMetaDataDependentUnitDouble unitDouble = targetData as IMetaDataDependentUnitDouble;
+            if(unitDouble != null) {
                 IValueDouble v = displayValue as IValueDouble;
                 if(v == null) return displayValue;
-                return obj.GetInternalValue(relatedValues, v);
+                return unitDouble.GetInternalValue(relatedValues, v);
             }
             IIDDataCollection coll = targetData as IIDDataCollection;
             IValueCollection val = displayValue as IValueCollection;
