@@ -177,18 +177,18 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             var xmlAutoConfigInfo = "";
             var frame = new VirtualAutoConfigurationFrameUI();
             IsOfflineConfiguration(optionType);
-            var obj = new VirtualAutoConfigurationUI();
+            var configUI = new VirtualAutoConfigurationUI();
             // The dialog is seeded with the cached XML so earlier edits reappear.
-            obj.SetAutoConfigInfo(_xmlAutoConfigInfo);
-            obj.OptionType = optionType;
-            frame.SetControl(obj);
+            configUI.SetAutoConfigInfo(_xmlAutoConfigInfo);
+            configUI.OptionType = optionType;
+            frame.SetControl(configUI);
             // Cancel, or an exception while reading the dialog, returns an empty string, never the
             // previous XML.
             if (frame.ShowDialog() == DialogResult.OK)
             {
                 try
                 {
-                    obj.GetAutoConfigInfo(out xmlAutoConfigInfo);
+                    configUI.GetAutoConfigInfo(out xmlAutoConfigInfo);
                 }
                 catch (Exception)
                 {
