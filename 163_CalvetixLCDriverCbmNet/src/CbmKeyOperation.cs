@@ -195,7 +195,7 @@ namespace Calvetix.LCDriver.CbmNet
 
             // Codes above 255 give more than two digits, since "X2" sets only the minimum width;
             // for example 300 becomes "12C".
-            string x = lcevent.Code.ToString("X2");
+            string codeHex = lcevent.Code.ToString("X2");
             // The short general date pattern follows the current culture, while the invariant line
             // uses InvariantCulture so it reads the same on every machine.
             string dt = lcevent.Date.ToString("g");
@@ -203,8 +203,8 @@ namespace Calvetix.LCDriver.CbmNet
 
             // Example: unit 0 with code 11 gives "[<pump A name>] [<pump off text>] [0x0B] "
             // followed by the date.
-            message = String.Format(LOGFORMAT, unitName, codeMessage, x) + dt;
-            invariantMessage = String.Format(LOGFORMAT, unitNameEN, codeMessageEN, x) + dtEN;
+            message = String.Format(LOGFORMAT, unitName, codeMessage, codeHex) + dt;
+            invariantMessage = String.Format(LOGFORMAT, unitNameEN, codeMessageEN, codeHex) + dtEN;
         }
     }
 }

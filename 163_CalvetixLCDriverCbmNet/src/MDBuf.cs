@@ -125,7 +125,7 @@ namespace Calvetix.LCDriver.CbmNet
 		/// <returns>呼び出し側への現時点での最大データ数(60,000)ハンドル受け渡し</returns>
 		internal bool SetData(double data)
 		{
-			bool flag = false;
+			bool discarded = false;
 			lock (_data)
 			{
 				_data.Enqueue(data);
@@ -133,14 +133,14 @@ namespace Calvetix.LCDriver.CbmNet
 				// caller readings were discarded.
 				if (_data.Count == MAX_QUEUE_SIZE)
 				{
-					flag = true;
+					discarded = true;
 					while (30000 < _data.Count)
 					{
 						_data.Dequeue();
 					}
 				}
 			}
-			return flag;
+			return discarded;
 		}
 	}
 }
