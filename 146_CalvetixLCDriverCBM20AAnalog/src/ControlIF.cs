@@ -332,7 +332,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             {
                 base.DeviceConnectionState = EDeviceConnectionStates.eOnline;
                 base.DeviceReadyState = EDeviceReadyStates.eReady;
-                mon = (int) this._cbm.Mon.GetUI4(0x24b);
+                mon = (int) this._cbm.Mon.GetUI4(IDX_MON_STATUS1);
                 if ((mon & 0x40) == 0)
                 {
                     base.DeviceErrorState = EDeviceErrorStates.eNoError;
