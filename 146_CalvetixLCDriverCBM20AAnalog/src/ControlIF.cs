@@ -252,7 +252,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             {
                 this._traceInfo.StopTime = base.SystemStopTime;
             }
-            else if (Math.Abs((double) (base.SystemStopTime - 0.0)) < LC_Constant.DoubleEpsilon)
+            else if (Math.Abs(base.SystemStopTime - 0.0) < LC_Constant.DoubleEpsilon)
             {
                 double d = this.GetUpdatingStopTime();
                 if (UnitConverter.MIN2CMIN(d) < this._cbm.StopTime)
