@@ -308,7 +308,7 @@ namespace Calvetix.GCUCDriver
                     // Only a load after both method and config have been seen can set the flag;
                     // the first config load always leaves it false. A failed TryCreateChanged also
                     // counts as a change.
-                    _configChangedDirty = _configSet && (!ret || (oldValue != null && value != null && !((Calvetix.GCKeyValueMetaData.IValueAbstruct)oldValue).AreSame(value)));
+                    _configChangedDirty = _configSet && (!ret || (oldValue != null && value != null && !oldValue.AreSame(value)));
                  }
 
                 _configSet = true;
