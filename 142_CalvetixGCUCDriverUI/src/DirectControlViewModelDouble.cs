@@ -64,7 +64,7 @@ namespace Calvetix.GCUCDriverUI
                 // message keep whatever they held before.
                 if (cmd != null)
                 {
-                    var result = (cmd as ICommandValidate).Validate(changedValue);
+                    var result = cmd.Validate(changedValue);
                     // The message is cleared once the value passes, which removes the error beside
                     // the field.
                     this._inError = (result.GetResult() == false);
