@@ -596,8 +596,8 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             // Status word 1 holds the lamp-trouble and analyzing bits. Lamp trouble is the only
             // condition mapped to an error state here.
             uint status = this._cbm.Mon.GetUI4(IDX_MON_STATUS1);
-            DeviceErrorState = ((status & (uint)LMON.STATUS1_ERROR) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
-            DeviceRunState = ((status & (uint)LMON.STATUS1_RUN) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
+            DeviceErrorState = ((status & LMON.STATUS1_ERROR) != 0) ? EDeviceErrorStates.eError : EDeviceErrorStates.eNoError;
+            DeviceRunState = ((status & LMON.STATUS1_RUN) != 0) ? EDeviceRunStates.eRRun : EDeviceRunStates.eRIdle;
 
             this._statusParams.UpdateValues(this._statusData, this._cbm);
             this._statusData.IsBusy = this._cbm.IsBusy;

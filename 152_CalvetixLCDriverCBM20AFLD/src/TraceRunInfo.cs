@@ -131,7 +131,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             {
                 // Starting values: no acquisition, 10 Hz chromatogram, zero run time, until a
                 // method change overwrites them.
-                this._chromTraceRunInfo = new IUCChromTraceRunInfo[(int)(_traceInfo.NumChromTraces)];
+                this._chromTraceRunInfo = new IUCChromTraceRunInfo[_traceInfo.NumChromTraces];
                 for (int index = 0; index < _chromTraceRunInfo.Length; ++index)
                 {
                     IUCChromTraceRunInfo runInfo = DataFactory.CreateChromTraceRunInfo(_traceInfo.ChromTraceInfo[index]);
