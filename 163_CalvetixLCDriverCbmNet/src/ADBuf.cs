@@ -921,14 +921,14 @@ namespace Calvetix.LCDriver.CbmNet
                                 for (int i = 0; i < cnt; ++i)
                                 {
                                     double[] d = (double[])data.Clone();
-                                    _data.Enqueue((ISpectrumData)new SpectrumData(setRT, d));
+                                    _data.Enqueue(new SpectrumData(setRT, d));
                                     setRT += _samplingPeriod;
                                 }
                             }
                             _startOffset = (double)trt / (double)1000;
                             _firstDataArrived = true;
                         }
-                        _data.Enqueue((ISpectrumData)new SpectrumData(_RT, data));
+                        _data.Enqueue(new SpectrumData(_RT, data));
                         _lastTime = time;
                         // The padding in Stop reuses this same array for every padded spectrum.
                         _lastData = data;
@@ -988,7 +988,7 @@ namespace Calvetix.LCDriver.CbmNet
                         // TraceDataBuffer.Stop does.
                         while (_RT <= _lastTime)
                         {
-                            _data.Enqueue((ISpectrumData)new SpectrumData(_RT, _lastData));
+                            _data.Enqueue(new SpectrumData(_RT, _lastData));
                             _RT += _samplingPeriod;
                         }
                     }

@@ -132,7 +132,7 @@ namespace Calvetix.LCDriver.CbmNet
 
 			//Make Send Buffer
 			txBuff[0] = (byte)'D';
-			txBuff[1] = (byte)CR;
+			txBuff[1] = CR;
 			//Send And Receive
 			rValue = PutGet(txBuff, 2, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (rValue == 0)
@@ -141,7 +141,7 @@ namespace Calvetix.LCDriver.CbmNet
 				// payload starts at index 3.
 				rValue = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (rValue != (int)ELSUCCESS)
+			if (rValue != ELSUCCESS)
 				return rValue;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -152,7 +152,7 @@ namespace Calvetix.LCDriver.CbmNet
 			// terminator.
 			rxBuff[actual] = 0x00;
 			handleID = System.Text.Encoding.ASCII.GetString(rxBuff, 3, actual - 3);
-			return (int)ELSUCCESS;
+			return ELSUCCESS;
 		}
 
 		/// <summary>
@@ -173,7 +173,7 @@ namespace Calvetix.LCDriver.CbmNet
 			if (codeLen > MAXBUFFLEN || codeLen > _device.MaxPacketSize)
 				return ELPARAMINVALID;
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, codeLen - 2);
-			txBuff[codeLen - 1] = (byte)CR;
+			txBuff[codeLen - 1] = CR;
 			//Send And Receive
 			int actual;
 			retCode = PutGet(txBuff, codeLen, rxBuff, 4, out actual);
@@ -328,14 +328,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'G';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
 				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -368,7 +368,7 @@ namespace Calvetix.LCDriver.CbmNet
 			value = 0;
 			float temp;
 			int retCode = Get(code, out temp);
-			if (retCode == (int)ELSUCCESS)
+			if (retCode == ELSUCCESS)
 			{
 				// The cast truncates toward zero, so 2.9 becomes 2 and -2.9 becomes -2.
 				value = (int)temp;
@@ -393,14 +393,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'G';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
 				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -437,14 +437,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'G';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
 				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -478,14 +478,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'G';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
 				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -515,14 +515,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'M';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
 				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -538,7 +538,7 @@ namespace Calvetix.LCDriver.CbmNet
 			if (!CBMCommand.AtoL(rxBuff, 3, out temp))
 				return ELCOMMUNICATIONERR;
 			value = BitConverter.ToSingle(BitConverter.GetBytes(temp), 0);
-			return (int)ELSUCCESS;
+			return ELSUCCESS;
 		}
 		/// <summary>
 		/// Overload of Monit(string code, out float value)
@@ -572,14 +572,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'M';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
 				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -615,14 +615,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'M';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
 				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -654,14 +654,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'M';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
 				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -670,7 +670,7 @@ namespace Calvetix.LCDriver.CbmNet
 			}
 			rxBuff[actual] = 0x00;
 			text = System.Text.Encoding.ASCII.GetString(rxBuff, 3, actual - 3);
-			return (int)ELSUCCESS;
+			return ELSUCCESS;
 		}
 
 		//Common Method
@@ -695,7 +695,7 @@ namespace Calvetix.LCDriver.CbmNet
 			if (!CBMCommand.AtoL(rxBuffer, 1, out temp))
 				return ELCOMMUNICATIONERR;
 			value = BitConverter.ToSingle(BitConverter.GetBytes(temp), 0);
-			return (int)ELSUCCESS;
+			return ELSUCCESS;
 		}
 		/// <summary>
 		/// SET コマンドで使用する文字列を作成する
