@@ -676,7 +676,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration.VirtualAutoConfiguration
         }
         private string CreateDeviceID_Int(int id)
         {
-            return ((int)id).ToString("X");
+            return id.ToString("X");
         }
         /// <summary>
         /// Returns the first detail with this ID on the first module of this kind, or null when
