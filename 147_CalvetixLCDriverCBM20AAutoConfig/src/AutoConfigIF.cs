@@ -529,11 +529,11 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret == 0)
             {
                 byte[] buff;
-                LENV tmp = new LENV();
+                LENV emptyEnv = new LENV();
                 // The read length is taken from a fresh LENV buffer, so exactly one LENV record is
                 // read.
-                buff = new byte[tmp.Buffer.Length];
-                ret = env.Read(buff, tmp.Buffer.Length);
+                buff = new byte[emptyEnv.Buffer.Length];
+                ret = env.Read(buff, emptyEnv.Buffer.Length);
                 if (ret == 0)
                 {
                     _env = LENV.FromByteArray(buff);
@@ -578,8 +578,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             param.Command = "RACKODR";
             // RACKODR is always present. It is 1 when bit 1 (0x0002) of STATUS4 is set and 0
             // otherwise; STATUS4 = 0x0006 gives 1.
-            int tmpValue = (_mon.STATUS4 & 0x0002) == 0 ? 0 : 1;
-            param.Value = CBMCommand.MakeValueText(tmpValue);
+            int rackOrder = (_mon.STATUS4 & 0x0002) == 0 ? 0 : 1;
+            param.Value = CBMCommand.MakeValueText(rackOrder);
             _paramList.Add(param);
 
 
@@ -1708,11 +1708,11 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             if (ret == 0)
             {
                 byte[] buff;
-                LENV tmp = new LENV();
+                LENV emptyEnv = new LENV();
                 // The buffer size comes from a CBM20A LENV record, and its contents are parsed as
                 // LENV_LC2030.
-                buff = new byte[tmp.Buffer.Length];
-                ret = env.Read(buff, tmp.Buffer.Length);
+                buff = new byte[emptyEnv.Buffer.Length];
+                ret = env.Read(buff, emptyEnv.Buffer.Length);
                 if (ret == 0)
                 {
                     _env2030 = LENV_LC2030.FromByteArray(buff);
@@ -1737,8 +1737,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
 
             param = new CbmParamData();
             param.Command = "RACKODR";
-            int tmpValue = (_mon.STATUS4 & 0x0002) == 0 ? 0 : 1;
-            param.Value = CBMCommand.MakeValueText(tmpValue);
+            int rackOrder = (_mon.STATUS4 & 0x0002) == 0 ? 0 : 1;
+            param.Value = CBMCommand.MakeValueText(rackOrder);
             _paramList.Add(param);
 
             param = new CbmParamData();
