@@ -67,33 +67,33 @@ namespace Calvetix.LCDriver.CbmNet
 			int nsil = 0;
 			int nrep = 0;
 			int nbuf = 0;
-			int n = IDX_N1;
+			int nsilOffset = IDX_N1;
 			// Each count is read only when its two bytes are present; a short buffer leaves the
 			// count at zero, so the later offsets still follow from the earlier counts.
-			if (n + 2 <= buffer.Length) nsil = BitConverter.ToUInt16(buffer, n);
-			int n2 = n + 2 + nsil * SILTBLSIZE;
-			if (n2 + 2 <= buffer.Length) nrep = BitConverter.ToUInt16(buffer, n2);
-			int n3 = n2 + 2 + nrep * SILTBLSIZE;
-			if (n3 + 2 <= buffer.Length) nbuf = BitConverter.ToUInt16(buffer, n3);
+			if (nsilOffset + 2 <= buffer.Length) nsil = BitConverter.ToUInt16(buffer, nsilOffset);
+			int nrepOffset = nsilOffset + 2 + nsil * SILTBLSIZE;
+			if (nrepOffset + 2 <= buffer.Length) nrep = BitConverter.ToUInt16(buffer, nrepOffset);
+			int nbufOffset = nrepOffset + 2 + nrep * SILTBLSIZE;
+			if (nbufOffset + 2 <= buffer.Length) nbuf = BitConverter.ToUInt16(buffer, nbufOffset);
 
 			// Par1, Par2
-			if (buffer.Length < n3 + 2 + nbuf * 2) return null;
+			if (buffer.Length < nbufOffset + 2 + nbuf * 2) return null;
 
 			SilPar1 par1 = SilPar1.FromByteArray(buffer);
 			// nbuf counts 16-bit words, hence the byte length nbuf * 2; Par2 caps it at its own
 			// size.
-			SilPar2 par2 = SilPar2.FromByteArray(buffer, n3 + 2, nbuf * 2);
+			SilPar2 par2 = SilPar2.FromByteArray(buffer, nbufOffset + 2, nbuf * 2);
 			LTBL ltbl = new LTBL(par1, par2);
 
 			// SilTable取得
 			for (int i = 0; i < nsil; i++)
 			{
-				SilTbl tbl = SilTbl.FromByteArray(buffer, n + 2 + i * SILTBLSIZE);
+				SilTbl tbl = SilTbl.FromByteArray(buffer, nsilOffset + 2 + i * SILTBLSIZE);
 				ltbl.AddSilTbl(tbl);
 			}
 			for (int i = 0; i < nrep; i++)
 			{
-				SilTbl tbl = SilTbl.FromByteArray(buffer, n2 + 2 + i * SILTBLSIZE);
+				SilTbl tbl = SilTbl.FromByteArray(buffer, nrepOffset + 2 + i * SILTBLSIZE);
 				ltbl.AddRepTbl(tbl);
 			}
 			
