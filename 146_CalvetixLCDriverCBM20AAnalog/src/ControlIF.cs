@@ -254,15 +254,15 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             }
             else if (Math.Abs(base.SystemStopTime - 0.0) < LC_Constant.DoubleEpsilon)
             {
-                double d = this.GetUpdatingStopTime();
-                if (UnitConverter.MIN2CMIN(d) < this._cbm.StopTime)
+                double updatingStopTime = this.GetUpdatingStopTime();
+                if (UnitConverter.MIN2CMIN(updatingStopTime) < this._cbm.StopTime)
                 {
-                    this._traceInfo.StopTime = d;
+                    this._traceInfo.StopTime = updatingStopTime;
                 }
                 else
                 {
-                    this._cbm.StopTime = UnitConverter.MIN2CMIN(d);
-                    this._traceInfo.StopTime = d;
+                    this._cbm.StopTime = UnitConverter.MIN2CMIN(updatingStopTime);
+                    this._traceInfo.StopTime = updatingStopTime;
                 }
             }
             else

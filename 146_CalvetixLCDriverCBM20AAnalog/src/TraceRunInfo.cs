@@ -46,12 +46,12 @@ namespace Calvetix.LCDriver.CBM20A.Analog
                 for (int i = 0; i < _chromTraceRunInfo.Length; i++)
                 {
                     // Not acquired until a method says so; 10 Hz until the method's rate applies.
-                    IUCChromTraceRunInfo p = DataFactory.CreateChromTraceRunInfo(_traceInfo.ChromTraceInfo[i]);
-                    p.Acquire = false;
-                    p.RunDelayTime = 0.0;
-                    p.RunTime = 0.0;
-                    p.SampleFreq = 10.0;
-                    _chromTraceRunInfo[i] = p;
+                    IUCChromTraceRunInfo runInfo = DataFactory.CreateChromTraceRunInfo(_traceInfo.ChromTraceInfo[i]);
+                    runInfo.Acquire = false;
+                    runInfo.RunDelayTime = 0.0;
+                    runInfo.RunTime = 0.0;
+                    runInfo.SampleFreq = 10.0;
+                    _chromTraceRunInfo[i] = runInfo;
                 }
             }
 
@@ -61,12 +61,12 @@ namespace Calvetix.LCDriver.CBM20A.Analog
                 for (int i = 0; i < _monitorTraceDataInfo.Length; i++)
                 {
                     IUCMonitorTraceInfo info = _traceInfo.MonitorTraceInfo[i];
-                    IUCMonitorTraceDataInfo p = DataFactory.CreateMonitorTraceDataInfo();
+                    IUCMonitorTraceDataInfo dataInfo = DataFactory.CreateMonitorTraceDataInfo();
                     // トレース名に単位を加える （例）Signal_AD1 (mV)
-                    p.TraceName = string.Format("{0} ({1})", info.TraceName, info.YAxisTitle);
-                    p.YAxisMult = info.YAxisMult;
-                    p.YAxisTitle = info.YAxisTitle;
-                    _monitorTraceDataInfo[i] = p;
+                    dataInfo.TraceName = string.Format("{0} ({1})", info.TraceName, info.YAxisTitle);
+                    dataInfo.YAxisMult = info.YAxisMult;
+                    dataInfo.YAxisTitle = info.YAxisTitle;
+                    _monitorTraceDataInfo[i] = dataInfo;
                 }
             }
         }
