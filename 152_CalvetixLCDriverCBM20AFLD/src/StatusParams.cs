@@ -53,10 +53,10 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 
 		protected override void UpdateComplexValues(StatusData dst, ICbmConnection cbm)
 		{
-			float temp = cbm.Par.GetValue(_idxCELLT);
+			float cellTemperature = cbm.Par.GetValue(_idxCELLT);
 			// A cell temperature of exactly 0 means temperature control is off; any other value,
 			// including a negative one, turns it on.
-			if (temp == 0)
+			if (cellTemperature == 0)
 			{
 				dst.UseTemperatureControl = false;
 			}
@@ -64,7 +64,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 			{
 				dst.UseTemperatureControl = true;
 			}
-			dst.CellTemperature = temp;
+			dst.CellTemperature = cellTemperature;
 
 			dst.WavelengthMode = (int)cbm.Par.GetValue(_idxRFMODE);
 			
