@@ -44,10 +44,10 @@ namespace Calvetix.LCDriver.CbmNet
         /// </summary>
         public int SetDateTime(DateTimeOffset time)
         {
-            int t = (int)(time.UtcDateTime.Subtract(Epoch).TotalSeconds);
-            short gm = (short)(time.Offset.TotalMinutes);
-            Array.Copy(BitConverter.GetBytes(t), 0, _sendBuff, 0, 4);
-            Array.Copy(BitConverter.GetBytes(gm), 0, _sendBuff, 4, 2);
+            int utcSeconds = (int)(time.UtcDateTime.Subtract(Epoch).TotalSeconds);
+            short offsetMinutes = (short)(time.Offset.TotalMinutes);
+            Array.Copy(BitConverter.GetBytes(utcSeconds), 0, _sendBuff, 0, 4);
+            Array.Copy(BitConverter.GetBytes(offsetMinutes), 0, _sendBuff, 4, 2);
             return Send("SA", 6);
         }
 
