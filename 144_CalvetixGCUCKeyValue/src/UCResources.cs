@@ -35,9 +35,9 @@ namespace Calvetix.GCUCKeyValue {
         /// <param name="targetData">対象データ</param>
         /// <returns>validationを省略して値をセットするUCResourcesインスタンス</returns>
         public static UCResources CreateNoValidate(IValueConverter valueConverter, IIDDataStruct targetData) {
-            UCResources n = new UCResources(valueConverter, targetData);
-            n._noValidate = true;
-            return n;
+            UCResources resources = new UCResources(valueConverter, targetData);
+            resources._noValidate = true;
+            return resources;
         }
         private String ToInternalID(String externalID) {
             IValueIDConverter converter = _valueConverter as IValueIDConverter;
@@ -275,8 +275,8 @@ namespace Calvetix.GCUCKeyValue {
         }
 
         private void PostUpdation() {
-            GetValueResolver r = new GetValueResolver();
-            r.Resolve(_targetData);
+            GetValueResolver resolver = new GetValueResolver();
+            resolver.Resolve(_targetData);
             FireChangedEvent();
         }
         public IUCResourceResult SetResourceProperty(IUCKeyValue value) {
