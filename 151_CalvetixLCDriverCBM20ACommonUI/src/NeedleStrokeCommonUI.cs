@@ -438,9 +438,9 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
             _ultraGridNeedleStroke.SetDataBinding(_table, "");
 
             // カラムの初期幅を設定する
-            int w = (int)(this.Width * 0.5);
+            int halfWidth = (int)(this.Width * 0.5);
             // Widths come from the control width. At 400 px the columns get 199 px and 159 px.
-            _ultraGridNeedleStroke.DisplayLayout.Bands[0].Columns[(int)(EnumNeedleStrokeColumn.ClmRackType)].Width = w - 1 - 0;
+            _ultraGridNeedleStroke.DisplayLayout.Bands[0].Columns[(int)(EnumNeedleStrokeColumn.ClmRackType)].Width = halfWidth - 1 - 0;
             _ultraGridNeedleStroke.DisplayLayout.Bands[0].Columns[(int)(EnumNeedleStrokeColumn.ClmStroke)].Width = (int)(this.Width * 0.4) - 1;
 
             // グリッドの見栄え調整
@@ -607,10 +607,10 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
         /// <param name="sender">イベントの発生源</param>
         /// <param name="e">イベントデータ</param>
         private void _ultraGridNeedleStroke_AfterExitEditMode(object sender, EventArgs e) {
-            UltraGridCell uc = this._ultraGridNeedleStroke.ActiveCell;
+            UltraGridCell activeCell = this._ultraGridNeedleStroke.ActiveCell;
 
             // Label rows have null tags, so neither branch runs for them.
-            object tag = _tableTag[uc.Row.Index];
+            object tag = _tableTag[activeCell.Row.Index];
 
             NeedleStrokeStackData.StackNeedleStroke stackData = tag as NeedleStrokeStackData.StackNeedleStroke;
             NeedleStrokeRackData.RackNeedleStroke rackData = tag as NeedleStrokeRackData.RackNeedleStroke;
@@ -618,15 +618,15 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI {
 
             if (stackData != null) {
                 // Only the message is used here. The pass or fail result is discarded.
-                stackData.ValidateData((int)uc.Value, out errorMessage);
-                _table.Rows[uc.Row.Index].SetColumnError((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
-                SetErrorProvider(uc.Row.Index, errorMessage);
+                stackData.ValidateData((int)activeCell.Value, out errorMessage);
+                _table.Rows[activeCell.Row.Index].SetColumnError((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
+                SetErrorProvider(activeCell.Row.Index, errorMessage);
             }
 
             if (rackData != null) {
-                rackData.ValidateData((int)uc.Value, out errorMessage);
-                _table.Rows[uc.Row.Index].SetColumnError((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
-                SetErrorProvider(uc.Row.Index, errorMessage);
+                rackData.ValidateData((int)activeCell.Value, out errorMessage);
+                _table.Rows[activeCell.Row.Index].SetColumnError((int)EnumNeedleStrokeColumn.ClmStroke, errorMessage);
+                SetErrorProvider(activeCell.Row.Index, errorMessage);
             }
 
             // Leaving edit mode with a convertible value ends any pending conversion error.
