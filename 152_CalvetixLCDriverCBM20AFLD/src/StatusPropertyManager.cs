@@ -19,13 +19,13 @@ namespace Calvetix.LCDriver.CBM20A.FLD
 		/// </summary>
 		protected sealed override void LoadPropertyDescriptionSimpleType()
 		{
-			ResourceManager r1 = Calvetix.LCDriver.CommonData.Resources.NamedStrings.ResourceManager;
-			ResourceManager r2 = FldStatus.ResourceManager;    //説明を記述
-			ResourceManager r3 = FLD.Resources.NamedStrings.ResourceManager;
+			ResourceManager commonNamedStrings = Calvetix.LCDriver.CommonData.Resources.NamedStrings.ResourceManager;
+			ResourceManager statusDescriptions = FldStatus.ResourceManager;    //説明を記述
+			ResourceManager fldNamedStrings = FLD.Resources.NamedStrings.ResourceManager;
 
-			base.LoadNamedStrings(r3);
-			base.LoadNamedStrings(r1);
-			base.LoadDescriptions(r2);
+			base.LoadNamedStrings(fldNamedStrings);
+			base.LoadNamedStrings(commonNamedStrings);
+			base.LoadDescriptions(statusDescriptions);
 		}
 	}
 }
