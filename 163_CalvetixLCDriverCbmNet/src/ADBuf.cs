@@ -347,17 +347,17 @@ namespace Calvetix.LCDriver.CbmNet
         private void PrependReserveData(ref double[] time, ref double[] data, double gainFact)
         {
             if (_reserveData.Count == 0) return;
-            List<double> t = new List<double>();
-            List<double> d = new List<double>();
+            List<double> times = new List<double>();
+            List<double> values = new List<double>();
             while (_reserveData.Count > 0)
             {
-                t.AddRange(_reserveTime.Dequeue());
-                foreach (double v in _reserveData.Dequeue()) d.Add(v * gainFact);
+                times.AddRange(_reserveTime.Dequeue());
+                foreach (double v in _reserveData.Dequeue()) values.Add(v * gainFact);
             }
-            t.AddRange(time);
-            d.AddRange(data);
-            time = t.ToArray();
-            data = d.ToArray();
+            times.AddRange(time);
+            values.AddRange(data);
+            time = times.ToArray();
+            data = values.ToArray();
         }
         /// <summary>
         /// Is this buffer has endOfData?
