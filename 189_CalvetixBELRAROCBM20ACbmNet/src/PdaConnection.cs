@@ -1527,7 +1527,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         {
             int result = 0;
             List<string> reportList = new List<string>();
-            string s;
+            string line;
 
             // Lines are read until the device returns an empty or null line, which marks the end.
             // If a read fails, the lines gathered so far are still returned, together with the
@@ -1536,15 +1536,15 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             {
                 lock (_pdaDevice)
                 {
-                    result = _pdaCommand.GetSystemCheckReport(out s);
+                    result = _pdaCommand.GetSystemCheckReport(out line);
                 }
                 if (result == 0)
                 {
-                    if (String.IsNullOrEmpty(s))
+                    if (String.IsNullOrEmpty(line))
                     {
                         break;
                     }
-                    reportList.Add(s);
+                    reportList.Add(line);
                 }
             }
             // The array is always set, even on failure, so the out parameter is never null.

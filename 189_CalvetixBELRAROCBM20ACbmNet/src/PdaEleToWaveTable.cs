@@ -50,22 +50,22 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
     /// <returns>オブジェクト</returns>
     public static PdaEleToWaveTable FromByteArray(byte[] bytes, int index = 0)
     {
-      PdaEleToWaveTable obj = new PdaEleToWaveTable();
+      PdaEleToWaveTable table = new PdaEleToWaveTable();
 
-      int num = 0;
+      int remaining = 0;
       int length = 0;
 
       if (bytes != null)
       {
-        num = bytes.Length - index;
+        remaining = bytes.Length - index;
       }
-      if (num >= 2)
+      if (remaining >= 2)
       {
         length = BitConverter.ToUInt16(bytes, index);
       }
       // A zero count or a short buffer leaves Element 0 and Wave null instead of throwing; for
       // example count 3 needs 2 + 12 = 14 bytes.
-      if (length > 0 && num >= 2 + (length * 4))
+      if (length > 0 && remaining >= 2 + (length * 4))
       {
         int[] tmpWave = new int[length];
         index += 2;
@@ -75,11 +75,11 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
           // Read unsigned and then cast to int, so values above int.MaxValue become negative.
           tmpWave[i] = (int)BitConverter.ToUInt32(bytes, index + i * 4);
         }
-        obj._element = length;
-        obj._wave = tmpWave;
+        table._element = length;
+        table._wave = tmpWave;
       }
 
-      return obj;
+      return table;
     }
     #endregion
 

@@ -56,9 +56,9 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
     /// <returns>オブジェクト</returns>
     public static PdaErrorInfo FromByteArray(byte[] bytes, int index = 0)
     {
-      PdaErrorInfo obj = new PdaErrorInfo();
-      ConvertFromByteArray(obj, bytes, index);
-      return obj;
+      PdaErrorInfo errorInfo = new PdaErrorInfo();
+      ConvertFromByteArray(errorInfo, bytes, index);
+      return errorInfo;
     }
 
     /// <summary>
@@ -66,21 +66,21 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
     /// </summary>
     /// <param name="bytes">オブジェクトのバイトストリーム</param>
     /// <param name="index">オフセット</param>
-    private static void ConvertFromByteArray(PdaErrorInfo obj, byte[] bytes, int index = 0)
+    private static void ConvertFromByteArray(PdaErrorInfo errorInfo, byte[] bytes, int index = 0)
     {
-      int num = 0;
+      int remaining = 0;
 
       if (bytes != null)
       {
-        num = bytes.Length - index;
+        remaining = bytes.Length - index;
       }
       // Anything shorter than the full record leaves both fields 0 rather than decoding a partial
       // record.
-      if (num >= BASIZE)
+      if (remaining >= BASIZE)
       {
-        obj._code = BitConverter.ToUInt16(bytes, index);
+        errorInfo._code = BitConverter.ToUInt16(bytes, index);
         // The level sits right after the code, at byte offset 2 of the record.
-        obj._errLevel = BitConverter.ToUInt16(bytes, index + 2);
+        errorInfo._errLevel = BitConverter.ToUInt16(bytes, index + 2);
       }
     }
 

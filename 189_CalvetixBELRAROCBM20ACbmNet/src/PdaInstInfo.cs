@@ -157,26 +157,26 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
     /// <returns>オブジェクト</returns>
     public static PdaInstInfo FromByteArray(byte[] bytes, int index = 0)
     {
-      PdaInstInfo obj = new PdaInstInfo();
-      int num = 0;
+      PdaInstInfo instInfo = new PdaInstInfo();
+      int remaining = 0;
 
       if (bytes != null)
       {
-        num = bytes.Length - index;
+        remaining = bytes.Length - index;
       }
       // A short buffer leaves the constructor defaults in place: empty strings and product type
       // LC.
-      if (num >= BASIZE)
+      if (remaining >= BASIZE)
       {
-        obj._vendorID = GetString(bytes, index + IDX_VENDORID, VENDORIDSIZE);
-        obj._productIdLC = GetString(bytes, index + IDX_PRODUCTIDLC, PRODUCTIDSIZE);
-        obj._productIdUV = GetString(bytes, index + IDX_PRODUCTIDUV, PRODUCTIDSIZE);
-        obj._versionLC = GetString(bytes, index + IDX_VERSIONLC, VERSIONSIZE);
-        obj._versionUV = GetString(bytes, index + IDX_VERSIONUV, VERSIONSIZE);
+        instInfo._vendorID = GetString(bytes, index + IDX_VENDORID, VENDORIDSIZE);
+        instInfo._productIdLC = GetString(bytes, index + IDX_PRODUCTIDLC, PRODUCTIDSIZE);
+        instInfo._productIdUV = GetString(bytes, index + IDX_PRODUCTIDUV, PRODUCTIDSIZE);
+        instInfo._versionLC = GetString(bytes, index + IDX_VERSIONLC, VERSIONSIZE);
+        instInfo._versionUV = GetString(bytes, index + IDX_VERSIONUV, VERSIONSIZE);
         // Only one byte is read, so product type is limited to 0 to 255 in both directions.
-        obj._productType = bytes[index + IDX_PRODUCTTYPE];
+        instInfo._productType = bytes[index + IDX_PRODUCTTYPE];
       }
-      return obj;
+      return instInfo;
     }
 
     /// <summary>
@@ -226,15 +226,15 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
     /// <returns></returns>
     private static string GetString(byte[] bytes, int index, int count)
     {
-      string s = Encoding.ASCII.GetString(bytes, index, count);
+      string decoded = Encoding.ASCII.GetString(bytes, index, count);
       // Fields are NUL-padded; text after the first NUL is dropped, and a field with no NUL keeps
       // all its bytes.
-      int i = s.IndexOf('\0');
+      int i = decoded.IndexOf('\0');
       if (i >= 0)
       {
-        s = s.Remove(i);
+        decoded = decoded.Remove(i);
       }
-      return s;
+      return decoded;
     }
 
     /// <summary>

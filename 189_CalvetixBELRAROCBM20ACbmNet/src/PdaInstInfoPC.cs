@@ -114,24 +114,24 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
     /// <returns>オブジェクト</returns>
     public static PdaInstInfoPC FromByteArray(byte[] bytes, int index = 0)
     {
-      PdaInstInfoPC obj = new PdaInstInfoPC();
-      int num = 0;
+      PdaInstInfoPC instInfo = new PdaInstInfoPC();
+      int remaining = 0;
 
       if (bytes != null)
       {
-        num = bytes.Length - index;
+        remaining = bytes.Length - index;
       }
-      if (num >= BASIZE)
+      if (remaining >= BASIZE)
       {
-        obj._paramNo = bytes[index + IDX_PARAMNO];
-        obj._paramType = bytes[index + IDX_PARAMTYPE];
-        obj._paramNum = bytes[index + IDX_PARAMNUM];
+        instInfo._paramNo = bytes[index + IDX_PARAMNO];
+        instInfo._paramType = bytes[index + IDX_PARAMTYPE];
+        instInfo._paramNum = bytes[index + IDX_PARAMNUM];
 
         // A short buffer leaves every field 0 and the parameters all zero, since the array is
         // allocated in the constructor.
-        Array.Copy(bytes, index + IDX_PARAM, obj._param, 0, PARAMSIZE);
+        Array.Copy(bytes, index + IDX_PARAM, instInfo._param, 0, PARAMSIZE);
       }
-      return obj;
+      return instInfo;
     }
     #endregion
 
