@@ -590,8 +590,8 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             ICloneable cloneable = baseValue as ICloneable;
             if (cloneable == null) return null;
             // The copy is only as deep as the key value's own Clone.
-            object obj = cloneable.Clone();
-            IUCKeyValue newValue = obj as IUCKeyValue;
+            object clone = cloneable.Clone();
+            IUCKeyValue newValue = clone as IUCKeyValue;
             return newValue;
         }
         #endregion
