@@ -591,8 +591,7 @@ namespace Calvetix.BELRARO.CBM20A.CommonData
             if (cloneable == null) return null;
             // The copy is only as deep as the key value's own Clone.
             object clone = cloneable.Clone();
-            IUCKeyValue newValue = clone as IUCKeyValue;
-            return newValue;
+            return clone as IUCKeyValue;
         }
         #endregion
     }
