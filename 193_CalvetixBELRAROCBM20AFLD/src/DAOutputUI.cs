@@ -331,10 +331,10 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             {
                 // The range combo is enabled only for recorder signals, the odd codes 1, 3, 5 and
                 // 7. A disabled range keeps its value, and GetData still returns it.
-                if ((((int)_ultraComboOutputSignal1.Value) == (int)OUTPUT_SIGNAL_CH1_RECORDER) ||
-                    (((int)_ultraComboOutputSignal1.Value) == (int)OUTPUT_SIGNAL_CH2_RECORDER) ||
-                    (((int)_ultraComboOutputSignal1.Value) == (int)OUTPUT_SIGNAL_CH3_RECORDER) ||
-                    (((int)_ultraComboOutputSignal1.Value) == (int)OUTPUT_SIGNAL_CH4_RECORDER))
+                if ((((int)_ultraComboOutputSignal1.Value) == OUTPUT_SIGNAL_CH1_RECORDER) ||
+                    (((int)_ultraComboOutputSignal1.Value) == OUTPUT_SIGNAL_CH2_RECORDER) ||
+                    (((int)_ultraComboOutputSignal1.Value) == OUTPUT_SIGNAL_CH3_RECORDER) ||
+                    (((int)_ultraComboOutputSignal1.Value) == OUTPUT_SIGNAL_CH4_RECORDER))
                 {
                     _ultraComboRecorderRange1.Enabled = true;
                 }
@@ -345,10 +345,10 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             }
             else if (sender == _ultraComboOutputSignal2)
             {
-                if ((((int)_ultraComboOutputSignal2.Value) == (int)OUTPUT_SIGNAL_CH1_RECORDER) ||
-                    (((int)_ultraComboOutputSignal2.Value) == (int)OUTPUT_SIGNAL_CH2_RECORDER) ||
-                    (((int)_ultraComboOutputSignal2.Value) == (int)OUTPUT_SIGNAL_CH3_RECORDER) ||
-                    (((int)_ultraComboOutputSignal2.Value) == (int)OUTPUT_SIGNAL_CH4_RECORDER))
+                if ((((int)_ultraComboOutputSignal2.Value) == OUTPUT_SIGNAL_CH1_RECORDER) ||
+                    (((int)_ultraComboOutputSignal2.Value) == OUTPUT_SIGNAL_CH2_RECORDER) ||
+                    (((int)_ultraComboOutputSignal2.Value) == OUTPUT_SIGNAL_CH3_RECORDER) ||
+                    (((int)_ultraComboOutputSignal2.Value) == OUTPUT_SIGNAL_CH4_RECORDER))
                 {
                     _ultraComboRecorderRange2.Enabled = true;
                 }
