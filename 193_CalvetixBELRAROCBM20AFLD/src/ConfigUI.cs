@@ -130,9 +130,9 @@ namespace Calvetix.BELRARO.CBM20A.FLD
         {
             // A fresh default connection info is returned each time, since SetConnectionInfo
             // ignores its input.
-            ConnectionInfo tmp = new ConnectionInfo();
-            tmp.InitializeData();
-            connectionInfo = tmp;
+            ConnectionInfo defaultInfo = new ConnectionInfo();
+            defaultInfo.InitializeData();
+            connectionInfo = defaultInfo;
         }
 
         /// <summary>

@@ -1061,12 +1061,12 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                 new NamedValueResoucreHelper(GL.NamedValues.ResourceManager, null, true);
 
             // 演算
-            IUCKeyValueInt o = oldValue as IUCKeyValueInt;
-            IUCKeyValueInt n = newValue as IUCKeyValueInt;
+            IUCKeyValueInt oldIntValue = oldValue as IUCKeyValueInt;
+            IUCKeyValueInt newIntValue = newValue as IUCKeyValueInt;
 
             //nullは出てこない、型が変わらない。
-            string vaE = (o.Value == 0) ? Properties.Resources.AuditLog_FalseLabel  : Properties.Resources.AuditLog_TrueLabel;
-            string naE = (n.Value == 0) ? Properties.Resources.AuditLog_FalseLabel  : Properties.Resources.AuditLog_TrueLabel;
+            string vaE = (oldIntValue.Value == 0) ? Properties.Resources.AuditLog_FalseLabel  : Properties.Resources.AuditLog_TrueLabel;
+            string naE = (newIntValue.Value == 0) ? Properties.Resources.AuditLog_FalseLabel  : Properties.Resources.AuditLog_TrueLabel;
 
             // 記述
             this.AddAuditLog(

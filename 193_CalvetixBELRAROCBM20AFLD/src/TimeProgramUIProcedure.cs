@@ -73,16 +73,16 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // Returns null for a command that is not an EnumFLDCommand or has no case below; every
             // known command returns a new object even when its value could not be used.
             CommandBase ret = null;
-            TimeProgramConstant.EnumFLDCommand c = TimeProgramConstant.EnumFLDCommand.Unknown;
+            TimeProgramConstant.EnumFLDCommand fldCommand = TimeProgramConstant.EnumFLDCommand.Unknown;
 
-            // A command of any other type leaves c as Unknown, which falls to the default case and
+            // A command of any other type leaves fldCommand as Unknown, which falls to the default case and
             // yields null.
             if (command is TimeProgramConstant.EnumFLDCommand)
             {
-                c = (TimeProgramConstant.EnumFLDCommand)command;
+                fldCommand = (TimeProgramConstant.EnumFLDCommand)command;
             }
 
-            switch (c)
+            switch (fldCommand)
             {
                 case TimeProgramConstant.EnumFLDCommand.ExWavelength:
                     TimeProgramData.FLD_DetA_Command_ExcitationWavelength1 ew1 = new TimeProgramData.FLD_DetA_Command_ExcitationWavelength1();
@@ -93,8 +93,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                         // or a number beyond the int range, is left as a string, so the int check
                         // below fails and the wavelength keeps the value the new command object
                         // starts with.
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -111,8 +111,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -127,8 +127,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -143,8 +143,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -159,8 +159,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -175,8 +175,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -191,8 +191,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -207,8 +207,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -223,8 +223,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -254,8 +254,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -274,8 +274,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -291,8 +291,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -308,8 +308,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -325,8 +325,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -373,25 +373,25 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             // instead; a change to one switch should be made in the other so both channels accept
             // the same entries.
             CommandBase ret = null;
-            TimeProgramConstant.EnumFLDCommand c = TimeProgramConstant.EnumFLDCommand.Unknown;
+            TimeProgramConstant.EnumFLDCommand fldCommand = TimeProgramConstant.EnumFLDCommand.Unknown;
 
-            // A command of any other type leaves c as Unknown and the method returns null.
+            // A command of any other type leaves fldCommand as Unknown and the method returns null.
             if (command is TimeProgramConstant.EnumFLDCommand)
             {
-                c = (TimeProgramConstant.EnumFLDCommand)command;
+                fldCommand = (TimeProgramConstant.EnumFLDCommand)command;
             }
 
-            switch (c)
+            switch (fldCommand)
             {
                 case TimeProgramConstant.EnumFLDCommand.ExWavelength:
                     TimeProgramData.FLD_DetB_Command_ExcitationWavelength1 ew1 = new TimeProgramData.FLD_DetB_Command_ExcitationWavelength1();
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
+                        int parsedValue = 0;
                         // An unparsable string, including an empty one or a number beyond the int
                         // range, is left as a string and the wavelength keeps its starting value.
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -406,8 +406,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -422,8 +422,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -438,8 +438,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -454,8 +454,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -470,8 +470,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -486,8 +486,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -502,8 +502,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -518,8 +518,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -546,8 +546,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -565,8 +565,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -581,8 +581,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -597,8 +597,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
@@ -613,8 +613,8 @@ namespace Calvetix.BELRARO.CBM20A.FLD
                     // Convert the kind of value.
                     if (value is string)
                     {
-                        int v = 0;
-                        if (int.TryParse((string)value, out v)) { value = v; }
+                        int parsedValue = 0;
+                        if (int.TryParse((string)value, out parsedValue)) { value = parsedValue; }
                     }
                     // Set parameter.
                     if (value is int)
