@@ -393,9 +393,9 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
         {
             // A separate instance parses the settings, so this object's own configuration is left
             // untouched.
-            ConfigIF obj = new ConfigIF();
-            obj.SetConfigSettings(settingXML);
-            return obj.GetReportData();
+            ConfigIF parsedConfig = new ConfigIF();
+            parsedConfig.SetConfigSettings(settingXML);
+            return parsedConfig.GetReportData();
         }
 
         /// <summary>

@@ -661,11 +661,11 @@ namespace Calvetix.BELRARO.CBM20A.Subcontroller
 			}
 
 			//キーが利用できるか調べます
-			Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult r = this.CheckMethodPropertyAvailable(propertyID);
-			if (r.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
+			Calvetix.UniversalControl.ResourceInterfaces.IUCResourceResult availability = this.CheckMethodPropertyAvailable(propertyID);
+			if (availability.ResourceResult != Calvetix.UniversalControl.ResourceInterfaces.EResourceResult.OK)
 			{
 				value = null;
-				return r;
+				return availability;
 			}
 
 			//値をデータから取得します
