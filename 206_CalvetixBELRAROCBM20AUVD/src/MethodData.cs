@@ -228,7 +228,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
             // applies the inverse map, so the two must be changed together.
             get
             {
-                switch ((int)AuxRange)
+                switch (AuxRange)
                 {
                     case 1:
                         return (0);
