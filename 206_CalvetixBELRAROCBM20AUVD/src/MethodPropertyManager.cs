@@ -797,8 +797,8 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                         {
                             // Both wavelengths are truncated to whole numbers before the band
                             // comparison, so 370.9 counts as 370.
-                            Int32 temp1 = (Int32)((IUCKeyValueDouble)value).Value;
-                            Int32 temp2 = (Int32)dst.Wavelength2;
+                            Int32 wavelength1 = (Int32)((IUCKeyValueDouble)value).Value;
+                            Int32 wavelength2 = (Int32)dst.Wavelength2;
 
 
 
@@ -809,9 +809,9 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                             switch (_model)
                             {
                                 case EnumUvdType.SPD20A:
-                                    if (temp2 <= 370)
+                                    if (wavelength2 <= 370)
                                     {
-                                        if(temp1 <= 370)
+                                        if(wavelength1 <= 370)
                                         {
 
                                         }
@@ -823,7 +823,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                                     }
                                     else
                                     {
-                                        if(temp1 > 370)
+                                        if(wavelength1 > 370)
                                         {
 
                                         }
@@ -841,24 +841,24 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                                 // rejected.
                                 case EnumUvdType.SPD20AV:
 
-                                    if (temp2 <= 370)
+                                    if (wavelength2 <= 370)
                                     {
-                                        if(temp1 > 370)
+                                        if(wavelength1 > 370)
                                         {
                                             wmResult = RCResourceResult.InvalidValue;
                                         }
 
                                     }
-                                    else if (temp2 <= 700)
+                                    else if (wavelength2 <= 700)
                                     {
-                                        if (temp1 <= 370 || temp1 > 700)
+                                        if (wavelength1 <= 370 || wavelength1 > 700)
                                         {
                                             wmResult = RCResourceResult.InvalidValue;
                                         }
                                     }
                                     else
                                     {
-                                        if(temp1 <= 700)
+                                        if(wavelength1 <= 700)
                                         {
                                             wmResult = RCResourceResult.InvalidValue;
                                         }
@@ -886,16 +886,16 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if(dst.WavelengthMode == 2)
                         {
-                            Int32 temp1 = (Int32)dst.Wavelength1;
-                            Int32 temp2 = (Int32)((IUCKeyValueDouble)value).Value;
+                            Int32 wavelength1 = (Int32)dst.Wavelength1;
+                            Int32 wavelength2 = (Int32)((IUCKeyValueDouble)value).Value;
 
                             switch (_model)
                             {
                                 case EnumUvdType.SPD20A:
 
-                                    if(temp1 <= 370)
+                                    if(wavelength1 <= 370)
                                     {
-                                        if(temp2 <= 370)
+                                        if(wavelength2 <= 370)
                                         {
 
                                         }
@@ -906,7 +906,7 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                                     }
                                     else
                                     {
-                                        if (temp2 <= 370)
+                                        if (wavelength2 <= 370)
                                         {
                                             wmResult = RCResourceResult.InvalidValue;
                                         }
@@ -916,23 +916,23 @@ namespace Calvetix.BELRARO.CBM20A.UVD
 
                                 case EnumUvdType.SPD20AV:
 
-                                    if (temp1 <= 370)
+                                    if (wavelength1 <= 370)
                                     {
-                                        if(temp2 > 370)
+                                        if(wavelength2 > 370)
                                         {
                                             wmResult = RCResourceResult.InvalidValue;
                                         }
                                     }
-                                    else if (temp1 <= 700)
+                                    else if (wavelength1 <= 700)
                                     {
-                                        if(temp2 <= 370 || temp2 > 700)
+                                        if(wavelength2 <= 370 || wavelength2 > 700)
                                         {
                                             wmResult = RCResourceResult.InvalidValue;
                                         }
                                     }
                                     else
                                     {
-                                        if(temp2 <= 700)
+                                        if(wavelength2 <= 700)
                                         {
                                             wmResult = RCResourceResult.InvalidValue;
                                         }

@@ -62,17 +62,17 @@ namespace Calvetix.BELRARO.CBM20A.UVD
         /// <summary>Unreadable configuration is ignored.</summary>
         public void SetConfigSettings(string xmlConfigSettings)
         {
-            object obj;
-            if (!XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out obj)) return;
-            _configData = obj as ConfigData;
+            object parsed;
+            if (!XmlUtil.TryParse(xmlConfigSettings, ConfigData.Serializer, out parsed)) return;
+            _configData = parsed as ConfigData;
         }
 
         /// <summary>Unreadable status is ignored and the last status stays on screen.</summary>
         public void SetDeviceStatus(string xmlStatus)
         {
-            object obj;
-            if (!XmlUtil.TryParse(xmlStatus, StatusData.Serializer, out obj) || !(obj is StatusData)) return;
-            SetStatusData((StatusData)obj);
+            object parsed;
+            if (!XmlUtil.TryParse(xmlStatus, StatusData.Serializer, out parsed) || !(parsed is StatusData)) return;
+            SetStatusData((StatusData)parsed);
         }
 
         public void ShowHelp()

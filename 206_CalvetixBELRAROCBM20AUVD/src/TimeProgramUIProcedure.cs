@@ -92,11 +92,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                         // parsed into an int first. For example "254" becomes 254.
                         if (value is string)
                         {
-                            int tmp1 = 0;
+                            int parsedValue = 0;
 
-                            if (Int32.TryParse((string)value, out tmp1))
+                            if (Int32.TryParse((string)value, out parsedValue))
                             {
-                                value = tmp1;
+                                value = parsedValue;
                             }
                         }
                         // If the value is neither an int nor a parsable string, the command is
@@ -113,11 +113,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            int tmp2 = 0;
+                            int parsedValue = 0;
 
-                            if (Int32.TryParse((string)value, out tmp2))
+                            if (Int32.TryParse((string)value, out parsedValue))
                             {
-                                value = tmp2;
+                                value = parsedValue;
                             }
                         }
                         if (value is int)
@@ -132,11 +132,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            int tmp3 = 0;
+                            int parsedValue = 0;
 
-                            if (Int32.TryParse((string)value, out tmp3))
+                            if (Int32.TryParse((string)value, out parsedValue))
                             {
-                                value = tmp3;
+                                value = parsedValue;
                             }
                         }
                         if (value is int)
@@ -151,11 +151,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            int tmp4 = 0;
+                            int parsedValue = 0;
 
-                            if (Int32.TryParse((string)value, out tmp4))
+                            if (Int32.TryParse((string)value, out parsedValue))
                             {
-                                value = tmp4;
+                                value = parsedValue;
                             }
                         }
                         if (value is int)
@@ -182,11 +182,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            int temp = 0;
+                            int parsedValue = 0;
 
-                            if (int.TryParse((string)value, out temp))
+                            if (int.TryParse((string)value, out parsedValue))
                             {
-                                value = temp;
+                                value = parsedValue;
                             }
                         }
 
@@ -215,11 +215,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                         // current culture's number format. For example "0.5" becomes 0.5.
                         if (value is string)
                         {
-                            double temp2 = 0.0d;
+                            double parsedValue = 0.0d;
 
-                            if (double.TryParse((string)value, out temp2))
+                            if (double.TryParse((string)value, out parsedValue))
                             {
-                                value = temp2;
+                                value = parsedValue;
                             }
                         }
                         // A boxed int does not match this type check, so an int range value is
@@ -273,11 +273,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            int tmp1 = 0;
+                            int parsedValue = 0;
 
-                            if (Int32.TryParse((string)value, out tmp1))
+                            if (Int32.TryParse((string)value, out parsedValue))
                             {
-                                value = tmp1;
+                                value = parsedValue;
                             }
                         }
                         if (value is int)
@@ -292,11 +292,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            int tmp2 = 0;
+                            int parsedValue = 0;
 
-                            if (Int32.TryParse((string)value, out tmp2))
+                            if (Int32.TryParse((string)value, out parsedValue))
                             {
-                                value = tmp2;
+                                value = parsedValue;
                             }
                         }
                         if (value is int)
@@ -311,11 +311,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            int tmp3 = 0;
+                            int parsedValue = 0;
 
-                            if (Int32.TryParse((string)value, out tmp3))
+                            if (Int32.TryParse((string)value, out parsedValue))
                             {
-                                value = tmp3;
+                                value = parsedValue;
                             }
                         }
                         if (value is int)
@@ -330,11 +330,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            int tmp4 = 0;
+                            int parsedValue = 0;
 
-                            if (Int32.TryParse((string)value, out tmp4))
+                            if (Int32.TryParse((string)value, out parsedValue))
                             {
-                                value = tmp4;
+                                value = parsedValue;
                             }
                         }
                         if (value is int)
@@ -359,11 +359,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            int temp = 0;
+                            int parsedValue = 0;
 
-                            if (int.TryParse((string)value, out temp))
+                            if (int.TryParse((string)value, out parsedValue))
                             {
-                                value = temp;
+                                value = parsedValue;
                             }
                         }
                         if (value is int)
@@ -388,11 +388,11 @@ namespace Calvetix.BELRARO.CBM20A.UVD
                     {
                         if (value is string)
                         {
-                            double temp2 = 0.0d;
+                            double parsedValue = 0.0d;
 
-                            if (double.TryParse((string)value, out temp2))
+                            if (double.TryParse((string)value, out parsedValue))
                             {
-                                value = temp2;
+                                value = parsedValue;
                             }
                         }
                         if (value is double)
