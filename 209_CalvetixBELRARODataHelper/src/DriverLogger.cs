@@ -206,9 +206,9 @@ namespace Calvetix.BELRARO.DataHelper
 
             // Example: action IgnoreInstruction with message "timeout" gives "RCControlException:
             // IgnoreInstruction, timeout".
-            string str = string.Format("RCControlException: {0}, {1}", action.ToString(), message);
+            string logText = string.Format("RCControlException: {0}, {1}", action.ToString(), message);
 
-            System.Diagnostics.Trace.WriteLine(str);
+            System.Diagnostics.Trace.WriteLine(logText);
 
 
             // The level follows how severe the requested action is: a hardware reset is Fatal and
@@ -216,24 +216,24 @@ namespace Calvetix.BELRARO.DataHelper
             switch (action)
             {
                 case RCControlException.RCActions.ResetHardware:
-                    _logger.Fatal(str);
+                    _logger.Fatal(logText);
                     break;
                 case RCControlException.RCActions.SwitchHardware:
                 case RCControlException.RCActions.SuspendPeriodicTask:
                 case RCControlException.RCActions.DrainHardware:
                 case RCControlException.RCActions.SuspendEvents:
-                    _logger.Error(str);
+                    _logger.Error(logText);
                     break;
                 case RCControlException.RCActions.IgnoreInstruction:
-                    _logger.Warn(str);
+                    _logger.Warn(logText);
                     break;
                 case RCControlException.RCActions.NoAction:
                 case RCControlException.RCActions.NoTimeout:
                 case RCControlException.RCActions.None:
-                    _logger.Info(str);
+                    _logger.Info(logText);
                     break;
                 default:
-                    _logger.Error(str);
+                    _logger.Error(logText);
                     break;
             }
             
@@ -247,11 +247,11 @@ namespace Calvetix.BELRARO.DataHelper
             if (message == null)
                 message = string.Empty;
 
-            string str = string.Format("RCFatalException: {0}", message);
+            string logText = string.Format("RCFatalException: {0}", message);
 
-            System.Diagnostics.Trace.WriteLine(str);
+            System.Diagnostics.Trace.WriteLine(logText);
 
-            _logger.Fatal(str);
+            _logger.Fatal(logText);
 
             // For fatal exceptions the detail goes out at Debug, one level more visible than the
             // Trace detail used elsewhere.
@@ -263,11 +263,11 @@ namespace Calvetix.BELRARO.DataHelper
             if (message == null)
                 message = string.Empty;
 
-            string str = string.Format("RCNotImplementedException: {0}", message);
+            string logText = string.Format("RCNotImplementedException: {0}", message);
 
-            System.Diagnostics.Trace.WriteLine(str);
+            System.Diagnostics.Trace.WriteLine(logText);
 
-            _logger.Error(str);
+            _logger.Error(logText);
 
             _logger.TraceException(EXCEPTIONHEADDER, exception);
         }
@@ -293,14 +293,14 @@ namespace Calvetix.BELRARO.DataHelper
             // Reads exception.ParamName, so a null exception throws here.
             string param = exception.ParamName;
 
-            string str = string.Format("ArgumentException: {0}", message);
+            string logText = string.Format("ArgumentException: {0}", message);
             // The parameter is appended only when it has a name; for example ", Param=count".
             if (!string.IsNullOrEmpty(param))
-                str = string.Format("{0}, Param={1}", str, param);
+                logText = string.Format("{0}, Param={1}", logText, param);
 
-            System.Diagnostics.Trace.WriteLine(str);
+            System.Diagnostics.Trace.WriteLine(logText);
 
-            _logger.Error(str);
+            _logger.Error(logText);
 
             _logger.TraceException(EXCEPTIONHEADDER, exception);
         }
@@ -310,13 +310,13 @@ namespace Calvetix.BELRARO.DataHelper
             if (message == null)
                 message = string.Empty;
 
-            string str = string.Format("NotImplementedException: {0}", message);
+            string logText = string.Format("NotImplementedException: {0}", message);
 
-            System.Diagnostics.Trace.WriteLine(str);
+            System.Diagnostics.Trace.WriteLine(logText);
 
             // Here the message and exception go out together at Error in one call, so the detail
             // appears wherever Error is enabled.
-            _logger.ErrorException(str, exception);
+            _logger.ErrorException(logText, exception);
         }
 
         public static void LogInvalidOperationException(string message, InvalidOperationException exception)
@@ -324,11 +324,11 @@ namespace Calvetix.BELRARO.DataHelper
             if (message == null)
                 message = string.Empty;
 
-            string str = string.Format("InvalidOperationException: {0}", message);
+            string logText = string.Format("InvalidOperationException: {0}", message);
 
-            System.Diagnostics.Trace.WriteLine(str);
+            System.Diagnostics.Trace.WriteLine(logText);
 
-            _logger.Error(str);
+            _logger.Error(logText);
 
             _logger.Trace(EXCEPTIONHEADDER, exception);
         }
@@ -338,11 +338,11 @@ namespace Calvetix.BELRARO.DataHelper
             if (message == null)
                 message = string.Empty;
 
-            string str = string.Format("InvalidOperationException: {0}", message);
+            string logText = string.Format("InvalidOperationException: {0}", message);
 
-            System.Diagnostics.Trace.WriteLine(str);
+            System.Diagnostics.Trace.WriteLine(logText);
 
-            _logger.Error(str);
+            _logger.Error(logText);
 
             _logger.Trace(EXCEPTIONHEADDER, exception);
         }
