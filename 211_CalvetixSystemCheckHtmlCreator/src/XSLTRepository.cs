@@ -31,15 +31,15 @@ namespace Calvetix.SystemCheck.HtmlCreator
 
             try
             {
-                string str;
+                string content;
                 using (FileStream stream = new FileStream(_fullpath, FileMode.Open, FileAccess.Read))
                 {
                     using (StreamReader readStream = new StreamReader(stream))
                     {
-                        str = string.Empty;
-                        str = readStream.ReadToEnd();
+                        content = string.Empty;
+                        content = readStream.ReadToEnd();
                         readStream.Close();
-                        return str;
+                        return content;
                     }
                 }
             }
