@@ -105,12 +105,12 @@ namespace VerifyTool.DomainLayer
             endTime = endTime.ToLocalTime();
             string dateStr = endTime.ToString();
 
-            Regex regex1 = new Regex(@"\.|/|:");
-            string str1 = regex1.Replace(dateStr, "-");
-            Regex regex2 = new Regex(@" ");
-            string str2 = regex2.Replace(str1, "_");
+            Regex separatorRegex = new Regex(@"\.|/|:");
+            string dashedDate = separatorRegex.Replace(dateStr, "-");
+            Regex spaceRegex = new Regex(@" ");
+            string fileSafeDate = spaceRegex.Replace(dashedDate, "_");
 
-            fileNameBuilder.Append(str2);
+            fileNameBuilder.Append(fileSafeDate);
 
             return fileNameBuilder.ToString();
         }
