@@ -2763,54 +2763,54 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             if (_needsUpdateMethod)
                 return true;
 
-            PdaMethod_BELRARO m = this.GetMethod();
+            PdaMethod_BELRARO currentMethod = this.GetMethod();
             // 分析波形が変更されたか確認
-            if (m.MeasureMode != method.MeasureMode)
+            if (currentMethod.MeasureMode != method.MeasureMode)
                 return true;
-            if (m.SlitWidth != method.SlitWidth)
+            if (currentMethod.SlitWidth != method.SlitWidth)
                 return true;
-            if (m.CellTemp != method.CellTemp)
+            if (currentMethod.CellTemp != method.CellTemp)
                 return true;
-            if (m.LampSwitch != method.LampSwitch)
+            if (currentMethod.LampSwitch != method.LampSwitch)
                 return true;
-            if (m.Response != method.Response)
+            if (currentMethod.Response != method.Response)
                 return true;
-            if (m.SamplingRate != method.SamplingRate)
+            if (currentMethod.SamplingRate != method.SamplingRate)
                 return true;
-            if (m.AnalogRefSw != method.AnalogRefSw)
+            if (currentMethod.AnalogRefSw != method.AnalogRefSw)
                 return true;
-            if (m.AnalogRefWave != method.AnalogRefWave)
+            if (currentMethod.AnalogRefWave != method.AnalogRefWave)
                 return true;
-            if (m.AnalogRefBand != method.AnalogRefBand)
+            if (currentMethod.AnalogRefBand != method.AnalogRefBand)
                 return true;
-            if (m.DigitalPolarity != method.DigitalPolarity)
+            if (currentMethod.DigitalPolarity != method.DigitalPolarity)
                 return true;
-            if (m.StraySw != method.StraySw)
+            if (currentMethod.StraySw != method.StraySw)
                 return true;
-            if (m.PCWaveStart != method.PCWaveStart)
+            if (currentMethod.PCWaveStart != method.PCWaveStart)
                 return true;
-            if (m.PCWaveEnd != method.PCWaveEnd)
+            if (currentMethod.PCWaveEnd != method.PCWaveEnd)
                 return true;
-            if (m.StatusLog != method.StatusLog)
+            if (currentMethod.StatusLog != method.StatusLog)
                 return true;
             // 分析測定波長(アナログチャンネル)
             for (int n = 0; n < 4; n++)
             {
-                if (m.AnalogMode[n] != method.AnalogMode[n])
+                if (currentMethod.AnalogMode[n] != method.AnalogMode[n])
                     return true;
-                if (m.AnalogPolarity[n] != method.AnalogPolarity[n])
+                if (currentMethod.AnalogPolarity[n] != method.AnalogPolarity[n])
                     return true;
-                if (m.AnalogRange[n] != method.AnalogRange[n])
+                if (currentMethod.AnalogRange[n] != method.AnalogRange[n])
                     return true;
-                if (m.AnalogWaveCenter[n] != method.AnalogWaveCenter[n])
+                if (currentMethod.AnalogWaveCenter[n] != method.AnalogWaveCenter[n])
                     return true;
-                if (m.AnalogBand[n] != method.AnalogBand[n])
+                if (currentMethod.AnalogBand[n] != method.AnalogBand[n])
                     return true;
-                if (m.AnalogWaveStart[n] != method.AnalogWaveStart[n])
+                if (currentMethod.AnalogWaveStart[n] != method.AnalogWaveStart[n])
                     return true;
-                if (m.AnalogWaveEnd[n] != method.AnalogWaveEnd[n])
+                if (currentMethod.AnalogWaveEnd[n] != method.AnalogWaveEnd[n])
                     return true;
-                if (m.AnalogMaxPlotBand[n] != method.AnalogMaxPlotBand[n])
+                if (currentMethod.AnalogMaxPlotBand[n] != method.AnalogMaxPlotBand[n])
                     return true;
             }
             return false;
