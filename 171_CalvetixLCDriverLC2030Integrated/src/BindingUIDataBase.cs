@@ -291,13 +291,13 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
             // A rejected value still comes back as 0, not null.
             intout = 0;
             int? data = this.GetIntValue(intData);
-            bool flag = true;
-            string str = null;
+            bool isValid = true;
+            string errorMessage = null;
             if ((!data.HasValue || (data.Value < min)) || (max < data.Value))
             {
-                flag = false;
+                isValid = false;
                 // Integers always report a step of 1 in the range message.
-                str = string.Format(NamedStrings.ErrorMessage_InvalidRange, min, max, 1);
+                errorMessage = string.Format(NamedStrings.ErrorMessage_InvalidRange, min, max, 1);
             }
             else
             {
@@ -305,8 +305,8 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
             }
             // These validators write the dictionary directly and raise no notification, so
             // ErrorText listeners and the dirty flag are not touched.
-            _errorDict[item] = str;
-            return flag;
+            _errorDict[item] = errorMessage;
+            return isValid;
         }
 
         /// <summary>
@@ -316,27 +316,27 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
         {
             doubleout = 0.0;
             double? data = this.GetDoubleValue(doubleData);
-            bool flag = true;
-            string str = null;
+            bool isValid = true;
+            string errorMessage = null;
             // Keep the HasValue test first. GetDigit throws on empty text or on more than one
             // separator, and such text has already failed to parse.
             if (!data.HasValue || GetDigit(doubleData, CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) > decimalPoint || !ValidateDoubleValue(data.Value, min, max, decimalPoint))
             {
-                flag = false;
+                isValid = false;
                 // For 2 places the doubled braces yield "{0:f2}", so min, max and the step 0.01
                 // show with two decimals.
                 string format = string.Format("{{0:f{0}}}", decimalPoint);
                 string delta = string.Format(format, Math.Pow(10, decimalPoint * -1));
                 string minString = string.Format(format, min);
                 string maxString = string.Format(format, max);
-                str = string.Format(NamedStrings.ErrorMessage_InvalidRange, minString, maxString, delta);
+                errorMessage = string.Format(NamedStrings.ErrorMessage_InvalidRange, minString, maxString, delta);
             }
             else
             {
                 doubleout = data;
             }
-            _errorDict[item] = str;
-            return flag;
+            _errorDict[item] = errorMessage;
+            return isValid;
         }
 
         /// <summary>
@@ -360,19 +360,19 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
         {
             intout = 0;
             int? data = this.GetIntValue(intData);
-            bool flag = true;
-            string str = null;
+            bool isValid = true;
+            string errorMessage = null;
             if ((!data.HasValue || (data.Value < uikey.Min)) || (uikey.Max < data.Value))
             {
-                flag = false;
-                str = string.Format(NamedStrings.ErrorMessage_InvalidRange, uikey.Min, uikey.Max, 1);
+                isValid = false;
+                errorMessage = string.Format(NamedStrings.ErrorMessage_InvalidRange, uikey.Min, uikey.Max, 1);
             }
             else
             {
                 intout = data;
             }
-            _errorDict[item] = str;
-            return flag;
+            _errorDict[item] = errorMessage;
+            return isValid;
         }
 
         /// <summary>
@@ -391,21 +391,21 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
             }
             intout = 0;
             int? data = this.GetIntValue(intData);
-            bool flag = true;
-            string str = null;
+            bool isValid = true;
+            string errorMessage = null;
             if ((!data.HasValue || (data.Value < uikey.Min)) || (uikey.Max < data.Value))
             {
-                flag = false;
+                isValid = false;
                 // The range shows as "0, Min" in the message, e.g. Min 5 shows "0, 5" to max.
                 string min = string.Format("0, {0}", uikey.Min);
-                str = string.Format(NamedStrings.ErrorMessage_InvalidRange, min, uikey.Max, 1);
+                errorMessage = string.Format(NamedStrings.ErrorMessage_InvalidRange, min, uikey.Max, 1);
             }
             else
             {
                 intout = data;
             }
-            _errorDict[item] = str;
-            return flag;
+            _errorDict[item] = errorMessage;
+            return isValid;
         }
 
         /// <summary>
@@ -417,23 +417,23 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
             // returns 0.0.
             doubleout = uikey.Init;
             double? data = this.GetDoubleValue(doubleData);
-            bool flag = true;
-            string str = null;
+            bool isValid = true;
+            string errorMessage = null;
             if (!data.HasValue || GetDigit(doubleData, CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) > uikey.DecimalPoint || !ValidateDoubleValue(data.Value, uikey.Min, uikey.Max, uikey.DecimalPoint))
             {
-                flag = false;
+                isValid = false;
                 string format = string.Format("{{0:f{0}}}", uikey.DecimalPoint);
                 string delta = string.Format(format, Math.Pow(10, uikey.DecimalPoint * -1));
                 string minString = string.Format(format, uikey.Min);
                 string maxString = string.Format(format, uikey.Max);
-                str = string.Format(NamedStrings.ErrorMessage_InvalidRange, minString, maxString, delta);
+                errorMessage = string.Format(NamedStrings.ErrorMessage_InvalidRange, minString, maxString, delta);
             }
             else
             {
                 doubleout = data;
             }
-            _errorDict[item] = str;
-            return flag;
+            _errorDict[item] = errorMessage;
+            return isValid;
         }
 
         /// <summary>
@@ -454,16 +454,16 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
 
         public bool ValidateTextData(string item, string textData, int len)
         {
-            bool flag = true;
-            string str = null;
+            bool isValid = true;
+            string errorMessage = null;
             // textData must not be null. Empty text passes, and Length counts UTF-16 code units.
             if (len < textData.Length)
             {
-                flag = false;
-                str = string.Format(NamedStrings.ErrorMessage_InvalidStringLength, len);
+                isValid = false;
+                errorMessage = string.Format(NamedStrings.ErrorMessage_InvalidStringLength, len);
             }
-            _errorDict[item] = str;
-            return flag;
+            _errorDict[item] = errorMessage;
+            return isValid;
         }
         /// <summary>
         /// 文字列から整数値を取得
@@ -472,15 +472,15 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
         {
             int? nullable2;
             int? nullable = null;
-            int num = 0;
+            int parsed = 0;
             // int.TryParse uses the current culture and allows surrounding whitespace and a
             // leading sign, but no decimal separator.
-            if (!int.TryParse(data, out num))
+            if (!int.TryParse(data, out parsed))
             {
                 nullable2 = null;
                 return nullable2;
             }
-            nullable = num;
+            nullable = parsed;
             nullable2 = nullable;
             return nullable2;
         }
@@ -491,15 +491,15 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
         {
             double? nullable2;
             double? nullable = null;
-            double num = 0.0;
+            double parsed = 0.0;
             // double.TryParse uses the current culture and accepts group separators and exponents,
             // e.g. "1,000.5" parses where the decimal separator is ".".
-            if (!double.TryParse(data, out num))
+            if (!double.TryParse(data, out parsed))
             {
                 nullable2 = null;
                 return nullable2;
             }
-            nullable = num;
+            nullable = parsed;
             nullable2 = nullable;
             return nullable2;
         }
@@ -511,7 +511,7 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
         {
             // Returns the number of characters after the decimal separator, e.g. "1.25" gives 2
             // and "12" gives 0.
-            int Math = 0;
+            int digits = 0;
             if (!string.IsNullOrEmpty(valueText))
             {
                 string[] strArray = valueText.Split(new string[] { numberDecimalSeparetor }, StringSplitOptions.None);
@@ -521,7 +521,7 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
                 }
                 if (strArray.Length == 1)
                 {
-                    Math = 0;
+                    digits = 0;
                 }
                 else
                 {
@@ -532,7 +532,7 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseData
             {
                 throw new ArgumentException("not corrected double text.");
             }
-            return Math;
+            return digits;
         }
         #endregion
         #region コントール値プロパティ ヘルパー
