@@ -217,18 +217,18 @@ namespace Calvetix.LCDriver.LC2030.UVD
             dst.Dual = (int)cbm.Par.GetValue(IDX_ADUAL);
             dst.PolarityValue = (int)cbm.Par.GetValue(IDX_APOL);
             
-            float temp = cbm.Par.GetValue(IDX_ACELLT);
+            float cellTemperature = cbm.Par.GetValue(IDX_ACELLT);
 
             // Same zero rule as SetComplexParam: 0 turns control off and leaves CellTemperature
             // unchanged.
-            if (temp == 0)
+            if (cellTemperature == 0)
             {
                 dst.UseTemperatureControl = false;
             }
             else
             {
                 dst.UseTemperatureControl = true;
-                dst.CellTemperature = temp;
+                dst.CellTemperature = cellTemperature;
             }
         }
 

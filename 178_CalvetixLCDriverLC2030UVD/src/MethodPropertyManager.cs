@@ -223,18 +223,18 @@ namespace Calvetix.LCDriver.LC2030.UVD
         {
             // The category argument filters only the base list. Every extended description is
             // appended whatever the category.
-            IUCKeyIdentification[] list1 = base.GetDescriptions(category);
-            IUCKeyIdentification[] list2 = new IUCKeyIdentification[_descDictEx.Count];
+            IUCKeyIdentification[] baseDescriptions = base.GetDescriptions(category);
+            IUCKeyIdentification[] extendedDescriptions = new IUCKeyIdentification[_descDictEx.Count];
             int index = 0;
             foreach (KeyValuePair<string, IUCKeyIdentification> pair in _descDictEx)
             {
-                list2[index] = pair.Value;
+                extendedDescriptions[index] = pair.Value;
                 index++;
             }
-            IUCKeyIdentification[] list = new IUCKeyIdentification[list1.Length + list2.Length];
-            list1.CopyTo(list, 0);
-            list2.CopyTo(list, list1.Length);
-            return list;
+            IUCKeyIdentification[] descriptions = new IUCKeyIdentification[baseDescriptions.Length + extendedDescriptions.Length];
+            baseDescriptions.CopyTo(descriptions, 0);
+            extendedDescriptions.CopyTo(descriptions, baseDescriptions.Length);
+            return descriptions;
         }
 
         //Value
@@ -483,7 +483,7 @@ namespace Calvetix.LCDriver.LC2030.UVD
         public override IUCResourceResult CheckSetValue(MethodData dst, IUCKeyValue value)
         {
             string id = value.ID;
-            string str;
+            string complexKey;
             IUCResourceResult result;
             switch (id)
             {
@@ -495,10 +495,10 @@ namespace Calvetix.LCDriver.LC2030.UVD
                     }
                     break;
                 case PROPERTYID_SAMPLINGPERIOD:
-                    str = PROPERTYID_SAMPLINGPERIOD + "_" + dst.WavelengthMode;
+                    complexKey = PROPERTYID_SAMPLINGPERIOD + "_" + dst.WavelengthMode;
                     // The range depends on the current mode, through the key
                     // "SamplingPeriod_<mode>".
-                    return UCPropertyDescription.CheckSetValue(_complexTypeDict[str], value); //string SamplingPeriod_
+                    return UCPropertyDescription.CheckSetValue(_complexTypeDict[complexKey], value); //string SamplingPeriod_
                 case PROPERTYID_LAMP:
                     {
                         IUCResourceResult complexCheck = base.CheckSetValue(dst, value);
@@ -528,8 +528,8 @@ namespace Calvetix.LCDriver.LC2030.UVD
                         return complexCheck;
                     }
                 case PROPERTYID_WAVELENGTH1:
-                    str = PROPERTYID_WAVELENGTH1 + "_" + dst.LampValue;
-                    IUCResourceResult wave1Res = UCPropertyDescription.CheckSetValue(_complexTypeDict[str], value); //string PropertyID_Wavelength1_
+                    complexKey = PROPERTYID_WAVELENGTH1 + "_" + dst.LampValue;
+                    IUCResourceResult wave1Res = UCPropertyDescription.CheckSetValue(_complexTypeDict[complexKey], value); //string PropertyID_Wavelength1_
                     if (wave1Res.ResourceResult == EResourceResult.OK && dst.WavelengthMode == WAVELENGTHMODE_DUAL)
                     {
                         // Both wavelengths are truncated to int before comparing with 370, so
@@ -546,8 +546,8 @@ namespace Calvetix.LCDriver.LC2030.UVD
                     }
                     return wave1Res;
                 case PROPERTYID_WAVELENGTH2:
-                    str = PROPERTYID_WAVELENGTH2 + "_" + dst.LampValue;
-                    IUCResourceResult wave2Res = UCPropertyDescription.CheckSetValue(_complexTypeDict[str], value); //string PropertyID_Wavelength2_
+                    complexKey = PROPERTYID_WAVELENGTH2 + "_" + dst.LampValue;
+                    IUCResourceResult wave2Res = UCPropertyDescription.CheckSetValue(_complexTypeDict[complexKey], value); //string PropertyID_Wavelength2_
                     if (wave2Res.ResourceResult == EResourceResult.OK && dst.WavelengthMode == WAVELENGTHMODE_DUAL)
                     {
                         int val1 = (int)dst.Wavelength1;
