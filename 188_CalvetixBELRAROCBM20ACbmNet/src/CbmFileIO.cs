@@ -1769,20 +1769,20 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             devevent._code = buffer[index + 1];
 
             // 発生時刻を取得
-            ushort tmp1 = BitConverter.ToUInt16(buffer, index + 2);
-            ushort tmp2 = BitConverter.ToUInt16(buffer, index + 4);
+            ushort timeWord = BitConverter.ToUInt16(buffer, index + 2);
+            ushort dateWord = BitConverter.ToUInt16(buffer, index + 4);
             // The time word packs hour in bits 15-11, minute in bits 10-5 and seconds/2 in bits
-            // 4-0, so the largest second value is 62. Example: tmp1 = 0x6B2F gives 13:25:30,
+            // 4-0, so the largest second value is 62. Example: timeWord = 0x6B2F gives 13:25:30,
             // because 0x6B2F >> 11 = 13, (0x6B2F >> 5) & 0x3F = 25 and (0x6B2F & 0x1F) * 2 = 30.
-            int hour = ((tmp1 >> 11) & 0x1F); // ビット後、時(5ビット)
-            int minute = ((tmp1 >> 5) & 0x3F); // ビット後、分(6ビット)
-            int second = ((tmp1) & 0x1F) * 2; // ビット後、秒(5ビット)
+            int hour = ((timeWord >> 11) & 0x1F); // ビット後、時(5ビット)
+            int minute = ((timeWord >> 5) & 0x3F); // ビット後、分(6ビット)
+            int second = ((timeWord) & 0x1F) * 2; // ビット後、秒(5ビット)
             // The date word packs years since 1980 in bits 15-9, the month in bits 8-5 and the day
-            // in bits 4-0. Example: tmp2 = 0x2A21 gives 2001-01-01, because (0x2A21 >> 9) = 21 and
+            // in bits 4-0. Example: dateWord = 0x2A21 gives 2001-01-01, because (0x2A21 >> 9) = 21 and
             // 1980 + 21 = 2001.
-            int year = ((tmp2 >> 9) & 0x7F) + 1980; // ビット後、年(7ビット)
-            int month = ((tmp2 >> 5) & 0x0F); // ビット後、月(4ビット)
-            int day = ((tmp2) & 0x1F); // ビット後、日(5ビット)
+            int year = ((dateWord >> 9) & 0x7F) + 1980; // ビット後、年(7ビット)
+            int month = ((dateWord >> 5) & 0x0F); // ビット後、月(4ビット)
+            int day = ((dateWord) & 0x1F); // ビット後、日(5ビット)
             // A month or day of zero, or a field out of range such as hour 31 or second 62, makes
             // the DateTime constructor throw, so such a record keeps its unit and code with
             // DateTime.MinValue as its date.

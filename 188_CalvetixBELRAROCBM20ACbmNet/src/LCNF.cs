@@ -304,10 +304,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
             {
                 // Only the text before the first zero byte is returned, so a name that fills all
                 // 16 bytes has no terminator and is returned whole.
-                string tmp = Encoding.ASCII.GetString(_baData, IDX_STNAME, STNAMESIZE);
-                int nowIdx = tmp.IndexOf('\0');
-                if (nowIdx >= 0) tmp = tmp.Remove(nowIdx);  //Remove trailing nulls
-                return tmp;
+                string stationName = Encoding.ASCII.GetString(_baData, IDX_STNAME, STNAMESIZE);
+                int nowIdx = stationName.IndexOf('\0');
+                if (nowIdx >= 0) stationName = stationName.Remove(nowIdx);  //Remove trailing nulls
+                return stationName;
             }
             set
             {
@@ -325,10 +325,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         {
             get
             {
-                string tmp = Encoding.ASCII.GetString(_baData, IDX_STREVISION, STREVISIONSIZE);
-                int nowIdx = tmp.IndexOf('\0');
-                if (nowIdx >= 0) tmp = tmp.Remove(nowIdx);  //Remove trailing nulls
-                return tmp;
+                string revision = Encoding.ASCII.GetString(_baData, IDX_STREVISION, STREVISIONSIZE);
+                int nowIdx = revision.IndexOf('\0');
+                if (nowIdx >= 0) revision = revision.Remove(nowIdx);  //Remove trailing nulls
+                return revision;
 
             }
             set
@@ -346,10 +346,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         {
             get
             {
-                string tmp = Encoding.ASCII.GetString(_baData, IDX_STSERIAL, STSERIALSIZE);
-                int nowIdx = tmp.IndexOf('\0');
-                if (nowIdx >= 0) tmp = tmp.Remove(nowIdx);  //Remove trailing nulls
-                return tmp;
+                string serial = Encoding.ASCII.GetString(_baData, IDX_STSERIAL, STSERIALSIZE);
+                int nowIdx = serial.IndexOf('\0');
+                if (nowIdx >= 0) serial = serial.Remove(nowIdx);  //Remove trailing nulls
+                return serial;
             }
             set
             {

@@ -48,28 +48,28 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet {
         /// Four fixed 16-byte ASCII fields at offsets 0, 16, 32 and 48; each is cut at its first
         /// NUL, and a field with no NUL keeps all 16 characters.
         /// </summary>
-        private static void ConvertFromByteArray (PdaServerInfo obj, byte[] bytes, int index = 0) {
+        private static void ConvertFromByteArray (PdaServerInfo info, byte[] bytes, int index = 0) {
 			int bLen = 0;
 			if (bytes != null) { bLen = bytes.Length - index; }
 			if (bLen >= BASIZE) {
-        		string s1 = System.Text.Encoding.ASCII.GetString(bytes , index, 16);      // グループ名
-            	int n2 = s1.IndexOf('\0');
-            	if (n2 >= 0) { s1 = s1.Remove(n2); }
-        		string s2 = System.Text.Encoding.ASCII.GetString(bytes , index + 16, 16); // サーバ名
-            	int n4 = s2.IndexOf('\0');
-            	if (n4 >= 0) { s2 = s2.Remove(n4); }
-        		string s3 = System.Text.Encoding.ASCII.GetString(bytes , index + 32, 16); // マスター名
-            	int n6 = s3.IndexOf('\0');
-            	if (n6 >= 0) { s3 = s3.Remove(n6); }
-        		string s4 = System.Text.Encoding.ASCII.GetString(bytes , index + 48, 16); // サーバタイプ名
-            	int n8 = s4.IndexOf('\0');
-            	if (n8 >= 0) { s4 = s4.Remove(n8); }
+        		string groupName = System.Text.Encoding.ASCII.GetString(bytes , index, 16);      // グループ名
+            	int groupNameEnd = groupName.IndexOf('\0');
+            	if (groupNameEnd >= 0) { groupName = groupName.Remove(groupNameEnd); }
+        		string serverName = System.Text.Encoding.ASCII.GetString(bytes , index + 16, 16); // サーバ名
+            	int serverNameEnd = serverName.IndexOf('\0');
+            	if (serverNameEnd >= 0) { serverName = serverName.Remove(serverNameEnd); }
+        		string masterName = System.Text.Encoding.ASCII.GetString(bytes , index + 32, 16); // マスター名
+            	int masterNameEnd = masterName.IndexOf('\0');
+            	if (masterNameEnd >= 0) { masterName = masterName.Remove(masterNameEnd); }
+        		string serverType = System.Text.Encoding.ASCII.GetString(bytes , index + 48, 16); // サーバタイプ名
+            	int serverTypeEnd = serverType.IndexOf('\0');
+            	if (serverTypeEnd >= 0) { serverType = serverType.Remove(serverTypeEnd); }
 				// All four names are assigned together only after all four are decoded, so a short
 				// buffer leaves earlier values in place.
-				obj._groupName  = s1;
-				obj._serverName = s2;
-				obj._masterName = s3;
-				obj._serverType = s4;
+				info._groupName  = groupName;
+				info._serverName = serverName;
+				info._masterName = masterName;
+				info._serverType = serverType;
 			}
         }
     }
