@@ -158,10 +158,10 @@ namespace Calvetix.LCDriver.LC2030.PDA
         /// </summary>
         public void Set(string settingsXml)
         {
-            object obj = null;
-            bool ret = XmlUtil.TryParse(settingsXml, ConfigData.Serializer, out obj);
+            object parsedObject = null;
+            bool ret = XmlUtil.TryParse(settingsXml, ConfigData.Serializer, out parsedObject);
             // _data is replaced only when the XML can be read.
-            ConfigData data = obj as ConfigData;
+            ConfigData data = parsedObject as ConfigData;
             if ((!ret) || (null == data))
             {
                 return;

@@ -164,10 +164,10 @@ namespace Calvetix.LCDriver.LC2030.PDA
         #region メソッド
         public void SetConfiguration(string configXml)
         {
-            object obj = null;
-            bool ret = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
+            object parsedObject = null;
+            bool ret = XmlUtil.TryParse(configXml, ConfigData.Serializer, out parsedObject);
             // A configuration XML that cannot be read leaves _configData as it was.
-            ConfigData configData = obj as ConfigData;
+            ConfigData configData = parsedObject as ConfigData;
             if (ret == false || null == configData)
             {
                 return;
@@ -181,9 +181,9 @@ namespace Calvetix.LCDriver.LC2030.PDA
 
         public void Set(string settingsXml)
         {
-            object obj = null;
-            bool ret = XmlUtil.TryParse(settingsXml, StatusData.Serializer, out obj);
-            StatusData data = obj as StatusData;
+            object parsedObject = null;
+            bool ret = XmlUtil.TryParse(settingsXml, StatusData.Serializer, out parsedObject);
+            StatusData data = parsedObject as StatusData;
             if (ret == false || data == null)
             {
                 return;
