@@ -347,7 +347,7 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
         /// <returns>オブジェクトのインスタンス</returns>
         private static object CreateObject(UCAssemblyInfo assemblyInfo, string assemblyDirectory)
         {
-            object obj = null;
+            object instance = null;
             try
             {
                 string path = assemblyInfo.AssemblyName;
@@ -364,15 +364,15 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
                 ObjectHandle handle = Activator.CreateInstanceFrom(path, className);
                 if (handle != null)
                 {
-                    obj = handle.Unwrap();
+                    instance = handle.Unwrap();
                 }
             }
             catch (Exception)
             {
-                obj = null;
+                instance = null;
             }
 
-            return obj;
+            return instance;
         }
 
         #endregion
