@@ -178,12 +178,12 @@ namespace Calvetix.LCDriver.LC2030.UVD
         /// <param name="settingsXml">設定値のｼﾘｱﾗｲｽﾞXML文字列</param>
         public void Set(string settingsXml)
         {
-            object obj = null;
+            object parsedObject = null;
             // _data is assigned only when parsing succeeds, so after a failed parse it and
             // the display fields keep their previous values.
-            bool result = XmlUtil.TryParse(settingsXml, ConfigData.Serializer, out obj);
+            bool result = XmlUtil.TryParse(settingsXml, ConfigData.Serializer, out parsedObject);
 
-            ConfigData data = obj as ConfigData;
+            ConfigData data = parsedObject as ConfigData;
 
             if (result == false || data == null)
             {

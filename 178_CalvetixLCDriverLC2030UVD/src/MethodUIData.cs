@@ -950,9 +950,9 @@ namespace Calvetix.LCDriver.LC2030.UVD
         /// <param name="configXml">Configuration Xml</param>
         public void SetConfiguration(string configXml)
         {
-            object obj = null;
-            var parsed = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
-            var configData = obj as ConfigData;
+            object parsedObject = null;
+            var parsed = XmlUtil.TryParse(configXml, ConfigData.Serializer, out parsedObject);
+            var configData = parsedObject as ConfigData;
             // On a parse failure, or when the result is not a ConfigData, the method returns with
             // _configData and the limits left unchanged.
             if (parsed == false || configData == null) return;
@@ -1228,12 +1228,12 @@ namespace Calvetix.LCDriver.LC2030.UVD
         {
             ClearErrorDict(null);
 
-            object obj = null;
-            var parsed = XmlUtil.TryParse(settingsXml, MethodData.Serializer, out obj);
-            _data = obj as MethodData;
+            object parsedObject = null;
+            var parsed = XmlUtil.TryParse(settingsXml, MethodData.Serializer, out parsedObject);
+            _data = parsedObject as MethodData;
             // _data is assigned before this check, so a failed parse can leave _data null and a
             // later Get would throw.
-            if (parsed == false || obj == null) return;
+            if (parsed == false || parsedObject == null) return;
 
             base.SetConfiguration(_data.ConfigurationXml, this);
             _dataAcquisition = _data.DataAcquisition;

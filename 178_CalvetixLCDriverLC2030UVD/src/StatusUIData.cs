@@ -113,10 +113,10 @@ namespace Calvetix.LCDriver.LC2030.UVD
         #region IBindingStatusUIData
         public void SetConfiguration(string configXml)
         {
-            object obj = null;
-            bool ret = XmlUtil.TryParse(configXml, ConfigData.Serializer, out obj);
+            object parsedObject = null;
+            bool ret = XmlUtil.TryParse(configXml, ConfigData.Serializer, out parsedObject);
 
-            this._configData = obj as ConfigData;
+            this._configData = parsedObject as ConfigData;
 
             if (ret == false || null == this._configData)
             {
@@ -131,9 +131,9 @@ namespace Calvetix.LCDriver.LC2030.UVD
 
         public void Set(string settingsXml)
         {
-            object obj = null;
-            bool ret = XmlUtil.TryParse(settingsXml, StatusData.Serializer, out obj);
-            StatusData data = obj as StatusData;
+            object parsedObject = null;
+            bool ret = XmlUtil.TryParse(settingsXml, StatusData.Serializer, out parsedObject);
+            StatusData data = parsedObject as StatusData;
 
             if (ret == false || data == null)
             {
