@@ -53,8 +53,8 @@ namespace Calvetix.LCDriver.LCBaseUI
         {
             // Returns null when the library has no font for "Inbox Control", so callers must keep
             // their own font.
-            object obj = StyleManager.FromName("Default", Calvetix.LCDriver.CommonData.OptionalSettings.Settings.StyleName).GetComponentPropertyValue("Inbox Control", "Font");
-            Font f = obj as Font;
+            object fontValue = StyleManager.FromName("Default", Calvetix.LCDriver.CommonData.OptionalSettings.Settings.StyleName).GetComponentPropertyValue("Inbox Control", "Font");
+            Font f = fontValue as Font;
             return f;
         }
 
@@ -74,11 +74,11 @@ namespace Calvetix.LCDriver.LCBaseUI
 
             SetStyle(mainControl.Controls);
 
-            object obj = StyleManager.FromName("Default", Calvetix.LCDriver.CommonData.OptionalSettings.Settings.StyleName).GetComponentPropertyValue("Inbox Panel", "BackColor");
-            if (obj != null)
+            object backColorValue = StyleManager.FromName("Default", Calvetix.LCDriver.CommonData.OptionalSettings.Settings.StyleName).GetComponentPropertyValue("Inbox Panel", "BackColor");
+            if (backColorValue != null)
             {
                 // Only set when the style defines a panel background colour.
-                mainControl.BackColor = (Color)obj;
+                mainControl.BackColor = (Color)backColorValue;
             }
         }
 

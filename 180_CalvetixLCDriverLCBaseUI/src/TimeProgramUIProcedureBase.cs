@@ -156,9 +156,9 @@ namespace Calvetix.LCDriver.LCBaseUI
 
             ValueList valueList = new ValueList();
 
-            object obj = this._timeProgramCommnadMap.CreateCommandValueListItem();
+            object commandItem = this._timeProgramCommnadMap.CreateCommandValueListItem();
 
-            ValueListItem item = obj as ValueListItem;
+            ValueListItem item = commandItem as ValueListItem;
             if (item != null)
             {
                 valueList.ValueListItems.Add(item);
@@ -198,9 +198,9 @@ namespace Calvetix.LCDriver.LCBaseUI
             ValueList vl = new ValueList();
             if (this._timeProgramCommnadMap != null)
             {
-                object obj = this._timeProgramCommnadMap.CreateCommandValueListItem();
+                object commandItem = this._timeProgramCommnadMap.CreateCommandValueListItem();
 
-                ValueListItem item = obj as ValueListItem;
+                ValueListItem item = commandItem as ValueListItem;
                 if (item != null)
                 {
                     vl = (Infragistics.Win.ValueList)item.Tag;

@@ -1503,7 +1503,7 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
         private List<string> GetTextList(string text)
         {
             List<string> textList = new List<string>();
-            string s = string.Empty;
+            string line = string.Empty;
             while (text != string.Empty)
             {
                 // Only CR marks a break, and both characters of CRLF are skipped after it. Text
@@ -1512,16 +1512,16 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 // Example: "a\t\r\nb\t\r\n" gives ["a", "b"].
                 if (text.IndexOf(ENTER_STRING[0]) != -1)
                 {
-                    s = text.Substring(0, text.IndexOf(ENTER_STRING[0]));
+                    line = text.Substring(0, text.IndexOf(ENTER_STRING[0]));
                     text = text.Substring(text.IndexOf(ENTER_STRING[0]) + ENTER_STRING.Length);
                 }
                 else
                 {
-                    s = text;
+                    line = text;
                     text = string.Empty;
                 }
 
-                textList.Add(s.TrimEnd());
+                textList.Add(line.TrimEnd());
             }
 
             return textList;

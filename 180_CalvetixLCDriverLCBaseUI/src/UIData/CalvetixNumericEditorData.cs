@@ -204,11 +204,11 @@ namespace Calvetix.LCDriver.LCBaseUI.UIData
 
             if (IsRoundDigit)
             {
-                double x = doubleVal;
-                MathRound(ref x, _maskDigit);
+                double rounded = doubleVal;
+                MathRound(ref rounded, _maskDigit);
                 // After rounding the value is shown with no padding, e.g. 1.2 with 3 places stays
                 // "1.2".
-                Value = x.ToString();
+                Value = rounded.ToString();
                 return;
             }
             else
