@@ -138,15 +138,15 @@ namespace Calvetix.LCDriver.LCBase
 
             // The count runs from the last sample handed out up to the current index, so no sample
             // is returned twice.
-            int num = index1 - (_lastIndex);
-            if (num > 0)
+            int newSampleCount = index1 - (_lastIndex);
+            if (newSampleCount > 0)
             {
-                time = new double[num];
-                data = new double[num];
+                time = new double[newSampleCount];
+                data = new double[newSampleCount];
 
                 int index2 = 0;
                 int rt = _firstRT;
-                while (num > 0)
+                while (newSampleCount > 0)
                 {
                     // Retention times are given in seconds; rt is kept in milliseconds.
                     time[index2] = rt / (double)1000;
@@ -162,7 +162,7 @@ namespace Calvetix.LCDriver.LCBase
 
                     index2++;
                     rt += _samplingPeriod;
-                    num--;
+                    newSampleCount--;
                 }
 
                 _firstRT = rt;
@@ -217,15 +217,15 @@ namespace Calvetix.LCDriver.LCBase
                 _endOfData = true;
             }
 
-            int num = index1 - (_lastIndex);
-            if (num > 0)
+            int newSampleCount = index1 - (_lastIndex);
+            if (newSampleCount > 0)
             {
-                time = new double[num];
-                data = new double[num];
+                time = new double[newSampleCount];
+                data = new double[newSampleCount];
 
                 int index2 = 0;
                 int rt = _firstRT;
-                while (num > 0)
+                while (newSampleCount > 0)
                 {
                     time[index2] = rt / (double)1000;
                     if (_useDMDataSource == true)
@@ -240,7 +240,7 @@ namespace Calvetix.LCDriver.LCBase
 
                     index2++;
                     rt += _samplingPeriod;
-                    num--;
+                    newSampleCount--;
                 }
 
                 _firstRT = rt;

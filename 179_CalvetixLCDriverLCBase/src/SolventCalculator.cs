@@ -640,17 +640,17 @@ namespace Calvetix.LCDriver.LCBase
                 }
 
                 // 溶媒A の消費量を算出
-                double c = amount - (amountB + amountC + amountD);
+                double remainderA = amount - (amountB + amountC + amountD);
 
                 // Solvent A is never reported below 0. When B, C and D together exceed the section
                 // volume, A is set to 0 and the other amounts are adjusted.
-                if (c < 0)
+                if (remainderA < 0)
                 {
                     amountA = 0;
 
                     // BCDの体積の方が流量体積よりも大きい場合、各溶媒の体積を算出しなおす。
                     // BC を 0 にするパターン
-                    if (-c > amountB)
+                    if (-remainderA > amountB)
                     {
                         amountB = 0;
 
@@ -669,7 +669,7 @@ namespace Calvetix.LCDriver.LCBase
                     // B で調整して終了するパターン
                     else
                     {
-                        amountB = amountB + c;
+                        amountB = amountB + remainderA;
                     }
                 }
                 // 溶媒A の消費量が算出できる場合
@@ -737,17 +737,17 @@ namespace Calvetix.LCDriver.LCBase
                 }
 
                 // 溶媒A の消費量を算出
-                double c = amount - (amountB + amountC + amountD);
+                double remainderA = amount - (amountB + amountC + amountD);
 
                 // Solvent A is never reported below 0 here either. The same adjustment as in
                 // CalcIso is applied when B, C and D exceed the ramped volume.
-                if (c < 0)
+                if (remainderA < 0)
                 {
                     amountA = 0;
 
                     // BCDの体積の方が流量体積よりも大きい場合、各溶媒の体積を算出しなおす。
                     // BC を 0 にするパターン
-                    if (-c > amountB)
+                    if (-remainderA > amountB)
                     {
                         amountB = 0;
 
@@ -766,7 +766,7 @@ namespace Calvetix.LCDriver.LCBase
                     // B で調整して終了するパターン
                     else
                     {
-                        amountB = amountB + c;
+                        amountB = amountB + remainderA;
                     }
                 }
                 // 溶媒A の消費量が算出できる場合
