@@ -680,7 +680,7 @@ namespace Calvetix.LCDriver.VirtualMode
                 return false;
             }
 
-            var tmp = ModuleAutoConfigurationUI.CreateModuleAutoConfigurationUI(moduleInformation);
+            var newModuleUI = ModuleAutoConfigurationUI.CreateModuleAutoConfigurationUI(moduleInformation);
             // Rows stay sorted by ModuleID. The new row goes before the first row with a larger
             // ID, and at the end otherwise. For example, with rows holding IDs 2, 4 and 6, adding
             // ID 5 targets row 2, and adding another 4 lands after the existing 4.
@@ -702,10 +702,10 @@ namespace Calvetix.LCDriver.VirtualMode
                     targetIndex = position.Row;
                 }
             }
-            tmp.DeleteModuleEvent += moduleVirtualConfigurationUI_DeleteModuleEvent;
-            tmp.ModuleCahanged += moduleAutoConfigurationUI_ModuleCahanged;
-            tmp.Margin = new Padding(0);
-            targetIndex = InsertRow(moduleTable, tmp, targetIndex);
+            newModuleUI.DeleteModuleEvent += moduleVirtualConfigurationUI_DeleteModuleEvent;
+            newModuleUI.ModuleCahanged += moduleAutoConfigurationUI_ModuleCahanged;
+            newModuleUI.Margin = new Padding(0);
+            targetIndex = InsertRow(moduleTable, newModuleUI, targetIndex);
             // Modules that belong to no port do not use up any port capacity.
             if (0 <= portIndex)
             {
@@ -713,7 +713,7 @@ namespace Calvetix.LCDriver.VirtualMode
             }
             UpdatePortLabel();
 
-            moduleAutoConfigUI = tmp;
+            moduleAutoConfigUI = newModuleUI;
             AppStyleProcedure.SetStyle(moduleAutoConfigUI);
             return true;
         }
@@ -901,14 +901,14 @@ namespace Calvetix.LCDriver.VirtualMode
 
         private void UpdatePortLabel()
         {
-            string str = "";
+            string labelText = "";
             int systemControllerType = GetSystemControllerType();
             int count = 0;
             // Only the first port of the current controller type is shown. Any failure, such as no
             // ports yet or counters not built, leaves the label empty.
             try
             {
-                str +=
+                labelText +=
                     String.
                         Format(Calvetix.LCDriver.VirtualMode.Properties.Resources.ModuleAddedUI_ModuleLabel,
                             _initializedInformation.SystemConfiguration.
@@ -922,8 +922,8 @@ namespace Calvetix.LCDriver.VirtualMode
             catch
             {
             }
-            str.Trim();
-            _labelPort.Text = str;
+            labelText.Trim();
+            _labelPort.Text = labelText;
         }
 
         private int InsertRow(TableLayoutPanel moduleTable, ModuleAutoConfigurationUI moduleAutoConfigurationUI, int insertIndex)

@@ -601,12 +601,12 @@ namespace Calvetix.LCDriver.VirtualMode
 					}
 					break;
 				case DetailDataBase.EnumDeitalType.Boolean:
-                    bool b = false;
+                    bool boolValue = false;
                     // Only "True" and "False" are accepted, ignoring case; anything else fails
                     // with newValues null.
-                    if (bool.TryParse(value.ToString(), out b))
+                    if (bool.TryParse(value.ToString(), out boolValue))
                     {
-                        newValues = b;
+                        newValues = boolValue;
                         result = true;
                     }
 					break;
