@@ -779,30 +779,30 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 if (moduleList.Exists(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Pump) &&
                                       (m.PortNo == COM.NewConst.PumpPort5)))
                 {
-                    var item = moduleList.Find(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Pump) &&
+                    var port5Pump = moduleList.Find(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Pump) &&
                                                (m.PortNo == COM.NewConst.PumpPort5));
                     int index = 1;
-                    var item2 = moduleList.Find(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Pump) &&
+                    var otherPump = moduleList.Find(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Pump) &&
                                                 (!(m.PortNo == COM.NewConst.PumpPort5)));
-                    if (item2 != null)
-                        index = moduleList.IndexOf(item2);
+                    if (otherPump != null)
+                        index = moduleList.IndexOf(otherPump);
 
-                    moduleList.Remove(item);
-                    moduleList.Insert(index, item);
+                    moduleList.Remove(port5Pump);
+                    moduleList.Insert(index, port5Pump);
                 }
                 else if (moduleList.Exists(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Autosampler) &&
                                       (m.PortNo == COM.NewConst.PumpPort5)))
                 {
-                    var item = moduleList.Find(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Autosampler) &&
+                    var port5Autosampler = moduleList.Find(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Autosampler) &&
                                                (m.PortNo == COM.NewConst.PumpPort5));
                     int index = 1;
                     if (moduleList.Exists(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Pump)))
                     {
-                        var item2 = moduleList.Find(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Pump));
-                        index = moduleList.IndexOf(item2);
+                        var firstPump = moduleList.Find(m => (m.ModuleID == (int)VIRTUAL.EnumModuleID.Pump));
+                        index = moduleList.IndexOf(firstPump);
                     }
-                    moduleList.Remove(item);
-                    moduleList.Insert(index, item);
+                    moduleList.Remove(port5Autosampler);
+                    moduleList.Insert(index, port5Autosampler);
                 }
             }
             //==========================================================
@@ -2231,8 +2231,8 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         {
             // The value is cut down to its low byte and written as two upper-case hex digits. For
             // example, 0x70 gives "70" and 0x01 gives "01".
-            byte temp = (byte)id;
-            return temp.ToString("X2");
+            byte lowByte = (byte)id;
+            return lowByte.ToString("X2");
         }
 
         /// <summary>
@@ -2243,8 +2243,8 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
         private string CreateDeviceID_Int(int id)
         {
             // Written as upper-case hex with no padding. For example, 0x120 gives "120".
-            UInt32 temp = (UInt32)id;
-            return temp.ToString("X");
+            UInt32 unsignedId = (UInt32)id;
+            return unsignedId.ToString("X");
         }
         #endregion
 
