@@ -147,10 +147,10 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 
                 // At most 8 entries of 16 bytes each follow a 2-byte count: 2 + 8 * 16 = 130 =
                 // 0x82, which is the requested length. A count over 8 is treated as no errors.
-                int num = BitConverter.ToUInt16(_recvBuff, 0);
-                if (num < 0 || num > 8) { num = 0; }
+                int errorCount = BitConverter.ToUInt16(_recvBuff, 0);
+                if (errorCount < 0 || errorCount > 8) { errorCount = 0; }
                 int index = 0x02;
-                for (int i = 0; i < num; i++)
+                for (int i = 0; i < errorCount; i++)
                 {
                     PdaErrorInfo info = PdaErrorInfo.FromByteArray(_recvBuff, index);
                     list.Add(info);
