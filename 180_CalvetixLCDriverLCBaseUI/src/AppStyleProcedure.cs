@@ -54,8 +54,7 @@ namespace Calvetix.LCDriver.LCBaseUI
             // Returns null when the library has no font for "Inbox Control", so callers must keep
             // their own font.
             object fontValue = StyleManager.FromName("Default", Calvetix.LCDriver.CommonData.OptionalSettings.Settings.StyleName).GetComponentPropertyValue("Inbox Control", "Font");
-            Font f = fontValue as Font;
-            return f;
+            return fontValue as Font;
         }
 
         /// <summary>
