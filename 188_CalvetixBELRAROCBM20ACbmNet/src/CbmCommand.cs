@@ -912,8 +912,7 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
         public static string MakeValueText(float value)
         {
             UInt32 uvalue = BitConverter.ToUInt32(BitConverter.GetBytes(value), 0);
-            String str = "0" + uvalue.ToString("X8") + "L";
-            return str;
+            return "0" + uvalue.ToString("X8") + "L";
         }
     }
 }
