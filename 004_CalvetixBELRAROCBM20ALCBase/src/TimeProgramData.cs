@@ -2130,8 +2130,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             {
                 // The bool becomes 1 or 0 so that GetValueText can use it as an index into
                 // POWER_ON_OFF, in the same way as the lamp command.
-                int v = (Temperature == true) ? 1 : 0;
-                return v;
+                return (Temperature == true) ? 1 : 0;
             }
             public override float GetSingle()
             {
@@ -3955,16 +3954,16 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             public static string GetDigitText(object value)
             {
                 string ret = value.ToString();
-                double temp = 0;
+                double number = 0;
                 if (value is double)
                 {
-                    temp = Math.Round((double)value, 4, MidpointRounding.AwayFromZero);
-                    ret = string.Format("{0:f4}", temp);
+                    number = Math.Round((double)value, 4, MidpointRounding.AwayFromZero);
+                    ret = string.Format("{0:f4}", number);
                 }
-                else if (double.TryParse(value.ToString(), out temp))
+                else if (double.TryParse(value.ToString(), out number))
                 {
-                    temp = Math.Round(temp, 4, MidpointRounding.AwayFromZero);
-                    ret = string.Format("{0:f4}", temp);
+                    number = Math.Round(number, 4, MidpointRounding.AwayFromZero);
+                    ret = string.Format("{0:f4}", number);
                 }
                 return ret;
             }

@@ -130,8 +130,8 @@ namespace Calvetix.GCDriver.GC2030Config
         /// </summary>
         internal void UpdateMetaData()
         {
-            bool flag = UnitType.GetEnumValue().ToString() != _nullDeviceType.ToString();
-            SetAvailable(flag);
+            bool hasDevice = UnitType.GetEnumValue().ToString() != _nullDeviceType.ToString();
+            SetAvailable(hasDevice);
         }
         #endregion MetaData
 
@@ -219,9 +219,8 @@ namespace Calvetix.GCDriver.GC2030Config
                 new KeyValuePair<string, string>("SerialNo", ((StringData)SerialNumber).GetStringValue()),
                 new KeyValuePair<string, string>("ROMVersion", RomVersion.GetStringValue()),
             };
-            GCDriverExtension.ExtSysCheckReportModuleInfo info1 = new GCDriverExtension.ExtSysCheckReportModuleInfo("System", targetItems);
-            GCDriverExtension.ExtSysCheckReportUnifiedModuleInfo info2 = new GCDriverExtension.ExtSysCheckReportUnifiedModuleInfo("System", new List<GCDriverExtension.ExtSysCheckReportModuleInfo>() { info1 });
-            return info2;
+            GCDriverExtension.ExtSysCheckReportModuleInfo systemModuleInfo = new GCDriverExtension.ExtSysCheckReportModuleInfo("System", targetItems);
+            return new GCDriverExtension.ExtSysCheckReportUnifiedModuleInfo("System", new List<GCDriverExtension.ExtSysCheckReportModuleInfo>() { systemModuleInfo });
         }
 
         #endregion

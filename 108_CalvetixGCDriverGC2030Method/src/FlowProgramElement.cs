@@ -39,11 +39,11 @@ namespace Calvetix.GCDriver.GC2030Method
             // DATA_ID_FORMAT minus its three-character "{0}" placeholder is the suffix length, so
             // this strips "FlowProgramData" (15 characters) from the end. A 20-character ID yields
             // its first 5 characters; an ID shorter than the suffix is returned unchanged.
-            int num = id.Length - (FlowProgramElement.DATA_ID_FORMAT.Length - 3);
-            if (num < 0)
+            int parentIDLength = id.Length - (FlowProgramElement.DATA_ID_FORMAT.Length - 3);
+            if (parentIDLength < 0)
                 return id;
             else
-                return id.Substring(0, num);
+                return id.Substring(0, parentIDLength);
         }
 
         public DoubleData Rate { get; private set; }
@@ -159,41 +159,41 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             IValueStruct valueStruct = value as IValueStruct;
             if (valueStruct == null)
-                return (IValidationResult)new ValidationResult(false, MethodResource.ValidationError_InvalidType);
-            IValueAbstruct member1 = valueStruct.GetMember(this.Rate.GetID());
-            IValueAbstruct member2 = valueStruct.GetMember(this.Flow.GetID());
-            IValueAbstruct member3 = valueStruct.GetMember(this.HoldTime.GetID());
-            if (member1 == null || member2 == null || member3 == null)
-                return (IValidationResult)new ValidationResult(false, MethodResource.ValidationError_InvalidType);
+                return new ValidationResult(false, MethodResource.ValidationError_InvalidType);
+            IValueAbstruct rateValue = valueStruct.GetMember(this.Rate.GetID());
+            IValueAbstruct flowValue = valueStruct.GetMember(this.Flow.GetID());
+            IValueAbstruct holdTimeValue = valueStruct.GetMember(this.HoldTime.GetID());
+            if (rateValue == null || flowValue == null || holdTimeValue == null)
+                return new ValidationResult(false, MethodResource.ValidationError_InvalidType);
             List<IValidationResultElement> validationResultElementList = new List<IValidationResultElement>();
-            bool flag = true;
-            string str = string.Empty;
-            IValidationResult validationResult1 = this.Rate.Validate(member1);
-            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.Rate.GetID(), validationResult1.GetResult(), validationResult1.GetMessage()));
-            if (!validationResult1.GetResult())
+            bool isValid = true;
+            string message = string.Empty;
+            IValidationResult rateResult = this.Rate.Validate(rateValue);
+            validationResultElementList.Add(new ValidationResultElement(this.Rate.GetID(), rateResult.GetResult(), rateResult.GetMessage()));
+            if (!rateResult.GetResult())
             {
-                flag = false;
-                str = validationResult1.GetMessage();
+                isValid = false;
+                message = rateResult.GetMessage();
             }
             // Flow goes through ValidateInputValue instead of Validate, matching its
             // DoubleDataInput type.
-            IValidationResult validationResult2 = this.Flow.ValidateInputValue(member2);
-            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.Flow.GetID(), validationResult2.GetResult(), validationResult2.GetMessage()));
-            if (!validationResult2.GetResult())
+            IValidationResult flowResult = this.Flow.ValidateInputValue(flowValue);
+            validationResultElementList.Add(new ValidationResultElement(this.Flow.GetID(), flowResult.GetResult(), flowResult.GetMessage()));
+            if (!flowResult.GetResult())
             {
-                flag = false;
-                str = validationResult2.GetMessage();
+                isValid = false;
+                message = flowResult.GetMessage();
             }
-            IValidationResult validationResult3 = this.HoldTime.Validate(member3);
-            validationResultElementList.Add((IValidationResultElement)new ValidationResultElement(this.HoldTime.GetID(), validationResult3.GetResult(), validationResult3.GetMessage()));
+            IValidationResult holdTimeResult = this.HoldTime.Validate(holdTimeValue);
+            validationResultElementList.Add(new ValidationResultElement(this.HoldTime.GetID(), holdTimeResult.GetResult(), holdTimeResult.GetMessage()));
             // When several members fail, the overall message is the last failing one (HoldTime,
             // then Flow, then Rate), while each element keeps its own message.
-            if (!validationResult3.GetResult())
+            if (!holdTimeResult.GetResult())
             {
-                flag = false;
-                str = validationResult3.GetMessage();
+                isValid = false;
+                message = holdTimeResult.GetMessage();
             }
-            return (IValidationResult)new ValidationResultCollection(flag, str, (List<IValidationResultElement>)validationResultElementList);
+            return new ValidationResultCollection(isValid, message, validationResultElementList);
         }
 
         /// <summary>
@@ -204,13 +204,13 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public IIDData CreateChangedByOtherID(IValueAbstruct otherIDValue)
         {
-            FlowProgramElement flowProgramElement1 = new FlowProgramElement(this.GetParentID(otherIDValue.GetID()), this.GetDisplayName(), this._rateMin, this._rateMax, this._flowMin, this._flowMax, this._flowIncrement, this._initialValueID);
-            flowProgramElement1.Update(otherIDValue);
-            FlowProgramElement flowProgramElement2 = new FlowProgramElement(this._parentID, this.GetDisplayName(), this._rateMin, this._rateMax, this._flowMin, this._flowMax, this._flowIncrement, this._initialValueID);
-            flowProgramElement2.Rate.UpdateByDoubleValue(flowProgramElement1.Rate.GetDoubleValue());
-            flowProgramElement2.Flow.UpdateByDoubleValue(flowProgramElement1.Flow.GetDoubleValue());
-            flowProgramElement2.HoldTime.UpdateByDoubleValue(flowProgramElement1.HoldTime.GetDoubleValue());
-            return (IIDData)flowProgramElement2;
+            FlowProgramElement otherParentElement = new FlowProgramElement(this.GetParentID(otherIDValue.GetID()), this.GetDisplayName(), this._rateMin, this._rateMax, this._flowMin, this._flowMax, this._flowIncrement, this._initialValueID);
+            otherParentElement.Update(otherIDValue);
+            FlowProgramElement ownParentElement = new FlowProgramElement(this._parentID, this.GetDisplayName(), this._rateMin, this._rateMax, this._flowMin, this._flowMax, this._flowIncrement, this._initialValueID);
+            ownParentElement.Rate.UpdateByDoubleValue(otherParentElement.Rate.GetDoubleValue());
+            ownParentElement.Flow.UpdateByDoubleValue(otherParentElement.Flow.GetDoubleValue());
+            ownParentElement.HoldTime.UpdateByDoubleValue(otherParentElement.HoldTime.GetDoubleValue());
+            return ownParentElement;
         }
 
         /// <summary>

@@ -1009,7 +1009,7 @@ namespace Calvetix.GCDriver.HS20
 
                 if (!_isInRun) return true;
 
-                bool flag = false;
+                bool gcTriggered = false;
                 var seq = 1;
                 if (_isInFullSequence)
                 {
@@ -1027,13 +1027,13 @@ namespace Calvetix.GCDriver.HS20
                 {
                     log = null;
                     _hs20Ctrl.GetSamplingLog((ushort)seq, ref log);
-                    flag = log.GCTriggerred;
+                    gcTriggered = log.GCTriggerred;
                 }
                 catch (Exception e)
                 {
                     _logger.LogException(ELogLevel.Error, "Failed _hs20Ctrl.GetSamplingLog()", e);
                 }
-                return flag;
+                return gcTriggered;
             }
             finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }
@@ -1187,8 +1187,8 @@ namespace Calvetix.GCDriver.HS20
 
                 if (!ValidateInjectionInfo(injectInfo))
                 {
-                    var t = new HS10CtrlNET.SoftTrigger(_methodData.GetSystemID());
-                    t.SetOn(EExtInjectOperation.NoOperation);
+                    var softTrigger = new HS10CtrlNET.SoftTrigger(_methodData.GetSystemID());
+                    softTrigger.SetOn(EExtInjectOperation.NoOperation);
                     return;
 
                 }

@@ -252,17 +252,17 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             {
                 this._traceInfo.StopTime = base.SystemStopTime;
             }
-            else if (Math.Abs((double) (base.SystemStopTime - 0.0)) < LC_Constant.DoubleEpsilon)
+            else if (Math.Abs(base.SystemStopTime - 0.0) < LC_Constant.DoubleEpsilon)
             {
-                double d = this.GetUpdatingStopTime();
-                if (UnitConverter.MIN2CMIN(d) < this._cbm.StopTime)
+                double updatingStopTime = this.GetUpdatingStopTime();
+                if (UnitConverter.MIN2CMIN(updatingStopTime) < this._cbm.StopTime)
                 {
-                    this._traceInfo.StopTime = d;
+                    this._traceInfo.StopTime = updatingStopTime;
                 }
                 else
                 {
-                    this._cbm.StopTime = UnitConverter.MIN2CMIN(d);
-                    this._traceInfo.StopTime = d;
+                    this._cbm.StopTime = UnitConverter.MIN2CMIN(updatingStopTime);
+                    this._traceInfo.StopTime = updatingStopTime;
                 }
             }
             else
@@ -332,7 +332,7 @@ namespace Calvetix.LCDriver.CBM20A.Analog
             {
                 base.DeviceConnectionState = EDeviceConnectionStates.eOnline;
                 base.DeviceReadyState = EDeviceReadyStates.eReady;
-                mon = (int) this._cbm.Mon.GetUI4(0x24b);
+                mon = (int) this._cbm.Mon.GetUI4(IDX_MON_STATUS1);
                 if ((mon & 0x40) == 0)
                 {
                     base.DeviceErrorState = EDeviceErrorStates.eNoError;

@@ -347,17 +347,17 @@ namespace Calvetix.LCDriver.CbmNet
         private void PrependReserveData(ref double[] time, ref double[] data, double gainFact)
         {
             if (_reserveData.Count == 0) return;
-            List<double> t = new List<double>();
-            List<double> d = new List<double>();
+            List<double> times = new List<double>();
+            List<double> values = new List<double>();
             while (_reserveData.Count > 0)
             {
-                t.AddRange(_reserveTime.Dequeue());
-                foreach (double v in _reserveData.Dequeue()) d.Add(v * gainFact);
+                times.AddRange(_reserveTime.Dequeue());
+                foreach (double v in _reserveData.Dequeue()) values.Add(v * gainFact);
             }
-            t.AddRange(time);
-            d.AddRange(data);
-            time = t.ToArray();
-            data = d.ToArray();
+            times.AddRange(time);
+            values.AddRange(data);
+            time = times.ToArray();
+            data = values.ToArray();
         }
         /// <summary>
         /// Is this buffer has endOfData?
@@ -921,14 +921,14 @@ namespace Calvetix.LCDriver.CbmNet
                                 for (int i = 0; i < cnt; ++i)
                                 {
                                     double[] d = (double[])data.Clone();
-                                    _data.Enqueue((ISpectrumData)new SpectrumData(setRT, d));
+                                    _data.Enqueue(new SpectrumData(setRT, d));
                                     setRT += _samplingPeriod;
                                 }
                             }
                             _startOffset = (double)trt / (double)1000;
                             _firstDataArrived = true;
                         }
-                        _data.Enqueue((ISpectrumData)new SpectrumData(_RT, data));
+                        _data.Enqueue(new SpectrumData(_RT, data));
                         _lastTime = time;
                         // The padding in Stop reuses this same array for every padded spectrum.
                         _lastData = data;
@@ -988,7 +988,7 @@ namespace Calvetix.LCDriver.CbmNet
                         // TraceDataBuffer.Stop does.
                         while (_RT <= _lastTime)
                         {
-                            _data.Enqueue((ISpectrumData)new SpectrumData(_RT, _lastData));
+                            _data.Enqueue(new SpectrumData(_RT, _lastData));
                             _RT += _samplingPeriod;
                         }
                     }
@@ -1297,13 +1297,13 @@ namespace Calvetix.LCDriver.CbmNet
         /// <param name="buffer"></param>
         public void SetData(PdaSpectrumBuffer buffer)
         {
-            int num = buffer.DataNum;
+            int spectrumCount = buffer.DataNum;
 
-            for (int i = 0; i < num; ++i)
+            for (int i = 0; i < spectrumCount; ++i)
             {
                 // When no trace is running, only the newest spectrum in the buffer is processed.
                 // This keeps the monitor values current without filling any trace.
-                if (_traceEnabled || (i == num - 1))
+                if (_traceEnabled || (i == spectrumCount - 1))
                 {
                     SetData(buffer.Spectrum[i]);
                 }

@@ -89,7 +89,7 @@ namespace Calvetix.LCDriver.CbmNet
 			else if (er == 2)
 			{
 				//ELPARAMINVALID
-				errCode = -2147024809;	//0x80070057
+				errCode = ELPARAMINVALID;
 			}
 			else if (er == 4 || er == 8)
 			{
@@ -132,7 +132,7 @@ namespace Calvetix.LCDriver.CbmNet
 
 			//Make Send Buffer
 			txBuff[0] = (byte)'D';
-			txBuff[1] = (byte)CR;
+			txBuff[1] = CR;
 			//Send And Receive
 			rValue = PutGet(txBuff, 2, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (rValue == 0)
@@ -141,7 +141,7 @@ namespace Calvetix.LCDriver.CbmNet
 				// payload starts at index 3.
 				rValue = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (rValue != (int)ELSUCCESS)
+			if (rValue != ELSUCCESS)
 				return rValue;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -152,7 +152,7 @@ namespace Calvetix.LCDriver.CbmNet
 			// terminator.
 			rxBuff[actual] = 0x00;
 			handleID = System.Text.Encoding.ASCII.GetString(rxBuff, 3, actual - 3);
-			return (int)ELSUCCESS;
+			return ELSUCCESS;
 		}
 
 		/// <summary>
@@ -173,7 +173,7 @@ namespace Calvetix.LCDriver.CbmNet
 			if (codeLen > MAXBUFFLEN || codeLen > _device.MaxPacketSize)
 				return ELPARAMINVALID;
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, codeLen - 2);
-			txBuff[codeLen - 1] = (byte)CR;
+			txBuff[codeLen - 1] = CR;
 			//Send And Receive
 			int actual;
 			retCode = PutGet(txBuff, codeLen, rxBuff, 4, out actual);
@@ -181,7 +181,7 @@ namespace Calvetix.LCDriver.CbmNet
 			{
 				// An execute reply must be exactly 4 bytes. Any other length counts as a
 				// communication error.
-				retCode = (rxBuff.Length != actual) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (rxBuff.Length != actual) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
 			return retCode;
 		}
@@ -216,7 +216,7 @@ namespace Calvetix.LCDriver.CbmNet
 				retCode = PutGet(txBuff, resLen, rxBuff, 4, out actual);
 				if (retCode != 0)
 					break;
-				retCode = (rxBuff.Length != actual) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (rxBuff.Length != actual) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 				// Tests the raw status byte, so the retry fires even when the nibble mapping above
 				// has already produced an error code.
 				if (0x32 != rxBuff[2] || count <= 0)
@@ -266,7 +266,7 @@ namespace Calvetix.LCDriver.CbmNet
 				retCode = PutGet(txBuff, resLen, rxBuff, 4, out actual);
 				if (retCode != 0)
 					break;
-				retCode = (rxBuff.Length != actual) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (rxBuff.Length != actual) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 				if (0x32 != rxBuff[2] || count <= 0)
 					break;
 				Thread.Sleep(3000);
@@ -301,7 +301,7 @@ namespace Calvetix.LCDriver.CbmNet
 				retCode = PutGet(txBuff, resLen, rxBuff, 4, out actual);
 				if (retCode != 0)
 					break;
-				retCode = (rxBuff.Length != actual) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (rxBuff.Length != actual) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 				if (0x32 != rxBuff[2] || count <= 0)
 					break;
 				Thread.Sleep(3000);
@@ -328,14 +328,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'G';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -368,7 +368,7 @@ namespace Calvetix.LCDriver.CbmNet
 			value = 0;
 			float temp;
 			int retCode = Get(code, out temp);
-			if (retCode == (int)ELSUCCESS)
+			if (retCode == ELSUCCESS)
 			{
 				// The cast truncates toward zero, so 2.9 becomes 2 and -2.9 becomes -2.
 				value = (int)temp;
@@ -393,14 +393,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'G';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -437,14 +437,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'G';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -478,14 +478,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'G';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -515,14 +515,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'M';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -536,9 +536,9 @@ namespace Calvetix.LCDriver.CbmNet
 			//Convert To Float Value
 			int temp;
 			if (!CBMCommand.AtoL(rxBuff, 3, out temp))
-				return (int)ELCOMMUNICATIONERR;
+				return ELCOMMUNICATIONERR;
 			value = BitConverter.ToSingle(BitConverter.GetBytes(temp), 0);
-			return (int)ELSUCCESS;
+			return ELSUCCESS;
 		}
 		/// <summary>
 		/// Overload of Monit(string code, out float value)
@@ -572,14 +572,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'M';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -593,7 +593,7 @@ namespace Calvetix.LCDriver.CbmNet
 			//Convert To Integer Value
 			int temp;
 			if (!CBMCommand.AtoL(rxBuff, 3, out temp))
-				return (int)ELCOMMUNICATIONERR;
+				return ELCOMMUNICATIONERR;
 			value = temp;
 			return ELSUCCESS;
 		}
@@ -615,14 +615,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'M';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -654,14 +654,14 @@ namespace Calvetix.LCDriver.CbmNet
 				return ELPARAMINVALID;
 			txBuff[0] = (byte)'M';
 			Array.Copy(System.Text.Encoding.ASCII.GetBytes(code), 0, txBuff, 1, reqLen - 2);
-			txBuff[reqLen - 1] = (byte)CR;
+			txBuff[reqLen - 1] = CR;
 			//Send And Receive
 			retCode = PutGet(txBuff, reqLen, rxBuff, MAXBUFFLEN - 1, out actual);
 			if (retCode == 0)
 			{
-				retCode = (actual < 4) ? (int)ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
+				retCode = (actual < 4) ? ELCOMMUNICATIONERR : GetBSERR(rxBuff[2]);
 			}
-			if (retCode != (int)ELSUCCESS)
+			if (retCode != ELSUCCESS)
 				return retCode;
 			//Make string From Receive Data
 			if (rxBuff[actual - 1] == CR)
@@ -670,7 +670,7 @@ namespace Calvetix.LCDriver.CbmNet
 			}
 			rxBuff[actual] = 0x00;
 			text = System.Text.Encoding.ASCII.GetString(rxBuff, 3, actual - 3);
-			return (int)ELSUCCESS;
+			return ELSUCCESS;
 		}
 
 		//Common Method
@@ -695,7 +695,7 @@ namespace Calvetix.LCDriver.CbmNet
 			if (!CBMCommand.AtoL(rxBuffer, 1, out temp))
 				return ELCOMMUNICATIONERR;
 			value = BitConverter.ToSingle(BitConverter.GetBytes(temp), 0);
-			return (int)ELSUCCESS;
+			return ELSUCCESS;
 		}
 		/// <summary>
 		/// SET コマンドで使用する文字列を作成する
@@ -706,8 +706,7 @@ namespace Calvetix.LCDriver.CbmNet
 		{
 			// Inverse of ParseText: 1.0f gives "03F800000L".
 			uint btemp = BitConverter.ToUInt32(BitConverter.GetBytes(value), 0);
-			string text = "0" + btemp.ToString("X8") + 'L';
-			return text;
+			return "0" + btemp.ToString("X8") + 'L';
 		}
 	}
 }

@@ -44,10 +44,10 @@ namespace Calvetix.LCDriver.CbmNet
         /// </summary>
         public int SetDateTime(DateTimeOffset time)
         {
-            int t = (int)(time.UtcDateTime.Subtract(Epoch).TotalSeconds);
-            short gm = (short)(time.Offset.TotalMinutes);
-            Array.Copy(BitConverter.GetBytes(t), 0, _sendBuff, 0, 4);
-            Array.Copy(BitConverter.GetBytes(gm), 0, _sendBuff, 4, 2);
+            int utcSeconds = (int)(time.UtcDateTime.Subtract(Epoch).TotalSeconds);
+            short offsetMinutes = (short)(time.Offset.TotalMinutes);
+            Array.Copy(BitConverter.GetBytes(utcSeconds), 0, _sendBuff, 0, 4);
+            Array.Copy(BitConverter.GetBytes(offsetMinutes), 0, _sendBuff, 4, 2);
             return Send("SA", 6);
         }
 
@@ -82,9 +82,9 @@ namespace Calvetix.LCDriver.CbmNet
             if (0 == rt)
             {
                 List<PdaErrorInfo> list = new List<PdaErrorInfo>();
-                int num = BitConverter.ToUInt16(_recvBuff, 0);
-                if (num > 8) { num = 0; }
-                for (int i = 0; i < num; i++)
+                int errorCount = BitConverter.ToUInt16(_recvBuff, 0);
+                if (errorCount > 8) { errorCount = 0; }
+                for (int i = 0; i < errorCount; i++)
                 {
                     list.Add(PdaErrorInfo.FromByteArray(_recvBuff, 0x02 + i * 0x10));
                 }
