@@ -76,12 +76,12 @@ namespace Calvetix.LCDriver.CBM20A.Analog
         {
             ProcessIF processIF = new ProcessIF();
             object parsed = _methodData;
-        if (parsed == null)
-        {
-            XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
-        }
-        processIF.SetConfigSettings(parsed is MethodData
-            ? ((MethodData)parsed).ConfigurationXml : null);
+            if (parsed == null)
+            {
+                XmlUtil.TryParse(settingXML, MethodData.Serializer, out parsed);
+            }
+            processIF.SetConfigSettings(parsed is MethodData
+                ? ((MethodData)parsed).ConfigurationXml : null);
             processIF.SetMethodSettings(settingXML);
             return processIF.GetReportDataForAuditTrail();
         }
