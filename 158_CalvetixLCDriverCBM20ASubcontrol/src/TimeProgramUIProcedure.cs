@@ -8,7 +8,6 @@ using Calvetix.LCDriver.LCBase;
 using EnumModule = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumModule;
 using EnumSubconCommand = Calvetix.LCDriver.CommonData.TimeProgramConstant.EnumSubconCommand;
 using CommandBase = Calvetix.LCDriver.CommonData.TimeProgramData.CommandBase;
-using ResourcePropertyConst = Calvetix.LCDriver.CommonData.ResourcePropertyConst;
 using IUCResources = Calvetix.UniversalControl.ResourceInterfaces.IUCResources;
 using SubconResources = Calvetix.LCDriver.CBM20A.Subcontroller.Properties.Resources;
 #endregion
