@@ -13,6 +13,7 @@ using Calvetix.TalleDex.DALTENIX.Command_ParameterID;
 using Calvetix.TalleDex.DALTENIX.DataAcq;
 using Calvetix.TalleDex.DALTENIX.DataClass;
 using Calvetix.TalleDex.DALTENIX.GCDevice.Z;
+using Calvetix.TalleDex.DALTENIX.SystemCheck;
 using Calvetix.TalleDex.DALTENIX.Tools;
 using Calvetix.TalleDex.GC2Def;
 using Xunit;
@@ -719,5 +720,40 @@ public class TalleDexDALTENIXTests
         Assert.False(log.SetBytes(bytes.GetRange(0, bytes.Count - 2).ToArray()));
         bytes[2] = 13;
         Assert.False(log.SetBytes(bytes.ToArray()));
+    }
+
+    [Serializable]
+    private sealed class ForeignRecord
+    {
+        public static bool Restored;
+
+        [System.Runtime.Serialization.OnDeserialized]
+        private void OnDeserialized(System.Runtime.Serialization.StreamingContext context) { Restored = true; }
+    }
+
+    [Fact]
+    public void SystemCheckResult_StoredBytesReadBackAndForeignTypesAreRefused()
+    {
+        byte[] bytes = new byte[SystemCheckResult.MinimumByteSize];
+        BitConverter.GetBytes(3.5f).CopyTo(bytes, 84);
+        BitConverter.GetBytes(1.0f).CopyTo(bytes, 1028);
+        SystemCheckResult result = new SystemCheckResult();
+        Assert.True(result.SetBytes(bytes));
+
+        SystemCheckResult read = SystemCheckResult.Deserialize(SystemCheckResult.Serialize(result));
+        Assert.NotNull(read);
+        Assert.Equal(3.5f, read.GetResultItem(ESystemCheckResultItemID.CAR1Septum).Threashold);
+        Assert.Equal(result.AllResultItem.Count, read.AllResultItem.Count);
+        Assert.Equal(SystemCheckResult.LocalStartSettingsData.eLocalStartValue.Forbid, read.LocalStartSettings.Value);
+
+        // A stored file that holds any other type is not read, and that type is never built.
+        System.IO.MemoryStream gzipped = new System.IO.MemoryStream();
+        using (System.IO.Compression.GZipStream zip = new System.IO.Compression.GZipStream(gzipped, System.IO.Compression.CompressionMode.Compress, true))
+        {
+            new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(zip, new ForeignRecord());
+        }
+        ForeignRecord.Restored = false;
+        Assert.Null(SystemCheckResult.Deserialize(gzipped.ToArray()));
+        Assert.False(ForeignRecord.Restored);
     }
 }

@@ -322,6 +322,7 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
                         using (MemoryStream streamInMem2 = new MemoryStream(streamDecompressed.ToArray()))
                         {
                             System.Runtime.Serialization.Formatters.Binary.BinaryFormatter f2 = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                            f2.Binder = new ResultTypeBinder();
                             object objRet = f2.Deserialize(streamInMem2);
                             ret = objRet as SystemCheckResult;
                         }
@@ -334,6 +335,49 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
             }
 
             return ret;
+        }
+
+        /// <summary>
+        /// 結果データが保持する型だけを復元させます。
+        /// </summary>
+        private sealed class ResultTypeBinder : SerializationBinder
+        {
+            private static readonly List<Type> _resultTypes = new List<Type>(new Type[] {
+                typeof(SystemCheckResult), typeof(LocalStartSettingsData), typeof(LocalStartSettingsData.eLocalStartValue),
+                typeof(ESystemCheckTotalResult), typeof(SystemCheckResultItem), typeof(SystemCheckResultItem.EDataType),
+                typeof(ESystemCheckResultItemID), typeof(DrepResultCode),
+                typeof(DetNo), typeof(Det_ID), typeof(CARPort), typeof(DetAPCNo), typeof(FlowUnitType) });
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName);
+                if (type == null || !IsResultType(type))
+                {
+                    throw new SerializationException(typeName);
+                }
+                return type;
+            }
+
+            private static bool IsResultType(Type type)
+            {
+                if (!type.IsGenericType)
+                {
+                    return _resultTypes.Contains(type);
+                }
+                // 一覧・辞書とその比較子は、引数がすべて結果データの型の場合だけ許可します。
+                if (type.Assembly != typeof(object).Assembly || type.Namespace != "System.Collections.Generic")
+                {
+                    return false;
+                }
+                foreach (Type argument in type.GetGenericArguments())
+                {
+                    if (!IsResultType(argument))
+                    {
+                        return false;
+                    }
+                }
+                return true;
+            }
         }
         #endregion
 
