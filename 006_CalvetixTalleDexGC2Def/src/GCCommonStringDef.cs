@@ -1356,7 +1356,7 @@ namespace Calvetix.TalleDex.GC2Def
         /// <summary>洗浄量</summary>
         public const string PPM_AOC_WASHINGVOLUME = "WaVol";
         /// <summary>シリンジ吸引位置</summary>
-        public const String PPM_AOC_SYRINGESUCTIONPOS = "SyrSucSp";
+        public const String PPM_AOC_SYRINGESUCTIONPOS = "SyrSucPos";
         /// <summary>シリンジ注入位置</summary>
         public const String PPM_AOC_SYRINGEINJECTIONPOS = "SyrInjPos";
         /// <summary>３溶媒バイアル使用</summary>
