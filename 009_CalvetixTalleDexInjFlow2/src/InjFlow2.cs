@@ -1144,6 +1144,18 @@ namespace Calvetix.TalleDex.InjFlow2
 					}
 				}
 				break;
+				case CalculateMode.AccordingToControlMode:
+				{
+					// As in Recalculate, the control mode picks the value held fixed; constant flow
+					// recalculates nothing.
+					switch( _controlMode )
+					{
+						case (Int16)CARCtrlMode.Flow   : return CalcResult.Notcalculated;
+						case (Int16)CARCtrlMode.LinerVel   : return RecalcCarFlow( CalculateMode.VelocityCarrier );
+						case (Int16)CARCtrlMode.Press  : return RecalcCarFlow( CalculateMode.PressCarrier );
+						default : return RecalcCarFlow( CalculateMode.FlowCarrier );
+					}
+				}
 
 				default:
 					System.Diagnostics.Trace.Write("Error InjFlow.RecalcCarFlow - Invalid Carrier Fix Mode.\n");

@@ -178,6 +178,18 @@ public class TalleDexInjFlow2Tests
         Assert.Equal(CalcResult.Notcalculated, unknownColumn.Recalculate(CalculateMode.AccordingToControlMode));
     }
 
+    // The values before a run recalculate the carrier by the control mode.
+    [Fact]
+    public void InitialMethodRecalculatesTheCarrierByTheControlMode()
+    {
+        var flow = SplitLine(CARCtrlMode.Press, press: 100);
+
+        Assert.Equal(CalcResult.Calculated, flow.Recalculate(CalculateMode.ForInitialMethod));
+
+        Near(30.757447, flow.CarrierVelocity);
+        Near(1.329602, flow.CarrierFlow);
+    }
+
     [Fact]
     public void SettingsOutOfRangeAreRejected()
     {
