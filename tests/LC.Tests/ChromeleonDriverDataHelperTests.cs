@@ -408,6 +408,18 @@ public class ChromeleonDriverDataHelperTests : IDisposable
     }
 
     [Fact]
+    public void Injection_CanBeSetOnAnInfoMadeFromInjectors()
+    {
+        var info = new RCInjectionInfo(new IUCInjectorType[] { new RCInjectorType() });
+        var source = new RCInjectionType { InjectionVial = "4", InjectionVolume = 5.0 };
+
+        info.Injection = source;
+
+        Assert.Equal("4", info.Injection.InjectionVial);
+        Assert.Equal(5.0, info.Injection.InjectionVolume);
+    }
+
+    [Fact]
     public void LogErrorCodes_OfTheModuleGiveTheDriversAuditLevels()
     {
         var codes = new[]

@@ -73,6 +73,7 @@ namespace Calvetix.ChromeleonDriver.DataHelper.RCImplementation
             }
             set
             {
+                if (_injection == null) _injection = new RCInjectionType();
                 _injection.InjectionVial = value.InjectionVial;
                 _injection.InjectionVolume = value.InjectionVolume;
                 _injection.OnSampleIDMismatch = value.OnSampleIDMismatch;
