@@ -106,9 +106,6 @@ namespace Calvetix.ChromeleonDriver.PDA
             // _configXml null.
             if (string.IsNullOrEmpty(configXml))
                 return;
-            // Stored before parsing, so even XML that fails to parse is reused later by
-            // ToXMLString.
-            this._configXml = configXml;
 
             // A missing Driver, PackageKey or IsSimulationMode element throws here; the exception
             // is only logged, so fields read before the failure keep their new values.
@@ -121,6 +118,10 @@ namespace Calvetix.ChromeleonDriver.PDA
                
                 // Only the exact lowercase text "true" turns simulation on; "True" reads as false.
                 this._isSimulationMode = (driver.Element("IsSimulationMode").Value == "true");
+
+                // Stored only once the elements that ToXMLString writes back are found, so XML
+                // that fails before this point is not re-parsed there.
+                this._configXml = configXml;
 
                 // Without a Device element the default settings from the constructor are kept.
                 if (driver.Element("Device") != null)

@@ -240,6 +240,19 @@ public class ChromeleonDriverPDAConfigurationTests : IDisposable
     }
 
     [Fact]
+    public void Configuration_ThatCannotBeRead_IsGivenBackAsANewOne()
+    {
+        foreach (string xml in new[] { "<Configuration><Driver>", "<Configuration/>" })
+        {
+            var plugin = new ConfigurationPlugin();
+            plugin.Configuration = xml;
+
+            XElement back = XElement.Parse(plugin.Configuration);
+            Assert.Equal("PDA", (string)back.Element("Driver").Element("PackageKey"));
+        }
+    }
+
+    [Fact]
     public void Dialog_OpensOnTheConfiguration_AndEditsReachItOnOK()
     {
         var plugin = new ConfigurationPlugin();
