@@ -71,10 +71,10 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             ResetCondition();
             var sequenceID = Guid.NewGuid().ToString();
             var deviceControl = this.DeviceControl as IDeviceControlAutosamplerFullSequence;
-            // The message is only logged; execution carries on past this check.
             if (deviceControl == null)
             {
                 this.Logger.LogMessage(EAuditLevel.Message,"not supported Full Sequence Downloading.");
+                return;
             }
 
           deviceControl.StartFullSequenceMode();
@@ -116,6 +116,7 @@ namespace Calvetix.ChromeleonGCDriver.CMDriver
             if (deviceControl == null)
             {
                 this.Logger.LogMessage(EAuditLevel.Message, "not supported Full Sequence Downloading.");
+                return;
             }
             var _reason = GetUCReason(reason);
 

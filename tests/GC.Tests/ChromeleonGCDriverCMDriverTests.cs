@@ -680,6 +680,25 @@ public class ChromeleonGCDriverCMDriverTests : IDisposable
     }
 
     [Fact]
+    public void FullSequenceModeOnADeviceWithoutFullSequenceSupportIsOnlyLogged()
+    {
+        var host = new DDKHost("GC1");
+        IDDK ddk = host;
+        var factory = new DefaultDeviceControlFactory("/Calvetix/T035", new NullDeviceReadyCheck());
+        factory.Initialize();
+        var control = factory.Create("GC1", _key, Device("GC", "GC", 1, "FID"), true, null);
+        var device = ddk.CreateDevice("GCSystem", "");
+        var logger = new DriverLogger("T035", "GC1");
+        var inject = new CMInjectHandler(device.CreateInjectHandler(ddk.CreateDouble(0, 50, 1), ddk.CreateInt(1, 150)), new DefaultInjectionInfoConverter(), logger);
+        var engine = new CMDeviceControlCanFullSequence(1, ddk, device, new List<ICMChannel>(), new List<ICMProperty>(), control, null,
+            new DefaultSolventCalculator(), inject, null, new CMDeviceRunCondition(), logger);
+
+        engine.StartFullSequenceMode(new List<SampleEntry>());
+        engine.EndFullSequenceMode(ESequenceEndReson.NormalCompletion);
+        Assert.False(engine.CanDownloadSequence());
+    }
+
+    [Fact]
     public void AnInstrumentErrorStopsTheSystemCheckAndAbortsOnlyARunningOne()
     {
         var host = new DDKHost("GC1");
