@@ -24,12 +24,16 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigPlugIn
             // host's.
             setup.ApplicationBase = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             // The domain is static, so every plug-in instance after the first reuses it.
-            if (_appDomain == null)
+            lock (_domainLock)
             {
-                _appDomain = AppDomain.CreateDomain("Calvetix.GC2030", (Evidence)null, setup);
-                // The domain ends with the process. Mono's System.Drawing collects and finalizes in its
-                // ProcessExit handler: an unload started then waits on the shutting-down runtime for ever.
-                AppDomain.CurrentDomain.ProcessExit += (sender, e) => _appDomain = null;
+                _instanceCount++;
+                if (_appDomain == null)
+                {
+                    _appDomain = AppDomain.CreateDomain("Calvetix.GC2030", (Evidence)null, setup);
+                    // The domain ends with the process. Mono's System.Drawing collects and finalizes in its
+                    // ProcessExit handler: an unload started then waits on the shutting-down runtime for ever.
+                    AppDomain.CurrentDomain.ProcessExit += (sender, e) => _appDomain = null;
+                }
             }
             string directory = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
             string assemblyFilePath = Path.Combine(directory, ASSEMBLY_FILE_NAME);
@@ -96,27 +100,30 @@ namespace Calvetix.ChromeleonGCDriver.GC2030.ConfigPlugIn
         #region destructor
         ~GC2030ConfigurationPlugIn()
         {
-            // Another instance's finalizer may already have unloaded the shared domain and cleared
-            // the field.
-            if(_appDomain == null) {
-                return;
-            }
+            lock (_domainLock) {
+                // The shared domain is unloaded only by the last instance; the field is already
+                // cleared when the process is ending.
+                if(--_instanceCount > 0 || _appDomain == null) {
+                    return;
+                }
 
-            try {
-                // Unloading affects all instances, since they share one domain; failures are only
-                // traced because exceptions must not leave a finalizer.
-                AppDomain.Unload(_appDomain);
-            } catch (Exception ex) {
-                Trace.WriteLine(ex.Message);
-                Trace.WriteLine(ex.StackTrace);
-            } finally {
-                _appDomain = null;
+                try {
+                    // Failures are only traced because exceptions must not leave a finalizer.
+                    AppDomain.Unload(_appDomain);
+                } catch (Exception ex) {
+                    Trace.WriteLine(ex.Message);
+                    Trace.WriteLine(ex.StackTrace);
+                } finally {
+                    _appDomain = null;
+                }
             }
         }
         #endregion
 
         #region FIELDS
         private static AppDomain _appDomain;
+        private static int _instanceCount;
+        private static readonly object _domainLock = new object();
         #endregion
     }
 }
