@@ -18,6 +18,9 @@ namespace Calvetix.ChromeleonGCDriver.HS20.ConfigPlugIn
         private IHS20ConfigurationService _configurationService;
         // Application Domain Object
         private static AppDomain _appDomain = null;
+        // live plug-in instances sharing the domain, and the lock over both
+        private static int _instanceCount;
+        private static readonly object _domainLock = new object();
         // configuration assembly file name
         private readonly string ASSEMBLY_FILE_NAME = "Calvetix.ChromeleonGCDriver.HS20.Configuration.dll";
 
@@ -39,13 +42,17 @@ namespace Calvetix.ChromeleonGCDriver.HS20.ConfigPlugIn
 
             // The domain is static and shared by all instances, so only the first plug-in creates
             // it; later instances reuse it.
-            if (_appDomain == null)
+            lock (_domainLock)
             {
-                // create a new domain 
-                _appDomain = AppDomain.CreateDomain("Calvetix.HS20", null, appDomainEntry);
-                // The domain ends with the process. Mono's System.Drawing collects and finalizes in its
-                // ProcessExit handler: an unload started then holds the shutting-down runtime.
-                AppDomain.CurrentDomain.ProcessExit += (sender, e) => _appDomain = null;
+                _instanceCount++;
+                if (_appDomain == null)
+                {
+                    // create a new domain 
+                    _appDomain = AppDomain.CreateDomain("Calvetix.HS20", null, appDomainEntry);
+                    // The domain ends with the process. Mono's System.Drawing collects and finalizes in its
+                    // ProcessExit handler: an unload started then holds the shutting-down runtime.
+                    AppDomain.CurrentDomain.ProcessExit += (sender, e) => _appDomain = null;
+                }
             }
 
             // get file path
@@ -67,23 +74,25 @@ namespace Calvetix.ChromeleonGCDriver.HS20.ConfigPlugIn
         /// </summary>
         ~HS20ConfigurationPlugIn()
         {
-            // unload the application loader domain
-            try
+            lock (_domainLock)
             {
-                // Unloading the shared domain here also affects any other live instance that still
-                // uses it.
-                AppDomain.Unload(_appDomain);
-            }
-            catch (Exception ex)
-            {
-                Trace.WriteLine(ex.Message);
-                Trace.WriteLine(ex.StackTrace);
-            }
-            finally
-            {
-                // Cleared even if unloading fails, so the next constructed instance creates a
-                // fresh domain.
-                _appDomain = null;
+                // the last instance unloads the shared application loader domain
+                if (--_instanceCount > 0) return;
+                try
+                {
+                    AppDomain.Unload(_appDomain);
+                }
+                catch (Exception ex)
+                {
+                    Trace.WriteLine(ex.Message);
+                    Trace.WriteLine(ex.StackTrace);
+                }
+                finally
+                {
+                    // Cleared even if unloading fails, so the next constructed instance creates a
+                    // fresh domain.
+                    _appDomain = null;
+                }
             }
         }
 
