@@ -71,8 +71,7 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
         public IDeviceSettings CreateDeviceSettings(string packageKey, string moduleID, string configXML, string autoConfigID, string systemContorlerName, int deviceOrder)
         {
             var helper = new DeviceSettingsHelper(packageKey, moduleID, configXML);
-            // Replaces the shared converter so that signal names use this device's name; later
-            // calls, including CreateCombinedDeviceSettings, keep that prefix.
+            // Replaces the shared converter so that signal names use this device's name.
             _signalSettingsConverter = _signalSettingsConverter.CreateChanged(helper.Name);
             List<SignalSettings> list = _signalSettingsConverter.Convert(ToSignalSettings(helper.Signals), moduleID);
 
@@ -83,6 +82,8 @@ namespace Calvetix.ChromeleonGCDriver.InstrumentDomain
         public IDeviceSettingsCombined CreateCombinedDeviceSettings(string packageKey, string moduleID, string configXML, string autoConfigID, string systemControlerName, int deviceOrder)
         {
             var helper = new DeviceSettingsHelper(packageKey, moduleID, configXML);
+            // As in CreateDeviceSettings, the converter is replaced first.
+            _signalSettingsConverter = _signalSettingsConverter.CreateChanged(helper.Name);
             List<SignalSettings> list = _signalSettingsConverter.Convert(ToSignalSettings(helper.Signals), moduleID);
             // The rack setting starts as null here, unlike in CreateDeviceSettings.
             return new DeviceSettingsCombined(systemControlerName, moduleID, helper.Unit, helper.Type, helper.Model, helper.Config, list, null, autoConfigID,

@@ -72,6 +72,16 @@ public class ChromeleonGCDriverInstrumentDomainTests : IDisposable
         }
     }
 
+    // Records, for each list it converts, the module and the device name its signals are named by.
+    sealed class NamingConverter : IConverterSignalSettings
+    {
+        private readonly string _name;
+        public readonly List<string> Used;
+        public NamingConverter(string name, List<string> used) { _name = name; Used = used; }
+        public List<SignalSettings> Convert(List<ISignalSettings> signals, string moduleID) { Used.Add(moduleID + "|" + _name); return new List<SignalSettings>(); }
+        public IConverterSignalSettings CreateChanged(string deviceName) { return new NamingConverter(deviceName, Used); }
+    }
+
     // A driver's configuration as the HS-20 one is made: package key, driver name and the part's factories.
     sealed class Config : DDKConfiguration
     {
@@ -332,6 +342,18 @@ public class ChromeleonGCDriverInstrumentDomainTests : IDisposable
         var broken = Device("GC2030", "B", "GC", 2, "<Config />");
         broken.Element("ModuleID").Remove();
         Assert.Throws<NullReferenceException>(() => factory.Create(new XElement("DeviceList", broken)));
+    }
+
+    [Fact]
+    public void ACombinedDeviceMadeAfterAnotherNamesItsSignalsByItsOwnName()
+    {
+        var converter = new NamingConverter(null, new List<string>());
+        var factory = new DeviceSettingsFactory(_key, converter, new NullRackSettingsFactory());
+
+        factory.CreateDeviceSettings(_key, "GC", "<Config><Model>M</Model></Config>", null, "GC_1", 1);
+        factory.CreateCombinedDeviceSettings(_key, "HS", HSConfig("eNormalSequence", "eNormalSequence"), "AC_HS", "GC_1", 2);
+
+        Assert.Equal(new[] { "GC|GC2030", "HS|HS20" }, converter.Used);
     }
 
     [Fact]
