@@ -387,10 +387,10 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
 
             // This updator is handed to the oven-on action so it can read the most recent
             // temperature value when turning the oven on.
-            var tempUpdator = new DoDirectControlTempUpdator(temperatureCommand, "TempCtrl", temperatureCommand, "TempCtrl", false);
+            var tempUpdator = new DoDirectControlTempUpdator(temperatureCommand, "UseTemperatureControl", temperatureCommand, "UseTemperatureControl", false);
 
             ICMProperty creaetdTemperatureProperty = this._customPropertyHelper.CreateCmDoubleSetProperty(descriptions, temperatureIdentifier,
-                temperatureCommand, false, PropertyOption.None, particularUpdater: null, possibleValues: null, isNamedValuesOnly: false, setType: DoDirectControlData.EnumSetPropertyType.Normal);
+                temperatureCommand, false, PropertyOption.None, particularUpdater: tempUpdator, possibleValues: null, isNamedValuesOnly: false, setType: DoDirectControlData.EnumSetPropertyType.Normal);
             props.Add(creaetdTemperatureProperty);
             props.Add(CreateTempCtrlProperty(tempUpdator));
             return props;

@@ -32,15 +32,29 @@ namespace LCCBM20APropertyModules
         }
     }
 
-    public class OvenControl : StatusControl
+    public class OvenControl : StatusControl, Calvetix.UniversalControl.ResourceInterfaces.IUCResourcesProvider
     {
         /// <summary>Every oven control made (the property factory makes its own to read resources).</summary>
         public static readonly List<OvenControl> All = new List<OvenControl>();
 
+        /// <summary>The method values direct control sets on the oven.</summary>
+        public readonly LCDeviceControlModules.Resources Method = LCDeviceControlModules.Resources.Setting();
+
         public OvenControl()
         {
             StatusXml = "<Status><Temperature>35.5</Temperature><OvenOn>false</OvenOn></Status>";
+            Method.Values["Temperature"] = new Calvetix.ChromeleonLCDriver.DataHelper.UCImplementation.UCKeyValueDouble("Temperature", 40).GetInterface();
             All.Add(this);
+        }
+
+        public new void GetResourceInterface(string identifier, out Calvetix.UniversalControl.ResourceInterfaces.IUCResources resources)
+        {
+            if (identifier == "method")
+            {
+                resources = Method;
+                return;
+            }
+            base.GetResourceInterface(identifier, out resources);
         }
     }
 }
@@ -219,6 +233,22 @@ public class ChromeleonLCDriverCBM20APropertyTests : IDisposable
         OvenControl().StatusXml = "<Status><Temperature>35.5</Temperature><OvenOn>true</OvenOn></Status>";
 
         Assert.True(Wait(() => DDKHost.ValueOf(host.Find("SYSCON1.OVEN.TempCtrl")) == "True"));
+        driver.Disconnect();
+    }
+
+    [Fact]
+    public void TurningTheOvenOnSetsTheLastTemperatureReadWhileItsControlWasOn()
+    {
+        var host = new DDKHost(_instrument);
+        var driver = Driver(host);
+        driver.Connect();
+
+        OvenControl().StatusXml = "<Status><UseTemperatureControl>true</UseTemperatureControl><Temperature>37.5</Temperature><OvenOn>false</OvenOn></Status>";
+        Assert.True(Wait(() => DDKHost.ValueOf(host.Find("SYSCON1.OVEN.Temperature.Nominal")) == "37.5"));
+
+        host.SetProperty("SYSCON1.OVEN.TempCtrl", "1");
+
+        Assert.Equal(37.5, ((Calvetix.UniversalControl.KeyValueInterfaces.IUCKeyValueDouble)((LCCBM20APropertyModules.OvenControl)OvenControl()).Method.Values["Temperature"]).Value);
         driver.Disconnect();
     }
 
