@@ -29,8 +29,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties {
 						DDKKey , UCNameAUtoPurgeRunState ) );
 				return;
 			}
-			// The state arrives as text and is read by Enum.Parse, so it may be a member name such
-			// as "Run" or its number such as "1".
+			// The state arrives as text and is read by Enum.Parse; only a member name such as "Run"
+			// passes the IsDefined check below.
 			var kvs = _control.GetStatusKeyValue( UCNameAUtoPurgeRunState ) as IUCKeyValueString;
 			if ( kvs == null ) {
 				_logger.LogMessage( EAuditLevel.Error ,
