@@ -51,8 +51,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property.DDKProperties
                 return;
             }
 
-            // The rack list is read from the pump resource under the key RackInfo, not from a
-            // sampler resource.
+            // The rack list is read from the sampler's needle stroke settings resource under the
+            // key RackInfo, as the rack needle property reads it.
             var propObj = devControl.GetProperty(UCResourceIdentifier.NeedleStrokeSettings.ToStringExt(), "RackInfo");
             var keyVal = propObj as IUCKeyValueString;
             if (keyVal == null)
