@@ -50,7 +50,7 @@ namespace Calvetix.ChromeleonGCDriver.PropertyConverter
                 {
 
                     IUCKeyIdentificationAccessMode access =
-                        resourceDescriptions.GetResourceDescription(oneID.Key) as IUCKeyIdentificationAccessMode;
+                        oneID.GetKeyIdentification(resourceDescriptions) as IUCKeyIdentificationAccessMode;
 
                     // Keys with no access mode information or access mode Execute (no value) are skipped.
                     if (access !=null && (access.AccessMode!=eKeyIdentificationAccessModeTypes.Execute))

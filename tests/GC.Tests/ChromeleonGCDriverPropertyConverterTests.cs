@@ -59,8 +59,8 @@ public class ChromeleonGCDriverPropertyConverterTests : IDisposable
 
     private class GroupKey : Key, IUCKeyIdentificationCollection
     {
-        public GroupKey(string id) : base(id) { }
-        public IUCKeyIdentification[] Entries { get { return new IUCKeyIdentification[0]; } }
+        public GroupKey(string id, params IUCKeyIdentification[] entries) : base(id) { Entries = entries; }
+        public IUCKeyIdentification[] Entries { get; }
     }
 
     // Key values with their descriptions, grouped by category (logical device).
@@ -304,6 +304,19 @@ public class ChromeleonGCDriverPropertyConverterTests : IDisposable
         Assert.Equal(new[] { "OvenTemp", "InjMode" }, read.Select(one => one.ID.Key));
         Assert.Equal(150.0, ((UCValue<double>)read[0]).Value);
         Assert.Equal("Direct", ((UCValue<string>)read[1]).Value);
+    }
+
+    [Fact]
+    public void AKeyInsideACollectionIsReadFromTheMethodByItsDescriptionAlongTheParentPath()
+    {
+        var module = new Module();
+        var program = new UCKeyValueCollection("Program", null);
+        program.Add(new UCKeyValueDouble("Rate", 10));
+        module.Method.Add("Oven", new GroupKey("Program", new Key("Rate")), program);
+
+        List<IUCValueInternal> read = new UCValueFactory().CreateByResources(GC, module, module.Settings,
+            new List<UCValueId> { Uc("Rate", "Oven", "Program") }, new KeyValueToUCValueConverter());
+        Assert.Equal(10.0, ((UCValue<double>)read.Single()).Value);
     }
 
     [Fact]
