@@ -57,8 +57,8 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Configuration
             }
 
             // Rebuild the list before setting Value so the stored ID is looked up in the list that
-            // matches this setting.
-            this.InititializeCombo(RackSetting.EnableRackChanger);
+            // matches this setting; a stored changer rack stays in the list so it can be selected.
+            this.InititializeCombo(RackSetting.EnableRackChanger || this.RackSetting.RackTypeMap[RackPositionID.Normal] == "ChangerRack");
 
             this._comboRack.Value = this.RackSetting.RackTypeMap[RackPositionID.Normal];
             // Without a changer the panel's height is subtracted: 167 - 134 = 33, leaving only the

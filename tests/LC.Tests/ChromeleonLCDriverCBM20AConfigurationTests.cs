@@ -318,6 +318,18 @@ public class ChromeleonLCDriverCBM20AConfigurationTests
     }
 
     [Fact]
+    public void ATrayWithoutChangerSavesTheStoredChangerRackUnchanged()
+    {
+        var setting = new RackSetting(false, false, new Dictionary<RackPositionID, string> { { RackPositionID.Normal, "ChangerRack" } }, MTPOrderType.RowMajor);
+        var tray = new TrayNormal { RackSetting = setting };
+        tray.InitializeContorl();
+
+        tray.UpdateRackSettings();
+
+        Assert.Equal("ChangerRack", setting.RackTypeMap[RackPositionID.Normal]);
+    }
+
+    [Fact]
     public void NeedleStrokeTablePadsRackCodesToTheLongestValue()
     {
         var formatter = (Calvetix.ChromeleonLCDriver.DataHelper.ITableFormatter)Activator.CreateInstance(
