@@ -18,6 +18,7 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         private const int MINSTOPTIME = 1;                          // 最小 StopTime(分)
         private const int MINACQUISITIONTIME = 3;                   // 最小 Acquisition EndTime(分)
         private const int FLOWPROGRAM_START_INDEX = 100;            // SetFlowProgram のプログラムは この番号 + ポートで保持
+        private const int NUMPARAMETERS = 393;                      // パラメータコードの数
 
         #endregion
 
@@ -849,6 +850,14 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
             this._auxCnf = new DemoEngine.CbmAuxConfig();
             this._lmon = new LMON();
             this._lpar = new LPAR();
+            // Every parameter code starts at 0 (off) rather than unset, so a module that reads its
+            // parameters before any are set reads 0.
+            List<LCPAR> startValues = new List<LCPAR>();
+            for (short code = 0; code < NUMPARAMETERS; code++)
+            {
+                startValues.Add(new LCPAR() { Code = code, Value = 0F });
+            }
+            SetParameters(startValues);
             this._lchk = new LCHK();
             this._lrck = null;
             this._lelu = null;
