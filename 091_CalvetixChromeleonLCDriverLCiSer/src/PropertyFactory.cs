@@ -419,8 +419,8 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             else if (_configurationMap[config.DeviceOrder] != config.CBMConfiguration)
             {
                 // When a device order comes back with a different configuration, the cached object
-                // is disposed and replaced for every module that uses this class name, and the new
-                // object is set up only for this device order.
+                // is disposed and replaced for every module that uses this class name; the new
+                // object is set up for this device order, and every other one on its next use.
                 IDisposable disposable = unifiedControlIF as IDisposable;
                 if (disposable != null)
                 {
@@ -430,6 +430,7 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
                 unifiedControlIF = creator.CreateUnifiedControlIF(config.ModuleID) as IUCUnifiedControlIFBase;
                 unifiedControlIF.SetConfigSettings(config.DeviceOrder, config.CBMConfiguration);
                 _unifiedControlIFTable[module.UnifiedControlIF.ClassName] = unifiedControlIF;
+                _configurationMap.Clear();
                 _configurationMap[config.DeviceOrder] = config.CBMConfiguration;
             }
 

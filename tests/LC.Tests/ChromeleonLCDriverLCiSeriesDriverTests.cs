@@ -244,4 +244,47 @@ public class ChromeleonLCDriverLCiSeriesDriverTests
         Assert.Equal(1d, other.MinValue.Value);
         Assert.Equal(2d, other.MaxValue.Value);
     }
+
+    // ---- the property factory: modules that share one unified control class ----
+
+    [Fact]
+    public void AChangedConfigurationSetsUpEveryDeviceOfTheSharedUnifiedControlAgain()
+    {
+        string key = "T091_" + Guid.NewGuid().ToString("N");
+        string info = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(typeof(UCCreator).Assembly.Location), key + "_PackageInfo.xml");
+        System.IO.File.WriteAllText(info, "<PackageInfo><PackageDefinition>LC.Tests.dll</PackageDefinition><Path>" +
+            System.IO.Path.GetDirectoryName(new Uri(typeof(ChromeleonLCDriverLCiSeriesDriverTests).Assembly.CodeBase).LocalPath) + "</Path></PackageInfo>");
+        string previous = LCInfrastructureTestPackage.Xml;
+        string unified = "<UnifiedControlIF><RelativeAssemblyPath>LC.Tests.dll</RelativeAssemblyPath><ClassName>LCDeviceControlModules.Unified</ClassName></UnifiedControlIF>";
+        LCInfrastructureTestPackage.Xml = "<PackageDefinition><NameResource>T091</NameResource><Order>1</Order>" +
+            "<ModuleCategory><ID>DET1</ID><NameResource>DET1</NameResource>" + unified + "</ModuleCategory>" +
+            "<ModuleCategory><ID>DET2</ID><NameResource>DET2</NameResource>" + unified + "</ModuleCategory></PackageDefinition>";
+        try
+        {
+            Assert.NotNull(PackageDefinitionFactory.GetPackage(key));
+        }
+        finally
+        {
+            LCInfrastructureTestPackage.Xml = previous;
+            System.IO.File.Delete(info);
+        }
+
+        var host = new DDKHost("LCi" + Guid.NewGuid().ToString("N"));
+        var factory = new PropertyFactory(key, new DefaultPropertyUpdator(), new Calvetix.ChromeleonLCDriver.LCiCustomConverters.EnumValueTableFactory(), new Dictionary<PropertyCategory, string>());
+        var first = new DeviceSettings("First", "DET1", "DET1", "DET1", "<Config>" + key + "A</Config>", new List<SignalSettings>(), null, 1);
+        var second = new DeviceSettings("Second", "DET2", "DET2", "DET2", "<Config>" + key + "B</Config>", new List<SignalSettings>(), null, 2);
+        var device = ((Dionex.Chromeleon.DDK.IDDK)host).CreateDevice("LCi", "LCi");
+        var logger = new DriverLogger(this, host.InstrumentName);
+
+        factory.Create(host, device, null, first, new List<ICMChannel>(), logger);
+        factory.Create(host, device, null, second, new List<ICMChannel>(), logger);
+        // the first device comes back with a changed configuration, then the second as it was
+        first.CBMConfiguration = "<Config>" + key + "C</Config>";
+        factory.Create(host, device, null, first, new List<ICMChannel>(), logger);
+        factory.Create(host, device, null, second, new List<ICMChannel>(), logger);
+
+        // the object made for the changed configuration holds both devices' configurations
+        var renewed = LCDeviceControlModules.Unified.Created.Single(one => one.Calls.Contains("SetConfigSettings|1|<Config>" + key + "C</Config>"));
+        Assert.Contains("SetConfigSettings|2|<Config>" + key + "B</Config>", renewed.Calls);
+    }
 }
