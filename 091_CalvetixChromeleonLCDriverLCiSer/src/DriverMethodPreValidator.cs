@@ -95,9 +95,9 @@ namespace Calvetix.ChromeleonLCDriver.LCiSeries.Driver
             }
 
             // A property is rejected from the initial step when its category is anything other
-            // than time-program-only, or when its DDK key is listed for this unit in
-            // _timeProgramOnlyPropertyDDkKeys. So a non-time-program-only property is flagged, and
-            // listed keys are flagged regardless of category.
+            // than Method, or when its DDK key is listed for this unit in
+            // _timeProgramOnlyPropertyDDkKeys. So an ordinary method setting such as the flow
+            // passes, and listed keys are flagged regardless of category.
             foreach (var oneInvalidStep in propertyAssignmentSteps.Where(one => cmProeprties.Exists(oneProperty => oneProperty.Symbol == one.Property)).Where(one => cmProeprties.First(oneProperty => oneProperty.Symbol == one.Property).PropertyType.Category != PropertyCategory.Method || (this._timeProgramOnlyPropertyDDkKeys.ContainsKey(deviceSettings.UnitID) && this._timeProgramOnlyPropertyDDkKeys[deviceSettings.UnitID].Contains(cmProeprties.First(oneProperty => oneProperty.Symbol == one.Property).DDKKey))))
             {
                 ICMProperty oneProperty = cmProeprties.FirstOrDefault(one => one.Symbol == oneInvalidStep.Property);
