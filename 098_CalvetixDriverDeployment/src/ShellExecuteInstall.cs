@@ -69,10 +69,10 @@ namespace Calvetix.DriverDeployment
         {
             if (_isCancel) { item.UpdateStatus(EnumDeploymentStatus.Canceled); return false; }
             string preArguments = item.PreCreateArgument();
-            if (!string.IsNullOrEmpty(preArguments))
+            if (!string.IsNullOrEmpty(preArguments) && IsFileExist(item.GetMsiPackage()))
             {
                 // Its exit code only sets the status; the install step runs whatever the removal
-                // returned.
+                // returned. Without the package file the installed version is kept.
                 DoMsiExecProcess(preArguments, item, EnumDeploymentStatus.Uninstalling, EnumDeploymentStatus.Uninstalling);
             }
 

@@ -223,6 +223,17 @@ public class DriverDeploymentTests : IDisposable
         Assert.Equal("Finished", model.DeploymentList[0].GetStatus());
     }
 
+    // An installed package whose new package file is missing is not removed: it stays installed.
+    [Fact]
+    public void Install_WithoutThePackageFileKeepsTheInstalledVersion()
+    {
+        DeploymentInformation gc = Installed(GC, "GC", "2.1.0.4");
+        gc.MsiFilePath = "Missing.msi";
+        DefaultModel model = RunModel(EnumMode.Add, gc);
+        Assert.Equal("NotFound", model.DeploymentList[0].GetStatus());
+        Assert.Empty(Log());
+    }
+
     // Error paths: a missing package never reaches the installer; an invalid one fails with the
     // installer's code (on Linux its low 8 bits: 1620 -> 84); without an installer the status stays.
     [Fact]
