@@ -78,10 +78,10 @@ namespace Calvetix.GCDriver.GC2030Config
 			Input2.Trigger.Update(converter.ToRelayInTrigger(gcConfig.RelayIn2Type));
 			Input2.Polarity.UpdateByEnum(gcConfig.RelayIn2Polarity);
 
-			// Each flag is true only when Relay equals that single value exactly, so a record
-			// holding AB and AC combined sets neither flag.
-			EnablePRGAB.UpdateByBoolValue(gcConfig.Relay == Calvetix.TalleDex.GC2Def.PRGInst.PRG_AandB);
-			EnablePRGAC.UpdateByBoolValue(gcConfig.Relay == Calvetix.TalleDex.GC2Def.PRGInst.PRG_AandC);
+			// Each flag is true when Relay holds all of its bits, so a record holding AB and AC
+			// combined (as MergeNCBMDataTo writes it) sets both flags.
+			EnablePRGAB.UpdateByBoolValue(gcConfig.Relay.HasFlag(Calvetix.TalleDex.GC2Def.PRGInst.PRG_AandB));
+			EnablePRGAC.UpdateByBoolValue(gcConfig.Relay.HasFlag(Calvetix.TalleDex.GC2Def.PRGInst.PRG_AandC));
 		}
 
 		/// <summary>

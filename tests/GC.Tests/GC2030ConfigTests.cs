@@ -130,6 +130,24 @@ public class GC2030ConfigTests
         Assert.True(again.GetValue().AreSame(config.GetValue()));
     }
 
+    // Both PRG switches on are written as AB | AC and read back as both on; one alone stays alone.
+    [Fact]
+    public void BothPRGRelaySwitchesSurviveTheInstrumentsRecord()
+    {
+        var config = Configured();
+        config.GCConfig.Relays.EnablePRGAB.UpdateByBoolValue(true);
+        config.GCConfig.Relays.EnablePRGAC.UpdateByBoolValue(true);
+        var again = new GCZConfigData();
+        again.UpDateByNCBM3data(config.CreateNCBM3Config());
+        Assert.True(again.GCConfig.Relays.EnablePRGAB.GetBoolValue(), "EnablePRGAB");
+        Assert.True(again.GCConfig.Relays.EnablePRGAC.GetBoolValue(), "EnablePRGAC");
+
+        config.GCConfig.Relays.EnablePRGAB.UpdateByBoolValue(false);
+        again.UpDateByNCBM3data(config.CreateNCBM3Config());
+        Assert.False(again.GCConfig.Relays.EnablePRGAB.GetBoolValue(), "EnablePRGAB alone");
+        Assert.True(again.GCConfig.Relays.EnablePRGAC.GetBoolValue(), "EnablePRGAC alone");
+    }
+
     // ---- rules the configuration validates ----
 
     [Fact]
