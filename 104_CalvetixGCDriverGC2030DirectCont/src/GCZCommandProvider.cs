@@ -883,7 +883,7 @@ if(addFlow.ControlMode.GetEnumValue()==AuxAPCControlMode.Flow)
     nameInv=string.Format(cultureGetter.Get(()=>DirectControlResource.SetFlow_AddFlow),addFlow.Name.GetStringValue());
   // The flow range does not depend on the module configuration.
   valueRange.GetAPCFlowRange(out min,out pmax,out addMax,out pmin);
-  apcflowValue=(value)=>{_gczCtrl.GetIGCAPCFlow(port).SetPressure(value);};
+  apcflowValue=(value)=>{_gczCtrl.GetIGCAPCFlow(port).SetFlow(value);};
   commands.Add(new CommandDouble(id
                                 ,apcId
                                 ,name
