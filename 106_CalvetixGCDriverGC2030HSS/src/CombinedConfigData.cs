@@ -292,20 +292,20 @@ namespace Calvetix.GCDriver.GC2030HSS
                 return new CombinedConfigData(_gcDeviceID, gcConfig, _hssConfig, _usingHS);
             }
 
-            // This assigns the field on the current instance, so the current object's sampler
-            // configuration is replaced by a fresh one of the new model.
-            _hssConfig = CreateHSSConfig(gcConfig);
-            if (_hssConfig == null)
+            // A fresh sampler configuration of the new model reads the XML; the current one is
+            // left as it is.
+            var newHSSConfig = CreateHSSConfig(gcConfig);
+            if (newHSSConfig == null)
             {
                 // When the new GC names no known sampler, the result is GC-only and the sampler is
                 // marked as not in use.
                 return new CombinedConfigData(_gcDeviceID, gcConfig);                
             }
 
-            var hssConfig = _hssConfig.CreateChangedByXML(hssXmlValue.Value) as IConfigData;
+            var hssConfig = newHSSConfig.CreateChangedByXML(hssXmlValue.Value) as IConfigData;
             if (hssConfig == null)
             {
-                return new CombinedConfigData(_gcDeviceID, gcConfig, _hssConfig, _usingHS);
+                return new CombinedConfigData(_gcDeviceID, gcConfig, newHSSConfig, _usingHS);
             }
 
             var usingHSElement = hssElement.Element(ID_USING);

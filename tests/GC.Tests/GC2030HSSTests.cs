@@ -77,6 +77,24 @@ public class GC2030HSSTests
     }
 
     [Fact]
+    public void ReadingAnEditedConfigurationLeavesTheCurrentSamplerAsItWas()
+    {
+        var gc = new GCZConfigData();
+        gc.Modules.GCAutoSamplers.ExtHSS.ExtensionID.UpdateByEnum(EDllID.HS20);
+        var hs20 = new HS20ConfigData(true);
+        hs20.UnitID.UpdateByStringValue("HS20-A");
+        var data = new CombinedConfigData(EDllID.GCZ, gc, hs20, true);
+        string before = data.GetHSSConfigXML();
+
+        var edited = new HS20ConfigData(true);
+        edited.UnitID.UpdateByStringValue("HS20-B");
+        var back = (CombinedConfigData)data.CreateChanged(new CombinedConfigData(EDllID.GCZ, gc, edited, true).GetXml());
+
+        Assert.Equal(edited.GetXmlValue(), back.GetHSSConfigXML());
+        Assert.Equal(before, data.GetHSSConfigXML());
+    }
+
+    [Fact]
     public void PostAutoConfigurationFindsTheSamplerAndPutsItOnLine1()
     {
         var detected = new HS20ConfigData(true);
