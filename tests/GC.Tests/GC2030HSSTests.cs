@@ -168,6 +168,37 @@ public class GC2030HSSTests
         }
     }
 
+    // The ATF demo GC's TCD on DET5 has its pre-heater on AUX3 and its heater on AUX4: both belong
+    // to the detector, as the GC itself reports detector heaters.
+    [Fact]
+    public void TheATFDemoGCsTCDHeatersAreWrittenAsDetectorHeaters()
+    {
+        var gc = new GCZConfigData();
+        gc.CommunicationSettings.Demo.UpdateByBoolValue(true);
+        var found = AutoConfig(Device("GC", true, gc.GetXmlValue()));
+        using (var form = new Form())
+        {
+            var ui = new GC2030CombinedPostAutoConfigUI();
+            form.Controls.Add(ui);
+            form.Show();
+            ui.SetDeviceInformation(new[] { IDDefinitions.COMBINED_AUTOCONFIG_ID }, new[] { found });
+            var model = All(ui).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single(c => c.Name == "_cmbModel");
+            model.SelectedItem = model.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DataValue.ToString() == "ATF");
+
+            string[] ids, xmls;
+            ui.GetDeviceInformation(out ids, out xmls);
+            var written = new GCZConfigData();
+            written.UpdateByXML(XElement.Parse(xmls.Single()).Element("GC").Element("AutoConfigXML").Value);
+            var heaters = written.Modules.GCHeaters.GetHeaters();
+            var tcdHeater = heaters.Single(h => h.Port.GetEnumValue() == Calvetix.TalleDex.GC2Def.HeaterPort.AUX4);
+            Assert.Equal(Calvetix.TalleDex.GC2Def.HeaterType.TCD, tcdHeater.UnitType.GetEnumValue());
+            Assert.Equal(Calvetix.TalleDex.GC2Def.HeaterUseType.Det, tcdHeater.Purpose.GetEnumValue());
+            var preHeater = heaters.Single(h => h.Port.GetEnumValue() == Calvetix.TalleDex.GC2Def.HeaterPort.AUX3);
+            Assert.Equal(Calvetix.TalleDex.GC2Def.HeaterType.PRE_TCD, preHeater.UnitType.GetEnumValue());
+            Assert.Equal(Calvetix.TalleDex.GC2Def.HeaterUseType.Det, preHeater.Purpose.GetEnumValue());
+        }
+    }
+
     // Choosing the custom model opens its settings for editing; a relay chosen on the edit form
     // reaches the demo GC the screen writes.
     [Fact]

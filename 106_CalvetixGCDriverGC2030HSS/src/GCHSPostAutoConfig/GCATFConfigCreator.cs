@@ -46,10 +46,10 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 if (preColHeater != null)
                 {
                     preColHeater.UnitType.UpdateByEnum(preHeater);
-                    // The pre-column heater is registered with its port and purpose but left
-                    // switched off.
+                    // The pre-column heater is registered with its port and as a detector heater,
+                    // but left switched off.
                     preColHeater.Use.UpdateByBoolValue(false);
-                    preColHeater.Purpose.UpdateByEnum(HeaterUseType.AddHeater);
+                    preColHeater.Purpose.UpdateByEnum(HeaterUseType.Det);
 
                     preColHeater.Name.UpdateByStringValue(preColHeater.UnitType.GetDisplayValue());
                     // The detector's heater reference is named from the enum text, while the
@@ -69,9 +69,9 @@ namespace Calvetix.GCDriver.GC2030HSS.GCHSPostAutoConfig
                 {
                     dtdColHeater.UnitType.UpdateByEnum(dtdHeater);
                     dtdColHeater.Use.UpdateByBoolValue(false);
-                    // The DTD heater is given the PRECOL purpose as well, with position 4 against
-                    // 0 for the pre-column heater.
-                    dtdColHeater.Purpose.UpdateByEnum(HeaterUseType.AddHeater);
+                    // The DTD heater is a detector heater as well, with position 4 against 0 for
+                    // the pre-column heater.
+                    dtdColHeater.Purpose.UpdateByEnum(HeaterUseType.Det);
 
                     dtdColHeater.Name.UpdateByStringValue(dtdHeater.ToString());
                     dtdColHeater.Position.UpdateByIntValue(4);
