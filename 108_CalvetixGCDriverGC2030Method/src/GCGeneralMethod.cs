@@ -795,11 +795,12 @@ namespace Calvetix.GCDriver.GC2030Method
                 // Enum.Parse throws.
                 var targetDev = (ETimeProgramDevice) Enum.Parse(typeof (ETimeProgramDevice), device.ToString());
                 var filteredList = temp.Command.GetFilteredNamedValues(targetDev.ToString());
-                // The command is the first named value for that device whose text contains the
-                // function number. The function must appear in one of them.
-                var funcStr = filteredList.Where(n => n.GetValue().Contains(func.ToString())).FirstOrDefault().GetValue();
+                // The command is the named value for that device with the same function code. A
+                // row whose function this method does not offer is skipped.
+                var funcStr = filteredList.OfType<TimeProgramNamedString>().FirstOrDefault(n => n.GetCode() == func);
+                if (funcStr == null) continue;
                 var cmdValue = temp.Command.GetValue() as IValueString;
-                var cmdChanged = cmdValue.CreateChanged(funcStr);
+                var cmdChanged = cmdValue.CreateChanged(funcStr.GetValue());
 
                 var arg = line.Value;
                 var argValue = temp.Arg.GetDefault() as IValueDouble;

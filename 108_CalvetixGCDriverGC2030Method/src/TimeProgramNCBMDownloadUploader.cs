@@ -466,11 +466,15 @@ namespace Calvetix.GCDriver.GC2030Method
                 // kept as a raw enum value rather than rejected.
                 ETimeProgramDevice device = (ETimeProgramDevice)Enum.Parse(typeof(ETimeProgramDevice), deviceValue.ToString());
                 INamedString[] candidates = element.Command.GetFilteredNamedValues(device.ToString());
-                // This takes the first command whose code contains the function name. If no
-                // candidate matches, FirstOrDefault returns null and GetValue throws.
-                string valueCode = candidates.Where(n => n.GetValue().Contains(func.ToString())).FirstOrDefault().GetValue();
+                // This takes the command with the same function code. A row whose function this
+                // method does not offer is skipped.
+                TimeProgramNamedString valueCode = candidates.OfType<TimeProgramNamedString>().FirstOrDefault(n => n.GetCode() == func);
+                if (valueCode == null)
+                {
+                    continue;
+                }
                 IValueString defaultCodeValue = element.Command.GetValue() as IValueString;
-                IValueString codeValue = defaultCodeValue.CreateChanged(valueCode);
+                IValueString codeValue = defaultCodeValue.CreateChanged(valueCode.GetValue());
                 IValueDouble defaultArg = element.Arg.GetDefault() as IValueDouble;
                 IValueDouble argValue = defaultArg.CreateChanged(converter.ToDouble(arg));
 
