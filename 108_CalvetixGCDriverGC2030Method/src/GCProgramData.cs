@@ -292,10 +292,10 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <returns>ВUГtГBБ[ГhГIГuГWГFГNГg</returns>
         public virtual IIDData CreateChanged(IValueAbstruct value)
         {
-            // The copy receives the same initial value object, not a copy of it, so Update on the
-            // copy writes its first row into that shared initial value.
+            // The copy receives its own copy of the initial value, so Update on the copy writes its
+            // first row there and not into this program's initial value.
             var cp = new GCProgramData<T>(this.GetID(), this.GetDisplayName(), _pgmData.EntryMetaData, _condition,
-                this.IsAvailable(), this.IsReadonly(), _validator, this._initialValueData, _pgmData.ToArray<IIDData>());
+                this.IsAvailable(), this.IsReadonly(), _validator, this._initialValueData.CreateChanged(this._initialValueData.GetValue()), _pgmData.ToArray<IIDData>());
             cp.Update(value);
             return cp;
         }

@@ -36,7 +36,7 @@ namespace Calvetix.GCDriver.GC2030Method
         {
             // Built with no entries so that the rows come only from the parsed value given to
             // Update.
-            GCProgramDataOven<T> newData = new GCProgramDataOven<T>(this.GetID(), this.GetDisplayName(), this.EntryMetaData, this.IsAvailable(), this.IsReadonly(), _validator, _initialValueData, new IIDData[] { });
+            GCProgramDataOven<T> newData = new GCProgramDataOven<T>(this.GetID(), this.GetDisplayName(), this.EntryMetaData, this.IsAvailable(), this.IsReadonly(), _validator, _initialValueData.CreateChanged(_initialValueData.GetValue()), new IIDData[] { });
             newData.Update(value);
 
             return newData;

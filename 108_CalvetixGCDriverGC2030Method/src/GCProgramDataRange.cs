@@ -47,10 +47,10 @@ namespace Calvetix.GCDriver.GC2030Method
         public override IIDData CreateChanged(IValueAbstruct value)
         {
             // The copy is built without entries and gets its rows only through Update, so it keeps
-            // the metadata, condition, validator and initial value but not the old rows.
+            // the metadata, condition, validator and a copy of the initial value but not the old rows.
             var changed = new GCProgramDataRange<T>(GetID(), GetDisplayName(),
                 this.EntryMetaData,
-                this._condition, IsAvailable(), IsReadonly(), this._validator, this._initialValueData);
+                this._condition, IsAvailable(), IsReadonly(), this._validator, this._initialValueData.CreateChanged(this._initialValueData.GetValue()));
             changed.Update(value);
             return changed;
         }

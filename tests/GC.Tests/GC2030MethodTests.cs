@@ -241,6 +241,21 @@ public class GC2030MethodTests
         Assert.True(method.GetVialInfo(ELineNo.Line2).Validate("999", out error));
     }
 
+    [Fact]
+    public void AChangedCopyOfAnOvenProgramLeavesTheMethodItCameFromAlone()
+    {
+        var method = new GCZMethodData(Configured());
+        method.OvenMethod.Temp.UpdateByDoubleValue(50);
+        var other = new GCZMethodData(Configured());
+        other.OvenMethod.Temp.UpdateByDoubleValue(120);
+
+        var rows = method.OvenMethod.TempProgram.Elements;
+        var copy = rows.CreateChanged(other.OvenMethod.TempProgram.Elements.GetValue());
+
+        Assert.True(copy.GetValue().AreSame(other.OvenMethod.TempProgram.Elements.GetValue()));
+        Assert.Equal(50, method.OvenMethod.Temp.GetDoubleValue());
+    }
+
     // ---- reading method XML ----
 
     [Fact]
