@@ -378,9 +378,8 @@ namespace Calvetix.GCDriver.GC2030Status
 		/// </summary>
 		public EExtStatusType GetStatusType()
 		{
-			// This mapping differs from GetDisplayStatusType. Run and Prerun count as RunningCorrectly here
-			// but fall to NotReady for display, while Power_Off and ReadyStandby fall to NotReadyOrProcessing here but
-			// show as NoStatus and Ready.
+			// This mapping differs from GetDisplayStatusType: Power_Off and ReadyStandby fall to
+			// NotReadyOrProcessing here but show as NoStatus and Ready.
 			EGCUCStatus statusEnum = this.SystemStatus.GetEnumValue();
 			if ( statusEnum == EGCUCStatus.NotConnected )
 				return EExtStatusType.NoStatusOrNotConnected;
@@ -406,11 +405,12 @@ namespace Calvetix.GCDriver.GC2030Status
 				return EExtStatusTypeDisplay.NoStatus;
 			if (statusEnum == EGCUCStatus.Ready || statusEnum == EGCUCStatus.ReadyStandby)
 				return EExtStatusTypeDisplay.Ready;
-			if (statusEnum == EGCUCStatus.Acquire || statusEnum == EGCUCStatus.PreviewRun)
+			if (statusEnum == EGCUCStatus.Run || statusEnum == EGCUCStatus.Acquire
+				|| statusEnum == EGCUCStatus.PreviewRun || statusEnum == EGCUCStatus.Prerun)
 				return EExtStatusTypeDisplay.Running;
 			if (statusEnum == EGCUCStatus.GCError || statusEnum == EGCUCStatus.AOCError)
 				return EExtStatusTypeDisplay.Error;
-			// Every status not listed, including Run and Prerun, is shown as NotReady.
+			// Every status not listed is shown as NotReady.
 			return EExtStatusTypeDisplay.NotReady;
 		}
 	}

@@ -207,6 +207,19 @@ public class GC2030StatusTests
     }
 
     [Fact]
+    public void ARunningGCIsShownAsRunningInTheStatusSummary()
+    {
+        GCZStatusData status = StatusFor(Configured(Det_ID.FID, FlowUnitType.DAPC_FID, InjNo.Inj1));
+        foreach (var running in new[] { EGCUCStatus.Run, EGCUCStatus.Prerun, EGCUCStatus.Acquire })
+        {
+            status.SystemStatus.SystemStatus.UpdateByEnum(running);
+            IExtensionStatusSummary summary = status.SystemStatus.CreatePlugInStatus();
+            Assert.Equal(EExtStatusType.RunningCorrectly, summary.GetStatusType());
+            Assert.Equal(EExtStatusTypeDisplay.Running, summary.GetStatusDisplayType());
+        }
+    }
+
+    [Fact]
     public void DetectorReadingsFollowTheDetectorType()
     {
         DetStatus fid = StatusFor(Configured(Det_ID.FID, FlowUnitType.DAPC_FID, InjNo.Inj1)).DetsStatus.Det1Status;
