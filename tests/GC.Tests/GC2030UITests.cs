@@ -136,6 +136,28 @@ public class GC2030UITests
         }
     }
 
+    // A heart-cut AFT on a line with no injector of its own (the injector joined straight to the
+    // column oven) has no injector method: its page still opens.
+    [Fact]
+    public void HeartCutPageOpensOnALineWithoutInjector()
+    {
+        var config = new GCZConfigData();
+        config.Modules.GCAFTs.AFT1.UnitType.UpdateByEnum(AFTType.HeartCut);
+        config.Modules.GCAFTs.AFT1.LineNo.UpdateByEnum(ELineNo.Line1);
+        var method = new GCZMethodData(config);
+        using (var form = new Form())
+        {
+            var ui = new GC2030MethodUI();
+            ui.SetMethodSettings(method.GetXmlValue());
+            ui.SetConfigSettings(config.GetXmlValue());
+            form.Controls.Add(ui);
+            form.Show();
+            Application.DoEvents();
+
+            Assert.Single(All<Calvetix.GCDriver.GC2030UI.Method.AftHeartCutUIContents>(ui));
+        }
+    }
+
     [Fact]
     public void StatusTilesShowTheStatusAndThePowerButtonSendsItsCommand()
     {

@@ -556,8 +556,8 @@ namespace Calvetix.GCDriver.GC2030UI.Method
         this._initialized = true;
       }
 
-      // リストア用項目を調べる
-      IViewModel model = this._service.Find(this.InjMethodInfo.CarrierGas.FlowCtrlMode.GetID(), MethodViewModelStruct);
+      // リストア用項目を調べる（INJ-OCI直結の場合InjMethodInfoはnullなので、モードはFlowのまま）
+      IViewModel model = (null != this.InjMethodInfo) ? this._service.Find(this.InjMethodInfo.CarrierGas.FlowCtrlMode.GetID(), MethodViewModelStruct) : null;
       if (null != model)
       {
         // 注入装置CF制御モード
