@@ -191,6 +191,30 @@ public class GC2030UITests
         }
     }
 
+    // The injector tile shows the view of its frame's size, small at first, as the detector
+    // tile does.
+    [Fact]
+    public void InjectorTileShowsTheViewOfTheFrameSize()
+    {
+        var status = new GCZStatusData(ConfigWithInjector("FrontInlet"));
+        using (var form = new Form())
+        {
+            var ui = new GC2030StatusUI();
+            ui.SetSystemCheckUIFactory(new SystemCheckFactory());
+            ui.SetDeviceStatus(status.GetXmlValue());
+            form.Controls.Add(ui);
+            form.Show();
+            Application.DoEvents();
+
+            var tile = All<Calvetix.GCDriver.GC2030UI.Status.InjTile>(ui).Single();
+            Assert.IsType<Calvetix.GCDriver.GC2030UI.Status.Inj.S_InjNormalStatusUI>(All<Calvetix.GCDriver.GC2030UI.Status.Inj.InjStatusUIBase>(tile).Single(v => v.Visible));
+
+            // The frame's choice when the user switches to large details.
+            tile.SelectUI(Calvetix.GCUCDriverUI.EUIContentsMode.Detail, Calvetix.GCUCDriverUI.EUISizeMode.Large);
+            Assert.IsType<Calvetix.GCDriver.GC2030UI.Status.Inj.L_InjAdvanceStatusUI>(All<Calvetix.GCDriver.GC2030UI.Status.Inj.InjStatusUIBase>(tile).Single(v => v.Visible));
+        }
+    }
+
     private static Control SystemButton(Control ui, string command)
     {
         return All<Calvetix.GCDriver.GC2030UI.Status.UIControl.StatusControlledCMDButton>(ui).Single(b => b.ID_CMD_Set == command);

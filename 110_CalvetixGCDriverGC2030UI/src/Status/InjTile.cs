@@ -49,18 +49,18 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 			string lineNoString = config.LineNo.GetID();
 
 			Dictionary<EUISizeMode, InjStatusUIBase> injAdvanceUIDic = new Dictionary<EUISizeMode, InjStatusUIBase>();
-			injAdvanceUIDic.Add(EUISizeMode.Small, new L_InjAdvanceStatusUI(refStatusData, status, config, configViewModel, injName));
-			injAdvanceUIDic.Add(EUISizeMode.Large, new S_InjAdvanceStatusUI(refStatusData, status, config, configViewModel, injName));
+			injAdvanceUIDic.Add(EUISizeMode.Large, new L_InjAdvanceStatusUI(refStatusData, status, config, configViewModel, injName));
+			injAdvanceUIDic.Add(EUISizeMode.Small, new S_InjAdvanceStatusUI(refStatusData, status, config, configViewModel, injName));
 			_dicStatusUI.Add(EUIContentsMode.Detail, injAdvanceUIDic);
 
 			Dictionary<EUISizeMode, InjStatusUIBase> injNormalUIDic = new Dictionary<EUISizeMode, InjStatusUIBase>();
-			injNormalUIDic.Add(EUISizeMode.Small, new L_InjNormalStatusUI(refStatusData, status, config, configViewModel, injName));
-			injNormalUIDic.Add(EUISizeMode.Large, new S_InjNormalStatusUI(refStatusData, status, config, configViewModel, injName));
+			injNormalUIDic.Add(EUISizeMode.Large, new L_InjNormalStatusUI(refStatusData, status, config, configViewModel, injName));
+			injNormalUIDic.Add(EUISizeMode.Small, new S_InjNormalStatusUI(refStatusData, status, config, configViewModel, injName));
 			_dicStatusUI.Add(EUIContentsMode.Normal, injNormalUIDic);
 
 			Dictionary<EUISizeMode, InjStatusUIBase> injSimpleUIDic = new Dictionary<EUISizeMode, InjStatusUIBase>();
-			injSimpleUIDic.Add(EUISizeMode.Small, new L_InjSimpleStatusUI(refStatusData, status, config, configViewModel, injName));
-			injSimpleUIDic.Add(EUISizeMode.Large, new S_InjSimpleStatusUI(refStatusData, status, config, configViewModel, injName));
+			injSimpleUIDic.Add(EUISizeMode.Large, new L_InjSimpleStatusUI(refStatusData, status, config, configViewModel, injName));
+			injSimpleUIDic.Add(EUISizeMode.Small, new S_InjSimpleStatusUI(refStatusData, status, config, configViewModel, injName));
 			_dicStatusUI.Add(EUIContentsMode.Abstruct, injSimpleUIDic);
 
 			// Flattens the mode/size table so each view gets the same setup.
@@ -85,7 +85,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 
 		/// <summary>
 		/// Every view is refreshed, hidden or not, so a later SelectUI shows current data.
-		/// Afterwards the tile always falls back to normal mode, big size, discarding any earlier
+		/// Afterwards the tile always falls back to normal mode, small size, discarding any earlier
 		/// SelectUI choice.
 		/// </summary>
 		public void UpdateUI(IViewModelStruct viewModel, List<IDirectControlViewModel> commandViewModel)
@@ -106,7 +106,7 @@ namespace Calvetix.GCDriver.GC2030UI.Status
 			{
 				one.Visible = false;
 			});
-			_dicStatusUI[EUIContentsMode.Normal][EUISizeMode.Large].Visible = true;
+			_dicStatusUI[EUIContentsMode.Normal][EUISizeMode.Small].Visible = true;
 		}
 
 		public string GetID()
