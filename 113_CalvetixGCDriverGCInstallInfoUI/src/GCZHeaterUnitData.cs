@@ -123,6 +123,7 @@ namespace Calvetix.GCDriver.GCInstallInfoUI {
           res = false;
           break;
         case HeaterType.SPL: //Inj
+        case HeaterType.DINJ: //Inj
         case HeaterType.SINJ: //Inj
         case HeaterType.WBI: //Inj
         case HeaterType.OCI: //Inj

@@ -465,4 +465,14 @@ public class GCInstallInfoUITests
             Assert.True(((UltraComboEditor)Rows(Page(form, "GCZDetectorControl"))[0][1]).ReadOnly);
         }
     }
+
+    [Fact]
+    public void AnInjectorHeaterIsNoDetectorHeater()
+    {
+        var data = CreateData();
+        Heater(data, HeaterPort.INJ2).HeaterType = HeaterType.DINJ;
+        data.DetectorList[0].HeaterPort = HeaterPort.INJ2;
+        data.UpdateDetectorList();
+        Assert.Equal(HeaterPort.None, data.DetectorList[0].HeaterPort);
+    }
 }
