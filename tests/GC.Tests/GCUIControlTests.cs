@@ -885,4 +885,17 @@ public class GCUIControlTests : IDisposable
             Assert.Same(off, ((Infragistics.Win.Misc.UltraButton)All(consumables).OfType<Button>().Single()).Appearance.ImageBackground);
         }
     }
+
+    [Fact]
+    public void AFrameGivenAStateInDetailTakesTheDetailSize()
+    {
+        var state = new ModulesFrameViewState(Table("Injs", "Injector", "Inj1")) { ContentsMode = EUIContentsMode.Detail };
+        var frame = new ModulesFrameView();
+        using (Form form = Open(frame))
+        {
+            frame.SetViewData(state, new List<IModuleTileView> { Tile("Inj1", 250) });
+            Assert.Equal(new System.Drawing.Size(445, 170), frame.Size);
+            Assert.Equal(new System.Drawing.Size(445, 151), Named<Control>(frame, "_pnlStatusUIArea").Size);
+        }
+    }
 }

@@ -50,9 +50,9 @@ namespace Calvetix.GCDriver.GCUIControl.TileStatusUI
             this._state = state;
 
             this._size = this._state.SizeMode;
+            this._contents = this._state.ContentsMode;
             this.ResizeUI();
 
-            this._contents = this._state.ContentsMode;
             this._moduleID = this._state.ModuleID;
 
             // Cleared first because binding the same property twice makes WinForms throw on a
