@@ -313,11 +313,13 @@ namespace Calvetix.ChromeleonLCDriver.CBM20A.Property
                 //デバイス構成が変わった場合
                 IDisposable ic = ucUnifiedControlIFBase as IDisposable;
                 // A changed configuration disposes the cached object and builds a new one, since
-                // settings are applied only once per object here.
+                // settings are applied only once per object here; every other device order is applied to
+                // the new object again when it is next created.
                 if (null != ic) { ic.Dispose(); }
                 ucUnifiedControlIFBase = creator.CreateUnifiedControlIF(config.ModuleID) as IUCUnifiedControlIFBase;
                 ucUnifiedControlIFBase.SetConfigSettings(config.DeviceOrder, config.CBMConfiguration);
                 _unifiedControlIFTable[module.UnifiedControlIF.ClassName] = ucUnifiedControlIFBase;
+                _configurationMap.Clear();
                 _configurationMap[config.DeviceOrder] = config.CBMConfiguration;
             }
 

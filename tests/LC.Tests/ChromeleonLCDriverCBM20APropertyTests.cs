@@ -12,6 +12,7 @@ using Calvetix.ChromeleonLCDriver.DataConverter;
 using Calvetix.ChromeleonLCDriver.DataValidator;
 using Calvetix.ChromeleonLCDriver.DeviceControl;
 using Calvetix.ChromeleonLCDriver.Infrastructure;
+using Calvetix.ChromeleonLCDriver.InstrumentDomain;
 using Calvetix.ChromeleonLCDriver.MethodOperator;
 using Calvetix.UniversalControl.KeyValueIdentificationInterfaces;
 using Dionex.Chromeleon.Hosting;
@@ -308,5 +309,45 @@ public class ChromeleonLCDriverCBM20APropertyTests : IDisposable
         Assert.Equal(wavelength, PropertyHelpFactory.CreateHelpText("PDA", "Analog2.Wavelength"));
         Assert.False(string.IsNullOrEmpty(PropertyHelpFactory.CreateHelpText("AD", "SamplingRate")));
         Assert.True(string.IsNullOrEmpty(PropertyHelpFactory.CreateHelpText("OVEN", "NoSuchProperty")));
+    }
+
+    [Fact]
+    public void AChangedConfigurationSetsUpEveryDeviceOfTheSharedUnifiedControlAgain()
+    {
+        string key = "T074_" + Guid.NewGuid().ToString("N");
+        string info = Path.Combine(Path.GetDirectoryName(typeof(UCCreator).Assembly.Location), key + "_PackageInfo.xml");
+        File.WriteAllText(info, "<PackageInfo><PackageDefinition>LC.Tests.dll</PackageDefinition><Path>" +
+            Path.GetDirectoryName(new Uri(typeof(ChromeleonLCDriverCBM20APropertyTests).Assembly.CodeBase).LocalPath) + "</Path></PackageInfo>");
+        string previous = LCInfrastructureTestPackage.Xml;
+        string unified = "<UnifiedControlIF><RelativeAssemblyPath>LC.Tests.dll</RelativeAssemblyPath><ClassName>LCDeviceControlModules.Unified</ClassName></UnifiedControlIF>";
+        LCInfrastructureTestPackage.Xml = "<PackageDefinition><NameResource>T074</NameResource><Order>1</Order>" +
+            "<ModuleCategory><ID>DET1</ID><NameResource>DET1</NameResource>" + unified + "</ModuleCategory>" +
+            "<ModuleCategory><ID>DET2</ID><NameResource>DET2</NameResource>" + unified + "</ModuleCategory></PackageDefinition>";
+        try
+        {
+            Assert.NotNull(PackageDefinitionFactory.GetPackage(key));
+        }
+        finally
+        {
+            LCInfrastructureTestPackage.Xml = previous;
+            File.Delete(info);
+        }
+
+        var host = new DDKHost("CBM" + Guid.NewGuid().ToString("N"));
+        var factory = new PropertyFactory(key, new DefaultPropertyUpdator(), new DefaultEnumValueTableFactory(), new Dictionary<PropertyCategory, string>());
+        var first = new DeviceSettings("First", "DET1", "DET1", "DET1", "<Config>" + key + "A</Config>", new List<SignalSettings>(), null, 1);
+        var second = new DeviceSettings("Second", "DET2", "DET2", "DET2", "<Config>" + key + "B</Config>", new List<SignalSettings>(), null, 2);
+        var device = ((Dionex.Chromeleon.DDK.IDDK)host).CreateDevice("CBM20A", "CBM20A");
+        var logger = new DriverLogger(this, host.InstrumentName);
+
+        factory.Create(host, device, null, first, new List<ICMChannel>(), logger);
+        factory.Create(host, device, null, second, new List<ICMChannel>(), logger);
+        // the first device comes back with a changed configuration, then the second as it was
+        first.CBMConfiguration = "<Config>" + key + "C</Config>";
+        factory.Create(host, device, null, first, new List<ICMChannel>(), logger);
+        factory.Create(host, device, null, second, new List<ICMChannel>(), logger);
+
+        var renewed = LCDeviceControlModules.Unified.Created.Single(one => one.Calls.Contains("SetConfigSettings|1|<Config>" + key + "C</Config>"));
+        Assert.Contains("SetConfigSettings|2|<Config>" + key + "B</Config>", renewed.Calls);
     }
 }
