@@ -71,9 +71,9 @@ namespace Calvetix.GCDriver.GC2030Method
         /// <returns>変更したIIDデータ</returns>
         public override IIDData CreateChanged(IValueAbstruct value)
         {
-            // The copy is built from the same availability flag and initial value, so the changed
-            // instance gets freshly built elements before the new value is applied.
-            HeaterTempProgram done = new HeaterTempProgram(this.IsAvailable(), this._initialValue);
+            // The copy is built from the same availability flag and a copy of the initial value, so
+            // the changed instance gets freshly built elements before the new value is applied.
+            HeaterTempProgram done = new HeaterTempProgram(this.IsAvailable(), this._initialValue.CreateChanged(this._initialValue.GetValue()));
             done.Update(value);
 
             return done;

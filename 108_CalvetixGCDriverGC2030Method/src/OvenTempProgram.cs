@@ -42,11 +42,11 @@ namespace Calvetix.GCDriver.GC2030Method
 
         /// <summary>
         /// A changed copy is rebuilt from the same four constructor inputs, so Initialize runs
-        /// again with the same CRG, column limits and initial value.
+        /// again with the same CRG and column limits and a copy of the initial value.
         /// </summary>
         public override IIDData CreateChanged(IValueAbstruct value)
         {
-            return this.CreateChangedWithParams(value, this._crgConfig, this._useCRGID, this._columnMaxTempList, this._initialValue);
+            return this.CreateChangedWithParams(value, this._crgConfig, this._useCRGID, this._columnMaxTempList, this._initialValue.CreateChanged(this._initialValue.GetValue()));
         }
 
         # region Initialize Part

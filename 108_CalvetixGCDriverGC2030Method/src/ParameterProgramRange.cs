@@ -64,7 +64,7 @@ namespace Calvetix.GCDriver.GC2030Method
         /// </summary>
         public override IIDData CreateChanged(IValueAbstruct value)
         {
-            ParameterProgramRange<T> newIDData = new ParameterProgramRange<T>(GetID(), GetDisplayName(), IsAvailable(), _defaultElement, GetCondition(), _initialValue, _flowCtrlMode, _enableValue);
+            ParameterProgramRange<T> newIDData = new ParameterProgramRange<T>(GetID(), GetDisplayName(), IsAvailable(), _defaultElement, GetCondition(), _initialValue.CreateChanged(_initialValue.GetValue()), _flowCtrlMode, _enableValue);
             newIDData.Update(value);
             return newIDData;
         }

@@ -359,7 +359,7 @@ namespace Calvetix.GCDriver.GC2030Method
             // All constructor inputs, including flow control mode and enable value, are passed
             // again so the copy totals its time the same way; the new value is applied after
             // construction.
-            ParameterProgram<T> ret = new ParameterProgram<T>(GetID(), GetDisplayName(), IsAvailable(), _defaultElement, GetCondition(), _initialValue, _flowCtrlMode, _enableValue);
+            ParameterProgram<T> ret = new ParameterProgram<T>(GetID(), GetDisplayName(), IsAvailable(), _defaultElement, GetCondition(), _initialValue.CreateChanged(_initialValue.GetValue()), _flowCtrlMode, _enableValue);
             ret.Update(value);
             return ret;
         }

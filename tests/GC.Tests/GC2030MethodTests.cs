@@ -254,6 +254,8 @@ public class GC2030MethodTests
 
         Assert.True(copy.GetValue().AreSame(other.OvenMethod.TempProgram.Elements.GetValue()));
         Assert.Equal(50, method.OvenMethod.Temp.GetDoubleValue());
+        method.OvenMethod.TempProgram.CreateChanged(other.OvenMethod.TempProgram.GetValue());
+        Assert.Equal(50, method.OvenMethod.Temp.GetDoubleValue());
     }
 
     // ---- reading method XML ----
