@@ -77,6 +77,24 @@ public class GC2030HSSTests
     }
 
     [Fact]
+    public void ReadingAnEditedConfigurationLeavesTheCurrentSamplerAsItWas()
+    {
+        var gc = new GCZConfigData();
+        gc.Modules.GCAutoSamplers.ExtHSS.ExtensionID.UpdateByEnum(EDllID.HS20);
+        var hs20 = new HS20ConfigData(true);
+        hs20.UnitID.UpdateByStringValue("HS20-A");
+        var data = new CombinedConfigData(EDllID.GCZ, gc, hs20, true);
+        string before = data.GetHSSConfigXML();
+
+        var edited = new HS20ConfigData(true);
+        edited.UnitID.UpdateByStringValue("HS20-B");
+        var back = (CombinedConfigData)data.CreateChanged(new CombinedConfigData(EDllID.GCZ, gc, edited, true).GetXml());
+
+        Assert.Equal(edited.GetXmlValue(), back.GetHSSConfigXML());
+        Assert.Equal(before, data.GetHSSConfigXML());
+    }
+
+    [Fact]
     public void PostAutoConfigurationFindsTheSamplerAndPutsItOnLine1()
     {
         var detected = new HS20ConfigData(true);
@@ -147,6 +165,37 @@ public class GC2030HSSTests
             // the first model (AF): an AOC-20i on line 1, and with a sampler three auxiliary APCs on slot 3
             Assert.Equal(ELineNo.Line1, written.Modules.GCAutoSamplers.AOC20is.LineNo.GetEnumValue());
             Assert.Equal(Calvetix.TalleDex.GC2Def.FlowUnitType.AUX_APC3, written.GCConfig.FlowControllers.FlowController3.UnitType.GetEnumValue());
+        }
+    }
+
+    // The ATF demo GC's TCD on DET5 has its pre-heater on AUX3 and its heater on AUX4: both belong
+    // to the detector, as the GC itself reports detector heaters.
+    [Fact]
+    public void TheATFDemoGCsTCDHeatersAreWrittenAsDetectorHeaters()
+    {
+        var gc = new GCZConfigData();
+        gc.CommunicationSettings.Demo.UpdateByBoolValue(true);
+        var found = AutoConfig(Device("GC", true, gc.GetXmlValue()));
+        using (var form = new Form())
+        {
+            var ui = new GC2030CombinedPostAutoConfigUI();
+            form.Controls.Add(ui);
+            form.Show();
+            ui.SetDeviceInformation(new[] { IDDefinitions.COMBINED_AUTOCONFIG_ID }, new[] { found });
+            var model = All(ui).OfType<Infragistics.Win.UltraWinEditors.UltraComboEditor>().Single(c => c.Name == "_cmbModel");
+            model.SelectedItem = model.Items.Cast<Infragistics.Win.ValueListItem>().Single(i => i.DataValue.ToString() == "ATF");
+
+            string[] ids, xmls;
+            ui.GetDeviceInformation(out ids, out xmls);
+            var written = new GCZConfigData();
+            written.UpdateByXML(XElement.Parse(xmls.Single()).Element("GC").Element("AutoConfigXML").Value);
+            var heaters = written.Modules.GCHeaters.GetHeaters();
+            var tcdHeater = heaters.Single(h => h.Port.GetEnumValue() == Calvetix.TalleDex.GC2Def.HeaterPort.AUX4);
+            Assert.Equal(Calvetix.TalleDex.GC2Def.HeaterType.TCD, tcdHeater.UnitType.GetEnumValue());
+            Assert.Equal(Calvetix.TalleDex.GC2Def.HeaterUseType.Det, tcdHeater.Purpose.GetEnumValue());
+            var preHeater = heaters.Single(h => h.Port.GetEnumValue() == Calvetix.TalleDex.GC2Def.HeaterPort.AUX3);
+            Assert.Equal(Calvetix.TalleDex.GC2Def.HeaterType.PRE_TCD, preHeater.UnitType.GetEnumValue());
+            Assert.Equal(Calvetix.TalleDex.GC2Def.HeaterUseType.Det, preHeater.Purpose.GetEnumValue());
         }
     }
 

@@ -136,6 +136,28 @@ public class GC2030UITests
         }
     }
 
+    // A heart-cut AFT on a line with no injector of its own (the injector joined straight to the
+    // column oven) has no injector method: its page still opens.
+    [Fact]
+    public void HeartCutPageOpensOnALineWithoutInjector()
+    {
+        var config = new GCZConfigData();
+        config.Modules.GCAFTs.AFT1.UnitType.UpdateByEnum(AFTType.HeartCut);
+        config.Modules.GCAFTs.AFT1.LineNo.UpdateByEnum(ELineNo.Line1);
+        var method = new GCZMethodData(config);
+        using (var form = new Form())
+        {
+            var ui = new GC2030MethodUI();
+            ui.SetMethodSettings(method.GetXmlValue());
+            ui.SetConfigSettings(config.GetXmlValue());
+            form.Controls.Add(ui);
+            form.Show();
+            Application.DoEvents();
+
+            Assert.Single(All<Calvetix.GCDriver.GC2030UI.Method.AftHeartCutUIContents>(ui));
+        }
+    }
+
     [Fact]
     public void StatusTilesShowTheStatusAndThePowerButtonSendsItsCommand()
     {
@@ -166,6 +188,30 @@ public class GC2030UITests
 
             Assert.Single(sent);
             Assert.Contains("PowerOn", sent[0]);
+        }
+    }
+
+    // The injector tile shows the view of its frame's size, small at first, as the detector
+    // tile does.
+    [Fact]
+    public void InjectorTileShowsTheViewOfTheFrameSize()
+    {
+        var status = new GCZStatusData(ConfigWithInjector("FrontInlet"));
+        using (var form = new Form())
+        {
+            var ui = new GC2030StatusUI();
+            ui.SetSystemCheckUIFactory(new SystemCheckFactory());
+            ui.SetDeviceStatus(status.GetXmlValue());
+            form.Controls.Add(ui);
+            form.Show();
+            Application.DoEvents();
+
+            var tile = All<Calvetix.GCDriver.GC2030UI.Status.InjTile>(ui).Single();
+            Assert.IsType<Calvetix.GCDriver.GC2030UI.Status.Inj.S_InjNormalStatusUI>(All<Calvetix.GCDriver.GC2030UI.Status.Inj.InjStatusUIBase>(tile).Single(v => v.Visible));
+
+            // The frame's choice when the user switches to large details.
+            tile.SelectUI(Calvetix.GCUCDriverUI.EUIContentsMode.Detail, Calvetix.GCUCDriverUI.EUISizeMode.Large);
+            Assert.IsType<Calvetix.GCDriver.GC2030UI.Status.Inj.L_InjAdvanceStatusUI>(All<Calvetix.GCDriver.GC2030UI.Status.Inj.InjStatusUIBase>(tile).Single(v => v.Visible));
         }
     }
 
