@@ -135,18 +135,24 @@ public class ChromeleonLCDriverCBM20APropertyTests : IDisposable
     // The package as 011 installs it for the CBM20A family: the system controller and an oven.
     public ChromeleonLCDriverCBM20APropertyTests()
     {
-        string info = Path.Combine(Path.GetDirectoryName(typeof(UCCreator).Assembly.Location), _key + "_PackageInfo.xml");
+        LCCBM20APropertyModules.OvenControl.All.Clear();
+        Register(_key, "<PackageDefinition><NameResource>CBM20A</NameResource><Order>1</Order>" +
+            Module("SYSCON", "LCCMDriverModules.StatusControl", "LCCMDriverModules.MethodProcess") +
+            Module("OVEN", "LCCBM20APropertyModules.OvenControl", "LCCBM20APropertyModules.OvenProcess") + "</PackageDefinition>");
+    }
+
+    // Installs a package definition under the key beside the infrastructure assembly and reads it once.
+    private void Register(string key, string definition)
+    {
+        string info = Path.Combine(Path.GetDirectoryName(typeof(UCCreator).Assembly.Location), key + "_PackageInfo.xml");
         File.WriteAllText(info, "<PackageInfo><PackageDefinition>LC.Tests.dll</PackageDefinition><Path>" +
             Path.GetDirectoryName(new Uri(typeof(ChromeleonLCDriverCBM20APropertyTests).Assembly.CodeBase).LocalPath) + "</Path></PackageInfo>");
         _files.Add(info);
-        LCCBM20APropertyModules.OvenControl.All.Clear();
         string previous = LCInfrastructureTestPackage.Xml;
-        LCInfrastructureTestPackage.Xml = "<PackageDefinition><NameResource>CBM20A</NameResource><Order>1</Order>" +
-            Module("SYSCON", "LCCMDriverModules.StatusControl", "LCCMDriverModules.MethodProcess") +
-            Module("OVEN", "LCCBM20APropertyModules.OvenControl", "LCCBM20APropertyModules.OvenProcess") + "</PackageDefinition>";
+        LCInfrastructureTestPackage.Xml = definition;
         try
         {
-            Assert.NotNull(PackageDefinitionFactory.GetPackage(_key));
+            Assert.NotNull(PackageDefinitionFactory.GetPackage(key));
         }
         finally
         {
@@ -315,23 +321,10 @@ public class ChromeleonLCDriverCBM20APropertyTests : IDisposable
     public void AChangedConfigurationSetsUpEveryDeviceOfTheSharedUnifiedControlAgain()
     {
         string key = "T074_" + Guid.NewGuid().ToString("N");
-        string info = Path.Combine(Path.GetDirectoryName(typeof(UCCreator).Assembly.Location), key + "_PackageInfo.xml");
-        File.WriteAllText(info, "<PackageInfo><PackageDefinition>LC.Tests.dll</PackageDefinition><Path>" +
-            Path.GetDirectoryName(new Uri(typeof(ChromeleonLCDriverCBM20APropertyTests).Assembly.CodeBase).LocalPath) + "</Path></PackageInfo>");
-        string previous = LCInfrastructureTestPackage.Xml;
-        string unified = "<UnifiedControlIF><RelativeAssemblyPath>LC.Tests.dll</RelativeAssemblyPath><ClassName>LCDeviceControlModules.Unified</ClassName></UnifiedControlIF>";
-        LCInfrastructureTestPackage.Xml = "<PackageDefinition><NameResource>T074</NameResource><Order>1</Order>" +
+        string unified = Component("UnifiedControlIF", "LCDeviceControlModules.Unified");
+        Register(key, "<PackageDefinition><NameResource>T074</NameResource><Order>1</Order>" +
             "<ModuleCategory><ID>DET1</ID><NameResource>DET1</NameResource>" + unified + "</ModuleCategory>" +
-            "<ModuleCategory><ID>DET2</ID><NameResource>DET2</NameResource>" + unified + "</ModuleCategory></PackageDefinition>";
-        try
-        {
-            Assert.NotNull(PackageDefinitionFactory.GetPackage(key));
-        }
-        finally
-        {
-            LCInfrastructureTestPackage.Xml = previous;
-            File.Delete(info);
-        }
+            "<ModuleCategory><ID>DET2</ID><NameResource>DET2</NameResource>" + unified + "</ModuleCategory></PackageDefinition>");
 
         var host = new DDKHost("CBM" + Guid.NewGuid().ToString("N"));
         var factory = new PropertyFactory(key, new DefaultPropertyUpdator(), new DefaultEnumValueTableFactory(), new Dictionary<PropertyCategory, string>());
