@@ -57,11 +57,6 @@ namespace Calvetix.GCDriver.HS10
             _pnlLine.Left = (Width / 2) - (_pnlLine.Width / 2);
             _pnlLine.Height = Height - 10;
 
-            // Depends on the divider's Left being set first. Pressure sits right of the divider,
-            // under the valve button.
-            _pressure.Top = _valveSettingsButton.Bottom;
-            _pressure.Left = _pnlLine.Right;
-
             _pnlLine.Visible = (contentsMode == EUIContentsMode.Detail);
             _pressure.Visible = _pressure.IsValid() && (contentsMode == EUIContentsMode.Detail);
             _ovenOn.Visible = (contentsMode != EUIContentsMode.Abstruct);
@@ -72,6 +67,10 @@ namespace Calvetix.GCDriver.HS10
             _ovenOn.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(_originalLocation_OvenOn) : _originalLocation_OvenOn;
             _consumablesButton.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(_originalLocation_Consumabls) : _originalLocation_Consumabls;
             _valveSettingsButton.Location = (sizeMode == EUISizeMode.Large) ? _converter.GetEnlargedLocation(_originalLocation_Valve) : _originalLocation_Valve;
+            // Depends on the divider's Left and the valve button's location being set first.
+            // Pressure sits right of the divider, under the valve button.
+            _pressure.Top = _valveSettingsButton.Bottom;
+            _pressure.Left = _pnlLine.Right;
             // Only Normal keeps the designer tray position. Other modes align the tray with
             // the oven button row.
             var buffer = (contentsMode == EUIContentsMode.Normal) ? _originalLocation_Tray : _originalDetailLocation_Tray;

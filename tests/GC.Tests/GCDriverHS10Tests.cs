@@ -373,6 +373,21 @@ public class GCDriverHS10Tests : IDisposable
     }
 
     [Fact]
+    public void ThePressureIndicatorStaysUnderTheValveButtonWhenTheStatusScreenChangesSize()
+    {
+        using (var contents = new HS10StatusUIContents())
+        {
+            Control valve = contents.Controls.Find("_valveSettingsButton", true).Single();
+            Control pressure = contents.Controls.Find("_pressure", true).Single();
+            foreach (var size in new[] { Calvetix.GCUCDriverUI.EUISizeMode.Large, Calvetix.GCUCDriverUI.EUISizeMode.Small })
+            {
+                contents.SetUIMode(Calvetix.GCUCDriverUI.EUIContentsMode.Detail, size);
+                Assert.Equal(valve.Bottom, pressure.Top);
+            }
+        }
+    }
+
+    [Fact]
     public void ThePackagesProcessIFValidatesAndReportsAMethodAndItsMethodUIEditsIt()
     {
         var creator = GC2030Package();
