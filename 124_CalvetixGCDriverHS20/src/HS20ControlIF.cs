@@ -879,7 +879,7 @@ namespace Calvetix.GCDriver.HS20
                     return;
                 }
 
-                if (!_hs20Ctrl.IsConnect())
+                if (_hs20Ctrl == null || !_hs20Ctrl.IsConnect())
                 {
                   throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence,
                     CreateFormattedMsg(ErrorMessage.NotConnected));
@@ -961,7 +961,7 @@ namespace Calvetix.GCDriver.HS20
                     return true;
                 }
 
-                if (!_hs20Ctrl.IsConnect()) return false;
+                if (_hs20Ctrl == null || !_hs20Ctrl.IsConnect()) return false;
 
                 SystemStatusID currentStatus = _statusData.HS20StatusSummary.GetEnumValue<SystemStatusID>();
                 // A summary of int.MinValue is treated as no status received yet, so the run waits
@@ -991,7 +991,7 @@ namespace Calvetix.GCDriver.HS20
                     return EDeviceReadyForInjection.eDeviceReady;
                 }
 
-                return _hs20Ctrl.CanStartBatch() ? EDeviceReadyForInjection.eDeviceReady : EDeviceReadyForInjection.eDeviceNotReady;
+                return (_hs20Ctrl != null && _hs20Ctrl.CanStartBatch()) ? EDeviceReadyForInjection.eDeviceReady : EDeviceReadyForInjection.eDeviceNotReady;
             }
             finally { _logger.LogFunctionExit(ELogLevel.Debug); }
         }

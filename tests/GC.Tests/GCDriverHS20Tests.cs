@@ -495,6 +495,49 @@ public class GCDriverHS20Tests : IDisposable
     }
 
     [Fact]
+    public void ASamplerWhoseLinkIsLostIsNeitherInitializedNorReadyAndTakesNoMethod()
+    {
+        var device = new HS20StandIn();
+        string settingsFile = Path.Combine(Path.GetDirectoryName(typeof(HS20Ctrl).Assembly.Location), "Calvetix.HS20Driver.ConnectionSettings.xml");
+        File.WriteAllText(settingsFile, "<ConnectionSettings><IPAddress>127.0.0.1</IPAddress><PortNo>" + device.Port + "</PortNo></ConnectionSettings>");
+        device.Replies[GetInstProperty] = r => Property("HS20-0042");
+        device.Replies[GetStatus] = r => Ok(new byte[740], new byte[512]);
+        device.Replies[GetSystemStatus] = r => Ok((uint)SystemStatusID.Ready, 0u);
+        device.Replies[IsHeaterOn] = r => Ok(0);
+        device.Replies[GetSystemCheckStatus] = r => Ok(new byte[10]);
+        device.Replies[IsBatchRunning] = r => Ok(0);
+        device.Replies[GetError] = r => Ok(0, new byte[0]);
+        try
+        {
+            HS20ConfigData config = DemoConfig();
+            config.IsDemoMode.UpdateByBoolValue(false);
+            var states = new List<EDeviceConnectionStates>();
+            var control = new HS20ControlIF();
+            _controls.Add(control);
+            control.SetDeviceConnectionState += state => states.Add(state);
+            control.SetConfigSettings(config.GetXmlValue());
+            control.InitializeDevice();
+
+            // The sampler hangs up at the next status poll; the driver tears its controller down.
+            device.Replies[GetStatus] = r => { throw new IOException("link lost"); };
+            var controller = typeof(HS20ControlIF).GetField("_hs20Ctrl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            WaitFor(() => controller.GetValue(control) == null);
+
+            Assert.Equal(EDeviceConnectionStates.eOffline, states.Last());
+            Assert.False(control.IsDeviceInitializedForRun());
+            Assert.Equal(EDeviceReadyForInjection.eDeviceNotReady, control.IsDeviceReadyForInjection());
+            var error = Assert.Throws<UCControlException>(() => control.DownloadSettings(new HS20MethodData(config).GetXmlValue(), UCDownloadInformarion.ForNormalRun()));
+            Assert.Contains("not connected", error.Message);
+        }
+        finally
+        {
+            File.Delete(settingsFile);
+            Dispose();
+            device.Dispose();
+        }
+    }
+
+    [Fact]
     public void TheConfigurationIFReportsOverlapPressureDigitsAndThresholdSwitchesAsOneChange()
     {
         HS20ConfigData config = DemoConfig();
