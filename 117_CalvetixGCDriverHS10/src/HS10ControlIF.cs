@@ -1018,7 +1018,8 @@ namespace Calvetix.GCDriver.HS10
                 }
 
                 // 未接続
-                if (_hs10Ctrl.IsConnect() == false)
+                if (_hs10Ctrl == null ||
+                    _hs10Ctrl.IsConnect() == false)
                 {
                     throw _ctrlExFactory.Create(UCControlException.UCActions.LogAndAbortSequence, CreateFormattedMsg(ErrorMessage.NotConnected));
                 }
@@ -1129,7 +1130,8 @@ namespace Calvetix.GCDriver.HS10
                 }
 
                 // 接続されていない場合は初期化済みではない
-                if (_hs10Ctrl.IsConnect() == false)
+                if (_hs10Ctrl == null ||
+                    _hs10Ctrl.IsConnect() == false)
                 {
                     return false;
                 }
@@ -1176,7 +1178,7 @@ namespace Calvetix.GCDriver.HS10
                     return EDeviceReadyForInjection.eDeviceReady;
                 }
 
-                return _hs10Ctrl.CanStartBatch() ? EDeviceReadyForInjection.eDeviceReady : EDeviceReadyForInjection.eDeviceNotReady;
+                return (_hs10Ctrl != null && _hs10Ctrl.CanStartBatch()) ? EDeviceReadyForInjection.eDeviceReady : EDeviceReadyForInjection.eDeviceNotReady;
             }
             finally
             {

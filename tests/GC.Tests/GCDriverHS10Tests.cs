@@ -112,7 +112,7 @@ public class GCDriverHS10Tests : IDisposable
         }
     }
 
-    private const ushort Connect = 2, GetStatus = 5, GetInstProperty = 6, SetInstProperty = 7, SetCounterThreshold = 30;
+    private const ushort Connect = 2, GetStatus = 5, GetInstProperty = 6, SetInstProperty = 7, CanStartBatch = 20, SetCounterThreshold = 30;
 
     private readonly List<HS10ControlIF> _controls = new List<HS10ControlIF>();
 
@@ -425,6 +425,45 @@ public class GCDriverHS10Tests : IDisposable
     }
 
     // ---- rules and error paths ----
+
+    [Fact]
+    public void ASamplerWhoseLinkIsLostIsNeitherInitializedNorReadyAndTakesNoMethod()
+    {
+        var device = new HS10StandIn();
+        string settingsFile = Path.Combine(Path.GetDirectoryName(typeof(HS10Ctrl).Assembly.Location), "Calvetix.HS10Driver.ConnectionSettings.xml");
+        File.WriteAllText(settingsFile, "<ConnectionSettings><IPAddress>127.0.0.1</IPAddress><PortNo>" + device.Port + "</PortNo></ConnectionSettings>");
+        device.Replies[GetInstProperty] = r => Value("HS10-0042");
+        try
+        {
+            HS10ConfigData config = DemoConfig();
+            config.IsDemoMode.UpdateByBoolValue(false);
+            var states = new List<EDeviceConnectionStates>();
+            var control = new HS10ControlIF();
+            _controls.Add(control);
+            control.SetDeviceConnectionState += state => states.Add(state);
+            control.SetConfigSettings(config.GetXmlValue());
+            control.InitializeDevice();
+
+            // The sampler hangs up at the next call; the driver tears its controller down.
+            device.Replies[CanStartBatch] = r => { throw new IOException("link lost"); };
+            Assert.Equal(EDeviceReadyForInjection.eDeviceNotReady, control.IsDeviceReadyForInjection());
+            var controller = typeof(HS10ControlIF).GetField("_hs10Ctrl", BindingFlags.NonPublic | BindingFlags.Instance);
+            WaitFor(() => controller.GetValue(control) == null);
+
+            Assert.Equal(EDeviceConnectionStates.eOffline, states.Last());
+            Assert.False(control.IsDeviceInitializedForRun());
+            Assert.Equal(EDeviceReadyForInjection.eDeviceNotReady, control.IsDeviceReadyForInjection());
+            var error = Assert.Throws<UCControlException>(() => control.DownloadSettings(new HS10MethodData(config).GetXmlValue(), UCDownloadInformarion.ForNormalRun()));
+            Assert.Contains("not connected", error.Message);
+        }
+        finally
+        {
+            File.Delete(settingsFile);
+            Dispose();
+            _controls.Clear();
+            device.Dispose();
+        }
+    }
 
     [Fact]
     public void ARefusedConnectionFailsTheInitializationWhileAnUnusedSamplerCountsAsOnlineAndReady()
