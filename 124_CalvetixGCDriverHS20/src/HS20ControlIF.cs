@@ -1500,7 +1500,8 @@ namespace Calvetix.GCDriver.HS20
                 var msg = new UCEndFullSequenceModeArgMsg(reason, HS20Logger.SETTINGS_FILE);
                 msg.WriteLog();
 
-                StopBatchIfNeed(reason);
+                // A controller torn down after a lost link has no batch left to stop.
+                if (_hs20Ctrl != null) StopBatchIfNeed(reason);
                 _isInFullSequence = false;
                 _fullSequenceAborting = false;
                 _extControlSender.Reset();

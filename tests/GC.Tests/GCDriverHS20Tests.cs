@@ -517,11 +517,16 @@ public class GCDriverHS20Tests : IDisposable
             control.SetDeviceConnectionState += state => states.Add(state);
             control.SetConfigSettings(config.GetXmlValue());
             control.InitializeDevice();
+            control.StartFullSequenceMode();
+            control.AddMethodSettings(1, new HS20MethodData(config).GetXmlValue(), "M1");
+            control.DownloadSequence(new UCSequence("S", new List<IUCSequenceEntry> { Entry(1, "3", 10.0, "CalvetixHS20_Line1"), Entry(1, "4", 10.0, "CalvetixHS20_Line1") }));
 
             // The sampler hangs up at the next status poll; the driver tears its controller down.
             device.Replies[GetStatus] = r => { throw new IOException("link lost"); };
             var controller = typeof(HS20ControlIF).GetField("_hs20Ctrl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             WaitFor(() => controller.GetValue(control) == null);
+            // The host ends the sequence with lines left; the next run is a single run again.
+            control.EndFullSequenceMode(ESequenceModeEndReason.SequenceAborted);
 
             Assert.Equal(EDeviceConnectionStates.eOffline, states.Last());
             Assert.False(control.IsDeviceInitializedForRun());
