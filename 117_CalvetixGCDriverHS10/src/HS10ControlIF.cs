@@ -1952,8 +1952,11 @@ namespace Calvetix.GCDriver.HS10
                 argMsg.WriteLog();
 
                 // StopBatchIfNeed reads the counters, so it must run before ResetSequence clears
-                // them.
-                StopBatchIfNeed(reason);
+                // them. A controller torn down after a lost link has no batch left to stop.
+                if (_hs10Ctrl != null)
+                {
+                    StopBatchIfNeed(reason);
+                }
 
                 _isInFullSequence = false;
                 _fullSequenceAborting = false;

@@ -443,12 +443,17 @@ public class GCDriverHS10Tests : IDisposable
             control.SetDeviceConnectionState += state => states.Add(state);
             control.SetConfigSettings(config.GetXmlValue());
             control.InitializeDevice();
+            control.StartFullSequenceMode();
+            control.AddMethodSettings(1, new HS10MethodData(config).GetXmlValue(), "M1");
+            control.DownloadSequence(new UCSequence("S", new List<IUCSequenceEntry> { Entry(1, "3", 1.0, "CalvetixHS10_Line1"), Entry(1, "4", 1.0, "CalvetixHS10_Line1") }));
 
             // The sampler hangs up at the next call; the driver tears its controller down.
             device.Replies[CanStartBatch] = r => { throw new IOException("link lost"); };
             Assert.Equal(EDeviceReadyForInjection.eDeviceNotReady, control.IsDeviceReadyForInjection());
             var controller = typeof(HS10ControlIF).GetField("_hs10Ctrl", BindingFlags.NonPublic | BindingFlags.Instance);
             WaitFor(() => controller.GetValue(control) == null);
+            // The host ends the sequence with lines left; the next run is a single run again.
+            control.EndFullSequenceMode(ESequenceModeEndReason.SequenceAborted);
 
             Assert.Equal(EDeviceConnectionStates.eOffline, states.Last());
             Assert.False(control.IsDeviceInitializedForRun());
