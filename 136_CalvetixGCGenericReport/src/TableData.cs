@@ -151,8 +151,8 @@ namespace Calvetix.GCGenericReport
         /// <param name="rowFormat">Format for each row.</param>
         public void SetRowFormat(IReportFormat rowFormat)
         {
-            // This needs at least one row to have been added; the row list stays null until then.
-            _rowCollection.ForEach(one => one.SetFormat(rowFormat));
+            // A table without rows has no row list yet, and then there is nothing to format.
+            _rowCollection?.ForEach(one => one.SetFormat(rowFormat));
         }
 
         /// <summary>
@@ -161,8 +161,8 @@ namespace Calvetix.GCGenericReport
         /// <param name="rowFormatCollection">Format collection for each row.</param>
         public void SetRowFormat(List<IReportFormat> rowFormatCollection)
         {
-            // If there are fewer formats than rows, nothing is changed. Extra formats are ignored.
-            if (rowFormatCollection.Count() < _rowCollection.Count())
+            // If there are no rows or fewer formats than rows, nothing is changed. Extra formats are ignored.
+            if ((_rowCollection == null) || (rowFormatCollection.Count() < _rowCollection.Count()))
             {
                 return;
             }

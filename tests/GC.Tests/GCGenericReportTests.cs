@@ -222,6 +222,18 @@ public class GCGenericReportTests
     }
 
     [Fact]
+    public void RowFormatsOnATableWithoutRowsChangeNothing()
+    {
+        var table = new TableData("T", "T");
+        var format = new TableRowFormat(new TextReportIndent(1), new TableDefinition(new TextReportIndent(1)));
+
+        table.SetRowFormat(format);
+        table.SetRowFormat(new List<IReportFormat> { format });
+
+        Assert.False(table.IsModifiedFromConstructed());
+    }
+
+    [Fact]
     public void ItemsPrintByTheirOrder_AndOtherwiseParametersThenTablesThenSections()
     {
         var section = new SectionData("S", "S");
