@@ -61,8 +61,10 @@ namespace Calvetix.GCUCDriver
             // "as T" gives null instead of throwing when the default object is not a T. The
             // ConfigData property then logs a warning on each read.
             _configData = creator.Create() as T;
-            // Only the logger is set here. The report and audit-trail factories stay unassigned
-            // with this constructor.
+            // The default report and audit-trail factories, as ProcessIF's constructor without
+            // factories takes them.
+            _reportFactory = new DefaultReportDataFactory<T>();
+            _auditTrailfactory = new DefaultAuditTrailFactory<T>();
             _logger = new DefaultLogger();
         }
 

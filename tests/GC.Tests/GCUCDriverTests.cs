@@ -189,6 +189,16 @@ public class GCUCDriverTests
     }
 
     [Fact]
+    public void AConfigIFMadeWithoutFactoriesReportsAndAuditsItsDefaultConfiguration()
+    {
+        var configIF = new ConfigIF<DefaultConfigData>();
+
+        Assert.Contains("Demo data:", configIF.FormatConfigSettings());
+        Assert.Equal("DEMO", XElement.Parse(configIF.FormatConfigSettingsXML()).Descendants("Value").Single().Value);
+        Assert.Equal("Demo Configuration - Demo data was changed from DEMO to GC-2030 #7", configIF.GetConfigAuditTrail(ConfigXml("DEMO"), ConfigXml("GC-2030 #7")).Trim());
+    }
+
+    [Fact]
     public void TheProcessIFTakesAMethodUnderTheCurrentConfigValidatesReportsAndAuditsIt()
     {
         var processIF = new ProcessIF<OvenMethod>(new OvenMethod());
