@@ -49,6 +49,14 @@ namespace Calvetix.GCUCDriverUI
                 return new DirectControlViewModelDouble(commandDouble, sender);
             }
 
+            // A command without privileges that may run at any time stays usable whatever the
+            // screen's state.
+            ICommandNoPrivileges commandNoPrivileges = command as ICommandNoPrivileges;
+            if (commandNoPrivileges != null && command is ICommandAnytime)
+            {
+                return new DirectControlViewModelAnytime(commandNoPrivileges, sender);
+            }
+
             // Commands of any other type still get a generic view model, so this method never
             // returns null.
             return new DirectControlViewModel(command, sender);

@@ -199,6 +199,16 @@ public class GCUCDriverUITests
     }
 
     [Fact]
+    public void TheCommandViewModelFactoryKeepsACommandForAnyTimeEnabled()
+    {
+        IDirectControlViewModel zeroAdjust = new DefaultViewModelCommandFactory().Create(new List<ICommand> { new ZeroAdjust() }, new Sender()).Single();
+
+        zeroAdjust.Enabled = false;
+
+        Assert.True(zeroAdjust.Enabled);
+    }
+
+    [Fact]
     public void TheDirectControlPageOpensWithItsDataAndCommandsAndPassesEditsBack()
     {
         StructData status = Status();
