@@ -474,6 +474,7 @@ public class TalleDexDALTENIXTests
             Assert.False(CommandParameterIDProvider.HasParamID("BBB", ECommandType.GetSet));
             Assert.Equal("BBB", CommandParameterIDProvider.IDtoCommand(3));
             // A command without IDs counts as both kinds, under ID 0.
+            Assert.Equal(0, CommandParameterIDProvider.CommandToID("CCC"));
             Assert.Equal(0, CommandParameterIDProvider.CommandToID("CCC", ECommandType.Monit));
             Assert.Equal("CCC", CommandParameterIDProvider.IDtoCommand(0));
             Assert.Throws<InvalidOperationException>(() => CommandParameterIDProvider.CommandToID("STTS", ECommandType.Monit));

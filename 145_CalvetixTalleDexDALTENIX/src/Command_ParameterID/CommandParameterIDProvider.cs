@@ -104,8 +104,9 @@ namespace Calvetix.TalleDex.DALTENIX.Command_ParameterID
 				if ( item.Command == command )
 				{
 					// The both-IDs check runs only on a cache miss. Items cached by the typed
-					// overload skip it and resolve to KParamID here.
-					if ( item.HasKParamID && item.HasMParamID )
+					// overload skip it and resolve to KParamID here. A command without IDs
+					// resolves to ID 0.
+					if ( item.KParamID != 0x0 && item.MParamID != 0x0 )
 					{
 						// Commandに対してKParamIDとMParamID両方が指定してはならない。
 						throw new InvalidOperationException();
