@@ -6,12 +6,11 @@ namespace Calvetix.TalleDex.DALTENIX.Def
 	internal enum AnalStatus
 	{
 		/// <summary>
-		/// Ready takes 0 and Standby takes 1 implicitly, so Standby and Acquire share the value 1
-		/// and a raw status of 1 cannot tell them apart; Run is 3 and nothing maps to 2.
+		/// Ready takes 0 and Standby takes 1 implicitly; Acquire is 2 and Run is 3.
 		/// </summary>
 		Ready,
 		Standby,
-		Acquire = 1,
+		Acquire = 2,
 		Run = 3
 	}
 }
