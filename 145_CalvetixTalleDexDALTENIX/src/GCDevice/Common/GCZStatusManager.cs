@@ -69,17 +69,17 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common {
                     NCBMLogger.Logger.LogMessage(ELogLevel.Info, "_reservedSkip == true");
                     return;
                 }
-            }
 
-            GC2Def.GCStatus realStatus = gcStatus;
-            // A pseudo run is reported as InAnalysis whatever status the monitor returned.
-            if (isPseudoRun) {
-                realStatus = GC2Def.GCStatus.Run;
-            }
+                GC2Def.GCStatus realStatus = gcStatus;
+                // A pseudo run is reported as InAnalysis whatever status the monitor returned.
+                if (isPseudoRun) {
+                    realStatus = GC2Def.GCStatus.Run;
+                }
 
-            // Runs outside the lock, so it can interleave with SetInAnalysisDataAcquired, which
-            // updates status while holding the lock.
-            SetGCStatus(realStatus);
+                // Runs inside the lock, so a data start in SetInAnalysisDataAcquired cannot come
+                // between the skip check and this update.
+                SetGCStatus(realStatus);
+            }
         }
 
         /// <summary>
@@ -194,8 +194,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Common {
             if (needToNotifyChanged) {
                 NCBMLogger.Logger.LogMessage(ELogLevel.Info, "GCZStatusManager.SetGCStatus [GCStatusChanged]:" + _gcStatus.ToString());
                 if (this.GCStatusChanged != null) {
-                    // The handler is invoked synchronously, and may be inside the lock taken in
-                    // SetInAnalysisDataAcquired.
+                    // The handler is invoked synchronously, inside the lock taken by the caller.
                     this.GCStatusChanged(_gcStatus);
                 }
             }
