@@ -691,7 +691,7 @@ namespace Calvetix.TalleDex.DALTENIX.GCDevice.Z
 					continue;
 				}
 
-				// Injection and column heaters are skipped because InjectionPorts and Detectors
+				// Injection and detector heaters are skipped because InjectionPorts and Detectors
 				// already stage names and maximum temperatures for heaters attached to those
 				// units.
 				if (config.ForUse == HeaterUseType.Inj || config.ForUse == HeaterUseType.Det)
