@@ -129,11 +129,13 @@ namespace Calvetix.TalleDex.DALTENIX.SystemCheck
         {
             try
             {
-                // The result is filled from a zeroed buffer first; if that throws, the finally
-                // block still fills in the demo values, and the exception then propagates to the
-                // caller.
+                // The result is filled from a zeroed buffer first; if that throws, the exception
+                // is dropped and the finally block still fills in the demo values.
                 byte[] bytes = new byte[SystemCheckResult.MinimumByteSize];
                 _result.SetBytes(bytes);
+            }
+            catch (Exception)
+            {
             }
             finally // うまく取れないとき（Paramと読み方のキーが違うときなどがあり例外が発生するがデモを見せるので、次に進む。）
             {
