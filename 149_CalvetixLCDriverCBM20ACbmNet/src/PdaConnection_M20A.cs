@@ -1371,11 +1371,12 @@ namespace Calvetix.LCDriver.CBM20A.CbmNet
                 }
             }
             lock(_errorQueue){
-                // Entries below error level are removed from the front. The first entry at error
-                // level or above stops the loop and stays queued with everything behind it. The
-                // queue is trimmed even when not connected.
+                // Entries up to error level are removed from the front, so a cleared error no
+                // longer holds back later fetches. The first entry above error level stops the
+                // loop and stays queued with everything behind it. The queue is trimmed even when
+                // not connected.
                 while(_errorQueue.Count > 0){
-                    if(_errorQueue.Peek().ErrLevel >= (int)EnumPdaLogLevel.Error)
+                    if(_errorQueue.Peek().ErrLevel > (int)EnumPdaLogLevel.Error)
                         break;
                     _errorQueue.Dequeue();
                 }

@@ -395,7 +395,7 @@ public class LCDriverCBM20ACbmNetTests
     }
 
     [Fact]
-    public void PdaWarningsAreClearedAtOnceAndErrorsAreReportedOnce()
+    public void PdaWarningsAreClearedAtOnceAndErrorsAreReportedOnceUntilCleared()
     {
         var replies = PdaReplies();
         replies["SS"] = Status(1);
@@ -429,6 +429,10 @@ public class LCDriverCBM20ACbmNetTests
             Assert.DoesNotContain(pda.Requests, r => r.Command == "SX");
             Assert.True(WaitFor(() => { lock (reported) return reported.Count == 2; }));
             Assert.Equal(new[] { 35076, 35154 }, reported.Select(e => (int)e.Code));
+
+            Assert.True(connection.ClearError());                                // the device still reports it
+            Assert.True(WaitFor(() => pda.Requests.Count(r => r.Command == "SE") == 2));
+            Assert.True(WaitFor(() => { lock (reported) return reported.Count == 4; }));
             connection.Disconnect();
         }
     }
