@@ -314,6 +314,19 @@ public class LCDriverCBM20AFLDTests
     }
 
     [Fact]
+    public void ZeroOrderEmissionPredictsZeroAndLeavesTheMethodAsItWas()
+    {
+        IUCProcessIFMethod process = Process(Config());
+        process.SetMethodSettings(Method(process, "EmissionWavelength1", "450", "EmissionWavelength1_ZeroOrder", "true"));
+        double[] time, data;
+        Assert.True(((IUCProcessIFExpectedTrace)process).GetExpectedTraceData(2, out time, out data));
+        Assert.Equal(0, data.First());
+        string xml;
+        process.GetMethodSettings(out xml);
+        Assert.Equal("450", XElement.Parse(xml).Element("EmissionWavelength1").Value);
+    }
+
+    [Fact]
     public void AuditTrailsNameTheWavelengthChannelAndTheSystemCheckCategory()
     {
         IUCProcessIFMethod process = Process(Config());
