@@ -68,7 +68,7 @@ namespace Calvetix.LCDriver.CBM20A
                 TimeProgramConstant.EnumFLDCommand commandType = TimeProgramConstant.EnumFLDCommand.Unknown;
                 if (entry != null)
                 {
-                    // Only FLD01 and FLD02 map entries to commands. For any other module type
+                    // Only FLD_A and FLD_B map entries to commands. For any other module type
                     // every entry resolves to UNKNOWN, so CreateCommandList adds nothing and
                     // GetInitialValue finds no entry.
                     if ((ModuleType == TimeProgramConstant.EnumModule.FLD_A) || (ModuleType == TimeProgramConstant.EnumModule.FLD_B))
@@ -148,7 +148,7 @@ namespace Calvetix.LCDriver.CBM20A
                     }
                 }
                 // UNKNOWN is returned for a null entry, an unrecognised ID, or a module type other
-                // than FLD01 and FLD02.
+                // than FLD_A and FLD_B.
                 return commandType;
             }
 
