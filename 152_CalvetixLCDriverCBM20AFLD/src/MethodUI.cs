@@ -1215,7 +1215,7 @@ namespace Calvetix.LCDriver.CBM20A.FLD
             param.WavelengthMode = general.WavelengthMode;
             // All four channels are always passed, whatever the wavelength mode. The mode is
             // passed separately in param.WavelengthMode.
-            param.EmWavelength = new double[] { general.EmissionWavelength1ch,
+            param.EmWavelength = new double[] { general.EmissionWavelength1_ZeroOrder ? 0 : general.EmissionWavelength1ch,
                                                  general.EmissionWavelength2ch,
                                                  general.EmissionWavelength3ch,
                                                  general.EmissionWavelength4ch };

@@ -317,13 +317,22 @@ public class LCDriverCBM20AFLDTests
     public void ZeroOrderEmissionPredictsZeroAndLeavesTheMethodAsItWas()
     {
         IUCProcessIFMethod process = Process(Config());
-        process.SetMethodSettings(Method(process, "EmissionWavelength1", "450", "EmissionWavelength1_ZeroOrder", "true"));
+        string method = Method(process, "EmissionWavelength1", "450", "EmissionWavelength1_ZeroOrder", "true");
+        process.SetMethodSettings(method);
         double[] time, data;
         Assert.True(((IUCProcessIFExpectedTrace)process).GetExpectedTraceData(2, out time, out data));
         Assert.Equal(0, data.First());
         string xml;
         process.GetMethodSettings(out xml);
         Assert.Equal("450", XElement.Parse(xml).Element("EmissionWavelength1").Value);
+
+        // The method form predicts the same trace from what it shows.
+        var ui = (Calvetix.LCDriver.CBM20A.FLD.MethodUI)Create("MethodUI");
+        var traces = new Dictionary<int, double[]>();
+        ui.UpdateExpectedTrace += (n, t, d) => traces[n] = d;
+        ((Calvetix.UniversalControl.UI.MethodInterfaces.IUCUIMethodBase)ui).SetConfigSettings(Config());
+        ((Calvetix.UniversalControl.UI.MethodInterfaces.IUCUIMethodBase)ui).SetMethodSettings(method);
+        Assert.Equal(0, traces[2].First());
     }
 
     [Fact]
