@@ -244,7 +244,7 @@ namespace Calvetix.LCDriver.CBM20A.PDA
             // here, so it stays null in the copy.
             this.Version = obj.Version;
             //参照型の要素はDeepCopyする
-            if (obj.ConnectionInfo != null) this.ConnectionInfo = obj.ConnectionInfo;
+            if (obj.ConnectionInfo != null) this.ConnectionInfo = (Calvetix.LCDriver.DataHelper.ConnectionInfo)obj.ConnectionInfo.Clone();
             // Cloned rather than shared, so edits to lamp limits or options on the copy never
             // reach the source instance.
             if (obj.SystemCheckConfig != null) this.SystemCheckConfig = (SystemCheckData)obj.SystemCheckConfig.Clone();

@@ -473,6 +473,16 @@ public class LCDriverCBM20APDATests
     }
 
     [Fact]
+    public void ACopiedConfigurationHasItsOwnConnection()
+    {
+        var original = new Calvetix.LCDriver.CBM20A.PDA.ConfigData();
+        original.ConnectionInfo.Address = "192.168.0.10";
+        var copy = (Calvetix.LCDriver.CBM20A.PDA.ConfigData)original.Clone();
+        copy.ConnectionInfo.Address = "192.168.0.20";
+        Assert.Equal("192.168.0.10", original.ConnectionInfo.Address);
+    }
+
+    [Fact]
     public void ActionsFollowTheDeviceState()
     {
         var generic = (IUCGenericIF)Create("GenericIF");
