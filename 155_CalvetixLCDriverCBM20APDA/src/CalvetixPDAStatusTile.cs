@@ -56,6 +56,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA
                 ModuleStatusTileAction = this.StatusTileAction
             };
 
+            ShowHelpCommand = new RelayCommand(ShowHelp);
+
             // Bindings in the WPF view resolve against this tile, so they reach
             // ModuleStatusTileData, StatusTileAction and ShowHelpCommand through it.
             this.calvetixPDAStatusUI.DataContext = this;
@@ -66,8 +68,6 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 
             // The tile starts in the green state before any device status has arrived.
             ModuleStatusTileData.StatusTile.UpdateTileState(Calvetix.LCDriver.CommonData.EnumTileState.STATUS_GREEN);
-
-            ShowHelpCommand = new RelayCommand(ShowHelp);
         }
         #endregion
 
