@@ -69,14 +69,14 @@ namespace Calvetix.BELRARO.CBM20A.PDA
         }
         
         /// <summary>
-        /// ConnectionInfo is shared by reference with the source, while SystemCheckConfig and
-        /// Attributes are cloned. A null part in the source leaves this copy's part null.
+        /// ConnectionInfo, SystemCheckConfig and Attributes are cloned. A null part in the source
+        /// leaves this copy's part null.
         /// </summary>
         public ConfigData(ConfigData obj)
         {
             this.Version = obj.Version;
             if (obj.ConnectionInfo != null)
-                this.ConnectionInfo = obj.ConnectionInfo;
+                this.ConnectionInfo = (ConnectionInfo)obj.ConnectionInfo.Clone();
             if (obj.SystemCheckConfig != null)
                 this.SystemCheckConfig = (SystemCheckData)obj.SystemCheckConfig.Clone();
             if (obj.Attributes != null)

@@ -265,6 +265,16 @@ public class BELRAROPDATests
     }
 
     [Fact]
+    public void ACopiedConfigurationHasItsOwnConnection()
+    {
+        var original = new PDA.ConfigData();
+        original.ConnectionInfo.Address = "1";
+        var copy = (PDA.ConfigData)original.Clone();
+        copy.ConnectionInfo.Address = "2";
+        Assert.Equal("1", original.ConnectionInfo.Address);
+    }
+
+    [Fact]
     public void MethodIsSetValidatedReportedAndShownInItsForm()
     {
         string config = Config();
