@@ -1037,7 +1037,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD
             expectedParam.WavelengthMode = generalData.WavelengthMode;
             // Arrays always hold four channels, with index 0 for channel 1. WavelengthMode tells
             // the trace creator how many of them apply.
-            expectedParam.EmWavelength = new double[]{generalData.EmissionWavelength1ch,
+            expectedParam.EmWavelength = new double[]{generalData.EmissionWavelength1_ZeroOrder ? 0 : generalData.EmissionWavelength1ch,
                                                      generalData.EmissionWavelength2ch,
                                                      generalData.EmissionWavelength3ch,
                                                      generalData.EmissionWavelength4ch};

@@ -231,6 +231,25 @@ public class BELRAROFLDTests
     }
 
     [Fact]
+    public void TheMethodFormPredictsAZeroOrderEmissionAsZero()
+    {
+        var process = Create<IUCProcessIFMethod>("ProcessIF");
+        process.SetConfigSettings(ConfigXml());
+        string method;
+        process.GetDefaultMethodSettings(out method);
+        XElement xml = XElement.Parse(method);
+        xml.Element("EmissionWavelength1").Value = "450";
+        xml.Element("EmissionWavelength1_ZeroOrder").Value = "true";
+
+        var editor = Create<IUCUIMethodBase>("MethodUI");
+        var traces = new System.Collections.Generic.Dictionary<int, double[]>();
+        ((IUCUIMethodBaseEvents)editor).UpdateExpectedTrace += (n, t, d) => traces[n] = d;
+        editor.SetConfigSettings(ConfigXml());
+        editor.SetMethodSettings(xml.ToString());
+        Assert.Equal(0, traces[2][0]);      // the emission trace of channel 1
+    }
+
+    [Fact]
     public void ZeroOrderLightExistsOnlyInTheSingleChannelModeAndIsClearedOnLeavingIt()
     {
         var control = Create<IUCControlIFBase>("ControlIF");
