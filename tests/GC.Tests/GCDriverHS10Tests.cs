@@ -112,7 +112,7 @@ public class GCDriverHS10Tests : IDisposable
         }
     }
 
-    private const ushort Connect = 2, GetStatus = 5, GetInstProperty = 6, SetInstProperty = 7, SetCounterThreshold = 30;
+    private const ushort Connect = 2, GetStatus = 5, GetInstProperty = 6, SetInstProperty = 7, CanStartBatch = 20, SetCounterThreshold = 30;
 
     private readonly List<HS10ControlIF> _controls = new List<HS10ControlIF>();
 
@@ -373,6 +373,21 @@ public class GCDriverHS10Tests : IDisposable
     }
 
     [Fact]
+    public void ThePressureIndicatorStaysUnderTheValveButtonWhenTheStatusScreenChangesSize()
+    {
+        using (var contents = new HS10StatusUIContents())
+        {
+            Control valve = contents.Controls.Find("_valveSettingsButton", true).Single();
+            Control pressure = contents.Controls.Find("_pressure", true).Single();
+            foreach (var size in new[] { Calvetix.GCUCDriverUI.EUISizeMode.Large, Calvetix.GCUCDriverUI.EUISizeMode.Small })
+            {
+                contents.SetUIMode(Calvetix.GCUCDriverUI.EUIContentsMode.Detail, size);
+                Assert.Equal(valve.Bottom, pressure.Top);
+            }
+        }
+    }
+
+    [Fact]
     public void ThePackagesProcessIFValidatesAndReportsAMethodAndItsMethodUIEditsIt()
     {
         var creator = GC2030Package();
@@ -410,6 +425,50 @@ public class GCDriverHS10Tests : IDisposable
     }
 
     // ---- rules and error paths ----
+
+    [Fact]
+    public void ASamplerWhoseLinkIsLostIsNeitherInitializedNorReadyAndTakesNoMethod()
+    {
+        var device = new HS10StandIn();
+        string settingsFile = Path.Combine(Path.GetDirectoryName(typeof(HS10Ctrl).Assembly.Location), "Calvetix.HS10Driver.ConnectionSettings.xml");
+        File.WriteAllText(settingsFile, "<ConnectionSettings><IPAddress>127.0.0.1</IPAddress><PortNo>" + device.Port + "</PortNo></ConnectionSettings>");
+        device.Replies[GetInstProperty] = r => Value("HS10-0042");
+        try
+        {
+            HS10ConfigData config = DemoConfig();
+            config.IsDemoMode.UpdateByBoolValue(false);
+            var states = new List<EDeviceConnectionStates>();
+            var control = new HS10ControlIF();
+            _controls.Add(control);
+            control.SetDeviceConnectionState += state => states.Add(state);
+            control.SetConfigSettings(config.GetXmlValue());
+            control.InitializeDevice();
+            control.StartFullSequenceMode();
+            control.AddMethodSettings(1, new HS10MethodData(config).GetXmlValue(), "M1");
+            control.DownloadSequence(new UCSequence("S", new List<IUCSequenceEntry> { Entry(1, "3", 1.0, "CalvetixHS10_Line1"), Entry(1, "4", 1.0, "CalvetixHS10_Line1") }));
+
+            // The sampler hangs up at the next call; the driver tears its controller down.
+            device.Replies[CanStartBatch] = r => { throw new IOException("link lost"); };
+            Assert.Equal(EDeviceReadyForInjection.eDeviceNotReady, control.IsDeviceReadyForInjection());
+            var controller = typeof(HS10ControlIF).GetField("_hs10Ctrl", BindingFlags.NonPublic | BindingFlags.Instance);
+            WaitFor(() => controller.GetValue(control) == null);
+            // The host ends the sequence with lines left; the next run is a single run again.
+            control.EndFullSequenceMode(ESequenceModeEndReason.SequenceAborted);
+
+            Assert.Equal(EDeviceConnectionStates.eOffline, states.Last());
+            Assert.False(control.IsDeviceInitializedForRun());
+            Assert.Equal(EDeviceReadyForInjection.eDeviceNotReady, control.IsDeviceReadyForInjection());
+            var error = Assert.Throws<UCControlException>(() => control.DownloadSettings(new HS10MethodData(config).GetXmlValue(), UCDownloadInformarion.ForNormalRun()));
+            Assert.Contains("not connected", error.Message);
+        }
+        finally
+        {
+            File.Delete(settingsFile);
+            Dispose();
+            _controls.Clear();
+            device.Dispose();
+        }
+    }
 
     [Fact]
     public void ARefusedConnectionFailsTheInitializationWhileAnUnusedSamplerCountsAsOnlineAndReady()
