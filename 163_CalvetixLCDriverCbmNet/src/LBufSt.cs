@@ -249,16 +249,12 @@ namespace Calvetix.LCDriver.CbmNet
                 return true;
             }
 
-            // A stop record is handled over three calls: its values are returned first, then the
-            // Stop event on the next call. That second call also skips one more record, which
-            // assumes the record at the next position can be dropped.
+            // A stop record is handled over two calls: its values are returned first, then the
+            // Stop event on the next call, which leaves the position at the record after it.
             if (_curEvent != EnumCbmDataEvent.None)
             {
                 dataEvent = _curEvent;
                 _curEvent = EnumCbmDataEvent.None;
-                // Skips a further record size even though the stop record's own size was already
-                // added when it was read.
-                _curPos += _stLogDataSize;
                 return false;
             }
 
