@@ -37,7 +37,7 @@ namespace Calvetix.LCDriver.CBM20A.UVD
 
         private static readonly int INIT_RESPONSE = 4;
 
-        private KeyValueInt_Identification_Default_PossibleValue _response = new KeyValueInt_Identification_Default_PossibleValue(ResourcePropertyConst.ID_TIME_PROGRAM_FLD_RESPONSE, INIT_RESPONSE, Properties.Resources.TimeProgram_Response, INIT_RESPONSE, POSSIBLES_RESPONSE);
+        private KeyValueInt_Identification_Default_PossibleValue _response = new KeyValueInt_Identification_Default_PossibleValue(ResourcePropertyConst.ID_TIME_PROGRAM_UVD_RESPONSE, INIT_RESPONSE, Properties.Resources.TimeProgram_Response, INIT_RESPONSE, POSSIBLES_RESPONSE);
 
         private static readonly int INIT_POLARITY = 1;
 
