@@ -311,6 +311,16 @@ namespace Calvetix.LCDriver.DataHelper
             // Every value is checked before any is written, because the data object may be cleared
             // between check and set.
             bool ret = _propManager.CheckSetValues(_dataSource, values, out checkSetResults);
+            // The supplier check of SetResourceProperty runs on every value that passed, still
+            // before any is written.
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (checkSetResults[i].ResourceResult == EResourceResult.OK && this._checkSetValueHandle != null)
+                {
+                    checkSetResults[i] = this._checkSetValueHandle(values[i]);
+                    ret &= checkSetResults[i].ResourceResult == EResourceResult.OK;
+                }
+            }
             
             // In rollback mode any check failure stops the whole batch before anything is written;
             // otherwise the values that passed are written and the failed ones keep their check
@@ -332,8 +342,6 @@ namespace Calvetix.LCDriver.DataHelper
                     results[i] = checkSetResults[i];
                     continue;
                 }
-                // The extra supplier check used by SetResourceProperty is not called here in the
-                // batch path.
                 results[i] = this.SetValue(values[i]);
                 if (results[i].ResourceResult != EResourceResult.OK)
                 {

@@ -277,6 +277,23 @@ public class LCDriverDataHelperTests
     }
 
     [Fact]
+    public void TheModulesOwnCheckRefusesABatchValueAsItRefusesASingleOne()
+    {
+        var data = Settings();
+        PumpPropertyManager manager;
+        var resources = Resources(data, out manager);
+        resources.CheckSetValueHandle = v => v.ID == "Gain" && ((IUCKeyValueInt)v).Value == 4 ? UCResourceResult.Unavailable : UCResourceResult.OK;
+        IUCResourceResult[] results;
+
+        Assert.False(resources.SetResourceProperties(new[] { Int("Range", 1), Int("Gain", 4) }, true, out results));
+        Assert.Equal(new[] { EResourceResult.OK, EResourceResult.Unavailable }, results.Select(r => r.ResourceResult).ToArray());
+        Assert.Equal(5, data.Range);
+        Assert.False(resources.SetResourceProperties(new[] { Int("Range", 1), Int("Gain", 4) }, false, out results));
+        Assert.Equal(1, data.Range);
+        Assert.Equal(7, data.Gain);
+    }
+
+    [Fact]
     public void DefaultsFromTheDescriptionsFillANewDataObject()
     {
         var manager = new PumpPropertyManager();
