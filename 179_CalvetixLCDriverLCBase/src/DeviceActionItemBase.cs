@@ -183,13 +183,15 @@ namespace Calvetix.LCDriver.LCBase
         }
 
         /// <summary>
-        /// Whatever the result code, both messages use the not-connected text, and the English one
-        /// is taken from the invariant culture.
+        /// An Unavailable result uses the not-connected text and any other failure the
+        /// failed-to-execute text, as the modules answer them; the English one is taken from the
+        /// invariant culture.
         /// </summary>
         protected void CreateResponseMessageString(String resourceResult, out String localizedMessage, out String englishMessage)
         {
-            localizedMessage = String.Format(CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected, _name);
-            englishMessage = String.Format(CommonData.Resources.MessageString.ResourceManager.GetString("DirectCommand_Failed_NotConnected", CultureInfo.InvariantCulture), _name);
+            String messageID = resourceResult == EResourceResult.Unavailable.ToString() ? "DirectCommand_Failed_NotConnected" : "DirectCommand_Failed_FailedToExecute";
+            localizedMessage = String.Format(CommonData.Resources.MessageString.ResourceManager.GetString(messageID, CommonData.Resources.MessageString.Culture), _name);
+            englishMessage = String.Format(CommonData.Resources.MessageString.ResourceManager.GetString(messageID, CultureInfo.InvariantCulture), _name);
         }
         #endregion Method
 

@@ -460,6 +460,9 @@ public class LCDriverLCBaseTests
 
         item.ReturnedRequestResponse(ResponseStringCreator.CreateResultString("PumpPurge", new ResultData { ResourceResult = "Unavailable" }));
         Assert.Equal("The command Purge could not be executed because the instrument is not connected.", logged.Single());
+
+        item.ReturnedRequestResponse(ResponseStringCreator.CreateResultString("PumpPurge", new ResultData { ResourceResult = "AccessDenied" }));
+        Assert.Equal("The command Purge could not be executed.", logged.Last());
     }
 
     [Theory]
