@@ -133,8 +133,8 @@ namespace Calvetix.LCDriver.LC2030.Autosampler
             InjectionHelper injectionHelper = new InjectionHelper();
             injectionHelper.Config = this._configData;
             injectionHelper.Method = this._methodData;
-            // The label is built from ValidVialRange with a µL unit, as "range (µL)".
-            shortLabel = String.Format ("{0} ({1})", injectionHelper.ValidVialRange, Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_uL);
+            // The label is built from ValidVolumeRange with a µL unit, as "range (µL)".
+            shortLabel = String.Format ("{0} ({1})", injectionHelper.ValidVolumeRange, Calvetix.LCDriver.CommonData.Resources.UnitString.Unit_uL);
             completeMessage = shortLabel;
         }
 

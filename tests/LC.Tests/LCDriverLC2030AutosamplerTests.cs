@@ -338,6 +338,15 @@ public class LCDriverLC2030AutosamplerTests
     }
 
     [Fact]
+    public void TheVolumeDescriptionGivesTheInjectionVolumeRange()
+    {
+        string label, message;
+        ((IUCProcessIFAutosampler)Process(Configured(LCID.LC2030C, loop: 50f))).GetValidVolumeDescription("1", out label, out message);
+        Assert.Equal("0.1 - 9.9, 10 - 50 (μL)", label);
+        Assert.Equal(label, message);
+    }
+
+    [Fact]
     public void TheMonitorBlockGivesVialRunStateAndRackTemperatureControl()
     {
         using (var lc = new Controller())
