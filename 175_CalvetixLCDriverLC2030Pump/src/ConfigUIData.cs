@@ -431,7 +431,8 @@ namespace Calvetix.LCDriver.LC2030.Pump
         {
             double? recvData = null;
             // The numeric value is updated only when the text passes validation against the limits
-            // loaded in Set. Otherwise the last valid value is kept, and Get writes that value.
+            // loaded in Set. Otherwise the value held so far (the stored one after Set) is kept,
+            // and Get writes that value.
             if (ValidateDoubleData("MixerVolume1Text", _mixerVolume1Text, _mixerVolume1Desc, out recvData))
             {
                 _mixerVolume1 = recvData;
@@ -635,12 +636,18 @@ namespace Calvetix.LCDriver.LC2030.Pump
 
             // Stored volumes are truncated to whole numbers for display. Example: 35.7 is shown as
             // 35. Because the setter ignores non-MT models, the text fields stay at their defaults
-            // for those models.
+            // for those models. The values themselves are kept as stored, so Get writes 35.7 back
+            // until the user edits the text.
             MixerVolume1Text = ((int)_data.Channel1_MixerVolume).ToString();
             MixerVolume2Text = ((int)_data.Channel2_MixerVolume).ToString();
 
             DelayVolume1Text = ((int)_data.Channel1_DelayVolume).ToString();
             DelayVolume2Text = ((int)_data.Channel2_DelayVolume).ToString();
+
+            _mixerVolume1 = _data.Channel1_MixerVolume;
+            _mixerVolume2 = _data.Channel2_MixerVolume;
+            _delayVolume1 = _data.Channel1_DelayVolume;
+            _delayVolume2 = _data.Channel2_DelayVolume;
 
             HasDeviceconfig = _data.HasDeviceConfig;
 

@@ -163,6 +163,18 @@ public class LCDriverLC2030PumpTests
         Assert.Equal(new[] { "None", "LPGEUnit", "FCV11AL", "FCV11ALS" }, desc.PossibleValues.Select(v => v.Value));
     }
 
+    [Fact]
+    public void ConfigFormKeepsAFractionalMixerVolumeWhenSavedUnedited()
+    {
+        XDocument doc = XDocument.Parse(Configured(LCID.LC2040CMT));
+        doc.Root.Element("Channel1_MixerVolume").Value = "35.7";
+        var data = new Calvetix.LCDriver.LC2030.Pump.ConfigUIData();
+        data.Set(doc.ToString());
+        string xml;
+        data.Get(out xml);
+        Assert.Equal("35.7", Value(xml, "Channel1_MixerVolume"));
+    }
+
     // ---- rules the jobs rest on ----
 
     [Theory]
