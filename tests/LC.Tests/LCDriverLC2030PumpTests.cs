@@ -178,6 +178,22 @@ public class LCDriverLC2030PumpTests
     // ---- rules the jobs rest on ----
 
     [Theory]
+    [InlineData(1, "Side_2")]       // digit 1 (the valve at port A) present: its second bottle
+    [InlineData(0, "Side_1")]
+    public void IsocraticValveDialogReadsBackTheValvePositionItWasGiven(int valvePosition, string side)
+    {
+        var dialog = new Calvetix.LCDriver.LC2030.Pump.ParamUI.MobilePhaseIsoSettingControl();
+        dialog.SetConfiguration(true, false, false, false, EnumSolenoidValveModel.FCV11ALS,
+            Calvetix.LCDriver.LC2030.Pump.ConfigData.EnumMobilePhasePort.A,
+            Calvetix.LCDriver.LC2030.Pump.ConfigData.EnumMobilePhasePort.B,
+            Calvetix.LCDriver.LC2030.Pump.ConfigData.EnumMobilePhasePort.C);
+        dialog.SetValvePosition(1, valvePosition);
+        string port, a, b, c, d;
+        dialog.GetValvePosition(out port, out a, out b, out c, out d);
+        Assert.Equal(new[] { "A", side }, new[] { port, a });
+    }
+
+    [Theory]
     [InlineData(0, "false", "None")]            // no solenoid valve unit reported
     [InlineData(465, "true", "FCV11ALS")]       // unit 465: the low-volume valve
     [InlineData(300, "true", "FCV11AL")]        // any other unit: the normal valve

@@ -205,7 +205,7 @@ namespace Calvetix.LCDriver.LC2030.Pump.ParamUI
             {
                 var port = this._valvePositionList[i];
                 var numIndex = val.IndexOf((i + 1).ToString());
-                var valvePort = numIndex == -1 ? MethodData.EnumValvePosition.Side_1 : MethodData.EnumValvePosition.Side_1;
+                var valvePort = numIndex == -1 ? MethodData.EnumValvePosition.Side_1 : MethodData.EnumValvePosition.Side_2;
 
                 switch (port)
                 {
