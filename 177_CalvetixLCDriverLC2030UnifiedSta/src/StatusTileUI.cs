@@ -245,9 +245,8 @@ namespace Calvetix.LCDriver.LC2030.UnifiedStatus
 		/// <param name="e">ボタンのイベント。</param>
 		private void _buttonShowErrorDitail_EnabledChanged(object sender, EventArgs e)
 		{
-			// Enabling or disabling the error button runs the same path as a click, so
-			// UpdateStatus setting Enabled from HasError opens the error display.
-			_buttonShowErrorDitail_Click(sender, e);
+			// Only a click asks for the error display; UpdateStatus setting Enabled from HasError
+			// does not.
 		}
 
 		/// <summary>

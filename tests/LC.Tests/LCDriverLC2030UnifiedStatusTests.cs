@@ -223,6 +223,28 @@ public class LCDriverLC2030UnifiedStatusTests
         }
     }
 
+    [Fact]
+    public void AControllerErrorEnablesTheErrorButtonAndOnlyItsClickAsksForTheErrorDetail()
+    {
+        IUCUIUnifiedStatusControl unified = CreateUnified();
+        unified.DriverRequest += AnswerDriverRequests;
+        unified.SetConfigSettings(0, SysconConfig());
+        var ui = (Control)unified;
+        var asked = new List<ErrorDetailData>();
+        ((StatusTileUI)All(ui).First(c => c is StatusTileUI)).ErrorDetailInformationAdded += (s, e) => asked.Add(e.ErrorDetail);
+        using (Show(ui))
+        {
+            unified.SetDeviceStatus(0, SysconStatus.Replace(">257<", ">321<")          // the controller's error bit
+                .Replace("</CombinedSysconStatus>", "<ErrorDetail><ErrorCode>5</ErrorCode></ErrorDetail></CombinedSysconStatus>"));
+            Application.DoEvents();
+            Control button = Find(ui, "_buttonShowErrorDitail");
+            Assert.True(button.Enabled);
+            Assert.Empty(asked);                                      // no click, no error display
+            Click(Find(button, "_ultraButton"));
+            Assert.Equal(5, asked.Single().ErrorCode);
+        }
+    }
+
     // ---- rules and error paths the jobs rest on ----
 
     static Tuple<bool, EnumComponentID, EnumModulePort> Component(string xml)
