@@ -584,9 +584,9 @@ namespace Calvetix.LCDriver.VirtualMode
 					}
 					else
 					{
-						// Unparsable text is checked as int.MinValue so that it fails when a valid
-						// range exists; newValues stays null.
-						result = ValidateLimit(int.MinValue, out errorMessage);
+						// Unparsable text fails; it is checked as int.MinValue so that the message
+						// names the range when one exists. newValues stays null.
+						ValidateLimit(int.MinValue, out errorMessage);
 					}
 					break;
 				case DetailDataBase.EnumDeitalType.Double:
@@ -597,7 +597,7 @@ namespace Calvetix.LCDriver.VirtualMode
 					}
 					else
 					{
-						result = ValidateLimit(double.MinValue, out errorMessage);
+						ValidateLimit(double.MinValue, out errorMessage);
 					}
 					break;
 				case DetailDataBase.EnumDeitalType.Boolean:
