@@ -167,8 +167,8 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 virtualAutoConfigurationUI.OptionType = optionType;
                 frameUI.SetControl(virtualAutoConfigurationUI);
                 DialogResult result = frameUI.ShowDialog();
-                // Cancelling the dialog, or an exception while reading it, returns an empty
-                // string. The caller stores it in place of the previous XML.
+                // Cancelling the dialog returns the previous XML, so the caller keeps it. An
+                // exception while reading the dialog returns an empty string.
                 if (result == DialogResult.OK)
                 {
                     try
@@ -182,7 +182,7 @@ namespace Calvetix.BELRARO.CBM20A.AutoConfiguration
                 }
                 else
                 {
-                    xmlAutoConfigInfo = "";
+                    xmlAutoConfigInfo = this._xmlAutoConfigInfo;
                 }
                 return xmlAutoConfigInfo;
             }
