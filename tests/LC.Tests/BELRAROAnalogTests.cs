@@ -219,6 +219,38 @@ public class BELRAROAnalogTests
 
     // ---- rules and error paths ----
 
+    sealed class Answer : IUCDriverRequestBoolean
+    {
+        public string Identifier { get; set; }
+        public EDriverRequestReturnValue ReturnValue { get; set; }
+        public bool RequestValue { get; set; }
+    }
+
+    [Fact]
+    public void ZeroAndFreeActionsAreOfferedOnlyWhileTheBoardIsOnlineAndUnlocked()
+    {
+        var generic = Create<Calvetix.UniversalControl.GenericInterfaces.IUCGenericIF>("GenericIF");
+        generic.SetConfigSettings(ConfigXml());
+        foreach (string id in new[] { "Zero", "Free" })
+        {
+            Calvetix.UniversalControl.GenericInterfaces.IUCGenericItemBase found;
+            generic.GetItem(id, out found);
+            var item = (DeviceActionItemBase)found;
+            // The host listens to the action and answers its queries: online, not running, manual control allowed.
+            item.RequestResponse += xml => { };
+            item.DriverRequest += (string[] ids, ref IUCDriverRequest[] list) =>
+                list = ids.Select(i => (IUCDriverRequest)new Answer { Identifier = i, RequestValue = i != "2" }).ToArray();
+            Func<string, string, bool> enabled = (state, keyLock) =>
+            {
+                item.GetType().GetMethod("SetDeviceStatus").Invoke(item, new object[] {
+                    "<AnalogStatus><ConnectionState>" + state + "</ConnectionState><KeyLock>" + keyLock + "</KeyLock></AnalogStatus>" });
+                return item.Enabled;
+            };
+            Assert.Equal(new[] { true, false, false, false, false },
+                new[] { enabled("eOnline", "false"), enabled("eOnline", "true"), enabled("eOffline", "false"), enabled("eMonitor", "false"), enabled("eNotInitialized", "false") });
+        }
+    }
+
     [Fact]
     public void DemoMethodDownloadBeforeTheControllerLinkIsAttachedIsRefusedWithoutAnError()
     {

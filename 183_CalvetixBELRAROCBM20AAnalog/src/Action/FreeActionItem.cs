@@ -59,7 +59,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Action
         /// アクション要求が発行可能かどうかを決定します。<br />
         /// </summary>
         /// <returns>アクション要求が発行可能ならtrue、不可能ならfalse。</returns>
-        /// <remarks>ステータスが入っていて、IDLE状態で、キーロック解除中の場合、発行可能です</remarks>
+        /// <remarks>ステータスが入っていて、オンライン状態で、キーロック解除中の場合、発行可能です</remarks>
         protected override bool OnValidate()
         {
             // 基本クラスのチェック結果がfalseの場合
@@ -72,9 +72,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Action
 
             // The checks run in order: base validation, then status presence, then connection
             // state, then key lock. The first one that fails makes the action unavailable.
-            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized)
+            if (_status.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline)
             {
-                // IDLE以外の場合、発行不可能に
+                // オンライン以外の場合、発行不可能に
                 return false;
             }
             // A key-locked unit must not receive the action, which matches the KeyLock check in

@@ -59,7 +59,7 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Action
         /// アクション要求が発行可能かどうかを決定します。<br />
         /// </summary>
         /// <returns>アクション要求が発行可能ならtrue、不可能ならfalse。</returns>
-        /// <remarks>ステータスが入っていて、IDLE状態で、キーロック解除中の場合、発行可能です</remarks>
+        /// <remarks>ステータスが入っていて、オンライン状態で、キーロック解除中の場合、発行可能です</remarks>
         protected override bool OnValidate()
         {
             // 基本クラスのチェック結果がfalseの場合
@@ -72,9 +72,9 @@ namespace Calvetix.BELRARO.CBM20A.Analog.Action
 
             // The state check runs only after the base check and the null-status check have
             // passed, so _status is non-null here.
-            if (_status.ConnectionState == Calvetix.UniversalControl.Types.EDeviceConnectionStates.eNotInitialized)
+            if (_status.ConnectionState != Calvetix.UniversalControl.Types.EDeviceConnectionStates.eOnline)
             {
-                // IDLE以外の場合、発行不可能に
+                // オンライン以外の場合、発行不可能に
                 return false;
             }
             // A key-locked unit disables Zero, which matches the KeyLock guard in
