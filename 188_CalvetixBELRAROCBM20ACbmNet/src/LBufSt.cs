@@ -147,14 +147,11 @@ namespace Calvetix.BELRARO.CBM20A.CbmNet
 			}
 
 			// Set by a stop record whose values were already returned. The event is reported here
-			// without data, and the position moves one more record on.
+			// without data, and the position stays at the record after the stop record.
 			if (_curEvent != EnumCbmDataEvent.None)
 			{
 				dataEvent = _curEvent;
 				_curEvent = EnumCbmDataEvent.None;
-
-				_curPos += _stLogDataSize;
-
 
 				return false;
 			}

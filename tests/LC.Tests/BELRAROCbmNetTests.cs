@@ -233,6 +233,28 @@ public class BELRAROCbmNetTests
     }
 
     [Fact]
+    public void TheRecordAfterAStatusLogStopRecordIsReadNotSkipped()
+    {
+        // Three 40-byte status log records: a run's stop, the next run's start (first RT 5,
+        // A pressure 12.0 MPa) and its next point (12.3 MPa).
+        var lbuf = new LBufSt();
+        BitConverter.GetBytes((ushort)0x8000).CopyTo(lbuf.Buffer, 0);
+        BitConverter.GetBytes((ushort)0xC005).CopyTo(lbuf.Buffer, 40);
+        BitConverter.GetBytes((ushort)120).CopyTo(lbuf.Buffer, 40 + 2);
+        BitConverter.GetBytes((ushort)123).CopyTo(lbuf.Buffer, 80 + 2);
+        lbuf.Update(120);
+        var buffer = new ADBufSt();
+
+        Assert.True(buffer.SetData(lbuf));
+        double[] time, data;
+        bool end;
+        buffer.GetADBuf(LBufSt.INDEX_STLOG_APRESS).GetTraceData(out time, out data, out end);
+
+        Assert.Equal(500, lbuf.FirstRT);
+        Assert.Equal(new[] { 12.0, 12.3 }, data.Select(v => Math.Round(v, 3)));
+    }
+
+    [Fact]
     public void Set_RetriesOnceWhenTheControllerRefusesTheValue()
     {
         using (var controller = new ControllerStandIn(req => Answer(req, '2')))
