@@ -227,13 +227,11 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
         }
 
         /// <summary>
-        /// Any change of Enabled, whether from UpdateStatus, EnableAllButton or an
-        /// ActionStateChanged event, runs the full click path. CheckAction and ShowErrorInformation
-        /// therefore execute on each toggle, as well as on clicks.
+        /// Only a click asks for the error display; a change of Enabled, whether from
+        /// UpdateStatus or EnableAllButton, does not.
         /// </summary>
         private void _buttonShowErrorDitail_EnabledChanged(object sender, System.EventArgs e)
         {
-            _buttonShowErrorDitail_Click(sender, e);
         }
 
         /// <summary>
@@ -513,8 +511,7 @@ namespace Calvetix.BELRARO.CBM20A.UnifiedStatus
             _statusIndicatorUI.StopTime = this._statusTileData.StatusIndicateData.AnalysisTime;
             _statusIndicatorUI.SystemStatus = this._statusTileData.StatusIndicateData.SystemStatus;
 
-            // Enabled follows HasError, so every flip between error and no error also raises
-            // EnabledChanged and runs the error-detail click handler.
+            // Enabled follows HasError; the error display opens only on a click.
             _buttonShowErrorDitail.Enabled = this._statusTileData.StatusIndicateData.HasError;
             _buttonActivate.IsStatusOn = this._statusTileData.StatusIndicateData.IsActivateOn;
             _buttonConnect.IsStatusOn = this._statusTileData.StatusIndicateData.IsConnect;

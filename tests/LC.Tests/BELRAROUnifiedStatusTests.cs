@@ -141,6 +141,28 @@ public class BELRAROUnifiedStatusTests
         }
     }
 
+    [Fact]
+    public void AStatusWithAnErrorEnablesTheErrorButtonAndOnlyItsClickAsksForTheErrorDetail()
+    {
+        var tile = new StatusTileUI { BindingData = new StatusTileData() };
+        tile.AddAction(EnumActionType.ClearError, null);
+        var asked = new List<ErrorDetailData>();
+        tile.ErrorDetailInformationAdded += (s, e) => asked.Add(e.ErrorDetail);
+        using (var form = new Form())
+        {
+            form.Controls.Add(tile);
+            form.Show();
+            tile.BindingData.StatusIndicateData.ErrorCodeList = new ErrorDetailData { ErrorCode = 5 };
+            tile.UpdateStatus();
+            Application.DoEvents();
+            Control button = All(tile).Single(c => c.Name == "_buttonShowErrorDitail");
+            Assert.True(button.Enabled);
+            Assert.Empty(asked);                                      // no click, no error display
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(All(button).Single(c => c.Name == "_ultraButton"), new object[] { EventArgs.Empty });
+            Assert.Equal(5, asked.Single().ErrorCode);
+        }
+    }
+
     // ---- rules and error paths the job rests on ----
 
     [Fact]
