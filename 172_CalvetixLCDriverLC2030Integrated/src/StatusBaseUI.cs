@@ -489,8 +489,8 @@ namespace Calvetix.LCDriver.LC2030.IntegratedBaseUI
         /// <summary>
         /// シングル検出器かによって、リソースを選択する。
         /// </summary>
-        /// <param name="tall">多連装検出器UI</param>
-        /// <param name="usual">シングル検出器UI</param>
+        /// <param name="tall">シングル検出器UI</param>
+        /// <param name="usual">多連装検出器UI</param>
         /// <returns>選んだUI</returns>
         private ITileBase SelectTileUI(ITileBase tall, ITileBase usual) {
             // The tall view is optional. It is used only when it exists and _isSingleDetector is
