@@ -26,7 +26,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
         private AutoConfigUIData _data = new AutoConfigUIData();
         /// <summary>
         /// Cached XML for Offline and Virtual. It holds the initial setup until the
-        /// instrument-setting dialog returns, and after that holds the dialog's result.
+        /// instrument-setting dialog is confirmed, and after that holds the dialog's result.
         /// </summary>
         private string _xmlAutoConfigInfo = "";
         private bool _noValidate;
@@ -128,7 +128,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
                 case AutoConfigUIData.EnumOption.Virtual:
                 {
                     // No dialog is shown here. Offline and Virtual return the cached XML, which is
-                    // empty if the last instrument-setting dialog was cancelled or failed.
+                    // empty if reading the last instrument-setting dialog failed.
                     xmlAutoConfigInfo = UpdateAutoConfigInfo(optionType);
                     break;
                 }
@@ -182,8 +182,8 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             configUI.SetAutoConfigInfo(_xmlAutoConfigInfo);
             configUI.OptionType = optionType;
             frame.SetControl(configUI);
-            // Cancel, or an exception while reading the dialog, returns an empty string, never the
-            // previous XML.
+            // Cancel returns the previous XML, so the caller keeps it. An exception while reading
+            // the dialog returns an empty string.
             if (frame.ShowDialog() == DialogResult.OK)
             {
                 try
@@ -197,7 +197,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
             }
             else
             {
-                xmlAutoConfigInfo = "";
+                xmlAutoConfigInfo = _xmlAutoConfigInfo;
             }
             return xmlAutoConfigInfo;
         }
@@ -344,7 +344,7 @@ namespace Calvetix.LCDriver.CBM20A.AutoConfiguration
 
         private void _ultraButtonInstrumentSetting_Click(object sender, EventArgs e)
         {
-            // The dialog's result replaces the cached XML, including the empty string on cancel.
+            // The dialog's result replaces the cached XML; on cancel it is the cached XML itself.
             _xmlAutoConfigInfo = CreateAutoConfigInfo(GetOptionType());
         }
 

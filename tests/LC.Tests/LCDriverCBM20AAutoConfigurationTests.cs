@@ -112,6 +112,36 @@ public class LCDriverCBM20AAutoConfigurationTests
     }
 
     [Fact]
+    public void InstrumentSettingCancelled_OfflineKeepsTheSystemItHadBefore()
+    {
+        using (var form = new Form { Width = 500, Height = 200 })
+        {
+            var autoConfigUI = new AutoConfigUI();
+            form.Controls.Add(autoConfigUI);
+            form.Show();
+            Application.DoEvents();
+            All(form).OfType<UltraOptionSet>().Single().Value = AutoConfigUIData.EnumOption.Offline;
+            string before;
+            autoConfigUI.GetAutoConfigInfo(out before);
+
+            // The user opens the instrument setting dialog and presses Cancel.
+            EventHandler cancel = (s, e) =>
+            {
+                Form dialog = Application.OpenForms.OfType<VirtualAutoConfigurationFrameUI>().FirstOrDefault();
+                if (dialog != null) dialog.DialogResult = DialogResult.Cancel;
+            };
+            Application.Idle += cancel;
+            try { All(form).OfType<Infragistics.Win.Misc.UltraButton>().Single().PerformClick(); }
+            finally { Application.Idle -= cancel; }
+
+            string after;
+            autoConfigUI.GetAutoConfigInfo(out after);
+            Assert.Contains("<VirtualAutoConfigData>", before);
+            Assert.Equal(before, after);
+        }
+    }
+
+    [Fact]
     public void VirtualSystem_AnAD2BoardAloneIsConfiguredAsAD2()
     {
         var model = new VirtualAutoConfigurationModel(new VirtualAutoConfigModelInfoFactory(
