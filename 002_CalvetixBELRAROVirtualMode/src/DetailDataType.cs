@@ -321,9 +321,9 @@ namespace Calvetix.BELRARO.VirtualMode
 					}
 					else
 					{
-						// Text that does not parse or lies beyond the Int32 range is checked as
-						// Int32.MinValue, so it fails whenever a range is set and passes when the range is open.
-						result = this.ValidateLimit(Int32.MinValue, out errorMessage);
+						// Text that does not parse or lies beyond the Int32 range fails; it is checked as
+						// Int32.MinValue so that the message names the range when one is set.
+						this.ValidateLimit(Int32.MinValue, out errorMessage);
 					}
 					break;
 				case EnumDeitalType.Double:
@@ -335,7 +335,7 @@ namespace Calvetix.BELRARO.VirtualMode
 					else
 					{
 						// Same rule as the integer case, with Double.MinValue.
-						result = this.ValidateLimit(Double.MinValue, out errorMessage);
+						this.ValidateLimit(Double.MinValue, out errorMessage);
 					}
 					break;
 				case EnumDeitalType.Boolean:

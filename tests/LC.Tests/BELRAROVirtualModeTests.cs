@@ -249,6 +249,9 @@ public class BELRAROVirtualModeTests
         // No range (min == max) lets every number through.
         var free = DetailDataBase.Create<int>("Count", "Count", 0, 0, 0, null, null);
         Assert.True(free.ValidateData("-70", out value, out message));
+        // Text that is no number fails even without a range.
+        Assert.False(free.ValidateData("abc", out value, out message));
+        Assert.False(DetailDataBase.Create<double>("Volume", "Volume", 0.0, 0.0, 0.0, null, null).ValidateData("abc", out value, out message));
 
         // Doubles get 0.001 of tolerance at both ends.
         var loop = DetailDataBase.Create<double>("LoopVolume", "Loop volume", 20.0, 1.0, 20.0, null, null);
