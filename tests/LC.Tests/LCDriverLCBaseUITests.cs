@@ -754,4 +754,18 @@ public class LCDriverLCBaseUITests
         Assert.Equal(string.Format("{0:f1}", 17.5), data.TotalVolumeText);
         Assert.Equal("1:5,2.5;S,V", data.Get().VialSettings);
     }
+
+    [Fact]
+    public void CoInjection_CutMenuOnTheAspirationGrid_MovesTheRowToTheClipboard_AndRenumbersTheRest()
+    {
+        PretreatCoInjectionUIData data = CoInjection(1, "1:5,2.5;S,V");
+        var ui = new AspirationSettingsUI { PretreatCoInjectionUIData = data };
+        using (Show(ui))
+        {
+            Field<UltraGrid>(ui, "_ultraGridAspirationSettings").Rows[0].Selected = true;
+            Field<ToolStripMenuItem>(ui, "_menuCut").PerformClick();
+            Assert.Contains("2.5", Clipboard.GetText());
+            Assert.Equal("1|Analytical sample", data.AspirationVialSettingsTable.Rows[0]["Order"] + "|" + data.AspirationVialSettingsTable.Rows[0]["Tray"]);
+        }
+    }
 }

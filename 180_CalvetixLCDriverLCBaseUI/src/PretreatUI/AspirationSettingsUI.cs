@@ -570,6 +570,11 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
         /// </summary>
         private void _ultraGridAspirationSettings_BeforePerformAction(object sender, BeforeUltraGridPerformActionEventArgs e)
         {
+            // The action a menu handler performs itself goes through to the grid.
+            if (_dataTable != null && _dataTable.IsPerformingAction)
+            {
+                return;
+            }
             // The enable states are recomputed first, so keyboard shortcuts follow the same rules
             // as the context menu.
             updateMenuEnableStatus();
@@ -602,7 +607,7 @@ namespace Calvetix.LCDriver.LCBaseUI.PretreatUI
                 case UltraGridAction.DeleteCells:
                     break;
             }
-            // Every grid action is cancelled here. Copy, cut, delete-rows and paste run only
+            // Every other grid action is cancelled here. Copy, cut, delete-rows and paste run only
             // through the menu handlers above, and only when the matching menu item is enabled.
             // DeleteCells is dropped entirely.
             e.Cancel = true;
