@@ -256,6 +256,17 @@ namespace Calvetix.BELRARO.DataHelper
 
             IUCResourceResult[] checkSetResults;
             bool ret = _propManager.CheckSetValues(_dataSource, values, out checkSetResults);
+            // The module's own check of SetResourceProperty runs on every value that passed, still
+            // before any is written.
+            for (int i = 0; i < values.Length; i++)
+            {
+                if (checkSetResults[i].ResourceResult == EResourceResult.OK && _checkSetValueHandle != null)
+                {
+                    checkSetResults[i] = _checkSetValueHandle(values[i]);
+                    ret &= checkSetResults[i].ResourceResult == EResourceResult.OK;
+                }
+            }
+
             if (!ret && rollbackOnUnavailableProperties)
             {
                 results = checkSetResults;

@@ -315,6 +315,23 @@ public class BELRARODataHelperTests
     }
 
     [Fact]
+    public void TheModulesOwnCheckRefusesABatchValueAsItRefusesASingleOne()
+    {
+        var data = Settings();
+        var resources = Resources(data);
+        resources.CheckSetValueHandle = v => DataFactory.CreateResourceResult(v.ID == "Purge" ? EResourceResult.AccessDenied : EResourceResult.OK);
+        var purge = (IUCKeyValueBool)DataFactory.CreateKeyValueBool(); purge.ID = "Purge"; purge.Value = false;
+        IUCResourceResult[] results;
+
+        Assert.False(resources.SetResourceProperties(new[] { Int("Gain", 2), purge }, true, out results));
+        Assert.Equal(new[] { EResourceResult.OK, EResourceResult.AccessDenied }, results.Select(r => r.ResourceResult).ToArray());
+        Assert.Equal(7, data.Gain);
+        Assert.False(resources.SetResourceProperties(new[] { Int("Gain", 2), purge }, false, out results));
+        Assert.Equal(2, data.Gain);
+        Assert.True(data.Purge);
+    }
+
+    [Fact]
     public void ResultTextsFollowTheirCodes()
     {
         Assert.Equal("Invalid value", DataFactory.CreateResourceResult(EResourceResult.InvalidValue).ResultString);
