@@ -208,8 +208,8 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
 
             // 診断ツールは失敗理由を日本語と英語の 2言語分全部ログに残している。
             string localized, invariant;
-            // Every non-success result is logged with the same not-connected message, whatever the
-            // actual ResourceResult.
+            // An Unavailable result is logged with the not-connected message and any other failure
+            // with the failed-to-execute message.
             CreateResponseMessageString(result.ResourceResult, out localized, out invariant);
 
             LogEntry(localized, invariant);
@@ -224,10 +224,11 @@ namespace Calvetix.BELRARO.CBM20A.LCBase
         private void CreateResponseMessageString(string resourceResult, out string localizedMessage, out string englishMessage)
         {
             // 診断ツールを参照すると、結果が Succeeded のときはログ書かないみたいだし Failed しか起きないみたい
-            localizedMessage = string.Format(CommonData.Resources.MessageString.DirectCommand_Failed_NotConnected, _name);
+            string messageID = resourceResult == EResourceResult.Unavailable.ToString() ? "DirectCommand_Failed_NotConnected" : "DirectCommand_Failed_FailedToExecute";
+            localizedMessage = string.Format(CommonData.Resources.MessageString.ResourceManager.GetString(messageID, CommonData.Resources.MessageString.Culture), _name);
             // The invariant-culture lookup gives the English text regardless of the UI culture, so
             // both languages are logged.
-            englishMessage = string.Format(CommonData.Resources.MessageString.ResourceManager.GetString("DirectCommand_Failed_NotConnected", System.Globalization.CultureInfo.InvariantCulture), _name);
+            englishMessage = string.Format(CommonData.Resources.MessageString.ResourceManager.GetString(messageID, System.Globalization.CultureInfo.InvariantCulture), _name);
         }
 
         #endregion

@@ -135,6 +135,9 @@ public class BELRAROLCBaseTests
 
         item.ReturnedRequestResponse(ResponseStringCreator.CreateResultString("PumpPurge", new ResultData { ResourceResult = "Unavailable" }));
         Assert.Equal("The command Purge could not be executed because the instrument is not connected.", logged.Single());
+
+        item.ReturnedRequestResponse(ResponseStringCreator.CreateResultString("PumpPurge", new ResultData { ResourceResult = "InvalidValue" }));
+        Assert.Equal("The command Purge could not be executed.", logged.Last());
     }
 
     // ---- job: a time program is checked against the module's value data and becomes controller steps ----
