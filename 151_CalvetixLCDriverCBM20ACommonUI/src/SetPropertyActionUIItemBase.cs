@@ -464,12 +464,13 @@ namespace Calvetix.LCDriver.CBM20A.CommonUI
 
         protected void CreateResponseMessageString(string resourceResult, out string localizedMessage, out string englishMessage)
         {
-            // Every failed result gets the same "not connected" message whatever resourceResult
-            // says, filled with this item's name.
-            localizedMessage = string.Format(MessageString.DirectCommand_Failed_NotConnected, _name);
+            // An Unavailable result gets the "not connected" message and any other failure the
+            // "failed to execute" message, filled with this item's name.
+            string messageID = resourceResult == EResourceResult.Unavailable.ToString() ? "DirectCommand_Failed_NotConnected" : "DirectCommand_Failed_FailedToExecute";
+            localizedMessage = string.Format(MessageString.ResourceManager.GetString(messageID, MessageString.Culture), _name);
             // The English text comes from the invariant culture resource, so the log holds both
             // languages.
-            englishMessage = string.Format(MessageString.ResourceManager.GetString("DirectCommand_Failed_NotConnected", CultureInfo.InvariantCulture), _name);
+            englishMessage = string.Format(MessageString.ResourceManager.GetString(messageID, CultureInfo.InvariantCulture), _name);
         }
 
         /// <summary>

@@ -651,10 +651,12 @@ public class LCDriverCBM20ACommonUITests
         ResourceResponse.Serializer.Serialize(writer, response);
         string data = new XElement("ControlResponse", new XElement("Command", "SetProperty"), new XElement("Data", writer.ToString())).ToString();
         ok.ReturnedRequestResponse(data);
-        Assert.Contains("Flow rate", Assert.Single(log));
+        Assert.Equal("The command Flow rate could not be executed.", Assert.Single(log));
         ok.ReturnedRequestResponse(data.Replace(">SetProperty<", ">ClearError<"));
         ok.ReturnedRequestResponse("");
         Assert.Single(log);
+        ok.ReturnedRequestResponse(data.Replace("UnknownID", "Unavailable"));
+        Assert.Equal("The command Flow rate could not be executed because the instrument is not connected.", log.Last());
     }
 
     [Fact]
