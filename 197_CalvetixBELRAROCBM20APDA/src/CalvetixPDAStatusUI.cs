@@ -218,11 +218,10 @@ namespace Calvetix.BELRARO.CBM20A.PDA {
         }
 
         /// <summary>
-        /// This reuses the click logic. When the bound enable state changes, the panel hides if
-        /// there is no error list, or shows or hides to match EnableShowErrorDetail.
+        /// When the bound enable state changes, an open error detail closes; only a click opens it.
         /// </summary>
         private void _buttonShowErrorDitail_EnabledChanged(object sender, EventArgs e) {
-            ShowErrorDitail_Click(sender, e);
+            _ultraPanelErrorDetail.Visible = false;
         }
 
         /// <summary>

@@ -403,6 +403,29 @@ public class BELRAROPDATests
         }
     }
 
+    [Fact]
+    public void AnErrorEnablesTheErrorButtonAndOnlyItsClickOpensTheErrorDetail()
+    {
+        var ui = (PDA.CalvetixPDAStatusUI)Create("CalvetixPDAStatusUI");
+        using (Show(ui))
+        {
+            Control button = All(ui).First(c => c.Name == "_buttonShowErrorDitail");
+            Control detail = All(ui).First(c => c.Name == "_ultraPanelErrorDetail");
+            ui.UpdatePdaErrorCode(Calvetix.BELRARO.CBM20A.CommonData.ErrorDetailData.ErrorModuleType.PDA, 5);
+            button.DataBindings[0].ReadValue();                              // Mono's binding source does not follow the change itself
+            Assert.True(button.Enabled);
+            Assert.False(detail.Visible);                                      // no click, no error detail
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(All(button).First(c => c.Name == "_ultraButton"), new object[] { EventArgs.Empty });
+            Assert.True(detail.Visible);
+            // The error cleared, the button is disabled and the open detail closes.
+            ui.UpdatePdaErrorCode(Calvetix.BELRARO.CBM20A.CommonData.ErrorDetailData.ErrorModuleType.NoError, 0);
+            button.DataBindings[0].ReadValue();
+            Assert.False(button.Enabled);
+            Assert.False(detail.Visible);
+        }
+    }
+
     // ---- rules ----
 
     [Fact]
