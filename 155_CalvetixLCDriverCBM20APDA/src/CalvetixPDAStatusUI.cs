@@ -304,9 +304,8 @@ namespace Calvetix.LCDriver.CBM20A.PDA
 		/// </summary>
 		private void _buttonShowErrorDitail_EnabledChanged(object sender, EventArgs e)
 		{
-			// This reruns the click logic, so the panel's visibility follows EnableShowErrorDetail
-			// again, or the panel hides when there is no error list.
-			this.ShowErrorDitail_Click(sender, e);
+			// Only a click opens the error detail.
+			this._ultraPanelErrorDetail.Visible = false;
 		}
 
 		/// <summary>
