@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -8,6 +9,8 @@ using Calvetix.BELRARO.CBM20A.CbmNet;
 using Calvetix.BELRARO.CBM20A.CommonData;
 using Calvetix.BELRARO.CBM20A.LCBase;
 using Calvetix.UniversalControl.ControlInterfaces;
+using Calvetix.UniversalControl.DataInterfaces;
+using Calvetix.UniversalControl.GenericInterfaces;
 using Calvetix.UniversalControl.KeyValueInterfaces;
 using Calvetix.UniversalControl.ProcessInterfaces;
 using Calvetix.UniversalControl.ResourceInterfaces;
@@ -280,6 +283,30 @@ public class BELRAROFLDTests
         cbm.KeyLock = true;
         Assert.Contains("Unavailable", Request(control, "Zero"));
         Assert.Contains("UnknownID", Request(control, "Purge"));
+    }
+
+    sealed class Answer : IUCDriverRequestBoolean
+    {
+        public string Identifier { get; set; }
+        public EDriverRequestReturnValue ReturnValue { get; set; }
+        public bool RequestValue { get; set; }
+    }
+
+    [Fact]
+    public void ZeroIsOfferedOnlyWhileTheDetectorIsOnlineAndUnlocked()
+    {
+        var zero = Create<DeviceActionItemBase>("Action.ZeroActionItem");
+        // The host listens to the action and answers its queries: online, not running, manual control allowed.
+        zero.RequestResponse += xml => { };
+        zero.DriverRequest += (string[] ids, ref IUCDriverRequest[] list) =>
+            list = ids.Select(i => (IUCDriverRequest)new Answer { Identifier = i, RequestValue = i != "2" }).ToArray();
+        Func<string, string, bool> enabled = (state, keyLock) =>
+        {
+            ((IUCGenericItemStatus)zero).SetDeviceStatus("<FldStatus><ConnectionState>" + state + "</ConnectionState><KeyLock>" + keyLock + "</KeyLock></FldStatus>");
+            return zero.Enabled;
+        };
+        Assert.Equal(new[] { true, false, false, false },
+            new[] { enabled("eOnline", "false"), enabled("eOnline", "true"), enabled("eOffline", "false"), enabled("eNotInitialized", "false") });
     }
 
     [Fact]

@@ -35,7 +35,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Action
                 
         /// <summary>
         /// The action stays invalid until SetDeviceStatus has stored a status, and again whenever
-        /// the device is InUse or key-locked.
+        /// the device is not online or is key-locked.
         /// </summary>
         protected override bool OnValidate()
         {
@@ -45,7 +45,7 @@ namespace Calvetix.BELRARO.CBM20A.FLD.Action
             if (this._status == null)
                 return false;
 
-            if (this._status.ConnectionState == EDeviceConnectionStates.eMonitor)
+            if (this._status.ConnectionState != EDeviceConnectionStates.eOnline)
                 return false;
 
             if (this._status.KeyLock == true)
