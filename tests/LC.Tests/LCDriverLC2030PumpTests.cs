@@ -163,7 +163,35 @@ public class LCDriverLC2030PumpTests
         Assert.Equal(new[] { "None", "LPGEUnit", "FCV11AL", "FCV11ALS" }, desc.PossibleValues.Select(v => v.Value));
     }
 
+    [Fact]
+    public void ConfigFormKeepsAFractionalMixerVolumeWhenSavedUnedited()
+    {
+        XDocument doc = XDocument.Parse(Configured(LCID.LC2040CMT));
+        doc.Root.Element("Channel1_MixerVolume").Value = "35.7";
+        var data = new Calvetix.LCDriver.LC2030.Pump.ConfigUIData();
+        data.Set(doc.ToString());
+        string xml;
+        data.Get(out xml);
+        Assert.Equal("35.7", Value(xml, "Channel1_MixerVolume"));
+    }
+
     // ---- rules the jobs rest on ----
+
+    [Theory]
+    [InlineData(1, "Side_2")]       // digit 1 (the valve at port A) present: its second bottle
+    [InlineData(0, "Side_1")]
+    public void IsocraticValveDialogReadsBackTheValvePositionItWasGiven(int valvePosition, string side)
+    {
+        var dialog = new Calvetix.LCDriver.LC2030.Pump.ParamUI.MobilePhaseIsoSettingControl();
+        dialog.SetConfiguration(true, false, false, false, EnumSolenoidValveModel.FCV11ALS,
+            Calvetix.LCDriver.LC2030.Pump.ConfigData.EnumMobilePhasePort.A,
+            Calvetix.LCDriver.LC2030.Pump.ConfigData.EnumMobilePhasePort.B,
+            Calvetix.LCDriver.LC2030.Pump.ConfigData.EnumMobilePhasePort.C);
+        dialog.SetValvePosition(1, valvePosition);
+        string port, a, b, c, d;
+        dialog.GetValvePosition(out port, out a, out b, out c, out d);
+        Assert.Equal(new[] { "A", side }, new[] { port, a });
+    }
 
     [Theory]
     [InlineData(0, "false", "None")]            // no solenoid valve unit reported
